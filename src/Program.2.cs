@@ -1,0 +1,28 @@
+using System;
+using System.Windows.Forms;
+
+namespace SyraRen.NET
+{
+    static class Program
+    {        
+
+        /// <summary>
+        /// Punto de entrada principal de la aplicación.
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+
+            try
+            {
+                Application.Run(new frmMainMenu());
+            }
+            catch
+            {
+
+            }
+
+        }
+    }
+}

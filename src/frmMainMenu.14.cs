@@ -1,0 +1,565 @@
+/*
+ * Receives server data through the Winsock control and splits it into records, carrying an
+ * unfinished tail over to the next arrival. Each complete record goes to ProcesarCadena. When a
+ * chunk ends with the "@" marker and history mode is active, the handler adds a segment row and
+ * refreshes the totals in the history details window. GenerarHistorialHTML later reads those same
+ * window labels and the detailed grid to write the HTML report. It must therefore run after the
+ * summary has been filled. Both methods share the RDH fields, RestoCadena and
+ * VentanaDetallesHistorial with the rest of the partial class.
+ */
+using System;
+using System.Windows.Forms;
+using System.Drawing;
+using System.IO;
+using System.Resources;
+using System.Data;
+using System.Linq;
+using Microsoft.Win32;
+using System.Text.Json;
+using SyraRen.NET.Clases.Catalogs;
+using SyraRen.NET.Excepciones;
+using Microsoft.Web.WebView2.WinForms;
+using Microsoft.Web.WebView2.Core;
+
+
+using SyraRen.NET.Recursos;
+using SyraRen.NET.Forms.HistorialTabs.Report;
+using SyraRen.NET.Windows;
+
+namespace SyraRen.NET
+
+{
+	public partial class frmMainMenu:System.Windows.Forms.Form
+	{
+		/// <summary>
+		/// Runs once per Winsock arrival. A chunk may hold several records and may end mid-record,
+		/// so state carries over between calls in RestoCadena.
+		/// </summary>
+		private void objWinsock_DataArrival(System.Object sender, AxMSWinsockLib.DMSWinsockControlEvents_DataArrivalEvent e)
+
+        {
+
+            try
+{
+
+	// GetData fills this by reference, so it starts as an object holding a string.
+	object DataSocket="";
+
+	string Paquete="";
+	string[] StrPaquetes;
+
+        //obtengo la cadena enviada desde el servidor
+        objWinsock.GetData(ref DataSocket);
+
+        //si el paquete es de tipo audio o texto, no le agrego la cadena anterior incompleta
+        if (DataSocket.ToString().StartsWith("RDR") || DataSocket.ToString().StartsWith("FVI") || DataSocket.ToString().StartsWith("FWD") || DataSocket.ToString().StartsWith("FWA") || DataSocket.ToString().StartsWith("RTI") || DataSocket.ToString().StartsWith("RDH") || DataSocket.ToString().StartsWith("RAL|") || DataSocket.ToString().StartsWith("RDL|") || DataSocket.ToString().StartsWith("RGI|")  || DataSocket.ToString().StartsWith("DUP|") || DataSocket.ToString().StartsWith("RHD")) {
+            // For these prefixes a "$" is put between the leftover tail and the new data rather
+            // than joining them directly. Every other chunk is appended straight onto the tail.
+            Paquete = (string)(RestoCadena + "$" + DataSocket.ToString());
+
+        }
+        else
+        {
+            Paquete = RestoCadena + DataSocket.ToString();
+
+        }
+
+        //Pregunto si hay cadenas de reconección de usuario
+        if (Paquete.Contains("Closing connection ...Please restart VALVONIX Client"))
+        {
+            //Incremento en 1 la cantidad de veces que se ha intentado continuar con el usuario no reconocido
+            CantidadUsuarioInvalido++;
+
+            // The counter only grows here. The fourth matching arrival calls DesactivarMT and
+            // returns before anything in this chunk is processed.
+            if (CantidadUsuarioInvalido > 3)
+            {
+                DesactivarMT();
+                return;
+            }
+        }
+
+        // After the split, the last element is either "@", meaning the chunk ended on a marker, or
+        // an unfinished tail that must wait for the next arrival.
+        StrPaquetes = Paquete.Split(Separator);
+
+        //Verifico el primer elemento del paquete
+        if (StrPaquetes[0].StartsWith("@"))
+        {
+            // Only one leading "@" is stripped, and only from the first piece.
+            StrPaquetes[0] = StrPaquetes[0].Remove(0, 1);
+        }
+
+
+		//Guardo la cadena residual incompleta
+		if (StrPaquetes[StrPaquetes.Length-1] != "@") {
+			// The tail is kept and never processed in this call, because the loop below stops at
+			// Length - 2. It is prefixed to the next arrival instead.
+			RestoCadena = (string)(StrPaquetes[StrPaquetes.Length-1]);
+		}
+		else {
+			RestoCadena = "";
+		}
+
+		//Recorro el arreglo
+		for (int i = 0; i <= StrPaquetes.Length - 2; i++) {
+			if (StrPaquetes[i] != "") {
+                // The index i + 1 always exists because i never exceeds Length - 2. A piece sets
+                // the flag if it or its neighbour carries an "@".
+                if (StrPaquetes[i].Contains("@") || StrPaquetes[i+1].Contains("@"))
+                {
+                   GraficarUnidades = true;
+                }
+
+                //Protección en caso de recibir un paquete con una cadena incompleta
+                if (!StrPaquetes[i].StartsWith("RDR") || StrPaquetes[i].Length >= 156)
+                {
+                    ProcesarCadena(StrPaquetes[i].ToString());
+                }
+               
+			}
+		}
+
+		//Pregunto si la cadena terminó con @
+		if (StrPaquetes[StrPaquetes.Length-1] == "@") {
+            // With only one element, the array is just "@", and there is no previous record to
+            // inspect.
+            if (StrPaquetes.Length > 1)
+            {
+                //Si el ultimo paquete de movimiento contiene FVI continuo actualizando la grafica
+                if (StrPaquetes[StrPaquetes.Length - 2].Contains("FVI") || StrPaquetes[StrPaquetes.Length - 2].StartsWith("RCI"))
+                {
+                    // When the last record is FVI or starts with RCI, the method returns early.
+                    // RestoCadena is already empty, and the history summary and animation timer
+                    // are skipped for this chunk.
+                    return;
+                }
+            }
+			//Limpio la cadena residual
+			RestoCadena = "";
+            // The summary runs only in history mode with the details window open. In any other
+            // mode, a chunk ending on a marker only clears the residue.
+            if(ModoActual == ModoApp.Historial && VentanaDetallesHistorial != null) { 
+			GraficarHistorial();
+          
+				// The RDH start, end, odometer and engine fields are filled outside this method.
+				// An empty end date means no segment is closed, so no row is added.
+				if (FechaTerminoRDH != "") {
+				   VentanaDetallesHistorial.dgGridViewHistorial.Rows.Add();
+					// The segment length is end minus start. For example, a start of 08:00:00 and
+					// an end of 08:45:00 give 00:45:00.
+					TiempoRDH = DateTime.Parse(FechaTerminoRDH) - DateTime.Parse(FechaInicioRDH);
+					// Only "1" counts as engine on. Any other value, including empty, is booked as
+					// OFF, added to engine-off time and coloured red.
+					if (MotorAnteriorRDH == "1") {
+						TiempoMovimientoRDH += DateTime.Parse(FechaTerminoRDH) - DateTime.Parse(FechaInicioRDH);
+						VentanaDetallesHistorial.dgGridViewHistorial["Estatus", VentanaDetallesHistorial.dgGridViewHistorial.RowCount-1].Value = "ON";
+						VentanaDetallesHistorial.dgGridViewHistorial.Rows[VentanaDetallesHistorial.dgGridViewHistorial.RowCount-1].DefaultCellStyle.BackColor = Color.FromArgb(199, 255, 199);
+					}
+					else {
+						TiempoMotorApagadoRDH += DateTime.Parse(FechaTerminoRDH) - DateTime.Parse(FechaInicioRDH);
+						VentanaDetallesHistorial.dgGridViewHistorial["Estatus", VentanaDetallesHistorial.dgGridViewHistorial.RowCount-1].Value = "OFF";
+						VentanaDetallesHistorial.dgGridViewHistorial.Rows[VentanaDetallesHistorial.dgGridViewHistorial.RowCount-1].DefaultCellStyle.BackColor = Color.FromArgb(255, 184, 184);
+					}
+					VentanaDetallesHistorial.dgGridViewHistorial["Start", VentanaDetallesHistorial.dgGridViewHistorial.RowCount-1].Value = DateTime.Parse(FechaInicioRDH).ToLongTimeString();
+					VentanaDetallesHistorial.dgGridViewHistorial["Stop", VentanaDetallesHistorial.dgGridViewHistorial.RowCount-1].Value = DateTime.Parse(FechaTerminoRDH).ToLongTimeString();
+					if (GlobalClass.Idioma == "English") {
+						// The odometer difference is divided by 1.609344 to give miles. For
+						// example, 16.09344 km becomes 10 miles. The metric branch shows the raw
+						// difference without rounding.
+						VentanaDetallesHistorial.dgGridViewHistorial["Distancia", VentanaDetallesHistorial.dgGridViewHistorial.RowCount-1].Value = Math.Round((double.Parse(OdometroTerminoRDH) - double.Parse(OdometroInicialRDH))/1.609344, 2) +" miles";
+					}
+					else {
+						VentanaDetallesHistorial.dgGridViewHistorial["Distancia", VentanaDetallesHistorial.dgGridViewHistorial.RowCount-1].Value = (double.Parse(OdometroTerminoRDH) - double.Parse(OdometroInicialRDH)) +" Km";
+					}
+					VentanaDetallesHistorial.dgGridViewHistorial["Tiempo", VentanaDetallesHistorial.dgGridViewHistorial.RowCount-1].Value = TiempoRDH.ToString();
+					VentanaDetallesHistorial.dgGridViewHistorial["Inicio", VentanaDetallesHistorial.dgGridViewHistorial.RowCount-1].Value = IndexInicioRDH;
+					// The segment ends at the detailed grid's current row count. Its start index
+					// is IndexInicioRDH.
+					VentanaDetallesHistorial.dgGridViewHistorial["Termino", VentanaDetallesHistorial.dgGridViewHistorial.RowCount-1].Value = VentanaDetallesHistorial.dgGridViewDetallado.RowCount;
+				
+					// These totals only ever grow in this method, so the labels show sums across
+					// every closed segment since the fields were last reset elsewhere.
+					VentanaDetallesHistorial.lblTiempoTotal.Text = TiempoMovimientoRDH.ToString();
+					VentanaDetallesHistorial.lblTiempoTotalApagado.Text = TiempoMotorApagadoRDH.ToString();
+					
+					// Distance and fuel are last row minus first row of the detailed grid, not a
+					// sum of segment rows. An empty grid makes the index -1 and throws, which the
+					// catch below logs.
+					DistanciaTotalRDH = double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["Odometer", VentanaDetallesHistorial.dgGridViewDetallado.RowCount-1].Value.ToString()) - double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["Odometer", 0].Value.ToString());
+					CombustibleTotalRDH = double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["ConsumoCombustibleTotal", VentanaDetallesHistorial.dgGridViewDetallado.RowCount-1].Value.ToString()) - double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["ConsumoCombustibleTotal", 0].Value.ToString());
+					if (GlobalClass.Idioma == "English") {
+						VentanaDetallesHistorial.lblDistanciaTotal.Text = Math.Round(DistanciaTotalRDH / 1.609344, 2) +" miles";
+					}
+					else {
+						VentanaDetallesHistorial.lblDistanciaTotal.Text = Math.Round(DistanciaTotalRDH, 2) +" Km";
+					}
+					VentanaDetallesHistorial.lblConsumoCombustibleTotal.Text = Math.Round(CombustibleTotalRDH, 2) +" Lts";
+					// Fuel under one litre shows 0 rather than dividing by a tiny or zero amount.
+					// Otherwise, for example, 120 km over 10 L gives 12 Km/l.
+					if (CombustibleTotalRDH < 1) {
+						VentanaDetallesHistorial.lblRendimientoKmLts.Text = "0 Km/l";
+					}
+					else {
+						VentanaDetallesHistorial.lblRendimientoKmLts.Text = Math.Round(DistanciaTotalRDH / CombustibleTotalRDH, 2) +" Km/l";
+					}
+					// The accumulators are reset because every row of the detailed grid is scanned
+					// again on each summary.
+					NoRegistrosVelocidad = 0;
+					VelocidadPromedioRDH = 0;
+					VelocidadAltaRDH = 0;
+					for (int i = 0; i <= VentanaDetallesHistorial.dgGridViewDetallado.RowCount - 1; i++) {
+						// The top speed starts at 0, so an all-zero grid reports 0.
+						if (double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["Speed", i].Value.ToString()) > VelocidadAltaRDH) {
+							VelocidadAltaRDH = double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["Speed", i].Value.ToString());
+						}
+						// Only positive speeds count toward the average, so stopped rows don't
+						// pull it down. For example, speeds of 0, 40 and 60 average to 50, not
+						// 33.33.
+						if (double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["Speed", i].Value.ToString()) > 0) {
+							VelocidadPromedioRDH += double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["Speed", i].Value.ToString());
+							NoRegistrosVelocidad++;
+						}
+					}
+					// A grid with no moving rows shows 0 instead of dividing by zero.
+					if (NoRegistrosVelocidad == 0) {
+						if (GlobalClass.Idioma == "English") {
+							VentanaDetallesHistorial.lblVelocidadPromedio.Text = "0 MPH";
+						}
+						else {
+							VentanaDetallesHistorial.lblVelocidadPromedio.Text = "0 Km/h";
+						}
+					}
+					else {
+						if (GlobalClass.Idioma == "English") {
+							VentanaDetallesHistorial.lblVelocidadPromedio.Text = Math.Round(VelocidadPromedioRDH / NoRegistrosVelocidad / 1.609344, 2) +" MPH";
+						}
+						else {
+							VentanaDetallesHistorial.lblVelocidadPromedio.Text = Math.Round(VelocidadPromedioRDH / NoRegistrosVelocidad, 2) +" Km/h";
+						}
+					}
+					if (GlobalClass.Idioma == "English") {
+						// Speeds are stored in km/h and divided by 1.609344 only for display.
+						VentanaDetallesHistorial.lblVelocidadAlta.Text = Math.Round(VelocidadAltaRDH / 1.609344, 2) +" MPH";
+					}
+					else {
+						VentanaDetallesHistorial.lblVelocidadAlta.Text = Math.Round(VelocidadAltaRDH, 2) +" Km/h";
+					}
+				}
+			
+
+				// The animation timer is started only from this history branch.
+				timerAnimation.Start();
+
+                }
+            }
+		} catch (Exception ex) {
+			// Any failure, such as a non-numeric cell or an empty grid, is logged with this
+			// method's name. Records later in the chunk are not processed, but RestoCadena keeps
+			// whatever value it had already been given.
+			SyraRen.NET.Clases.Bitacora.Error(ex, "objWinsock_DataArrival");
+        }
+
+        }
+        //Metodo para generar HTML del historial
+        public void GenerarHistorialHTML()
+        {
+
+
+            // The report always goes to HistoryReport.html beside the executable, and this writer
+            // replaces any earlier file.
+            StreamWriter sw = new StreamWriter(Path.GetDirectoryName(Application.ExecutablePath.ToString()).ToString() + "\\HistoryReport.html");
+
+			sw.WriteLine("<!DOCTYPE html PUBLIC '-//W3C//DTD XHTML 1.0 Transitional//EN' 'http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd'>");
+			sw.WriteLine("<html xmlns='http://www.w3.org/1999/xhtml'>");
+			sw.WriteLine("<head>");
+			sw.WriteLine("<title>"+TextosApp.Get("RPT_HISTORY_REVIEW")+"</title>");
+			sw.WriteLine("<style type='text/css'>");
+			sw.WriteLine("<!--");
+			sw.WriteLine("body,td,th {");
+			sw.WriteLine("font-family: Arial, Helvetica, sans-serif;");
+			sw.WriteLine("font-size: 8pt;}");
+			sw.WriteLine("-->");
+			sw.WriteLine("</style>");
+			sw.WriteLine("</head>");
+			sw.WriteLine("<body>");
+			sw.WriteLine("<table width='483' border='0'>");
+			sw.WriteLine("<tr>");
+			sw.WriteLine("<td width='94%'>");
+			// The logo is referenced by path rather than embedded in the file.
+			sw.WriteLine("<img src='"+ Usuario.RutaLogo+ "'></td>" );
+			sw.WriteLine("<td width='6%'>&nbsp;</td>");
+			sw.WriteLine("</tr>");
+			sw.WriteLine("</table>");
+			sw.WriteLine("<HR>");
+			sw.WriteLine("<H3>"+TextosApp.Get("RPT_HISTORY_REVIEW")+"</H3>");
+			sw.WriteLine("<table border='0' bordercolor='#FFFFFF' width='750'>");
+			string fecha;
+			// A "File" history shows a date range. Any other type shows the single start date.
+			if (GlobalClass.TipoHistorial == "File") {
+				fecha = GlobalClass.DateHistory + " to " + GlobalClass.DateHistoryTo;
+			}
+			else {
+				fecha = GlobalClass.DateHistory;
+			}
+			sw.WriteLine("<TR>");
+			sw.WriteLine("<TD width='10'></TD>");
+			sw.WriteLine("<TD Width='140'>"+TextosApp.Get("RPT_UNIT_2")+"</TD>");
+			// If IDUtilizado matches neither value, the unit row has only its label cell.
+			if (GlobalClass.IDUtilizado == "Vehicle_ID") {
+				sw.WriteLine("<TD Width='600'>" + System.Net.WebUtility.HtmlEncode(VentanaDetallesHistorial.lblUnidad.Text) + "</TD>");
+			}
+			if (GlobalClass.IDUtilizado == "NumeroEconomico") {
+				sw.WriteLine("<TD Width='600'>" + System.Net.WebUtility.HtmlEncode(Convert.ToString(GlobalClass.NumeroEconomicoHistorial)) + "</TD>");
+			}
+			sw.WriteLine("</TR>");
+			sw.WriteLine("<TR>");
+			sw.WriteLine("<TD width='10'></TD>");
+			sw.WriteLine("<TD Width='140'>"+TextosApp.Get("RPT_DATE")+"</TD>");
+			sw.WriteLine("<TD Width='600'>" + fecha + "</TD>");
+			sw.WriteLine("</TR>");
+			sw.WriteLine("<TR>");
+			sw.WriteLine("<TD width='10'></TD>");
+			sw.WriteLine("<TD Width='140'>"+TextosApp.Get("RPT_FROM")+"</TD>");
+			// Shows the start as hour:minutes, followed by the RPT_TO text formatted with the end
+			// hour and minutes.
+			sw.WriteLine("<TD Width='600'>" + GlobalClass.TimeFromHistory +":"+ GlobalClass.MinutosInicio +" "+ TextosApp.Format("RPT_TO",GlobalClass.TimeToHistory, GlobalClass.MinutosFin) + "</TD>");
+			sw.WriteLine("</TR>");
+			sw.WriteLine("<TR>");
+			sw.WriteLine("<TD width='10'></TD>");
+			sw.WriteLine("<TD Width='140'></TD>");
+			sw.WriteLine("<TD Width='600'></TD>");
+			sw.WriteLine("</TR>");
+			sw.WriteLine("<TR>");
+			sw.WriteLine("<TD width='10'></TD>");
+			sw.WriteLine("<TD Width='140'>"+TextosApp.Get("RPT_MOVING_TIME")+"</TD>");
+			// These figures are copied from the labels set by the summary in
+			// objWinsock_DataArrival, so they reflect its last run.
+			sw.WriteLine("<TD Width='600'>" + VentanaDetallesHistorial.lblTiempoTotal.Text + "</TD>");
+			sw.WriteLine("</TR>");
+			sw.WriteLine("<TR>");
+			sw.WriteLine("<TD width='10'></TD>");
+			sw.WriteLine("<TD Width='140'>"+TextosApp.Get("RPT_ENGINE_OFF_TIME")+"</TD>");
+			sw.WriteLine("<TD Width='600'>" + VentanaDetallesHistorial.lblTiempoTotalApagado.Text + "</TD>");
+			sw.WriteLine("</TR>");
+			sw.WriteLine("<TR>");
+			sw.WriteLine("<TD width='10'></TD>");
+			sw.WriteLine("<TD Width='140'>"+TextosApp.Get("RPT_TRAVEL")+"</TD>");
+			sw.WriteLine("<TD Width='600'>" + VentanaDetallesHistorial.lblDistanciaTotal.Text + "</TD>");
+			sw.WriteLine("</TR>");
+			sw.WriteLine("<TR>");
+			sw.WriteLine("<TD width='10'></TD>");
+			sw.WriteLine("<TD Width='140'>"+TextosApp.Get("RPT_AVERAGE_SPEED")+"</TD>");
+			sw.WriteLine("<TD Width='600'>" + VentanaDetallesHistorial.lblVelocidadPromedio.Text + "</TD>");
+			sw.WriteLine("</TR>");
+			sw.WriteLine("<TR>");
+			sw.WriteLine("<TD width='10'></TD>");
+			sw.WriteLine("<TD Width='140'>"+TextosApp.Get("RPT_HIGHER_SPEED")+"</TD>");
+			sw.WriteLine("<TD Width='600'>" + VentanaDetallesHistorial.lblVelocidadAlta.Text + "</TD>");
+			sw.WriteLine("</TR>");
+			// HorometroHoras is a field and is zeroed on each call, so reports don't accumulate.
+			HorometroHoras = 0;
+			double CombustibleTotal = 0;
+			double Consumo = 0;
+			bool FlagCombustible = false;
+			// The loop pairs each row with the next. With zero or one row there are no pairs, and
+			// both totals stay 0.
+			for (int i = 0; i <= VentanaDetallesHistorial.dgGridViewDetallado.RowCount - 2; i++) {
+				// Only increases between consecutive rows count, so a drop or reset adds nothing.
+				// For example, readings of 100, 130, 20 and 50 give 30 + 30 = 60.
+				if (double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["Horometer", i].Value.ToString()) < double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["Horometer", i + 1].Value.ToString())) {
+					HorometroHoras += double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["Horometer", i + 1].Value.ToString()) - double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["Horometer", i].Value.ToString());
+				}
+				// A pair counts for fuel only when row i has a positive level, both rows' analog
+				// inputs pass Function.IsFuelSensor, and row i is not a fuel load. A level that
+				// rises between rows gives a negative term and lowers the total.
+				if (double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["ActualGasHistorial", i].Value.ToString()) > 0 && Function.IsFuelSensor(VentanaDetallesHistorial.dgGridViewDetallado["AnalogInputHistorial", i].Value.ToString()) && Function.IsFuelSensor(VentanaDetallesHistorial.dgGridViewDetallado["AnalogInputHistorial", i + 1].Value.ToString()) && VentanaDetallesHistorial.dgGridViewDetallado["GasINHistorial", i].Value.ToString() != "1") {
+					FlagCombustible = true;
+					Consumo = double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["ActualGasHistorial", i].Value.ToString()) - double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["ActualGasHistorial", i + 1].Value.ToString());
+					CombustibleTotal += Consumo;
+				}
+			}
+			// The horometer total is split as minutes into hours and remainder. For example, 150
+			// gives 2 hours and 30 minutes.
+			Horas = Math.Truncate(HorometroHoras / 60);
+			Minutos = Math.Round(HorometroHoras % 60, 2);
+			// The fuel row appears only if at least one pair qualified above.
+			if (FlagCombustible) {
+				sw.WriteLine("<TR>");
+				sw.WriteLine("<TD width='10'></TD>");
+				sw.WriteLine("<TD Width='140'>" + TextosApp.Get("RPT_FUEL") + "</TD>");
+				if (GlobalClass.Idioma == "English") {
+					// Litres are divided by 3.78541178 to give gallons. For example, 37.85 L shows
+					// about 10 gallons.
+					sw.WriteLine("<TD Width='600'>" + Math.Round(CombustibleTotal / 3.78541178, 2) + " Gallons Aprox.</TD>");
+				}
+				else {
+					sw.WriteLine("<TD Width='600'>" + CombustibleTotal + " Lts Aprox.</TD>");
+				}
+				sw.WriteLine("</TR>");
+
+			}
+
+			sw.WriteLine("</table>");
+			sw.WriteLine("<table border='1' bordercolor='#FFFFFF'>");
+			sw.WriteLine("<tr bgcolor='#999999' bordercolor='#333333'>");
+			sw.WriteLine("<td Width='65'>"+TextosApp.Get("RPT_DATE_2")+"</td>");
+			sw.WriteLine("<td Width='60'>"+TextosApp.Get("RPT_TIME_2")+"</td>");
+			sw.WriteLine("<td>"+TextosApp.Get("RPT_LOCATION")+"</td>");
+			sw.WriteLine("<td Width='60'>"+TextosApp.Get("RPT_SPEED")+"</td>");
+			sw.WriteLine("<td Width='60'>"+TextosApp.Get("RPT_ODOMETER")+"</td>");
+			sw.WriteLine("<td Width='60'>"+TextosApp.Get("RPT_ALTITUDE")+"</td>");
+			sw.WriteLine("<td Width='40'>Fuel 1</td>");
+			sw.WriteLine("<td Width='40'>Fuel 2</td>");
+			sw.WriteLine("<td Width='40'>Fuel 3</td>");
+			sw.WriteLine("<td>"+TextosApp.Get("RPT_STATUS")+"</td>");
+
+            // This header cell must match the per-row cell written under the same flag below, or
+            // the columns shift.
+            if (GlobalClass.VistaServiciosCementos) {
+				sw.WriteLine("<td Width='190'>"+TextosApp.Get("RPT_SERVICE_STATUS")+"</td>");
+			}
+
+			sw.WriteLine("</tr>");
+			int i2 = 0;
+			string Estatus;
+			// Rows with a null location are neither written nor counted. i2 counts the written
+			// rows for the footer.
+			for (int i3 = 0; i3 <= VentanaDetallesHistorial.dgGridViewDetallado.RowCount - 1; i3++) {
+				if (VentanaDetallesHistorial.dgGridViewDetallado["Localizacion", i3].Value != null) {
+					i2++;
+					// The base status is engine on, upgraded to moving when the rounded speed is
+					// above 0. A speed of 0.4 rounds to 0 and stays engine on. Any other ignition
+					// value gives engine off.
+					if (VentanaDetallesHistorial.dgGridViewDetallado["Ignition", i3].Value.ToString() == "1") {
+						Estatus = TextosApp.Get("RPT_ENGINE_ON");
+						if (Math.Round(double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["Speed", i3].Value.ToString())) > 0) {
+							Estatus = TextosApp.Get("RPT_MOVING");
+						}
+					}
+					else {
+						Estatus = TextosApp.Get("RPT_ENGINE_OFF");
+					}
+					// Reason codes 69 and 53 replace the base status entirely. The checks that
+					// follow only append to it.
+					if (VentanaDetallesHistorial.dgGridViewDetallado["ReasonCode", i3].Value.ToString() == "69") {
+						Estatus = TextosApp.Get("RPT_IGNITION_ON");
+					}
+					if (VentanaDetallesHistorial.dgGridViewDetallado["ReasonCode", i3].Value.ToString() == "53") {
+						Estatus = TextosApp.Get("RPT_IGNITION_OFF");
+					}
+					// Each flag appends its text after ", ". For example, engine off with the door
+					// open gives the base text, a comma, then the door text.
+					if (VentanaDetallesHistorial.dgGridViewDetallado["PanicButton", i3].Value.ToString() == "1" || VentanaDetallesHistorial.dgGridViewDetallado["ReasonCode", i3].Value.ToString() == "70") {
+						Estatus = Estatus +", "+ TextosApp.Get("RPT_PANIC_ALARM");
+					}
+					if (VentanaDetallesHistorial.dgGridViewDetallado["Door", i3].Value.ToString() == "0") {
+						Estatus = Estatus +", "+ TextosApp.Get("RPT_DOOR_OPEN");
+					}
+					if (VentanaDetallesHistorial.dgGridViewDetallado["OverSpeed", i3].Value.ToString() == "1") {
+						Estatus = Estatus +", "+ TextosApp.Get("RPT_OVER_SPEED");
+					}
+					if (VentanaDetallesHistorial.dgGridViewDetallado["Inmovilizer", i3].Value.ToString() == "1") {
+						Estatus = Estatus +", "+ TextosApp.Get("RPT_IMMOBILIZER");
+					}
+					if (VentanaDetallesHistorial.dgGridViewDetallado["Global_Input", i3].Value.ToString() == "0") {
+						Estatus = Estatus +", "+ TextosApp.Get("RPT_SENSOR_ON");
+					}
+					if (VentanaDetallesHistorial.dgGridViewDetallado["No_Move", i3].Value.ToString() == "1") {
+						// Only text equal to these literals is removed. If the localized base
+						// status differs, it stays in front of the appended text.
+						Estatus = Estatus.Replace("Motor Apagado", "");
+						Estatus = Estatus.Replace("Engine OFF", "");
+						Estatus = Estatus +", "+ TextosApp.Get("RPT_LIMIT_EXCEEDED_ENGINE_OFF");
+					}
+					if (VentanaDetallesHistorial.dgGridViewDetallado["GasOUTHistorial", i3].Value.ToString() == "1") {
+						Estatus = Estatus +", "+ TextosApp.Get("RPT_FUEL_EXTRACTED");
+					}
+					if (VentanaDetallesHistorial.dgGridViewDetallado["GasINHistorial", i3].Value.ToString() == "1") {
+						Estatus = Estatus +", "+ TextosApp.Get("RPT_FUEL_LOADED");
+					}
+					if (VentanaDetallesHistorial.dgGridViewDetallado["MaxTempHistorial", i3].Value.ToString() == "1") {
+						Estatus = Estatus +", "+ TextosApp.Get("RPT_HIGH_TEMPERATURE");
+					}
+					if (VentanaDetallesHistorial.dgGridViewDetallado["MinTempHistorial", i3].Value.ToString() == "1") {
+						Estatus = Estatus +", "+ TextosApp.Get("RPT_LOW_TEMPERATURE");
+					}
+					if (VentanaDetallesHistorial.dgGridViewDetallado["TaponHistorial", i3].Value.ToString() == "1") {
+						Estatus = Estatus +", "+ TextosApp.Get("RPT_FUEL_CAP_OPEN");
+					}
+					if (VentanaDetallesHistorial.dgGridViewDetallado["MoveLimitHistorial", i3].Value.ToString() == "1") {
+						// The engine-on and moving base texts are removed so that the limit text
+						// stands alone. As above, this relies on exact literal matches.
+						Estatus = Estatus.Replace("Motor Encendido", "");
+						Estatus = Estatus.Replace("Engine ON","");
+						Estatus = Estatus.Replace("En Movimiento","");
+						Estatus = Estatus.Replace("Moving","");
+						Estatus = Estatus +", "+ TextosApp.Get("RPT_LIMIT_EXCEEDED_ENGINE_ON_IN_MOTION");
+					}
+					if (VentanaDetallesHistorial.dgGridViewDetallado["NoMoveEngineONHistorial", i3].Value.ToString() == "1") {
+						Estatus = Estatus.Replace("Motor Encendido", "");
+						Estatus = Estatus.Replace("Engine ON","");
+						Estatus = Estatus.Replace("En Movimiento","");
+						Estatus = Estatus.Replace("Moving","");
+						Estatus = Estatus +", "+ TextosApp.Get("RPT_LIMIT_EXCEEDED_ENGINE_ON_WITHOUT_MOVEMENT");
+					}
+					// When a base text was removed, the string begins with ", ". One comma is cut
+					// and the spaces are trimmed.
+					if (Estatus.StartsWith(",")) {
+						Estatus = Estatus.Substring(1).Trim();
+					}
+					sw.WriteLine("<TR>");
+					sw.WriteLine("<TD Width='65'>" + System.Net.WebUtility.HtmlEncode(VentanaDetallesHistorial.dgGridViewDetallado["Date", i3].Value.ToString()) + "</TD>");
+					sw.WriteLine("<TD Width='60'>" + System.Net.WebUtility.HtmlEncode(VentanaDetallesHistorial.dgGridViewDetallado["Time", i3].Value.ToString()) + "</TD>");
+					// Lowercase accented vowels are replaced in the grid cell itself, so the
+					// change stays in the grid after the report is written.
+					VentanaDetallesHistorial.dgGridViewDetallado["Localizacion", i3].Value = VentanaDetallesHistorial.dgGridViewDetallado["Localizacion", i3].Value.ToString().Replace('á', 'a');
+					VentanaDetallesHistorial.dgGridViewDetallado["Localizacion", i3].Value = VentanaDetallesHistorial.dgGridViewDetallado["Localizacion", i3].Value.ToString().Replace('é', 'e');
+					VentanaDetallesHistorial.dgGridViewDetallado["Localizacion", i3].Value = VentanaDetallesHistorial.dgGridViewDetallado["Localizacion", i3].Value.ToString().Replace('í', 'i');
+					VentanaDetallesHistorial.dgGridViewDetallado["Localizacion", i3].Value = VentanaDetallesHistorial.dgGridViewDetallado["Localizacion", i3].Value.ToString().Replace('ó', 'o');
+					VentanaDetallesHistorial.dgGridViewDetallado["Localizacion", i3].Value = VentanaDetallesHistorial.dgGridViewDetallado["Localizacion", i3].Value.ToString().Replace('ú', 'u');
+					sw.WriteLine("<TD>" + System.Net.WebUtility.HtmlEncode(VentanaDetallesHistorial.dgGridViewDetallado["Localizacion", i3].Value.ToString()) + "</TD>");
+					// Speed is rounded to whole km/h before conversion. For example, 80.6 becomes
+					// 81, which shows as 50.33 mph.
+					double SpeedKM = Math.Round(double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["Speed", i3].Value.ToString()));
+					if (GlobalClass.Idioma == "English") {
+						sw.WriteLine("<TD Width='60'>" + Math.Round(SpeedKM / 1.609344, 2) + " mph</TD>");
+					}
+					else {
+						sw.WriteLine("<TD Width='60'>" + SpeedKM + " km/h</TD>");
+					}
+					sw.WriteLine("<TD Width='60'>" + System.Net.WebUtility.HtmlEncode(VentanaDetallesHistorial.dgGridViewDetallado["Odometer", i3].Value.ToString()) + "</TD>");
+					sw.WriteLine("<TD Width='60'>" + System.Net.WebUtility.HtmlEncode(VentanaDetallesHistorial.dgGridViewDetallado["AltitudHistorial", i3].Value.ToString()) + "</TD>");
+					sw.WriteLine("<TD Width='40'>" + System.Net.WebUtility.HtmlEncode(VentanaDetallesHistorial.dgGridViewDetallado["ActualGasHistorial", i3].Value.ToString()) + "</TD>");
+					sw.WriteLine("<TD Width='40'>" + System.Net.WebUtility.HtmlEncode(VentanaDetallesHistorial.dgGridViewDetallado["ActualGasHistorial2", i3].Value.ToString()) + "</TD>");
+					sw.WriteLine("<TD Width='40'>" + System.Net.WebUtility.HtmlEncode(VentanaDetallesHistorial.dgGridViewDetallado["ActualGasHistorial3", i3].Value.ToString()) + "</TD>");
+					// Any status containing PANIC in upper case gets a red cell.
+					if (Estatus.ToUpper().Contains("PANIC") || Estatus.ToUpper().Contains("PANICO")) {
+						sw.WriteLine("<TD style='background-color: red'>" + Estatus + "</TD>");
+					}
+					else {
+						sw.WriteLine("<TD>" + Estatus + "</TD>");
+					}
+
+                    if (GlobalClass.VistaServiciosCementos) {
+						sw.WriteLine("<td Width='190'>" + System.Net.WebUtility.HtmlEncode(VentanaDetallesHistorial.dgGridViewDetallado["Estatus2Desc", i3].Value.ToString()) + "</td>");
+					}
+
+					sw.WriteLine("</TR>");
+				}
+			}
+
+			sw.WriteLine("</table>");
+			sw.WriteLine("<hr>");
+			// The footer reports the number of written rows, followed by the current local date
+			// and time.
+			sw.WriteLine(TextosApp.Format("RPT_TOTAL_RECORDS_FOUND", i2.ToString()));
+			sw.WriteLine("<br><br>" + DateTime.Now.ToShortDateString() +"    "+ DateTime.Now.ToShortTimeString());
+			sw.WriteLine("</body>");
+			sw.WriteLine("</html>");
+			// Closing flushes the writer. The file is complete only after this call.
+			sw.Close();
+		}
+		
+	}
+}

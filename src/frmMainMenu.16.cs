@@ -1,0 +1,715 @@
+using System;
+using System.IO.Compression;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Windows.Forms;
+using System.Net.Http;
+using System.Net.Http.Json;
+using System.Media;
+using Microsoft.Win32;
+using SyraRen.NET.Recursos;
+using Microsoft.Web.WebView2.Core;
+using Newtonsoft.Json;
+using SyraRen.NET.Clases;
+using DundasWinGauge;
+
+
+namespace SyraRen.NET
+{
+	public partial class frmMainMenu : Form
+	{
+	
+		private void dgGridViewZonas_SelectionChanged(object sender, System.EventArgs e)
+		{
+			if (chkCentrarZona.Checked && dgGridViewZonas.RowCount > 0)
+			{
+				if (dgGridViewZonas["ZonaShape", dgGridViewZonas.SelectedRows[0].Index].Value.ToString() == "00")
+				{
+					object argparams24 = (double.Parse(dgGridViewZonas["Latitud1", dgGridViewZonas.SelectedRows[0].Index].Value.ToString()) - double.Parse(dgGridViewZonas["Latitud2", dgGridViewZonas.SelectedRows[0].Index].Value.ToString())) / 2.0d + double.Parse(dgGridViewZonas["Latitud2", dgGridViewZonas.SelectedRows[0].Index].Value.ToString());
+					object argparams25 = (double.Parse(dgGridViewZonas["Longitud1", dgGridViewZonas.SelectedRows[0].Index].Value.ToString()) - double.Parse(dgGridViewZonas["Longitud2", dgGridViewZonas.SelectedRows[0].Index].Value.ToString())) / 2.0d + double.Parse(dgGridViewZonas["Longitud2", dgGridViewZonas.SelectedRows[0].Index].Value.ToString());
+					object argparams26 = 0;
+					
+					executeScript("setCenterAndZoom", argparams24, argparams25, argparams26);
+				}
+				if (dgGridViewZonas["ZonaShape", dgGridViewZonas.SelectedRows[0].Index].Value.ToString() == "01" || dgGridViewZonas["ZonaShape", dgGridViewZonas.SelectedRows[0].Index].Value.ToString() == "03" || dgGridViewZonas["ZonaShape", dgGridViewZonas.SelectedRows[0].Index].Value.ToString() == "04")
+				{
+					object argparams27 = double.Parse(dgGridViewZonas["Latitud1", dgGridViewZonas.SelectedRows[0].Index].Value.ToString());
+					object argparams28 = double.Parse(dgGridViewZonas["Longitud1", dgGridViewZonas.SelectedRows[0].Index].Value.ToString());
+					object argparams29 = 0;
+					
+					executeScript("setCenterAndZoom", argparams27, argparams28, argparams29);
+				}
+				
+			}
+
+			if (VentanaComplementoZonas != null && !VentanaComplementoZonas.IsDisposed)
+			{
+				if (VentanaComplementoZonas.chkAislarZona.Checked)
+				{
+					GraficarZonasEnMapa(false);
+				}
+			}
+			
+			if (chkAislarGeoCerca.Checked)
+			{
+				GraficarZonasEnMapa(false);
+				if (dgGridViewZonas.RowCount > 0)
+				{
+					bool blnMostrarSegmentos = false;
+					foreach (Geocerca GCerca in GlobalClass.GeocercasComplemento)
+					{
+						if (dgGridViewZonas["Zona", dgGridViewZonas.SelectedRows[0].Index].Value.ToString() == GCerca.Nombre)
+						{
+							if (dgGridViewZonas["SegmentoIDZona", dgGridViewZonas.SelectedRows[0].Index].Value.ToString() != GCerca.SegmentoID)
+							{
+								blnMostrarSegmentos = true;
+								break;
+							}
+						}
+					}
+					if (blnMostrarSegmentos)
+					{
+						if (VentanaSegmentoZonas == null || VentanaSegmentoZonas.IsDisposed)
+						{
+							VentanaSegmentoZonas = new frmSegmentosZonas();
+							VentanaSegmentoZonas.dgGridViewSegmentosZonas.SelectionChanged += dgGridViewSegmentosZonasVentana_SelectionChanged;
+							VentanaSegmentoZonas.FormClosing += VentanaSegmentoZonas_FormClosing;
+							VentanaSegmentoZonas.Location = new Point(240, 235);
+							VentanaSegmentoZonas.cmdAceptar.Visible = false;
+							VentanaSegmentoZonas.label1.Text = TextosApp.Get("GEO_SEGMENTS_AVAILABLE");
+							VentanaSegmentoZonas.Text = TextosApp.Get("GEO_SEGMENTS_AVAILABLE");
+							VentanaSegmentoZonas.Show();
+							dgGridViewSegmentosZonasVentana_SelectionChanged(null, null);
+						}
+						VentanaSegmentoZonas.dgGridViewSegmentosZonas.Rows.Clear();
+						
+						string SegmentoIDAnterior = "";
+						
+						executeScript("deleteSegmentLabels");
+						
+						foreach (Geocerca GCerca in GlobalClass.GeocercasComplemento)
+						{
+							if (dgGridViewZonas["Zona", dgGridViewZonas.SelectedRows[0].Index].Value.ToString() == GCerca.Nombre)
+							{
+								if (GCerca.SegmentoID != "" && GCerca.SegmentoID != SegmentoIDAnterior)
+								{
+									VentanaSegmentoZonas.dgGridViewSegmentosZonas.Rows.Add();
+									VentanaSegmentoZonas.dgGridViewSegmentosZonas["Numero", VentanaSegmentoZonas.dgGridViewSegmentosZonas.RowCount - 1].Value = VentanaSegmentoZonas.dgGridViewSegmentosZonas.RowCount.ToString();
+									VentanaSegmentoZonas.dgGridViewSegmentosZonas["Zona", VentanaSegmentoZonas.dgGridViewSegmentosZonas.RowCount - 1].Value = GCerca.Nombre;
+									VentanaSegmentoZonas.dgGridViewSegmentosZonas["SegmentoID", VentanaSegmentoZonas.dgGridViewSegmentosZonas.RowCount - 1].Value = GCerca.SegmentoID;
+									VentanaSegmentoZonas.dgGridViewSegmentosZonas["TipoZona", VentanaSegmentoZonas.dgGridViewSegmentosZonas.RowCount - 1].Value = GCerca.Tipo;
+									executeScript("AddSegmentLabel", VentanaSegmentoZonas.dgGridViewSegmentosZonas.RowCount.ToString(), double.Parse(GCerca.Latitud1), double.Parse(GCerca.Longitud1));
+								}
+								SegmentoIDAnterior = GCerca.SegmentoID;
+							}
+						}
+					}
+					else
+					{
+						if (VentanaSegmentoZonas != null && !VentanaSegmentoZonas.IsDisposed)
+						{
+							VentanaSegmentoZonas.Close();
+						}
+					}
+				}
+			}
+		}
+		
+
+		private void timerTourZonas_Tick(object sender, System.EventArgs e)
+		{
+		
+			if (GlobalClass.PausarSolicitudes)
+			{return;}
+			
+			switch (comTipoZona.Text)
+			{
+				case "All Zones" :
+					strFiltroTourZonas = "All";
+					break;
+				case "Base" :
+					strFiltroTourZonas = "BAS";
+					break;
+				case "Client" :
+					strFiltroTourZonas = "CLI";
+					break;
+				case "Cliente" :
+					strFiltroTourZonas = "CLI";
+					break;
+				case "Standard" :
+					strFiltroTourZonas = "STD";
+					break;
+				case "Estandar" :
+					strFiltroTourZonas = "STD";
+					break;
+				case "Gas" :
+					strFiltroTourZonas = "GAS";
+					break;
+				case "Route" :
+					strFiltroTourZonas = "ROU";
+					break;
+				case "Ruta" :
+					strFiltroTourZonas = "ROU";
+					break;
+				case "Dosificadores" :
+					strFiltroTourZonas = "DOS";
+					break;
+				case "Mantenimiento" :
+					strFiltroTourZonas = "MTO";
+					break;
+				case "Check Point" :
+					strFiltroTourZonas = "CHP";
+					break;
+				case "Apagado Automatico" :
+					strFiltroTourZonas = "OFF";
+					break;
+				case "Auto-Off" :
+					strFiltroTourZonas = "OFF";
+					break;
+			}
+
+			if (strFiltroTourZonas == "All")
+			{
+				
+				chkCenterVehicle.Checked = false;
+				if (!chkCentrarZona.Checked)
+				{
+					chkCentrarZona.Checked = true;
+				}
+				
+				dgGridViewZonas.FirstDisplayedScrollingRowIndex = ZonaTour;
+				dgGridViewZonas.Rows[ZonaTour].Selected = true;
+
+				lblTourZonas.Text = TextosApp.Format("GEO_ZONE", dgGridViewZonas["Zona", dgGridViewZonas.SelectedRows[0].Index].Value.ToString());
+				ZonaTour = ZonaTour + 1;
+				
+			}
+			else
+			{
+				for (int i = ZonaTour; i <= dgGridViewZonas.RowCount - 1; i++)
+				{
+					if (dgGridViewZonas["TipoZona", ZonaTour].Value.ToString() == strFiltroTourZonas)
+					{
+
+						chkCenterVehicle.Checked = false;
+						if (!chkCentrarZona.Checked)
+						{
+							chkCentrarZona.Checked = true;
+						}
+						
+						dgGridViewZonas.FirstDisplayedScrollingRowIndex = ZonaTour;
+						dgGridViewZonas.Rows[ZonaTour].Selected = true;
+
+						lblTourZonas.Text = TextosApp.Format("GEO_ZONE", dgGridViewZonas["Zona", dgGridViewZonas.SelectedRows[0].Index].Value.ToString());
+						ZonaTour = ZonaTour + 1;
+						
+						return;
+					}
+					else
+					{
+						ZonaTour = ZonaTour + 1;
+					}
+				}
+			}
+			
+			if (ZonaTour == dgGridViewZonas.RowCount)
+			{
+				ZonaTour = 0;
+			}
+
+		}
+
+		private void trackBarTourZonasSpeed_ValueChanged(object sender, System.EventArgs e)
+		{
+			timerTourZonas.Interval = trackBarTourZonasSpeed.Value;
+		}
+
+		private void comNoEconomicosComandos_SelectedIndexChanged(object sender, System.EventArgs e)
+		{
+			comVehiculosComandos.SelectedIndex = comNoEconomicosComandos.SelectedIndex;
+			cmdActivarPistonSMS.Enabled = false;
+			cmdActivarPistonTCP.ForeColor = System.Drawing.Color.Black;
+			cmdResetTrip.Enabled = true;
+		}
+
+		private void cmdConfiguracion_Click(object sender, System.EventArgs e)
+		{
+
+			GlobalClass.GlobalVariable1 = "";
+			GlobalClass.TipoMapa = TipoMapa;
+			GlobalClass.Zoom = ZoomMapa.ToString();
+			frmConfiguracion frmOpcionesDialog = new frmConfiguracion();
+			frmOpcionesDialog.ShowDialog();
+			if (GlobalClass.GlobalVariable1 == "ChangePassword")
+			{
+				DetenerMonitoreoVivo();
+				frmCambiarPassword frmCambiarPasswordDialog = new frmCambiarPassword();
+				GlobalClass.GlobalVariable1 = "";
+				frmCambiarPasswordDialog.txtUsuario.Text = Usuario.UserID;
+				frmCambiarPasswordDialog.txtPassword.Text = Usuario.Password;
+				frmCambiarPasswordDialog.ShowDialog();
+				if (GlobalClass.GlobalVariable1 != "")
+				{
+					dgGridViewCommands.Rows.Add();
+					dgGridViewCommands["Time_", dgGridViewCommands.RowCount - 1].Value = System.DateTime.Now.ToLongTimeString();
+					dgGridViewCommands["Command_", dgGridViewCommands.RowCount - 1].Value = TextosApp.Get("CMD_CHANGING_PASSWORD");
+
+					try
+					{
+						dgGridViewCommands.FirstDisplayedScrollingRowIndex = dgGridViewCommands.Rows.Count - 1;
+					}
+					catch (System.Exception exc)
+					{
+					}
+
+					strComando = GlobalClass.GlobalVariable1;
+					if (objWinsock.CtlState == 7)
+					{ // sckConnected = 7
+						objWinsock.SendData(strComando);
+					}
+				}
+				IniciarMonitoreoVivo();
+			}
+			else if (GlobalClass.GlobalVariable1 == "ChangeCommandPassword")
+			{
+				DetenerMonitoreoVivo();
+				frmCambiarPasswordComandosRemotos frmCambiarPasswordComandosRemotosDialog = new frmCambiarPasswordComandosRemotos();
+				GlobalClass.GlobalVariable1 = "";
+				frmCambiarPasswordComandosRemotosDialog.txtUsuario.Text = Usuario.UserID;
+				frmCambiarPasswordComandosRemotosDialog.txtPassword.Text = Usuario.Password;
+				frmCambiarPasswordComandosRemotosDialog.ShowDialog();
+				if (GlobalClass.GlobalVariable1 != "")
+				{
+					dgGridViewCommands.Rows.Add();
+					dgGridViewCommands["Time_", dgGridViewCommands.RowCount - 1].Value = System.DateTime.Now.ToLongTimeString();
+					dgGridViewCommands["Command_", dgGridViewCommands.RowCount - 1].Value = TextosApp.Get("CMD_CHANGING_COMMAND_PASSWORD");
+
+					try
+					{
+						dgGridViewCommands.FirstDisplayedScrollingRowIndex = dgGridViewCommands.Rows.Count - 1;
+					}
+					catch (System.Exception exc)
+					{
+					}
+
+					strComando = GlobalClass.GlobalVariable1;
+					if (objWinsock.CtlState == 7)
+					{ // sckConnected = 7
+						objWinsock.SendData(strComando);
+					}
+				}
+				IniciarMonitoreoVivo();
+			}
+			else
+			{
+				switch (GlobalClass.IDUtilizado)
+				{
+					case "Vehicle_ID" :
+						dgGridViewVehicles.Columns["Vehicle_ID"].Visible = true;
+						dgGridViewVehicles.Columns["NumeroEconomico"].Visible = false;
+						dgGridViewPanico.Columns["UnitIDPanico"].Visible = true;
+						dgGridViewPanico.Columns["NoEconomicoPanico"].Visible = false;
+						comNoEconomicosComandos.Visible = false;
+						comVehiculosComandos.Visible = true;
+						break;
+					case "NumeroEconomico" :
+						dgGridViewVehicles.Columns["Vehicle_ID"].Visible = false;
+						dgGridViewVehicles.Columns["NumeroEconomico"].Visible = true;
+						dgGridViewPanico.Columns["UnitIDPanico"].Visible = false;
+						dgGridViewPanico.Columns["NoEconomicoPanico"].Visible = true;
+						comNoEconomicosComandos.Visible = true;
+						comVehiculosComandos.Visible = false;
+						break;
+					default :
+						dgGridViewVehicles.Columns["Vehicle_ID"].Visible = true;
+						dgGridViewVehicles.Columns["NumeroEconomico"].Visible = false;
+						dgGridViewPanico.Columns["UnitIDPanico"].Visible = true;
+						dgGridViewPanico.Columns["NoEconomicoPanico"].Visible = false;
+						comNoEconomicosComandos.Visible = false;
+						comVehiculosComandos.Visible = true;
+						break;
+				}
+				if (GlobalClass.MostrarPanelComandos)
+				{
+					splitContainerBody.Panel2Collapsed = false;
+				}
+				else
+				{
+					splitContainerBody.Panel2Collapsed = true;
+				}
+				if (GlobalClass.VistaServicios)
+				{
+					dgGridViewVehicles.Columns["cmdEstatus"].Visible = true;
+				}
+				else
+				{
+					dgGridViewVehicles.Columns["cmdEstatus"].Visible = false;
+				}
+				
+				if (GlobalClass.ColumnaGrupo)
+				{
+					dgGridViewVehicles.Columns["ZonaBase"].Visible = true;
+					if (GlobalClass.VistaServiciosCementos)
+					{
+						dgGridViewVehicles.Columns["Vehicle_ID"].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+						dgGridViewVehicles.Columns["Vehicle_ID"].Width = 60;
+
+						dgGridViewVehicles.Columns["NumeroEconomico"].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+						dgGridViewVehicles.Columns["NumeroEconomico"].Width = 60;
+						dgGridViewVehicles.Columns["Estatus2Desc"].Width = 70;
+					}
+					else
+					{
+						dgGridViewVehicles.Columns["Vehicle_ID"].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+
+						dgGridViewVehicles.Columns["NumeroEconomico"].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+						dgGridViewVehicles.Columns["Estatus2Desc"].Width = 130;
+					}
+
+				}
+				else
+				{
+					dgGridViewVehicles.Columns["ZonaBase"].Visible = false;
+					dgGridViewVehicles.Columns["Vehicle_ID"].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+
+					dgGridViewVehicles.Columns["NumeroEconomico"].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+					dgGridViewVehicles.Columns["Estatus2Desc"].Width = 130;
+				}
+				if (GlobalClass.ColumnaBase && GlobalClass.VistaServiciosCementos)
+				{
+					dgGridViewVehicles.Columns["Vehicle_ID"].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+					dgGridViewVehicles.Columns["Vehicle_ID"].Width = 60;
+
+					dgGridViewVehicles.Columns["NumeroEconomico"].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+					dgGridViewVehicles.Columns["NumeroEconomico"].Width = 60;
+					dgGridViewVehicles.Columns["Estatus2Desc"].Width = 70;
+					dgGridViewVehicles.Columns["Base"].Visible = true;
+				}
+				else
+				{
+					dgGridViewVehicles.Columns["Base"].Visible = false;
+				}
+				if (GlobalClass.ColumnaBase)
+				{
+					dgGridViewVehicles.Columns["Vehicle_ID"].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+					dgGridViewVehicles.Columns["Vehicle_ID"].Width = 60;
+
+					dgGridViewVehicles.Columns["NumeroEconomico"].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+					dgGridViewVehicles.Columns["NumeroEconomico"].Width = 60;
+					dgGridViewVehicles.Columns["Base"].Visible = true;
+				}
+				if (Configuracion.ColumnaCliente)
+				{
+					dgGridViewVehicles.Columns["Cliente"].Visible = true;
+					dgGridViewVehicles.Columns["Vehicle_ID"].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+					dgGridViewVehicles.Columns["Vehicle_ID"].Width = 60;
+
+					dgGridViewVehicles.Columns["NumeroEconomico"].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+					dgGridViewVehicles.Columns["NumeroEconomico"].Width = 60;
+				}
+				else
+				{
+					dgGridViewVehicles.Columns["Cliente"].Visible = false;
+				}
+				if (Configuracion.ColumnaEstatus)
+				{
+					dgGridViewVehicles.Columns["EstatusUnidadDesc"].Visible = true;
+					dgGridViewVehicles.Columns["Vehicle_ID"].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+					dgGridViewVehicles.Columns["Vehicle_ID"].Width = 60;
+
+					dgGridViewVehicles.Columns["NumeroEconomico"].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+					dgGridViewVehicles.Columns["NumeroEconomico"].Width = 60;
+				}
+				else
+				{
+					dgGridViewVehicles.Columns["EstatusUnidadDesc"].Visible = false;
+				}
+				if (GlobalClass.ColumnaChofer)
+				{
+					dgGridViewVehicles.Columns["NombreChofer"].Visible = true;
+					dgGridViewVehicles.Columns["Vehicle_ID"].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+					dgGridViewVehicles.Columns["Vehicle_ID"].Width = 60;
+
+					dgGridViewVehicles.Columns["NumeroEconomico"].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+					dgGridViewVehicles.Columns["NumeroEconomico"].Width = 60;
+				}
+				else
+				{
+					dgGridViewVehicles.Columns["NombreChofer"].Visible = false;
+				}
+				
+				DistribucionVentanas.RestaurarColumnas(dgGridViewVehicles, DISTRIBUCION_GRID_UNIDADES);
+				
+				if (chkROU.Checked && Usuario.UserID != "usuarioexterno")
+				{
+					for (int i = 0; i <= dgGridViewZonas.RowCount - 1; i++)
+					{
+						if (dgGridViewZonas["TipoZona", i].Value.ToString() == "ROU")
+						{
+							dgGridViewZonas["GeoCercaVisible", i].Value = true;
+						}
+					}
+					for (int i = 0; i <= GlobalClass.GeocercasComplemento.Count - 1; i++)
+					{
+						if (GlobalClass.GeocercasComplemento[i].Tipo == "ROU")
+						{
+							GlobalClass.GeocercasComplemento[i].Visible = true;
+						}
+					}
+				}
+				
+				GraficarZonasEnMapa(true);
+				CambiarIdioma();
+				
+				if (!GlobalClass.UsarAnimacion)
+				{
+					timerAnimation.Interval = 86400000;
+					timerAnimation_Tick(null, null);
+				}
+				else
+				{
+					timerAnimation.Interval = 2500;
+				}
+				panelRetraso = false;
+				panelRiesgo = false;
+				panelLlantas = false;
+				panelAccidente = false;
+				if (Configuracion.MostrarUnidadesRetrasadas)
+				{
+					panelRetraso = true;
+					cmdUnidadesRetraso.Checked = true;
+				}
+				if (Configuracion.MostrarUnidadesDentroZonaRiesgo)
+				{
+					panelRiesgo = true;
+					cmdUnidadesRiesgo.Checked = true;
+				}
+				if (Configuracion.MostrarUnidadesLlantas)
+				{
+					panelLlantas = true;
+					cmdUnidadesLlantas.Checked = true;
+				}
+				if (Configuracion.MostrarUnidadesAccidente)
+				{
+					panelAccidente = true;
+					cmdUnidadesAccidente.Checked = true;
+				}
+			}
+			if (GlobalClass.MostrarEtiquetas)
+			{
+				cmdEtiquetasUnidades.Checked = true;
+			}
+			else
+			{
+				cmdEtiquetasUnidades.Checked = false;
+			}
+			
+			MostrarPanelAlertas(panelRetraso, panelRiesgo, panelLlantas, panelAccidente);
+		}
+
+		private void cmdEliminarZona_Click(object sender, System.EventArgs e)
+		{
+
+			EliminarSegmentoID = false;
+			if (dgGridViewZonas.RowCount > 0)
+			{
+				chkCenterVehicle.Checked = false;
+				chkCentrarZona.Checked = false;
+
+				if (dgGridViewZonas["ZonaShape", dgGridViewZonas.SelectedRows[0].Index].Value.ToString() == "00")
+				{
+					object argparams3 = (double.Parse(dgGridViewZonas["Latitud1", dgGridViewZonas.SelectedRows[0].Index].Value.ToString()) - double.Parse(dgGridViewZonas["Latitud2", dgGridViewZonas.SelectedRows[0].Index].Value.ToString())) / 2.0d + double.Parse(dgGridViewZonas["Latitud2", dgGridViewZonas.SelectedRows[0].Index].Value.ToString());
+					object argparams2 = (double.Parse(dgGridViewZonas["Longitud1", dgGridViewZonas.SelectedRows[0].Index].Value.ToString()) - double.Parse(dgGridViewZonas["Longitud2", dgGridViewZonas.SelectedRows[0].Index].Value.ToString())) / 2.0d + double.Parse(dgGridViewZonas["Longitud2", dgGridViewZonas.SelectedRows[0].Index].Value.ToString());
+					object argparams1 = 0;
+					
+					executeScript("setCenterAndZoom", argparams3, argparams2, argparams1);
+				}
+				if (dgGridViewZonas["ZonaShape", dgGridViewZonas.SelectedRows[0].Index].Value.ToString() == "01" || dgGridViewZonas["ZonaShape", dgGridViewZonas.SelectedRows[0].Index].Value.ToString() == "03" || dgGridViewZonas["ZonaShape", dgGridViewZonas.SelectedRows[0].Index].Value.ToString() == "04")
+				{
+					object argparams5 = double.Parse(dgGridViewZonas["Latitud1", dgGridViewZonas.SelectedRows[0].Index].Value.ToString());
+					object argparams4 = double.Parse(dgGridViewZonas["Longitud1", dgGridViewZonas.SelectedRows[0].Index].Value.ToString());
+					object argparams3 = 0;
+					
+					executeScript("setCenterAndZoom", argparams5, argparams4, argparams3);
+				}
+
+				bool blnMostrarSegmentos = false;
+				foreach (Geocerca GCerca in GlobalClass.GeocercasComplemento)
+				{
+					if (dgGridViewZonas["Zona", dgGridViewZonas.SelectedRows[0].Index].Value.ToString() == GCerca.Nombre)
+					{
+						if (dgGridViewZonas["SegmentoIDZona", dgGridViewZonas.SelectedRows[0].Index].Value.ToString() != GCerca.SegmentoID)
+						{
+							blnMostrarSegmentos = true;
+							break;
+						}
+					}
+				}
+				if (blnMostrarSegmentos)
+				{
+					if (VentanaSegmentoZonas == null || VentanaSegmentoZonas.IsDisposed)
+					{
+						VentanaSegmentoZonas = new frmSegmentosZonas();
+						VentanaSegmentoZonas.dgGridViewSegmentosZonas.SelectionChanged += dgGridViewSegmentosZonasVentana_SelectionChanged;
+						VentanaSegmentoZonas.cmdAceptar.Click += cmdAceptarEliminarSegmento_Click;
+						VentanaSegmentoZonas.FormClosing += VentanaSegmentoZonas_FormClosing;
+						VentanaSegmentoZonas.Location = new Point(240, 235);
+						VentanaSegmentoZonas.Show();
+						dgGridViewSegmentosZonasVentana_SelectionChanged(null, null);
+					}
+					VentanaSegmentoZonas.dgGridViewSegmentosZonas.Rows.Clear();
+
+					string SegmentoIDAnterior = "";
+					
+					executeScript("deleteSegmentLabels");
+					
+					foreach (Geocerca GCerca in GlobalClass.GeocercasComplemento)
+					{
+						if (dgGridViewZonas["Zona", dgGridViewZonas.SelectedRows[0].Index].Value.ToString() == GCerca.Nombre)
+						{
+							if (GCerca.SegmentoID != "" && GCerca.SegmentoID != SegmentoIDAnterior)
+							{
+								VentanaSegmentoZonas.dgGridViewSegmentosZonas.Rows.Add();
+								VentanaSegmentoZonas.dgGridViewSegmentosZonas["Numero", VentanaSegmentoZonas.dgGridViewSegmentosZonas.RowCount - 1].Value = VentanaSegmentoZonas.dgGridViewSegmentosZonas.RowCount.ToString();
+								VentanaSegmentoZonas.dgGridViewSegmentosZonas["Zona", VentanaSegmentoZonas.dgGridViewSegmentosZonas.RowCount - 1].Value = GCerca.Nombre;
+								VentanaSegmentoZonas.dgGridViewSegmentosZonas["SegmentoID", VentanaSegmentoZonas.dgGridViewSegmentosZonas.RowCount - 1].Value = GCerca.SegmentoID;
+								VentanaSegmentoZonas.dgGridViewSegmentosZonas["TipoZona", VentanaSegmentoZonas.dgGridViewSegmentosZonas.RowCount - 1].Value = GCerca.Tipo;
+								executeScript("AddSegmentLabel", VentanaSegmentoZonas.dgGridViewSegmentosZonas.RowCount.ToString(), double.Parse(GCerca.Latitud1), double.Parse(GCerca.Longitud1));
+							}
+							SegmentoIDAnterior = GCerca.SegmentoID;
+						}
+					}
+				}
+				else
+				{
+					if (Mensajes.Confirmar("CONFIRMAR_ELIMINAR_GEOCERCA", dgGridViewZonas["Zona", dgGridViewZonas.SelectedRows[0].Index].Value.ToString()))
+					{
+						if (dgGridViewZonas["TipoZona", dgGridViewZonas.SelectedRows[0].Index].Value.ToString() == "BAS" || dgGridViewZonas["TipoZona", dgGridViewZonas.SelectedRows[0].Index].Value.ToString() == "ROU")
+						{
+							GlobalClass.PasswordEliminarZonaBase = "";
+							frmPasswordComandoRemoto frmPasswordComandoRemotoDialog = new frmPasswordComandoRemoto();
+							frmPasswordComandoRemotoDialog.ShowDialog();
+							
+							if (GlobalClass.PasswordEliminarZonaBase != Usuario.Password)
+							{
+								Mensajes.Mostrar("PASSWORD_INCORRECTO", MessageBoxIcon.Hand);
+								return;
+							}
+						}
+
+						dgGridViewCommands.Rows.Add();
+						dgGridViewCommands["Time_", dgGridViewCommands.RowCount - 1].Value = System.DateTime.Now.ToLongTimeString();
+						dgGridViewCommands["Command_", dgGridViewCommands.RowCount - 1].Value = TextosApp.Format("CMD_DELETING_GEO_FENCE", dgGridViewZonas["Zona", dgGridViewZonas.SelectedRows[0].Index].Value.ToString());
+						dgGridViewCommands["Command_", dgGridViewCommands.RowCount - 1].Style.ForeColor = Color.Red;
+
+						try
+						{
+							dgGridViewCommands.FirstDisplayedScrollingRowIndex = dgGridViewCommands.Rows.Count - 1;
+						}
+						catch (System.Exception exc)
+						{
+						}
+						ZonaEliminar = dgGridViewZonas.SelectedRows[0].Index;
+
+						strComando = "RZE" + Usuario.UserID.PadLeft(10, ' ');
+						strComando = strComando + Usuario.Password.PadLeft(10, ' ');
+						strComando = strComando + dgGridViewZonas["Zona", dgGridViewZonas.SelectedRows[0].Index].Value.ToString().PadLeft(50, ' ');
+						strComando = strComando + dgGridViewZonas["SegmentoIDZona", dgGridViewZonas.SelectedRows[0].Index].Value.ToString().PadLeft(15, ' ');
+
+						if (objWinsock.CtlState == 7)
+						{ // sckConnected = 7
+							objWinsock.SendData(strComando);
+						}
+
+					}
+				}
+			}
+		}
+
+		private void chkBAS_CheckedChanged(object sender, System.EventArgs e)
+		{
+			if (chkBAS.Checked)
+			{
+				for (int i = 0; i <= dgGridViewZonas.RowCount - 1; i++)
+				{
+					if (dgGridViewZonas["TipoZona", i].Value.ToString() == "BAS")
+					{
+						dgGridViewZonas["GeoCercaVisible", i].Value = true;
+					}
+				}
+				for (int i = 0; i <= GlobalClass.GeocercasComplemento.Count - 1; i++)
+				{
+					if (GlobalClass.GeocercasComplemento[i].Tipo == "BAS")
+					{
+						GlobalClass.GeocercasComplemento[i].Visible = true;
+					}
+				}
+			}
+			else
+			{
+				for (int i = 0; i <= dgGridViewZonas.RowCount - 1; i++)
+				{
+					if (dgGridViewZonas["TipoZona", i].Value.ToString() == "BAS")
+					{
+						dgGridViewZonas["GeoCercaVisible", i].Value = false;
+					}
+				}
+				for (int i = 0; i <= GlobalClass.GeocercasComplemento.Count - 1; i++)
+				{
+					if (GlobalClass.GeocercasComplemento[i].Tipo == "BAS")
+					{
+						GlobalClass.GeocercasComplemento[i].Visible = false;
+					}
+				}
+			}
+			if (e != null)
+			{
+				GraficarZonasEnMapa(true);
+			}
+		}
+
+		private void chkCLI_CheckedChanged(object sender, System.EventArgs e)
+		{
+			if (chkCLI.Checked)
+			{
+				for (int i = 0; i <= dgGridViewZonas.RowCount - 1; i++)
+				{
+					if (dgGridViewZonas["TipoZona", i].Value.ToString() == "CLI")
+					{
+						dgGridViewZonas["GeoCercaVisible", i].Value = true;
+					}
+				}
+				for (int i = 0; i <= GlobalClass.GeocercasComplemento.Count - 1; i++)
+				{
+					if (GlobalClass.GeocercasComplemento[i].Tipo == "CLI")
+					{
+						GlobalClass.GeocercasComplemento[i].Visible = true;
+					}
+				}
+			}
+			else
+			{
+				for (int i = 0; i <= dgGridViewZonas.RowCount - 1; i++)
+				{
+					if (dgGridViewZonas["TipoZona", i].Value.ToString() == "CLI")
+					{
+						dgGridViewZonas["GeoCercaVisible", i].Value = false;
+					}
+				}
+				for (int i = 0; i <= GlobalClass.GeocercasComplemento.Count - 1; i++)
+				{
+					if (GlobalClass.GeocercasComplemento[i].Tipo == "CLI")
+					{
+						GlobalClass.GeocercasComplemento[i].Visible = false;
+					}
+				}
+			}
+			if (e != null)
+			{
+				GraficarZonasEnMapa(true);
+			}
+		}
+	
+	}
+	
+}

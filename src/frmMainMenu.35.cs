@@ -1,0 +1,702 @@
+using AxMSWinsockLib;
+using DundasWinGauge;
+using SyraRen.NET.Clases;
+using Microsoft.Web.WebView2.WinForms;
+using Newtonsoft.Json;
+using System;
+using System.Diagnostics;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.IO;
+using System.IO.Compression;
+using System.Net.Http;
+using System.Net.Http.Headers;
+using System.Threading;
+using System.Windows.Forms;
+using ZedGraph;
+using Timer = System.Windows.Forms.Timer;
+
+namespace SyraRen.NET
+{
+	public partial class frmMainMenu : Form
+	{
+
+
+		private void cmdUbicacionLastIgnition_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+		{
+			Campo = cmdCoordenadasUltimaIgnicion.Text.Split(new char[] { ',' });
+			Process.Start("https://www.google.com/maps/place/" + Campo[0].Trim() + "+" + Campo[1].Trim());
+		}
+
+		private void cmdLastLocation_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+		{
+			Campo = cmdCoordenadasUltimaTransmision.Text.Split(new char[] { ',' });
+			Process.Start("https://www.google.com/maps/place/" + Campo[0].Trim() + "+" + Campo[1].Trim());
+		}
+
+		private void cmdDetallesViaje_Click(object sender, EventArgs e)
+		{
+			string strTripSummary = "";
+			if (dgGridViewVehicles.SelectedCells.Count > 0)
+			{
+				if (dgGridViewVehicles["FVI", dgGridViewVehicles.SelectedRows[0].Index].Value != null)
+				{
+					string[] array = dgGridViewVehicles["FVI", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString().Split(Separador);
+					strTripSummary = array[0] + " " + array[1] + " " + array[2] + " " + array[3];
+				}
+				strTripSummary = dgGridViewVehicles["NumeroEconomico", dgGridViewVehicles.SelectedCells[0].RowIndex].Value.ToString().Trim() + " - " + strTripSummary;
+				frmWebView2 frmWebView2 = new frmWebView2();
+				frmWebView2.Text = "Detalles de Viaje - " + strTripSummary;
+				frmWebView2.url = GlobalClass.RutaReportes.Replace("indexreports.asp", "") + "uik_detallesviaje.aspx?id=" + dgGridViewVehicles["TripID", dgGridViewVehicles.SelectedCells[0].RowIndex].Value.ToString().Trim() + "&db=" + GlobalClass.DBUtilizada.ToString() + "&unit=" + strTripSummary + "&unitid=" + dgGridViewVehicles["Vehicle_ID", dgGridViewVehicles.SelectedCells[0].RowIndex].Value.ToString().Trim();
+				frmWebView2.Size = new System.Drawing.Size(1600, 900);
+				frmWebView2.WindowState = FormWindowState.Normal;
+				Rectangle workingArea = Screen.FromControl(frmWebView2).WorkingArea;
+				if (workingArea.Width < 1600 || workingArea.Height < 900)
+				{
+					frmWebView2.WindowState = FormWindowState.Maximized;
+				}
+				else
+				{
+					frmWebView2.WindowState = FormWindowState.Normal;
+				}
+				frmWebView2.Show();
+			}
+
+
+		}
+
+		private void cmdSurfsight_Click(object sender, EventArgs e)
+		{
+			frmWebView2 frmWebView2 = new frmWebView2();
+			frmWebView2.Text = "PritaRio MDVR";
+			frmWebView2.url = "https://app.surfsight.net/#/login";
+			frmWebView2.Size = new System.Drawing.Size(1600, 900);
+			frmWebView2.WindowState = FormWindowState.Normal;
+			Rectangle workingArea = Screen.FromControl(frmWebView2).WorkingArea;
+			if (workingArea.Width < 1600 || workingArea.Height < 900)
+			{
+				frmWebView2.WindowState = FormWindowState.Maximized;
+			}
+			else
+			{
+				frmWebView2.WindowState = FormWindowState.Normal;
+			}
+			frmWebView2.Show();
+		}
+
+		private void cmdHistorial_Click(object sender, EventArgs e)
+		{
+			System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
+			strExcesoVelocidadAnterior = "";
+			OdometroInicialRDH = "";
+			MotorAnteriorRDH = "";
+			FechaInicioRDH = "";
+			PrimerRDH = true;
+			IndexInicioRDH = 0;
+			FechaTerminoRDH = "";
+			OdometroTerminoRDH = "";
+			TiempoMovimientoRDH = default(TimeSpan);
+			TiempoMotorApagadoRDH = default(TimeSpan);
+			DistanciaTotalRDH = 0.0;
+			CombustibleTotalRDH = 0.0;
+			if (dgGridViewVehicles.SelectedRows.Count == 0)
+			{
+				System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
+				return;
+			}
+			int num = 0;
+			for (int i = 0; i <= dgGridViewVehicles.RowCount - 1; i++)
+			{
+				if (dgGridViewVehicles["ExpiroUnidad", i].Value.ToString() == "1")
+				{
+					num++;
+				}
+			}
+			if (num == 0)
+			{
+				System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
+				return;
+			}
+			GlobalClass.TipoHistorial = "";
+			strTaxiHistorial = "0";
+			frmHistoryReview frmHistoryReview = new frmHistoryReview();
+			DetenerMonitoreoVivo();
+			try
+			{
+				ThreadFVI.Abort();
+			}
+			catch
+			{
+			}
+			for (int j = 0; j <= dgGridViewVehicles.RowCount - 1; j++)
+			{
+				if (dgGridViewVehicles["ExpiroUnidad", j].Value.ToString() == "1")
+				{
+					frmHistoryReview.comVehicle.Items.Add(dgGridViewVehicles["Vehicle_ID", j].Value.ToString());
+					if (dgGridViewVehicles["NumeroEconomico", j].Value == null)
+					{
+						frmHistoryReview.comNumeroEconomico.Items.Add("");
+					}
+					else
+					{
+						frmHistoryReview.comNumeroEconomico.Items.Add(dgGridViewVehicles["NumeroEconomico", j].Value.ToString());
+					}
+				}
+			}
+			if (dgGridViewVehicles.SelectedRows.Count == 0)
+			{
+				frmHistoryReview.comNumeroEconomico.SelectedIndex = 0;
+				frmHistoryReview.comVehicle.SelectedIndex = 0;
+			}
+			else if (dgGridViewVehicles["ExpiroUnidad", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString() == "1")
+			{
+				frmHistoryReview.comNumeroEconomico.Text = dgGridViewVehicles["NumeroEconomico", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString();
+				frmHistoryReview.comVehicle.Text = dgGridViewVehicles["Vehicle_ID", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString();
+			}
+			else
+			{
+				frmHistoryReview.comNumeroEconomico.SelectedIndex = 0;
+				frmHistoryReview.comVehicle.SelectedIndex = 0;
+			}
+			frmHistoryReview.ShowDialog();
+			if (frmHistoryReview.DialogResult == DialogResult.OK)
+			{
+
+				for (int k = 0; k <= dgGridViewVehicles.RowCount - 1; k++)
+				{
+					if (GlobalClass.Vehicle == dgGridViewVehicles["Vehicle_ID", k].Value.ToString())
+					{
+						if (dgGridViewVehicles["Taxi", k].Value.ToString() == "1")
+						{
+							strTaxiHistorial = "1";
+						}
+						else
+						{
+							strTaxiHistorial = "0";
+						}
+						if (dgGridViewVehicles["Icono_Nuevo", k].Value.ToString() != "0")
+						{
+							strIcono_Nuevo = dgGridViewVehicles["Icono_Nuevo", k].Value.ToString();
+						}
+						if (dgGridViewVehicles["SensorD0Cerrado", k].Value == null)
+						{
+							strSensorD0Cerrado = "0";
+							strSensorD1Cerrado = "0";
+							strSensorD2Cerrado = "0";
+						}
+						else
+						{
+							strSensorD0Cerrado = dgGridViewVehicles["SensorD0Cerrado", k].Value.ToString();
+							strSensorD1Cerrado = dgGridViewVehicles["SensorD1Cerrado", k].Value.ToString();
+							strSensorD2Cerrado = dgGridViewVehicles["SensorD2Cerrado", k].Value.ToString();
+						}
+						break;
+					}
+				}
+				if (VentanaDetallesHistorial != null)
+				{
+					VentanaDetallesHistorial.dgGridViewDetallado.Rows.Clear();
+					VentanaDetallesHistorial.dgGridViewHistorial.Rows.Clear();
+				}
+				if (VentanaTourUnidades != null && !VentanaTourUnidades.IsDisposed && SyraRen.NET.Recursos.TextosApp.EsTexto(VentanaTourUnidades.lblTourStatus.Text, "TOUR_PLAYING"))
+				{
+					cmdStopTour_Click(null, null);
+				}
+				if (SyraRen.NET.Recursos.TextosApp.EsTexto(lblTourZonasStatus.Text, "TOUR_PLAYING"))
+				{
+					cmdStopTourGeoCercas_Click(null, null);
+				}
+				dgGridViewVehicles.Enabled = false;
+				RowHistorial = 0;
+				CambiarModo(ModoApp.Cargando);
+				LimpiarMapaHistorial();
+				QuitarUnidadesPersistentesMapa();
+				splitContainerBody.Panel2Collapsed = false;
+				CambiarModo(ModoApp.Historial);
+				FirstHistory = true;
+
+				if (GlobalClass.TipoHistorial == "File")
+				{
+					if (VentanaDetallesHistorial == null || VentanaDetallesHistorial.IsDisposed)
+					{
+						VentanaDetallesHistorial = new frmDetallesHistorial();
+						if (this.Width - 400 < 0)
+						{
+							VentanaDetallesHistorial.Location = new Point(0, 0);
+						}
+						else
+						{
+							VentanaDetallesHistorial.Location = new Point(this.Width - 585, 20);
+						}
+						if (this.Height - 70 < 0)
+						{
+							VentanaDetallesHistorial.Size = new Size(557, 610);
+						}
+						else
+						{
+							VentanaDetallesHistorial.Size = new Size(557, this.Height - 70);
+						}
+						VentanaDetallesHistorial.dgGridViewHistorial.SelectionChanged += dgGridViewHistorial_SelectionChanged;
+						VentanaDetallesHistorial.dgGridViewDetallado.SelectionChanged += dgGridViewDetallado_SelectionChanged;
+						VentanaDetallesHistorial.dgGridViewDetallado.CellClick += dgGridViewDetallado_CellClick;
+						VentanaDetallesHistorial.FormClosing += VentanaDetallesHistorial_FormClosing;
+						VentanaDetallesHistorial.cmdEtiquetas.Click += cmdEtiquetas_Click;
+						VentanaDetallesHistorial.cmdHistorialHTML.Click += cmdHistorialHTML_Click;
+						VentanaDetallesHistorial.cmdGrupoDetalles.Click += cmdGrupoDetalles_Click;
+						VentanaDetallesHistorial.cmdStopHistory.Click += cmdStopHistory_Click;
+						VentanaDetallesHistorial.cmdNextHistory.Click += cmdNextHistory_Click;
+						VentanaDetallesHistorial.cmdLastHistory.Click += cmdLastHistory_Click;
+						VentanaDetallesHistorial.cmdPreviousHistory.Click += cmdPreviousHistory_Click;
+						VentanaDetallesHistorial.cmdFirstHistory.Click += cmdFirstHistory_Click;
+						VentanaDetallesHistorial.cmdPlayHistory.Click += cmdPlayHistory_Click;
+						VentanaDetallesHistorial.cmdCrearRutaHistorial.Click += cmdCrearRutaHistorial_Click;
+						VentanaDetallesHistorial.cmdDashboardHistorial.Enabled = false;
+						VentanaDetallesHistorial.trackBarSpeedHistory.ValueChanged += trackBarSpeedHistory_ValueChanged;
+						VentanaDetallesHistorial.cmdCargarUbicaciones.Click += cmdCargarUbicaciones_Click;
+						LeerConfiguracionHistorial();
+						VentanaDetallesHistorial.Show();
+						tabControlPanel.SelectedIndex = 0;
+						ActivarBotonPanelInferior(tabControlPanel.SelectedIndex);
+					}
+					HistorialArchivos();
+					dgGridViewDetallado_SelectionChanged(null, null);
+				}
+				else
+				{
+					strComandoHistorial = "RHD";
+					strComandoHistorial += GlobalClass.Vehicle.PadLeft(6, ' ');
+					strComandoHistorial += Usuario.UserID.PadLeft(10, ' ');
+					strComandoHistorial += Usuario.Password.PadLeft(10, ' ');
+					strComandoHistorial += GlobalClass.DateHistory;
+					strComandoHistorial += GlobalClass.TimeFromHistory;
+					strComandoHistorial += GlobalClass.TimeToHistory;
+					strComandoHistorial += GlobalClass.DateHistoryTo;
+					strComandoHistorial += GlobalClass.MinutosInicio;
+					strComandoHistorial += GlobalClass.MinutosFin;
+					if (objWinsock.CtlState == 7)
+					{
+                        objWinsock.SendData(strComandoHistorial);
+                    }
+					dgGridViewCommands.Rows.Add();
+					dgGridViewCommands["Time_", dgGridViewCommands.RowCount - 1].Value = DateTime.Now.ToLongTimeString();
+					dgGridViewCommands["Command_", dgGridViewCommands.RowCount - 1].Value = SyraRen.NET.Recursos.TextosApp.Format("CMD_REQUESTING_HISTORY_DATA_FROM_TO", GlobalClass.Vehicle.Trim(), GlobalClass.DateHistory, GlobalClass.TimeFromHistory, GlobalClass.MinutosInicio, GlobalClass.DateHistoryTo, GlobalClass.TimeToHistory, GlobalClass.MinutosFin);
+					try
+					{
+						dgGridViewCommands.FirstDisplayedScrollingRowIndex = dgGridViewCommands.Rows.Count - 1;
+					}
+					catch
+					{
+					}
+				}
+				cmdLive.Checked = false;
+				if (dgGridViewVehicles.Rows[GlobalClass.VehicleIndex].Visible)
+				{
+					dgGridViewVehicles.Rows[GlobalClass.VehicleIndex].Visible = true;
+					dgGridViewVehicles.Rows[GlobalClass.VehicleIndex].Selected = true;
+					dgGridViewVehicles.FirstDisplayedScrollingRowIndex = GlobalClass.VehicleIndex;
+					cmdLastLocation.Text = "";
+					lblUbicacion_Panel.Text = "";
+					cmdDentroGeocercas_Panel.Text = "Geocercas";
+				}
+				splitMainContainer.Panel1Collapsed = true;
+			}
+			else
+			{
+				IniciarMonitoreoVivo();
+			}
+			System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
+		}
+
+		private async void InformacionUltimaIgnicion(int indice, double odometroActual)
+		{
+			string strIgnicionUltimaIgnicion = "";
+			string strFechaUltimaIgnicion = "";
+			string strHoraUltimaIgnicion = "";
+			string strLatitudUltimaIgnicion = "";
+			string strLongitudUltimaIgnicion = "";
+			double dblOdometroUltimaIgnicion = 0.0;
+			double dblConsumoCombustibleUltimaIgnicion = 0.0;
+			double dblConsumoCombustibleTerminoDia = 0.0;
+			if (EsNumerico(dgGridViewVehicles["LitrosConsumidosTerminoDia", indice].Value.ToString()))
+			{
+				dblConsumoCombustibleTerminoDia = double.Parse(dgGridViewVehicles["LitrosConsumidosTerminoDia", indice].Value.ToString());
+			}
+			else
+			{
+				dblConsumoCombustibleTerminoDia = 0.0;
+			}
+			if (dgGridViewVehicles["RLI", indice].Value == null)
+			{
+				LimpiarDatosUltimaIgnicion();
+				if (objWinsock.CtlState == 7)
+				{
+					objWinsock.SendData(SyraRen.NET.Clases.ComandosTCP.GetRLI(dgGridViewVehicles["Vehicle_ID", indice].Value.ToString()));
+				}
+				return;
+			}
+			strRLI = dgGridViewVehicles["RLI", indice].Value.ToString().Split('¦');
+			strIgnicionUltimaIgnicion = strRLI[2];
+			strLongitudUltimaIgnicion = strRLI[3];
+			strLatitudUltimaIgnicion = strRLI[4];
+			strFechaUltimaIgnicion = strRLI[5];
+			strHoraUltimaIgnicion = strRLI[6].Replace("12/31/1899", "").Trim();
+			try
+			{
+				dblOdometroUltimaIgnicion = double.Parse(dgGridViewVehicles["OdometroIgnicionON", indice].Value.ToString());
+			}
+			catch
+			{
+				dblOdometroUltimaIgnicion = odometroActual;
+			}
+			if (dblOdometroUltimaIgnicion == 0.0)
+			{
+				dblOdometroUltimaIgnicion = odometroActual;
+			}
+			try
+			{
+				dblConsumoCombustibleUltimaIgnicion = double.Parse(dgGridViewVehicles["LitrosConsumidosIgnicionON", indice].Value.ToString());
+			}
+			catch
+			{
+				dblConsumoCombustibleUltimaIgnicion = dblConsumoCombustibleTerminoDia;
+			}
+			if (dblConsumoCombustibleUltimaIgnicion == 0.0)
+			{
+				dblConsumoCombustibleUltimaIgnicion = dblConsumoCombustibleTerminoDia;
+			}
+			if (strIgnicionUltimaIgnicion == "1")
+			{
+				lblLastIgnition.Text = "Encendido:";
+				lblLastIgnition.ForeColor = Colores.text_success;
+				lblDistanciaLastIgnition.ForeColor = Colores.text_info;
+				lblConsumoCombustible.ForeColor = Colores.text_info;
+				lblRendimientoKmL.ForeColor = Colores.text_info;
+			}
+			else
+			{
+				lblLastIgnition.Text = "Apagado:";
+				lblLastIgnition.ForeColor = Colores.text_danger;
+				lblDistanciaLastIgnition.ForeColor = Colores.text_orange;
+				lblConsumoCombustible.ForeColor = Colores.text_orange;
+				lblRendimientoKmL.ForeColor = Colores.text_orange;
+			}
+			lblFechaLastIgnition.Text = strFechaUltimaIgnicion + " " + strHoraUltimaIgnicion;
+			if (cmdCoordenadasUltimaIgnicion.Text != strLatitudUltimaIgnicion + ", " + strLongitudUltimaIgnicion)
+			{
+
+
+				cmdUbicacionLastIgnition.Text = "";
+				if (!GenerandoReporteLocalizacion)
+				{
+					cmdUbicacionLastIgnition.Text = await objGeocoding.ReverseGeocoding(httpClient, strLatitudUltimaIgnicion, strLongitudUltimaIgnicion);
+				}
+			}
+			cmdCoordenadasUltimaIgnicion.Text = strLatitudUltimaIgnicion + ", " + strLongitudUltimaIgnicion;
+			try
+			{
+				startTime = DateTime.Parse(lblFechaLastIgnition.Text);
+				endTime = DateTime.Parse(lblDate.Text);
+				span = endTime.Subtract(startTime);
+			}
+			catch
+			{
+			}
+			lblTiempoLastIgnition.Text = Function.MinutesToString(span.TotalMinutes);
+			double num;
+			try
+			{
+				num = odometroActual - dblOdometroUltimaIgnicion;
+			}
+			catch
+			{
+				num = 0.0;
+			}
+			if (GlobalClass.Idioma == "Spanish")
+			{
+				lblDistanciaLastIgnition.Text = num + " Km";
+			}
+			else
+			{
+				lblDistanciaLastIgnition.Text = num / 1.609344 + " miles";
+			}
+			if (strIgnicionUltimaIgnicion == "1")
+			{
+				if (GlobalClass.Idioma == "Spanish")
+				{
+					if (num < 1.0)
+					{
+						lblVelocidadPromedio.Text = "0 Km/h";
+					}
+					else
+					{
+						lblVelocidadPromedio.Text = Math.Round(num / span.TotalHours, 2) + " Km/h";
+					}
+				}
+				else if (num < 1.0)
+				{
+					lblVelocidadPromedio.Text = "0 mph";
+				}
+				else
+				{
+					lblVelocidadPromedio.Text = Math.Round(num / 1.609344 / span.TotalHours, 2) + " mph";
+				}
+				lblVelocidadPromedio.Text = lblVelocidadPromedio.Text.Replace("NaN", "0");
+			}
+			else
+			{
+				lblVelocidadPromedio.Text = SyraRen.NET.Recursos.TextosApp.Get("PANEL_0_MPH");
+			}
+			double num2 = 0.0;
+			double num3 = 0.0;
+			num2 = dblConsumoCombustibleTerminoDia - dblConsumoCombustibleUltimaIgnicion;
+			num2 = Math.Round(num2, 2);
+			if (num > 0.0 && num2 > 0.0)
+			{
+				num3 = Math.Round(num / num2, 2);
+			}
+			lblConsumoCombustible.Text = num2 + " Lts";
+			lblRendimientoKmL.Text = num3 + " km/l";
+		}
+
+
+		private void cmdRPMUnidad_Click(object sender, EventArgs e)
+		{
+			if (dgGridViewVehicles.SelectedCells.Count > 0)
+			{
+				frmWebView2 frmWebView2 = new frmWebView2();
+				frmWebView2.Text = "Ahorro Energetico en la Conduccion - " + dgGridViewVehicles["NumeroEconomico", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString() + " [" + dgGridViewVehicles["Vehicle_ID", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString() + "]";
+				frmWebView2.url = GlobalClass.RutaReportes.Replace("indexreports.asp", "") + "uik_rpmunidad.aspx?user=" + Usuario.UserID + "&type=" + Usuario.TipoUsuario + "&unitid=" + GlobalClass.IDUtilizado + "&lang=" + GlobalClass.Idioma + "&p=" + Usuario.PasswordEncriptado + "&logo=" + Usuario.RutaLogo + "&db=" + GlobalClass.DBUtilizada.ToString() + "&server=" + GlobalClass.ServidorEncriptado + "&uid=" + dgGridViewVehicles["Vehicle_ID", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString();
+				frmWebView2.Size = new System.Drawing.Size(1600, 900);
+				frmWebView2.WindowState = FormWindowState.Normal;
+				Rectangle workingArea = Screen.FromControl(frmWebView2).WorkingArea;
+				if (workingArea.Width < 1600 || workingArea.Height < 900)
+				{
+					frmWebView2.WindowState = FormWindowState.Maximized;
+				}
+				else
+				{
+					frmWebView2.WindowState = FormWindowState.Normal;
+				}
+				frmWebView2.Show();
+			}
+		}
+
+		private void cmdSimuladorCarro_Click(object sender, EventArgs e)
+		{
+			if (dgGridViewVehicles.SelectedRows.Count > 0)
+			{
+				strDatosArray = dgGridViewVehicles["Datos", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString().Split(Separador);
+				GlobalClass.LatSimuladorCarro = strDatosArray[1];
+				GlobalClass.LonSimuladorCarro = strDatosArray[0];
+			}
+			if (!chkCenterVehicle.Checked)
+			{
+				GlobalClass.LatSimuladorCarro = GlobalClass.LatCentro;
+				GlobalClass.LonSimuladorCarro = GlobalClass.LonCentro;
+			}
+			if (VentanaSimuladorCarro == null || VentanaSimuladorCarro.IsDisposed)
+			{
+				VentanaSimuladorCarro = new frmSimuladorCarro();
+				VentanaSimuladorCarro.Show();
+				ActualizarPanelSimuladorCarro();
+			}
+		}
+
+		private void cmdGoogleStreetView_Click(object sender, EventArgs e)
+		{
+			if (dgGridViewVehicles.SelectedRows.Count > 0)
+			{
+				strDatosArray = dgGridViewVehicles["Datos", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString().Split(Separador);
+				GlobalClass.LatStreetView = strDatosArray[1];
+				GlobalClass.LonStreetView = strDatosArray[0];
+			}
+			if (!chkCenterVehicle.Checked)
+			{
+				GlobalClass.LatStreetView = GlobalClass.LatCentro;
+				GlobalClass.LonStreetView = GlobalClass.LonCentro;
+			}
+			if (VentanaStreetView == null || VentanaStreetView.IsDisposed)
+			{
+				VentanaStreetView = new frmGoogleMapsStreetView();
+				if (this.Width - 425 < 0 || this.Location.Y + 100 < 0)
+				{
+					VentanaStreetView.Location = new Point(0, 0);
+				}
+				else
+				{
+					VentanaStreetView.Location = new Point(this.Width - 425, this.Location.Y + 100);
+				}
+				VentanaStreetView.Show();
+			}
+		}
+
+		private void mnuPlantillasChoferes_Click(object sender, EventArgs e)
+		{
+			DetenerMonitoreoVivo();
+			VentanaPlantillas = new frmPlantillas();
+			VentanaPlantillas.cmdNuevaPlantilla.Click += cmdNuevaPlantilla_Click;
+			VentanaPlantillas.cmdGuardarPlantilla.Click += cmdGuardarPlantilla_Click;
+			VentanaPlantillas.cmdAbrirPlantilla.Click += cmdAbrirPlantilla_Click;
+			VentanaPlantillas.cmdActualizarDB.Click += cmdActualizarDB_Click;
+			VentanaPlantillas.cmdAgregarUnidades.Click += cmdAgregarUnidadesPlantilla_Click;
+			VentanaPlantillas.cmdGuardarPlantilla.Enabled = false;
+			VentanaPlantillas.lblAccion.Text = "";
+			VentanaPlantillas.ShowDialog();
+			IniciarMonitoreoVivo();
+		}
+
+		private void cmdDashboardCementeras_Click(object sender, EventArgs e)
+		{
+			frmWebView2 frmWebView2 = new frmWebView2();
+			frmWebView2.Text = "Dashboard";
+			frmWebView2.url = GlobalClass.MT_Dashboard_URL + "gpsdesktop/viajesactualescementerasv3/" + Function.EncryptV1Hex( "v1") + "/" + Function.EncryptV1Hex( Usuario.UserID) + "/" + Function.EncryptV1Hex( Usuario.Password) + "/" + Function.EncryptV1Hex( Usuario.scs);
+			frmWebView2.Size = new System.Drawing.Size(1600, 900);
+			frmWebView2.WindowState = FormWindowState.Normal;
+			Rectangle workingArea = Screen.FromControl(frmWebView2).WorkingArea;
+			if (workingArea.Width < 1600 || workingArea.Height < 900)
+			{
+				frmWebView2.WindowState = FormWindowState.Maximized;
+			}
+			else
+			{
+				frmWebView2.WindowState = FormWindowState.Normal;
+			}
+			frmWebView2.Show();
+		}
+
+		private void cmdHorarioPermitido_Click(object sender, EventArgs e)
+		{
+			System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
+			if (dgGridViewVehicles.SelectedRows.Count == 0)
+			{
+				System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
+				return;
+			}
+			int num = 0;
+			for (int i = 0; i <= dgGridViewVehicles.RowCount - 1; i++)
+			{
+				if (dgGridViewVehicles["ExpiroUnidad", i].Value.ToString() == "1")
+				{
+					num++;
+				}
+			}
+			if (num == 0)
+			{
+				System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
+				return;
+			}
+			GlobalClass.GlobalVariable2 = "";
+			frmHorario frmHorario = new frmHorario();
+			for (int j = 0; j <= dgGridViewVehicles.RowCount - 1; j++)
+			{
+				if (dgGridViewVehicles["ExpiroUnidad", j].Value.ToString() == "1")
+				{
+					frmHorario.comUnitID.Items.Add(dgGridViewVehicles["Vehicle_ID", j].Value.ToString());
+					if (dgGridViewVehicles["NumeroEconomico", j].Value == null)
+					{
+						frmHorario.comNoEconomico.Items.Add("");
+					}
+					else
+					{
+						frmHorario.comNoEconomico.Items.Add(dgGridViewVehicles["NumeroEconomico", j].Value.ToString());
+					}
+				}
+			}
+			if (dgGridViewVehicles.SelectedRows.Count == 0)
+			{
+				frmHorario.comNoEconomico.SelectedIndex = 0;
+				frmHorario.comUnitID.SelectedIndex = 0;
+			}
+			else if (dgGridViewVehicles["ExpiroUnidad", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString() == "1")
+			{
+				frmHorario.comNoEconomico.Text = dgGridViewVehicles["NumeroEconomico", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString();
+				frmHorario.comUnitID.Text = dgGridViewVehicles["Vehicle_ID", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString();
+			}
+			else
+			{
+				frmHorario.comNoEconomico.SelectedIndex = 0;
+				frmHorario.comUnitID.SelectedIndex = 0;
+			}
+			frmHorario.ShowDialog();
+			System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
+		}
+
+		private void NotificarMensajeChofer(string cadena)
+		{
+			string titulo = SyraRen.NET.Recursos.TextosApp.Get("NOTIF_MENSAJE_CHOFER");
+			string cuerpo = SyraRen.NET.Recursos.TextosApp.Get("MENSAJE_CHAT_NUEVO");
+			try
+			{
+				string[] partes = cadena.Split('|');
+				if (partes.Length > 5)
+				{
+					if (partes[2].Trim() != "")
+					{
+						titulo = SyraRen.NET.Recursos.TextosApp.Format("NOTIF_MENSAJE_CHOFER_DE", partes[2].Trim());
+					}
+					if (partes[5].Trim() != "")
+					{
+						cuerpo = partes[5].Split('$')[0].Trim();
+					}
+				}
+			}
+			catch (Exception ex)
+			{
+				SyraRen.NET.Clases.Bitacora.Error(ex, "NotificarMensajeChofer");
+			}
+
+			SyraRen.NET.Clases.Notificacion.Mostrar(titulo, cuerpo, SyraRen.NET.Clases.NivelNotificacion.Info, SyraRen.NET.Recursos.TextosApp.Get("NOTIF_ABRIR_CHAT"), () => {
+				if (VentanaChat != null && !VentanaChat.IsDisposed && VentanaChat.Visible)
+				{
+					VentanaChat.BringToFront();
+				}
+				else if (cmdModuloChat.Enabled)
+				{
+					cmdModuloChat_Click(null, null);
+				}
+			});
+		}
+
+		private void cmdModuloChat_Click(object sender, EventArgs e)
+		{
+			if (VentanaChat == null || VentanaChat.IsDisposed)
+			{
+				VentanaChat = new frmChat();
+				VentanaChat.cmdSendMessageChofer.Click += cmdSendMessageChofer_Click;
+				VentanaChat.txtMensajeChofer.KeyPress += txtMensajeChoferVentanaChat_KeyPress;
+			}
+			VentanaChat.comChoferChat.Items.Clear();
+			foreach (Chofer item in GlobalClass.Choferes)
+			{
+				if (item.EmailChofer != null && item.EmailChofer != "")
+				{
+					VentanaChat.comChoferChat.Items.Add(item.Nombre);
+					VentanaChat.comEmailChoferChat.Items.Add(item.EmailChofer);
+				}
+			}
+			if (VentanaChat.comChoferChat.Items.Count > 0)
+			{
+				VentanaChat.comChoferChat.SelectedIndex = 0;
+				VentanaChat.comEmailChoferChat.SelectedIndex = 0;
+			}
+			VentanaChat.Show();
+			VentanaChat.BringToFront();
+		}
+
+		private void cmdModificarRuta_Click(object sender, EventArgs e)
+		{
+			if (dgGridViewZonas.RowCount > 0)
+			{
+				executeScript("ModificarRuta", dgGridViewZonas["Zona", dgGridViewZonas.SelectedRows[0].Index].Value.ToString());
+			}
+		}
+
+		private void cmdGuardarRuta_Click(object sender, EventArgs e)
+		{
+			if (dgGridViewZonas.RowCount > 0)
+			{
+				executeScript("ObtenerNuevaRuta", dgGridViewZonas["Zona", dgGridViewZonas.SelectedRows[0].Index].Value.ToString());
+			}
+		}
+	}
+}
