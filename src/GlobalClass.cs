@@ -7,10 +7,7 @@
  * GlobalVariable2. Static initialisers run once, on first use of the class, and the ones that
  * reference other fields depend on declaration order.
  */
-using DundasWinGauge;
 using SyraRen.NET.Clases;
-using SyraRen.NET.Constants;
-using SyraRen.NET.Models.LocationIQ;
 using System;
 using System.Collections.Generic;
 using System.IO;

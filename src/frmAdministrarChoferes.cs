@@ -1,4 +1,3 @@
-using ValdeRen;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

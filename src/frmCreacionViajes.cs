@@ -9,9 +9,7 @@
  * 10-minute fallback, has run once.
  */
 using SyraRen.NET.Clases;
-using SyraRen.NET.Interfaces;
 using SyraRen.NET.Models;
-using SyraRen.NET.Models.Auth;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -1,5 +1,3 @@
-using MasterTrackLib.API;
-using MasterTrackLib.CORE.Clases;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

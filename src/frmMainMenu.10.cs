@@ -21,11 +21,8 @@ using System.Windows.Forms;
 using Microsoft.Web.WebView2;
 using Microsoft.Web.WebView2.Core;
 
-using WindowsFormsApplication2.Clases;
-using WindowsFormsApplication2.Properties;
 
 using SyraRen.NET.Clases;
-using SyraRen.NET.Procesos;
 using Microsoft.Win32;
 
 

@@ -13,7 +13,6 @@ using Dundas.Gauges.WinControl;
 using SyraRen;
 using SyraRen.NET;
 using SyraRen.NET.Clases;
-using SyraRen.NET.Forms;
 using SyraRen.NET.Recursos;
 using Microsoft.Web.WebView2.Core;
 using Newtonsoft.Json;

@@ -1,14 +1,9 @@
 using System;
 using System.Windows.Forms;
 using SyraRen.NET.Clases;
-using SyraRen.NET.Clases.MyTimer;
 using System.Net.Sockets;
 using System.Text.Json;
-using PritaRio.Recursos;
 using ZedGraph;
-using SyraRen.NET.Clases.Vehicle;
-using SyraRen.NET.Clases.LocationMt;
-using SyraRen.NET.Clases.Mapas;
 using SyraRen.NET.Recursos;
 using System.Net.Http;
 using System.Linq;

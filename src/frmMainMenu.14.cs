@@ -16,15 +16,11 @@ using System.Data;
 using System.Linq;
 using Microsoft.Win32;
 using System.Text.Json;
-using SyraRen.NET.Clases.Catalogs;
-using SyraRen.NET.Excepciones;
 using Microsoft.Web.WebView2.WinForms;
 using Microsoft.Web.WebView2.Core;
 
 
 using SyraRen.NET.Recursos;
-using SyraRen.NET.Forms.HistorialTabs.Report;
-using SyraRen.NET.Windows;
 
 namespace SyraRen.NET
 

@@ -11,7 +11,6 @@ using SyraRen.NET.Recursos;
 using Microsoft.Web.WebView2.Core;
 using Newtonsoft.Json;
 using SyraRen.NET.Clases;
-using DundasWinGauge;
 
 
 namespace SyraRen.NET

@@ -17,9 +17,7 @@ using System.Threading;
 using System.IO.Ports;
 using System.Globalization;
 using ZedGraph;
-using DundasWinGauge;
 using Newtonsoft.Json;
-using SyraRen.NET.ReglasNegocio;
 using SyraRen.NET.Clases;
 
 namespace SyraRen.NET

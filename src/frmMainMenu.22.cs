@@ -14,7 +14,6 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using System.Security.Cryptography;
 using ZedGraph;
-using DundasWinGauge;
 using Microsoft.Web.WebView2.WinForms;
 using Microsoft.Web.WebView2;
 using Microsoft.Web.WebView2.Core;
@@ -32,7 +31,6 @@ using System.Net.Http;
 
 namespace SyraRen.NET
 {
-    [System.Runtime.InteropServices.ComVisible(true)]
 
 
 

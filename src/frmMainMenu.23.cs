@@ -10,10 +10,8 @@
  * DescargarFVI.
  */
 using SyraRen.NET.Clases;
-using SyraRen.NET.Controles;
 using SyraRen.NET.Properties;
 using SyraRen.NET.Recursos;
-using ValdeRen;
 using Microsoft.Web.WebView2.Core;
 using Newtonsoft.Json.Linq;
 using System;
@@ -59,7 +57,7 @@ namespace SyraRen.NET
             // opening the window, so the menu has to be used again once the column is filled.
             if (blnIncompletos)
             {
-                if (objWinsock.CtlState == SyraRen.NET.ClientControls.StateConstants.sckConnected)
+                if (objWinsock.CtlState == (short)MSWinsockLib.StateConstants.sckConnected)
                 {
                     objWinsock.SendData(ComandosTCP.GetZBD());
                 }
@@ -176,7 +174,7 @@ namespace SyraRen.NET
                 // ArrayGlobal1 is sent only when no single command was set.
                 if (GlobalClass.GlobalVariable1 != "")
                 {
-                    if (objWinsock.CtlState == SyraRen.NET.ClientControls.StateConstants.sckConnected)
+                    if (objWinsock.CtlState == (short)MSWinsockLib.StateConstants.sckConnected)
                     {
                         strComando = GlobalClass.GlobalVariable1;
                         objWinsock.SendData(strComando);
@@ -237,7 +235,7 @@ namespace SyraRen.NET
                     {
                         // A command is skipped, not queued, while the socket is disconnected, but
                         // the progress still advances.
-                        if (objWinsock.CtlState == SyraRen.NET.ClientControls.StateConstants.sckConnected)
+                        if (objWinsock.CtlState == (short)MSWinsockLib.StateConstants.sckConnected)
                         {
                             objWinsock.SendData(GlobalClass.ArrayGlobal1[i]);
                         }
@@ -385,7 +383,7 @@ namespace SyraRen.NET
                     // Needs a selected group row. If no row is selected, nothing is sent, but the
                     // log row is still added.
                     strComando = strComando + VentanaAlarmas.dgGridViewGrupos["Grupo", VentanaAlarmas.dgGridViewGrupos.SelectedRows[0].Index].Value.ToString().PadLeft(50, ' ');
-                    if (objWinsock.CtlState == SyraRen.NET.ClientControls.StateConstants.sckConnected)
+                    if (objWinsock.CtlState == (short)MSWinsockLib.StateConstants.sckConnected)
                     {
                         objWinsock.SendData(strComando);
                     }
@@ -404,7 +402,7 @@ namespace SyraRen.NET
                     strComando = strComando + Usuario.UserID.PadLeft(10, ' ');
                     strComando = strComando + Usuario.Password.PadLeft(10, ' ');
 
-                    if (objWinsock.CtlState == SyraRen.NET.ClientControls.StateConstants.sckConnected)
+                    if (objWinsock.CtlState == (short)MSWinsockLib.StateConstants.sckConnected)
                     {
                         objWinsock.SendData(strComando);
                     }
@@ -546,7 +544,7 @@ namespace SyraRen.NET
                     ThreadFVI = new Thread(new ThreadStart(DescargarFVI));
                     ThreadFVI.Start();
 
-                    if (objWinsock.CtlState == SyraRen.NET.ClientControls.StateConstants.sckConnected)
+                    if (objWinsock.CtlState == (short)MSWinsockLib.StateConstants.sckConnected)
                     {
                         objWinsock.SendData(ComandosTCP.GetZBD());
                     }
@@ -566,7 +564,7 @@ namespace SyraRen.NET
                 // timer stops after this single step.
                 executeScript("setCenterAndZoom", new object[] { GlobalClass.LatStart, GlobalClass.LonStart, double.Parse(GlobalClass.ZoomStart) });
 
-                if (objWinsock.CtlState == SyraRen.NET.ClientControls.StateConstants.sckConnected)
+                if (objWinsock.CtlState == (short)MSWinsockLib.StateConstants.sckConnected)
                 {
                     objWinsock.SendData(ComandosTCP.GetZBD());
                 }
@@ -685,7 +683,7 @@ namespace SyraRen.NET
                         if (Function.IsCANbusGPS(dgGridViewVehicles["Clase", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString()) || dgGridViewVehicles["AnalogInput", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString() == "C")
                         {
                             //envia comando para obtener velocímetro y tacómetro
-                            if (objWinsock.CtlState == SyraRen.NET.ClientControls.StateConstants.sckConnected)
+                            if (objWinsock.CtlState == (short)MSWinsockLib.StateConstants.sckConnected)
                             {
                                 objWinsock.SendData(ComandosTCP.GetRCM(dgGridViewVehicles["Vehicle_ID", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString()));
                             }
@@ -695,7 +693,7 @@ namespace SyraRen.NET
                             // Uses the same layout as the unit lookup: a three-letter code
                             // followed by the vehicle ID right-aligned in 6 characters.
                             strComando = strComando + dgGridViewVehicles["Vehicle_ID", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString().PadLeft(6, ' ');
-                            if (objWinsock.CtlState == SyraRen.NET.ClientControls.StateConstants.sckConnected)
+                            if (objWinsock.CtlState == (short)MSWinsockLib.StateConstants.sckConnected)
                             {
                                 objWinsock.SendData(strComando);
                             }
@@ -906,7 +904,7 @@ namespace SyraRen.NET
                     // Unlike the fixed-width commands, this one separates its fields with '|' and
                     // does not pad them. It writes the shared strComando field.
                     strComando = "RZB|" + Usuario.UserID + "|" + Usuario.Password;
-                    if (objWinsock.CtlState == SyraRen.NET.ClientControls.StateConstants.sckConnected)
+                    if (objWinsock.CtlState == (short)MSWinsockLib.StateConstants.sckConnected)
                     {
                         objWinsock.SendData(strComando);
                     }

@@ -8,10 +8,6 @@
  * GlobalClass.Unidades and the trip window the first time it opens that window.
  */
 using System.Collections.Generic;
-using GMap.NET;
-using GMap.NET.WindowsForms;
-using GMap.NET.WindowsForms.Markers;
-using GMap.NET.WindowsForms.ToolTips;
 using System.Data.OleDb;
 using System.Net.Mail;
 using System.Net.Security;
@@ -19,10 +15,8 @@ using System.Net.NetworkInformation;
 using System.Security.Cryptography.X509Certificates;
 using System.Windows.Forms;
 using System;
-using SHDocVw;
 using SyraRen.NET;
 using SyraRen.NET.Properties;
-using SyraRen.NET.PPorts;
 using ZedGraph;
 using System.Net.Sockets;
 using System.Runtime.InteropServices;
@@ -33,10 +27,8 @@ using System.Linq;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using Microsoft.VisualBasic.FileIO;
-using Mobile_Server.Clases;
 using System.Drawing.Imaging;
 using SyraRen.NET.Clases;
-using System.Web.Script.Serialization;
 using System.Data.SqlClient;
 using Newtonsoft.Json.Linq;
 using System.Windows;
@@ -47,11 +39,9 @@ using System.Net.Http;
 using System.Text.Json.Nodes;
 using System.IO.Compression;
 using SyraRen.NET.Recursos;
-using GMap.NET.MapProviders;
 
 namespace SyraRen.NET
 {
-    [System.Runtime.InteropServices.ComVisible(true)]
     public partial class frmMainMenu : System.Windows.Forms.Form
     {
         /// <summary>
@@ -608,7 +598,7 @@ namespace SyraRen.NET
                 Hora                - 8 caracteres, debe seguri el formato hh:mm:ss
             El String contiene 64 Caracteres en total
             */
-            frmProgramarHorarioGeoCercas ventanaHorario = VentanaProgramarHorarioGeoCercas;
+            frmProgramarHorarioGeoCerca ventanaHorario = VentanaProgramarHorarioGeoCercas;
             // Reuses the shared strComando field, overwriting whatever command was built last.
             strComando = "PHG";
             // Unlike the zone name, the unit text is not trimmed before padding.
@@ -635,7 +625,7 @@ namespace SyraRen.NET
                 Hora                - 8 caracteres, debe seguri el formato hh:mm:ss
             El String contiene 64 Caracteres en total
             */
-            frmProgramarHorarioGeoCercas ventanaHorario = VentanaProgramarHorarioGeoCercas;
+            frmProgramarHorarioGeoCerca ventanaHorario = VentanaProgramarHorarioGeoCercas;
             strComando = "EHG";
             strComando += ventanaHorario.comUnitID.Text.PadLeft(6, ' ');
             strComando += ventanaHorario.comZonas.Text.Trim().PadLeft(50, ' ');
@@ -655,7 +645,7 @@ namespace SyraRen.NET
         {
             if (Mensajes.Confirmar("CONFIRMAR_ELIMINAR_HORARIOS_UNIDAD"))
             {
-                frmProgramarHorarioGeoCercas ventanaHorario = VentanaProgramarHorarioGeoCercas;
+                frmProgramarHorarioGeoCerca ventanaHorario = VentanaProgramarHorarioGeoCercas;
                 strComando = "EHC";
                 strComando += ventanaHorario.comUnitID.Text.PadLeft(6, ' ');
                 if ((objWinsock.CtlState == 7))
@@ -671,7 +661,7 @@ namespace SyraRen.NET
         /// </summary>
         private void cmdCopiarHorarioGeoCerca_Click(object sender, EventArgs e)
         {
-            frmProgramarHorarioGeoCercas ventanaHorario = VentanaProgramarHorarioGeoCercas;
+            frmProgramarHorarioGeoCerca ventanaHorario = VentanaProgramarHorarioGeoCercas;
             // Identical unit texts are rejected with an error message before any confirmation or
             // send.
             if (ventanaHorario.comUnitID.Text == ventanaHorario.comUnitID2.Text)

@@ -10,11 +10,9 @@
  * element 1 is used as latitude and element 0 as longitude.
  */
 using AxMSWinsockLib;
-using DundasWinGauge;
 using SyraRen.NET;
 using SyraRen.NET.Clases;
 using SyraRen.NET.Recursos;
-using ValdeRen.Clases;
 using Microsoft.Win32;
 using Microsoft.Web.WebView2.Core;
 using System;
@@ -31,7 +29,6 @@ using System.Timers;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using Image = System.Drawing.Image;
-using Style = ZedGraph.Style;
 using Timer = System.Timers.Timer;
 
 namespace SyraRen.NET

@@ -18,14 +18,9 @@ using System.Linq;
 
 using System.Reflection;
 using System.Net.Http.Json;
-using SyraRen.NET.Utilities;
 
 
-using SyraRen.NET.Utilidades;
-using SyraRen.NET.Modelos.Alarmas;
-using SyraRen.NET.Especializados;
 using SyraRen.NET.Recursos;
-using SyraRen.NET.Comandos;
 using SyraRen.NET.Clases;
 
 namespace SyraRen.NET

@@ -1,7 +1,5 @@
 using SyraRen.NET.Clases;
-using SyraRen.NET.Error;
 using SyraRen.NET.Properties;
-using SyraRen.NET.WebClient;
 using MSWinsockLib;
 using Newtonsoft.Json;
 using System;

@@ -22,7 +22,6 @@ using SyraRen.NET.Recursos;
 using Microsoft.Web.WebView2.Core;
 using Microsoft.Web.WebView2.WinForms;
 using Newtonsoft.Json;
-using DundasWinGauge;
 using System.Net.NetworkInformation;
 using static Microsoft.Web.WebView2.Core.CoreWebView2Environment;
 using ZedGraph;

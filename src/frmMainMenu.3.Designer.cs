@@ -1,6 +1,5 @@
 namespace SyraRen.NET
 {
-    [System.Runtime.InteropServices.ComVisible(true)]
     public partial class frmMainMenu : System.Windows.Forms.Form
     {
         private void InitializeComponentPart8()

@@ -6,7 +6,6 @@ using System.Text.Json;
 using System.Threading;
 using System.Windows.Forms;
 using AxMSWinsockLib;
-using DundasWinGauge;
 using SyraRen.NET.Clases;
 using ZedGraph;
 using File = System.IO.File;

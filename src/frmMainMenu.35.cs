@@ -1,5 +1,4 @@
 using AxMSWinsockLib;
-using DundasWinGauge;
 using SyraRen.NET.Clases;
 using Microsoft.Web.WebView2.WinForms;
 using Newtonsoft.Json;

@@ -17,7 +17,6 @@ using SyraRen.NET.Clases;
 
 namespace SyraRen.NET
 {
-    [System.Runtime.InteropServices.ComVisible(true)]
     public partial class frmMainMenu : System.Windows.Forms.Form
     {
         #region Variables Globales

@@ -7,7 +7,6 @@
  * the flag handlers watch.
  */
 using System;
-using static MasterTrack.Conexiones.AdministradorConexiones;
 using System.Linq;
 using System.Net.Http;
 using System.Net.Http.Json;
@@ -17,12 +16,10 @@ using System.Windows.Forms;
 using SyraRen.NET.Clases;
 using Microsoft.Web.WebView2.Core;
 
-using static MasterTrack.Conexiones.Conexiones;
 
 using SyraRen.NET;
 
 using System.Runtime.CompilerServices;
-using static MasterTrack.Rutinas.Utilidades;
 using System.Linq.Expressions;
 
 namespace SyraRen.NET

@@ -5,7 +5,6 @@ using System.Net.Sockets;
 using System.Reflection.Emit;
 using System.Threading ;
 using System.IO;
-using Networking;
 using System.Net.Http;
 using System.Text.Json;
 using System.Net.Security;

@@ -12,7 +12,6 @@ using Microsoft.Web.WebView2.WinForms;
 using System.Windows;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using Winsock;
 using SyraRen.NET.Clases;
 using SyraRen.NET.Models;
 using System.Drawing.Drawing2D;
@@ -26,13 +25,8 @@ using System.Text.Json;
 using System.Text.Json.Serialization;
 using System.Linq;
 using System.Drawing.Imaging;
-using ZedGraph.Web;
 using System.Diagnostics;
-using static SyraRen.NET.Clases.Cat;
 using Microsoft.Web.WebView2.Core;
-using DocumentFormat.OpenXml.Office2016.Excel;
-using NuGet.Packaging;
-using SyraRen.NET.Forms.Dashboard;
 
 namespace SyraRen.NET
 {

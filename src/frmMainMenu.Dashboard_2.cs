@@ -16,7 +16,6 @@ using System.Windows.Forms;
 
 namespace SyraRen.NET
 {
-    [ComVisible(true)]
     public partial class frmMainMenu : Form
     {
         /// <summary>

@@ -4,10 +4,6 @@
  */
 namespace SyraRen.NET;
 
-using SyraRen.NET.Logica;
-using SyraRen.NET.Modelos;
-using SyraRen.NET.Servicios;
-using SyraRen.NET.Utilerias;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -15,7 +11,6 @@ using System.Drawing.Imaging;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
-[ComVisible(true)]
 public partial class frmMainMenu : Form
 {
     /// <summary>

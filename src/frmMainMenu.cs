@@ -20,12 +20,8 @@ using ZedGraph;
 using System.Runtime.InteropServices;
 using Newtonsoft.Json;
 using SyraRen.NET.Clases;
-using static SyraRen.NET.Clases.GeocodingProvider;
 using System.Net.Http;
-using SyraRen.NET.Dialogs;
 using System.IO.Compression;
-using SyraRen.NET.Modules;
-using WebView2HostForm = SyraRen.NET.Clases.WebView2HostForm;
 using Hashtable = System.Collections.Hashtable;
 
 #pragma warning disable CS8765 // Nullability of parameter doesn't match overridden member (possibly because of nullability attributes).

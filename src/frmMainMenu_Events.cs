@@ -12,12 +12,10 @@ using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 using System.IO.Compression;
 using SyraRen.NET.Clases;
-using DundasWinGauge;
 using System.Xml.XPath;
 using System.Net.Http;
 using Microsoft.Web.WebView2.Core;
 using System.Drawing.Imaging;
-using solvovia;
 
 namespace SyraRen.NET
 {

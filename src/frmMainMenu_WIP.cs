@@ -10,25 +10,18 @@ using SyraRen.NET.Recursos;
 using SyraRen.NET.Clases;
 using Timer = System.Windows.Forms.Timer;
 using SyraRen.NET.Properties;
-using SyraRen.NET.Models.GetVehiculo;
 using System.Text.Json;
 using System.Diagnostics;
-using MasterTrack;
 using System.Security.Policy;
 using Application = System.Windows.Forms.Application;
 using SyraRen.NET.Models;
-using SyraRen.NET.Clases.CoreFlotilla;
-using DundasWinGauge;
-using SyraRen.NET.Clases.CoreFlotilla.Preferencias;
 using ZedGraph;
 using DataTable = System.Data.DataTable;
 using Color = System.Drawing.Color;
 using Label = System.Windows.Forms.Label;
 using Control = System.Windows.Forms.Control;
 using System.Security.Cryptography;
-using SyraRen.NET.Clases.Chat;
 using Button = System.Windows.Forms.Button;
-using SyraRen.NET.Clases.ExportsReports;
 
 namespace SyraRen.NET
 {

@@ -21,7 +21,6 @@ using System.Text.Json;
 using System.Threading;
 using System.Windows.Forms;
 using AxMSWinsockLib;
-using DundasWinGauge;
 using SyraRen.NET.Clases;
 using Microsoft.Web.WebView2.WinForms;
 using Newtonsoft.Json;

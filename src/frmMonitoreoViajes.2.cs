@@ -18,7 +18,6 @@ using System.Web;
 using Microsoft.Web.WebView2.WinForms;
 using Microsoft.Web.WebView2.Core;
 using System.Drawing;
-using ValdeRen;
 using System.Media;
 using SyraRen.NET.Recursos;
 using Newtonsoft.Json;

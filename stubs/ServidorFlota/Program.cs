@@ -1,0 +1,1 @@
+namespace ServidorFlota { static class Program { static void Main(string[] args) { } } }
