@@ -1156,7 +1156,6 @@ public class frmAdministrarGrupos : Form
 		this.objWinsock.Enabled = true;
 		this.objWinsock.Location = new System.Drawing.Point(595, 129);
 		this.objWinsock.Name = "objWinsock";
-		this.objWinsock.OcxState = (System.Windows.Forms.AxHost.State)resources.GetObject("objWinsock.OcxState");
 		this.objWinsock.Size = new System.Drawing.Size(28, 28);
 		this.objWinsock.TabIndex = 340;
 		this.objWinsock.DataArrival += new AxMSWinsockLib.DMSWinsockControlEvents_DataArrivalEventHandler(objWinsock_DataArrival);

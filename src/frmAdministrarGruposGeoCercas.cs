@@ -948,7 +948,6 @@ namespace SyraRen.NET
             this.objWinsock.Enabled = true;
             this.objWinsock.Location = new System.Drawing.Point(595, 170);
             this.objWinsock.Name = "objWinsock";
-            this.objWinsock.OcxState = ((System.Windows.Forms.AxHost.State)(resources.GetObject("objWinsock.OcxState")));
             this.objWinsock.Size = new System.Drawing.Size(28, 28);
             this.objWinsock.TabIndex = 340;
             this.objWinsock.ConnectEvent += new System.EventHandler(this.objWinsock_ConnectEvent);

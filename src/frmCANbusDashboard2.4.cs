@@ -426,8 +426,7 @@ public partial class frmCANbusDashboard2 : Form
     private Label lblUnitID;
 
     /// <summary>
-    /// ActiveX socket. Its saved state comes from the form's resources ("objWinsock.OcxState"), so
-    /// renaming the control breaks that lookup.
+    /// ActiveX socket.
     /// </summary>
     private AxMSWinsockLib.AxWinsock objWinsock;
 
@@ -3501,7 +3500,6 @@ public partial class frmCANbusDashboard2 : Form
         this.objWinsock.Enabled = true;
         this.objWinsock.Location = new System.Drawing.Point(712, 0);
         this.objWinsock.Name = "objWinsock";
-        this.objWinsock.OcxState = ((System.Windows.Forms.AxHost.State)(resources.GetObject("objWinsock.OcxState")));
         this.objWinsock.Size = new System.Drawing.Size(28, 28);
         this.objWinsock.TabIndex = 322;
         this.objWinsock.Error += new AxMSWinsockLib.DMSWinsockControlEvents_ErrorEventHandler(this.objWinsock_Error);

@@ -1101,7 +1101,6 @@ namespace SyraRen.NET
             this.objWinsock.Enabled = true;
             this.objWinsock.Location = new System.Drawing.Point(979, 28);
             this.objWinsock.Name = "objWinsock";
-            this.objWinsock.OcxState = ((System.Windows.Forms.AxHost.State)(resources.GetObject("objWinsock.OcxState")));
             this.objWinsock.Size = new System.Drawing.Size(28, 28);
             this.objWinsock.TabIndex = 314;
             this.objWinsock.ConnectEvent += new System.EventHandler(this.objWinsock_ConnectEvent);
