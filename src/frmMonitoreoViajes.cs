@@ -15,6 +15,139 @@ using System;
 namespace SyraRen.NET {
     public partial class frmMonitoreoViajes : System.Windows.Forms.Form {
 
+        public frmMonitoreoViajes() {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Shows the texts of the active language, applies the saved column layout and the saved
+        /// search field, and connects the window's own socket; the first trip request goes out
+        /// from objWinsock_ConnectEvent.
+        /// </summary>
+        private void frmMonitoreoViajes_Load(object sender, EventArgs e) {
+            Icon = new System.Drawing.Icon("App.ico");
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+            CheckForIllegalCrossThreadCalls = false;
+
+            Text = TextosApp.Get("CREACIONVIAJES_TRIPS");
+            label1.Text = TextosApp.Get("AGREGARGASTOVIAJE_DATE");
+            label2.Text = TextosApp.Get("MONITOREOVIAJES_TO");
+            label3.Text = TextosApp.Get("MONITOREOVIAJES_GROUP");
+            label4.Text = TextosApp.Get("MONITOREOVIAJES_SEARCH");
+            label5.Text = TextosApp.Get("MONITOREOVIAJES_TRIPS_WITH_ALERTS");
+            cmdRefrescar.Text = TextosApp.Get("ASIGNARGEOCERCASRUTASREPARTO_REFRESH");
+            cmdBuscarViaje.Text = TextosApp.Get("NUEVASOLICITUDTAXI_SEARCH");
+            cmdFiltrarViajes.Text = TextosApp.Get("MONITOREOVIAJES_FILTER_UNITS");
+            chkSinIniciar.Text = TextosApp.Get("VIAJE_SIN_INICIAR");
+            chkATiempo.Text = TextosApp.Get("VIAJE_A_TIEMPO");
+            chkRetrasados.Text = TextosApp.Get("VIAJE_RETRASADO");
+            chkRetrasados25.Text = TextosApp.Get("MONITOREOVIAJES_DELAYED_25_MIN");
+            chkCompletado.Text = TextosApp.Get("VIAJE_COMPLETADO");
+            chkCancelado.Text = TextosApp.Get("VIAJE_CANCELADO");
+            cmdIniciarViaje.Text = TextosApp.Get("MONITOREOVIAJES_START_TRIP");
+            cmdTerminarViaje.Text = TextosApp.Get("MONITOREOVIAJES_END_TRIP");
+            cmdActualizarEstatusViaje.Text = TextosApp.Get("MONITOREOVIAJES_UPDATE_STATUS");
+            cmdEditarViaje.Text = TextosApp.Get("MONITOREOVIAJES_EDIT_TRIP");
+            cmdAgregarGasto.Text = TextosApp.Get("MONITOREOVIAJES_ADD_EXPENSE");
+            cmdEliminarViaje.Text = TextosApp.Get("MONITOREOVIAJES_DELETE_TRIP");
+            cmdDetallesViaje.Text = TextosApp.Get("MONITOREOVIAJES_TRIP_DETAILS");
+            cmdTemperatura.Text = TextosApp.Get("MONITOREOVIAJES_TEMPERATURE");
+            cmdCompartir.Text = TextosApp.Get("MONITOREOVIAJES_SHARE");
+            cmdImportarViajes.Text = TextosApp.Get("MONITOREOVIAJES_IMPORT_TRIPS");
+            cmdMapa.Text = TextosApp.Get("MONITOREOVIAJES_MAP");
+            // Every column but the alert icon has a header key made of its name, e.g.
+            // MONITOREOVIAJES_COL_VIAJEID.
+            foreach (System.Windows.Forms.DataGridViewColumn columna in dgGridViewViajes.Columns) {
+                if (columna.HeaderText != "") {
+                    columna.HeaderText = TextosApp.Get("MONITOREOVIAJES_COL_" + columna.Name.ToUpper());
+                }
+            }
+
+            comCampoFiltro.Text = Configuracion.CampoFiltroViajes;
+            CargarLayoutColumnas();
+            guardarConfiguracionGrid = true;
+
+            lblEstatus.Text = TextosApp.Get("ADMINISTRARGRUPOS_CONECTING_PLEASE_WAIT");
+            objWinsock.Connect(GlobalClass.IPServidor, GlobalClass.PuertoTCP);
+        }
+
+        /// <summary>
+        /// Requests the trips as soon as the socket connects and from then on every timerViajes
+        /// tick.
+        /// </summary>
+        private void objWinsock_ConnectEvent(object sender, EventArgs e) {
+            timerViajes_Tick(null, null);
+            timerViajes.Start();
+        }
+
+        /// <summary>
+        /// Requests the trips of the chosen dates again. The import dialog pauses the requests
+        /// while it is open and then calls this directly.
+        /// </summary>
+        private void timerViajes_Tick(object sender, EventArgs e) {
+            if (GlobalClass.PausarSolicitudes) {
+                return;
+            }
+            ultimoRefresh = DateTime.Now;
+            EnviarRTI();
+        }
+
+        /// <summary>
+        /// Splits the received text into '$'-separated records, as the other windows with their own
+        /// socket do; a batch ends with "@", after which the filters are applied again.
+        /// </summary>
+        private void objWinsock_DataArrival(object sender, AxMSWinsockLib.DMSWinsockControlEvents_DataArrivalEvent e) {
+            object Datos = "";
+            objWinsock.GetData(ref Datos);
+
+            string[] SeparatedStrings = (RestoCadena + Datos.ToString()).Split(Separator);
+            if (SeparatedStrings[0].StartsWith("@")) {
+                SeparatedStrings[0] = SeparatedStrings[0].Remove(0, 1);
+            }
+            if (SeparatedStrings[SeparatedStrings.Length - 1] != "@") {
+                RestoCadena = SeparatedStrings[SeparatedStrings.Length - 1];
+            }
+            for (int i = 0; i <= SeparatedStrings.Length - 2; i++) {
+                ProcesarCadena(SeparatedStrings[i]);
+            }
+            if (SeparatedStrings[SeparatedStrings.Length - 1] == "@") {
+                RestoCadena = "";
+                FiltrarViajes();
+            }
+        }
+
+        /// <summary>
+        /// An RTI record updates the row of its trip (trip id at offset 29, 25 characters) or adds
+        /// one; a FWD message from the server is shown in lblAcciones.
+        /// </summary>
+        private void ProcesarCadena(string strCadena) {
+            if (strCadena.StartsWith("@")) {
+                strCadena = strCadena.Remove(0, 1);
+            }
+            switch (strCadena.Substring(0, 3)) {
+                case "RTI":
+                    for (int i = 0; i <= dgGridViewViajes.RowCount - 1; i++) {
+                        if (dgGridViewViajes["ViajeID", i].Value.ToString() == strCadena.Substring(29, 25).Trim()) {
+                            ActualizarRegistroViaje(strCadena, i, false);
+                            return;
+                        }
+                    }
+                    ActualizarRegistroViaje(strCadena, dgGridViewViajes.RowCount, true);
+                    break;
+                case "FWD":
+                    lblAcciones.Text = DateTime.Now.ToString() + ": " + strCadena.Substring(3);
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// Text of the four-character alert code an RTI record carries at offset 525. The program
+        /// has no table of these codes, so the code is shown as it arrives.
+        /// </summary>
+        private string CodigoAlerta(string codigo) {
+            return codigo;
+        }
+
         /// <summary>
         /// Starts the selected trip after collecting a comment and sends a TSR command with the
         /// trip id and that comment. Only trips in SinIniciar, ATiempo or Retrasado may be started.
