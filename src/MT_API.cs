@@ -255,6 +255,114 @@ namespace SyraRen.NET
         }
 
         /// <summary>
+        /// There is no try/catch here. Network and JSON errors propagate to the caller as
+        /// exceptions, and only a non-success status returns the error RespuestaAPI.
+        /// </summary>
+        public async Task<RespuestaAPI> EliminarTicket(string noTicket, string unitID, string scs)
+        {
+            var httpClient = new HttpClient();
+
+            httpClient.DefaultRequestHeaders.Accept.Clear();
+            httpClient.DefaultRequestHeaders.Accept.Add(new System.Net.Http.Headers.MediaTypeWithQualityHeaderValue("application/json"));
+
+            // The three values are concatenated into the path without escaping. A value containing
+            // '/', '?' or '#' changes the route or the query. An empty value produces an empty
+            // segment.
+            var response = await httpClient.DeleteAsync(GlobalClass.MT_API_URL + "deleteticket/" + noTicket + "/" + unitID + "/" + scs);
+
+            if (response.IsSuccessStatusCode)
+            {
+                // A 2xx reply with a JSON null body returns null here. Only AgregarTicket-style
+                // methods map null to an error object.
+                return await response.Content.ReadFromJsonAsync<RespuestaAPI>();
+            }
+
+            // Value = "Error" is the marker callers use to detect failure. Message holds text for
+            // display.
+            return new RespuestaAPI { Message = "Error al procesar la solicitud", Value = "Error" };
+        }
+
+        /// <summary>
+        /// Only the fields copied into UsuarioCrearTicket are sent. Any other property on Ticket is
+        /// ignored by this request.
+        /// </summary>
+        public async Task<RespuestaAPI> AgregarTicket(Ticket ticket)
+        {
+            try
+            {
+                var httpClient = new HttpClient();
+                httpClient.DefaultRequestHeaders.Accept.Clear();
+                httpClient.DefaultRequestHeaders.Accept.Add(new System.Net.Http.Headers.MediaTypeWithQualityHeaderValue("application/json"));
+
+                // Credentials are taken from the ticket itself, not passed separately. The ticket
+                // must already carry UserID, Password and scs.
+                var usuarioCrearTicket = new UsuarioCrearTicket
+                {
+                    UserID = ticket.UserID,
+                    Password = ticket.Password,
+                    UnitID = ticket.UnitID,
+                    NoTicket = ticket.NoTicket,
+                    FechaInicio = ticket.FechaInicio,
+                    FechaTermino = ticket.FechaTermino,
+                    SCS = ticket.scs
+                };
+
+                var response = await httpClient.PostAsJsonAsync(GlobalClass.MT_API_URL + "addticket", usuarioCrearTicket);
+                response.EnsureSuccessStatusCode();
+
+                var respuesta = await response.Content.ReadFromJsonAsync<RespuestaAPI>();
+
+                // Maps a JSON null body to the same error object that a non-success status
+                // produces elsewhere. Callers can always rely on Value being set.
+                if (respuesta == null)
+                {
+                    return new RespuestaAPI { Message = "Error al procesar la solicitud", Value = "Error" };
+                }
+
+                return respuesta;
+            }
+            catch (Exception ex)
+            {
+                // Failures keep the exception text in Message and use "Error" in Value, matching
+                // the shape of a server-side error.
+                return new RespuestaAPI { Message = ex.Message, Value = "Error" };
+            }
+        }
+
+        public async Task<List<Ticket>> GetTickets(string userid, string password, string scs)
+        {
+            try
+            {
+                var httpClient = new HttpClient();
+                httpClient.DefaultRequestHeaders.Accept.Clear();
+                httpClient.DefaultRequestHeaders.Accept.Add(new System.Net.Http.Headers.MediaTypeWithQualityHeaderValue("application/json"));
+
+                var usuario = new UsuarioAPI
+                {
+                    UserID = userid,
+                    Password = password,
+                    SCS = scs
+                };
+
+                var response = await httpClient.PostAsJsonAsync(GlobalClass.MT_API_URL + "gettickets", usuario);
+                response.EnsureSuccessStatusCode();
+
+                var tickets = await response.Content.ReadFromJsonAsync<List<Ticket>>();
+
+                if (tickets == null)
+                {
+                    return new List<Ticket>();
+                }
+
+                return tickets;
+            }
+            catch
+            {
+                return new List<Ticket>();
+            }
+        }
+
+        /// <summary>
         /// The geocoding flag is passed through to the server unchanged. Both the null check and
         /// the catch yield an empty list, so this method never returns null.
         /// </summary>
@@ -464,6 +572,178 @@ namespace SyraRen.NET
         }
 
         /// <summary>
+        /// Same request shape as GetVehiclesInformation but a different route. Both deserialize
+        /// into VehicleDatos, so which fields are filled depends on the route.
+        /// </summary>
+        public async Task<List<VehicleDatos>> GetVehiclesMaintenance(string userid, string password, string scs)
+        {
+            try
+            {
+                var httpClient = new HttpClient();
+                httpClient.DefaultRequestHeaders.Accept.Clear();
+                httpClient.DefaultRequestHeaders.Accept.Add(new System.Net.Http.Headers.MediaTypeWithQualityHeaderValue("application/json"));
+
+                var usuario = new UsuarioAPI
+                {
+                    UserID = userid,
+                    Password = password,
+                    SCS = scs
+                };
+
+                var response = await httpClient.PostAsJsonAsync(GlobalClass.MT_API_URL + "getvehiclesmaintenance", usuario);
+                response.EnsureSuccessStatusCode();
+
+                var unitMaintenance = await response.Content.ReadFromJsonAsync<List<VehicleDatos>>();
+
+                if (unitMaintenance == null)
+                {
+                    return new List<VehicleDatos>();
+                }
+
+                return unitMaintenance;
+            }
+            catch
+            {
+                return new List<VehicleDatos>();
+            }
+        }
+
+        public async Task<List<VehicleDatos>> GetVehiclesMaintenanceOrders(string userid, string password, string scs)
+        {
+            try
+            {
+                var httpClient = new HttpClient();
+                httpClient.DefaultRequestHeaders.Accept.Clear();
+                httpClient.DefaultRequestHeaders.Accept.Add(new System.Net.Http.Headers.MediaTypeWithQualityHeaderValue("application/json"));
+
+                var usuario = new UsuarioAPI
+                {
+                    UserID = userid,
+                    Password = password,
+                    SCS = scs
+                };
+
+                var response = await httpClient.PostAsJsonAsync(GlobalClass.MT_API_URL + "getvehiclesmaintenanceorders", usuario);
+                response.EnsureSuccessStatusCode();
+
+                var unitMaintenance = await response.Content.ReadFromJsonAsync<List<VehicleDatos>>();
+
+                if (unitMaintenance == null)
+                {
+                    return new List<VehicleDatos>();
+                }
+
+                return unitMaintenance;
+            }
+            catch
+            {
+                return new List<VehicleDatos>();
+            }
+        }
+
+        /// <summary>
+        /// unitid arrives as text and is parsed to int before the request. Non-numeric input
+        /// returns the FormatException message, and nothing is sent.
+        /// </summary>
+        public async Task<string> CrearOrdenMantenimiento(string userid, string password, string scs, string unitid, string noordenmantenimiento)
+        {
+            try
+            {
+                var httpClient = new HttpClient();
+                httpClient.DefaultRequestHeaders.Accept.Clear();
+                httpClient.DefaultRequestHeaders.Accept.Add(new System.Net.Http.Headers.MediaTypeWithQualityHeaderValue("application/json"));
+
+                var usuarioCrearOrdenMantenimiento = new UsuarioOrdenMantenimiento
+                {
+                    UserID = userid,
+                    Password = password,
+                    UnitID = int.Parse(unitid),
+                    NoOrdenMantenimiento = noordenmantenimiento,
+                    SCS = scs
+                };
+
+                var response = await httpClient.PutAsJsonAsync(GlobalClass.MT_API_URL + "crearordenmantenimiento", usuarioCrearOrdenMantenimiento);
+                response.EnsureSuccessStatusCode();
+
+                return await response.Content.ReadFromJsonAsync<string>();
+
+            }
+            catch (Exception ex)
+            {
+                return ex.Message;
+            }
+        }
+
+        /// <summary>
+        /// All numeric arguments arrive as text and are parsed inside the try. The first value that
+        /// fails to parse ends the call with that exception's message, and no request is made.
+        /// </summary>
+        public async Task<string> CerrarOrdenMantenimiento(string userid, string password, string scs, string noordenmantenimiento, string unitid, string noeconomico, string descripcionunidad, string odometro, string odometroproximomantenimiento, string comentarios, string diasVencido, string kmsExcedidos, string horometroproximomantenimiento, string horometro)
+        {
+            try
+            {
+                var httpClient = new HttpClient();
+                httpClient.DefaultRequestHeaders.Accept.Clear();
+                httpClient.DefaultRequestHeaders.Accept.Add(new System.Net.Http.Headers.MediaTypeWithQualityHeaderValue("application/json"));
+
+                // decimal.Parse, int.Parse and double.Parse use the current Windows culture. For
+                // example, "1,5" means 1.5 under a comma-decimal locale but fails or reads
+                // differently under a dot-decimal one.
+                var ordenMantenimientoCerrar = new OrdenMantenimientoCerrar
+                {
+                    userid = userid,
+                    password = password,
+                    scs = scs,
+                    noordenmantenimiento = noordenmantenimiento,
+                    unitid = int.Parse(unitid),
+                    noeconomico = noeconomico,
+                    descripcionunidad = descripcionunidad,
+                    odometro = decimal.Parse(odometro),
+                    odometroproximomantenimiento = decimal.Parse(odometroproximomantenimiento),
+                    comentarios = comentarios,
+                    diasvencido = int.Parse(diasVencido),
+                    kmsexcedidos = double.Parse(kmsExcedidos),
+                    fecha = DateTime.Today.Date.ToShortDateString(),
+                    horometro = decimal.Parse(horometro),
+                    horometroproximomantenimiento = decimal.Parse(horometroproximomantenimiento)
+                };
+
+                var response = await httpClient.PutAsJsonAsync(GlobalClass.MT_API_URL + "cerrarordenmantenimiento", ordenMantenimientoCerrar);
+                response.EnsureSuccessStatusCode();
+
+                return await response.Content.ReadFromJsonAsync<string>();
+            }
+            catch (Exception ex)
+            {
+                return ex.Message;
+            }
+        }
+
+        /// <summary>
+        /// There is no try/catch here. Network and JSON errors reach the caller as exceptions,
+        /// while a non-success status returns an empty list.
+        /// </summary>
+        public async Task<List<OrdenMantenimiento>> GetOrdenesMantenimiento(string unitid, string scs)
+        {
+            var httpClient = new HttpClient();
+
+            httpClient.DefaultRequestHeaders.Accept.Clear();
+            httpClient.DefaultRequestHeaders.Accept.Add(new System.Net.Http.Headers.MediaTypeWithQualityHeaderValue("application/json"));
+
+            // unitid and scs are placed in the path unescaped, so reserved URL characters in them
+            // change the route.
+            var response = await httpClient.GetAsync(GlobalClass.MT_API_URL + "getordenesmantenimiento/" + unitid + "/" + scs);
+
+            if (response.IsSuccessStatusCode)
+            {
+                // A 2xx reply whose body is JSON null returns null, not an empty list.
+                return await response.Content.ReadFromJsonAsync<List<OrdenMantenimiento>>();
+            }
+
+            return new List<OrdenMantenimiento>();
+        }
+
+        /// <summary>
         /// Takes no unit: the credentials and date window alone select the trips. A null body and
         /// any failure both give an empty list.
         /// </summary>
@@ -541,6 +821,85 @@ namespace SyraRen.NET
             catch
             {
                 return new List<GeocercaCentro>();
+            }
+        }
+
+        /// <summary>
+        /// The SolicitudChofer object is serialized as the request body exactly as given, so it
+        /// must already hold any credentials the API requires.
+        /// </summary>
+        public async Task<string> GuardarSolicitudChofer(SolicitudChofer solicitudChofer)
+        {
+            try
+            {
+                var httpClient = new HttpClient();
+                httpClient.DefaultRequestHeaders.Accept.Clear();
+                httpClient.DefaultRequestHeaders.Accept.Add(new System.Net.Http.Headers.MediaTypeWithQualityHeaderValue("application/json"));
+
+                var response = await httpClient.PostAsJsonAsync(GlobalClass.MT_API_URL + "guardarsolicitudchofer", solicitudChofer);
+                response.EnsureSuccessStatusCode();
+
+                return await response.Content.ReadFromJsonAsync<string>();
+            }
+            catch (Exception ex)
+            {
+                return ex.Message;
+            }
+        }
+
+        /// <summary>
+        /// Same body as GuardarSolicitudChofer but sent with PUT to a different route. The server
+        /// decides which existing request is updated, based on the object's fields.
+        /// </summary>
+        public async Task<string> ActualizarSolicitudChofer(SolicitudChofer solicitudChofer)
+        {
+            try
+            {
+                var httpClient = new HttpClient();
+                httpClient.DefaultRequestHeaders.Accept.Clear();
+                httpClient.DefaultRequestHeaders.Accept.Add(new System.Net.Http.Headers.MediaTypeWithQualityHeaderValue("application/json"));
+
+                var response = await httpClient.PutAsJsonAsync(GlobalClass.MT_API_URL + "actualizarsolicitudchofer", solicitudChofer);
+                response.EnsureSuccessStatusCode();
+
+                return await response.Content.ReadFromJsonAsync<string>();
+            }
+            catch (Exception ex)
+            {
+                return ex.Message;
+            }
+        }
+
+        public async Task<List<SolicitudChofer>> GetSolicitudesChofer(string userid, string password, string scs)
+        {
+            try
+            {
+                var httpClient = new HttpClient();
+                httpClient.DefaultRequestHeaders.Accept.Clear();
+                httpClient.DefaultRequestHeaders.Accept.Add(new System.Net.Http.Headers.MediaTypeWithQualityHeaderValue("application/json"));
+
+                var usuario = new UsuarioAPI
+                {
+                    UserID = userid,
+                    Password = password,
+                    SCS = scs
+                };
+
+                var response = await httpClient.PostAsJsonAsync(GlobalClass.MT_API_URL + "getsolicitudeschofer", usuario);
+                response.EnsureSuccessStatusCode();
+
+                var rangoAlarmas = await response.Content.ReadFromJsonAsync<List<SolicitudChofer>>();
+
+                if (rangoAlarmas == null)
+                {
+                    return new List<SolicitudChofer>();
+                }
+
+                return rangoAlarmas;
+            }
+            catch
+            {
+                return new List<SolicitudChofer>();
             }
         }
 

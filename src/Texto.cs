@@ -14,12 +14,14 @@ namespace SyraRen.NET
 {
     #region Textos
     /// <summary>
-    /// Message text identifiers.
+    /// Message text identifiers. NingunTexto is another name for NONE, the "no fixed text" value,
+    /// which TextosApp.ValidarLlaves skips.
     /// </summary>
     public enum Texto
     {
         NONE, GUARDO_OK,COMANDO_ENVIADO,PASSWORD_CHANGED,PANIC_ALARM,COMMAND_PASSWORD_CHANGED,
-        CREACION_GEOCERCA_OK,CAPACIDAD_PLANTA_OK,ZONA_BASE_OK,ZONA_ASIGNADA_OK
+        CREACION_GEOCERCA_OK,CAPACIDAD_PLANTA_OK,ZONA_BASE_OK,ZONA_ASIGNADA_OK,
+        NingunTexto = NONE
     }
 
     #endregion Textos

@@ -449,6 +449,57 @@ namespace SyraRen.NET.Clases
         }
 
         /// <summary>
+        /// Asks Google Directions for a driving route from the start point to the end point through
+        /// every stop, letting Google choose the order of the stops (optimize:true); the reply's
+        /// waypoint_order gives that order. Any failure gives an empty DirectionsGoogle, whose
+        /// status is "".
+        /// </summary>
+        public Directions.DirectionsGoogle GetDirectionsGoogle(string LatInicio, string LonInicio, string LatDestino, string LonDestino, string[] Lats, string[] Lons)
+        {
+            try
+            {
+                CantidadDirectionsGoogle = CantidadDirectionsGoogle + 1;
+
+                StreamReader reader;
+
+                #region URL
+                // The Directions API takes lat,lon pairs; the stops go in one waypoints parameter,
+                // separated by '|'. The distance matrix key is the Maps key this class has for
+                // routing.
+                string strURL = "https://maps.googleapis.com/maps/api/directions/json?";
+                strURL = strURL + "origin=" + LatInicio + "," + LonInicio + "&";
+                strURL = strURL + "destination=" + LatDestino + "," + LonDestino + "&";
+                if (Lats.Length > 0)
+                {
+                    strURL = strURL + "waypoints=optimize:true";
+                    for (int i = 0; i <= Lats.Length - 1; i++)
+                    {
+                        strURL = strURL + "|" + Lats[i] + "," + Lons[i];
+                    }
+                    strURL = strURL + "&";
+                }
+                strURL = strURL + "mode=driving&";
+                strURL = strURL + "key=" + GlobalClass.GOOGLE_MAPS_DISTANCE_MATRIX_API_KEY;
+                #endregion URL
+
+                reader = new StreamReader(WebRequest.Create(strURL).GetResponse().GetResponseStream());
+                try
+                {
+                    strLinea = reader.ReadToEnd();
+                    return JsonSerializer.Deserialize<Directions.DirectionsGoogle>(strLinea) ?? new Directions.DirectionsGoogle();
+                }
+                finally
+                {
+                    reader.Close();
+                }
+            }
+            catch
+            {
+                return new Directions.DirectionsGoogle();
+            }
+        }
+
+        /// <summary>
         /// Tries the in-house service first and calls LocationIQ only when the address comes back
         /// null or empty.
         /// </summary>
