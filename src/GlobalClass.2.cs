@@ -205,8 +205,6 @@ namespace SyraRen.NET
         public static Boolean UsarAnimacion = true;
         public static Boolean MostrarGeoCercasCercanas = false;
         public static Boolean MostrarUnidadesCercanas = true;
-        public static Boolean AdministradorTaxis = false;
-        public static Boolean TieneTaxis = false;
         public static Boolean DashboardViajesVivo = true;
         public static string NombrePC = "";
         public static string UltimaUbicacionInsertada = "";

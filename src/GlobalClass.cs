@@ -42,6 +42,8 @@ namespace SyraRen.NET
         public static List<Grupo> Grupos;
         public static List<Grupo> GruposEliminados;
         public static List<Geocerca> GeocercasComplemento;
+        public static List<Geocerca> Geocercas;
+        public static Geocerca GeocercaSeleccionada;
         public static List<GeocercaCentro> GeocercasCentro;
         public static List<ObraCementera> ObrasCementera;
         public static List<ObraCementeraUnica> ObrasCementeraUnicas;
@@ -156,6 +158,8 @@ namespace SyraRen.NET
         public static string NombrePlacemark;
         public static string DescripcionPlacemark;
         public static string PlacemarkID;
+        public static string Silo;
+        public static string DescripcionSilo;
         public static string TipoHistorial;
         public static string Idioma;
         public static bool GoogleMaps;
@@ -364,6 +368,8 @@ namespace SyraRen.NET
         public static bool UsarUnidadesPersistentes = true;
         public static bool MostrarGeoCercasCercanas = false;
         public static bool MostrarUnidadesCercanas = true;
+        public static Boolean AdministradorTaxis = false;
+        public static Boolean TieneTaxis = false;
 
         //Dashboard Viajes en Vivo
         public static bool DashboardViajesVivo = true;

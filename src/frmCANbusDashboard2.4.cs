@@ -17,36 +17,36 @@ public partial class frmCANbusDashboard2 : Form
 
     private TabPage tabPage1;
 
-    private Panel panelRPM;
+    public Panel panelRPM;
 
     /// <summary>
     /// The circular scale runs 0 to 9 at interval 1, so values set on this gauge must already be in
     /// that scale's units.
     /// </summary>
-    private Dundas.Gauges.WinControl.GaugeContainer gaugeRPM;
+    public Dundas.Gauges.WinControl.GaugeContainer gaugeRPM;
 
     private Label label5;
 
     private Label label3;
 
-    private Label lblRPM;
+    public Label lblRPM;
 
     private CheckBox chkAlertaRPM;
 
     /// <summary>
     /// Hidden alert threshold. Its default text is "6500" and is parsed as a number if read.
     /// </summary>
-    private TextBox txtAlertaRPM;
+    public TextBox txtAlertaRPM;
 
-    private Panel panelNivelAceite;
+    public Panel panelNivelAceite;
 
     private Panel panel1;
 
     private Label label9;
 
-    private Panel panelGaugeEngineOilLevel;
+    public Panel panelGaugeEngineOilLevel;
 
-    private Label lblGaugeEngineOilLevel;
+    public Label lblGaugeEngineOilLevel;
 
     private Label label7;
 
@@ -54,172 +54,172 @@ public partial class frmCANbusDashboard2 : Form
 
     private CheckBox checkBox1;
 
-    private Label lblNivelAceite;
+    public Label lblNivelAceite;
 
     private TextBox textBox1;
 
     private CheckBox chkAlertaNivelAceite;
 
-    private TextBox txtAlertaNivelAceite;
+    public TextBox txtAlertaNivelAceite;
 
-    private Panel panelCoolantTemperature;
+    public Panel panelCoolantTemperature;
 
     /// <summary>
     /// Thermometer with two stacked scales. "ScaleC" runs 0–150 and drives the pointer. "ScaleF"
     /// runs 32–302 and is only labels, so both ends line up: 150 °C is 302 °F. Changing one range
     /// without the other misaligns them.
     /// </summary>
-    private Dundas.Gauges.WinControl.GaugeContainer gaugeCoolantTemperature;
+    public Dundas.Gauges.WinControl.GaugeContainer gaugeCoolantTemperature;
 
     private Label label10;
 
     private Label label45;
 
-    private Label lblCoolantTemperature;
+    public Label lblCoolantTemperature;
 
     private CheckBox chkAlertaTemperaturaAnticongelante;
 
     private TextBox txtAlertaTemperaturaAnticongelante;
 
-    private Panel panelEngineOilPressure;
+    public Panel panelEngineOilPressure;
 
     private Label label13;
 
     private Label label14;
 
-    private Label lblEngineOilPressure;
+    public Label lblEngineOilPressure;
 
     private CheckBox chkAlertaPresionAceiteMotor;
 
-    private TextBox txtAlertaPresionAceiteMotor;
+    public TextBox txtAlertaPresionAceiteMotor;
 
-    private Panel panelTransmissionLiquidPressure;
+    public Panel panelTransmissionLiquidPressure;
 
     private Label label16;
 
     private Label label17;
 
-    private Label lblTransmissionLiquidPressure;
+    public Label lblTransmissionLiquidPressure;
 
     private CheckBox chkAlertaPresionAceiteTransmision;
 
-    private TextBox txtAlertaPresionAceiteTransmision;
+    public TextBox txtAlertaPresionAceiteTransmision;
 
-    private Panel panelCoolantPressure;
+    public Panel panelCoolantPressure;
 
     private Label label19;
 
     private Label label20;
 
-    private Label lblCoolantPressure;
+    public Label lblCoolantPressure;
 
     private CheckBox chkAlertaPresionAnticongelante;
 
-    private TextBox txtAlertaPresionAnticongelante;
+    public TextBox txtAlertaPresionAnticongelante;
 
-    private Panel panelEngineTorque;
+    public Panel panelEngineTorque;
 
     private Label label22;
 
     private Label label23;
 
-    private Label lblEngineTorque;
+    public Label lblEngineTorque;
 
     private CheckBox chkAlertaTorqueMotor;
 
-    private TextBox txtAlertaTorqueMotor;
+    public TextBox txtAlertaTorqueMotor;
 
-    private Panel panelComputerFuelLevel;
+    public Panel panelComputerFuelLevel;
 
-    private Panel panelGaugeComputerFuelLevel;
+    public Panel panelGaugeComputerFuelLevel;
 
-    private Label lblGaugeComputerFuelLevel;
+    public Label lblGaugeComputerFuelLevel;
 
     private Label label4;
 
     private Label label38;
 
-    private Label lblComputerFuelLevel;
+    public Label lblComputerFuelLevel;
 
     private CheckBox chkAlertaCombustible;
 
     private TextBox txtAlertaCombustible;
 
-    private Panel panelVehiclesThrottlePosition;
+    public Panel panelVehiclesThrottlePosition;
 
     private Label label26;
 
     private Label label27;
 
-    private Label lblVehiclesThrottlePosition;
+    public Label lblVehiclesThrottlePosition;
 
     private CheckBox chkAlertaPosicionAcelerador;
 
-    private TextBox txtAlertaPosicionAcelerador;
+    public TextBox txtAlertaPosicionAcelerador;
 
-    private Panel panelCoolantLevel;
+    public Panel panelCoolantLevel;
 
     private Label label2;
 
-    private Panel panelGaugeCoolantLevel;
+    public Panel panelGaugeCoolantLevel;
 
-    private Label lblGaugeCoolantLevel;
+    public Label lblGaugeCoolantLevel;
 
     private Label label1;
 
-    private Label lblCoolantLevel;
+    public Label lblCoolantLevel;
 
     private CheckBox chkAlertaNivelAnticongelante;
 
-    private TextBox txtAlertaNivelAnticongelante;
+    public TextBox txtAlertaNivelAnticongelante;
 
     private TabPage tabPage2;
 
-    private Panel panelOdometro;
+    public Panel panelOdometro;
 
-    private Dundas.Gauges.WinControl.GaugeContainer gaugeOdometro;
+    public Dundas.Gauges.WinControl.GaugeContainer gaugeOdometro;
 
     private Label label29;
 
     private Label label30;
 
-    private Label lblOdometro;
+    public Label lblOdometro;
 
     private CheckBox chkAlertaOdometro;
 
-    private TextBox txtAlertaOdometro;
+    public TextBox txtAlertaOdometro;
 
-    private Panel panelHorometro;
+    public Panel panelHorometro;
 
-    private Dundas.Gauges.WinControl.GaugeContainer gaugeHorometro;
+    public Dundas.Gauges.WinControl.GaugeContainer gaugeHorometro;
 
     private Label label34;
 
     private CheckBox chkAlertaHorometro;
 
-    private TextBox txtAlertaHorometro;
+    public TextBox txtAlertaHorometro;
 
     private Label label32;
 
-    private Label lblHorometro;
+    public Label lblHorometro;
 
-    private Panel panelTroubleCodes;
+    public Panel panelTroubleCodes;
 
-    private Label lblMultipleTroubleCodes;
+    public Label lblMultipleTroubleCodes;
 
     private Label label15;
 
     private Label label36;
 
-    private Label lblTroubleCodes;
+    public Label lblTroubleCodes;
 
-    private Label lblDescripcionFalla;
+    public Label lblDescripcionFalla;
 
     /// <summary>
     /// Read-only two-column list (Medicion, Valor). Rows are added only from code, since editing is
     /// programmatic and adding and deleting rows by the user are disabled.
     /// </summary>
-    private DataGridView dgGridViewCANbus;
+    public DataGridView dgGridViewCANbus;
 
     private DataGridViewTextBoxColumn MedicionCANbus;
 
@@ -227,15 +227,15 @@ public partial class frmCANbusDashboard2 : Form
 
     private Panel panel2;
 
-    private Label lblIgnicion;
+    public Label lblIgnicion;
 
-    private Label lblLabelFechaUltimoRCI;
+    public Label lblLabelFechaUltimoRCI;
 
-    private Label lblTiempoRestante;
+    public Label lblTiempoRestante;
 
-    private Label lblFechaUltimoRCI;
+    public Label lblFechaUltimoRCI;
 
-    private Panel panelVelocidad;
+    public Panel panelVelocidad;
 
     private Label label6;
 
@@ -244,107 +244,107 @@ public partial class frmCANbusDashboard2 : Form
     /// 1.609344, capped at 240. For example, 50 mph gives about 80.47 km/h. The needle and ranges
     /// are bound to the "KPH" scale (0–240). The "MPH" scale and label are hidden.
     /// </summary>
-    private Dundas.Gauges.WinControl.GaugeContainer gaugeVelocidad;
+    public Dundas.Gauges.WinControl.GaugeContainer gaugeVelocidad;
 
-    private Label lblVelocidad;
+    public Label lblVelocidad;
 
-    private Panel panelDriverDemandEnginePercentTorque;
+    public Panel panelDriverDemandEnginePercentTorque;
 
     private Label label21;
 
-    private Label lblDriverDemandEnginePercentTorque;
+    public Label lblDriverDemandEnginePercentTorque;
 
-    private Panel panelClutchSwitch;
+    public Panel panelClutchSwitch;
 
     private Label label31;
 
-    private Label lblClutchSwitch;
+    public Label lblClutchSwitch;
 
-    private Panel panelBrakePedalPosition;
+    public Panel panelBrakePedalPosition;
 
-    private Label lblBrakePedalPosition;
+    public Label lblBrakePedalPosition;
 
-    private Panel panelAmbientAirTemperature;
+    public Panel panelAmbientAirTemperature;
 
-    private Label lblLabelAmbientAirTemperature;
+    public Label lblLabelAmbientAirTemperature;
 
-    private Label lblAmbientAirTemperature;
+    public Label lblAmbientAirTemperature;
 
-    private Panel panelVehicleServiceDistance;
+    public Panel panelVehicleServiceDistance;
 
     private Label label18;
 
-    private Label lblVehicleServiceDistance;
+    public Label lblVehicleServiceDistance;
 
-    private Panel panelCruiseControlStatus;
+    public Panel panelCruiseControlStatus;
 
     private Label label24;
 
-    private Label lblCruiseControlStatus;
+    public Label lblCruiseControlStatus;
 
-    private Panel panelPTOState;
+    public Panel panelPTOState;
 
     private Label label28;
 
-    private Label lblPTOState;
+    public Label lblPTOState;
 
-    private Panel panelFanState;
+    public Panel panelFanState;
 
     private Label label106;
 
-    private Label lblFanState;
+    public Label lblFanState;
 
-    private Panel panelInstantFuelConsumption;
+    public Panel panelInstantFuelConsumption;
 
     private Label label105;
 
-    private Label lblInstantFuelConsumption;
+    public Label lblInstantFuelConsumption;
 
-    private Panel panelTransmissionLiquidTemperature;
+    public Panel panelTransmissionLiquidTemperature;
 
     private Label label104;
 
-    private Label lblTransmissionLiquidTemperature;
+    public Label lblTransmissionLiquidTemperature;
 
-    private Panel panelIntakeManifoldTemperature;
+    public Panel panelIntakeManifoldTemperature;
 
     private Label lable108;
 
-    private Label lblIntakeManifoldTemperature;
+    public Label lblIntakeManifoldTemperature;
 
-    private Panel panelVehicleBatteryVoltage;
+    public Panel panelVehicleBatteryVoltage;
 
     private Label label103;
 
-    private Label lblVehicleBatteryVoltage;
+    public Label lblVehicleBatteryVoltage;
 
-    private Panel panelTransmissionLiquidLevel;
+    public Panel panelTransmissionLiquidLevel;
 
-    private Panel panelGaugeTransmissionLiquidLevel;
+    public Panel panelGaugeTransmissionLiquidLevel;
 
-    private Label lblGaugeTransmissionLiquidLevel;
+    public Label lblGaugeTransmissionLiquidLevel;
 
     private Label label102;
 
-    private Label lblTransmissionLiquidLevel;
+    public Label lblTransmissionLiquidLevel;
 
-    private Panel panelTotalTimeIDLE;
+    public Panel panelTotalTimeIDLE;
 
     private Label label101;
 
-    private Label lblTotalTimeIDLE;
+    public Label lblTotalTimeIDLE;
 
-    private Panel panelTotalFuelConsumptionIDLE;
+    public Panel panelTotalFuelConsumptionIDLE;
 
     private Label label100;
 
-    private Label lblTotalFuelConsumptionIDLE;
+    public Label lblTotalFuelConsumptionIDLE;
 
-    private Panel panelTotalFuelConsumption;
+    public Panel panelTotalFuelConsumption;
 
     private Label label12;
 
-    private Label lblTotalFuelConsumption;
+    public Label lblTotalFuelConsumption;
 
     private Panel panel14;
 
@@ -423,7 +423,7 @@ public partial class frmCANbusDashboard2 : Form
     /// <summary>
     /// Hidden label used as a value holder, not for display.
     /// </summary>
-    private Label lblUnitID;
+    public Label lblUnitID;
 
     /// <summary>
     /// ActiveX socket.
@@ -437,7 +437,7 @@ public partial class frmCANbusDashboard2 : Form
     /// <summary>
     /// Hidden label used as a value holder.
     /// </summary>
-    private Label lblClase;
+    public Label lblClase;
 
     /// <summary>
     /// Designer-generated. Controls are built, laid out while layout is suspended, then resumed, so

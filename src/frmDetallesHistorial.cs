@@ -59,7 +59,7 @@ namespace SyraRen.NET
 		public Button cmdEtiquetas;
 		public Button cmdHistorialHTML;
 		private SaveFileDialog dlgGuardarArchivo;
-		public Button c;
+		public Button cmdLastHistory;
 		public Button cmdNextHistory;
 		public Button cmdStopHistory;
 		public Button cmdPlayHistory;
@@ -651,7 +651,7 @@ namespace SyraRen.NET
 			cmdHistorialHTML = new System.Windows.Forms.Button();
 			cmdHistorialGoogleEarth = new System.Windows.Forms.Button();
 			cmdEtiquetas = new System.Windows.Forms.Button();
-			c = new System.Windows.Forms.Button();
+			cmdLastHistory = new System.Windows.Forms.Button();
 			cmdNextHistory = new System.Windows.Forms.Button();
 			cmdStopHistory = new System.Windows.Forms.Button();
 			cmdPlayHistory = new System.Windows.Forms.Button();
@@ -1328,14 +1328,14 @@ namespace SyraRen.NET
 			//
 			//c
 			//
-			c.Anchor = (AnchorStyles)(AnchorStyles.Bottom | AnchorStyles.Left);
-			c.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-			c.Image = SyraRen.NET.Properties.Resources.page_last_16x16;
-			c.Location = new System.Drawing.Point(342, 489);
-			c.Name = "c";
-			c.Size = new System.Drawing.Size(38, 25);
-			c.TabIndex = 10;
-			c.UseVisualStyleBackColor = false;
+			cmdLastHistory.Anchor = (AnchorStyles)(AnchorStyles.Bottom | AnchorStyles.Left);
+			cmdLastHistory.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+			cmdLastHistory.Image = SyraRen.NET.Properties.Resources.page_last_16x16;
+			cmdLastHistory.Location = new System.Drawing.Point(342, 489);
+			cmdLastHistory.Name = "cmdLastHistory";
+			cmdLastHistory.Size = new System.Drawing.Size(38, 25);
+			cmdLastHistory.TabIndex = 10;
+			cmdLastHistory.UseVisualStyleBackColor = false;
 			//
 			//cmdNextHistory
 			//
@@ -2324,7 +2324,7 @@ namespace SyraRen.NET
 			Controls.Add(cmdEtiquetas);
 			Controls.Add(label16);
 			Controls.Add(label13);
-			Controls.Add(c);
+			Controls.Add(cmdLastHistory);
 			Controls.Add(trackBarSpeedHistory);
 			Controls.Add(cmdNextHistory);
 			Controls.Add(cmdStopHistory);

@@ -241,6 +241,136 @@ namespace SyraRen.NET
             }
         }
 
+        private void cmdCerrarZonaPoligono_Click(object sender, EventArgs e)
+        {
+            if (dgGridViewNuevaZona.RowCount < 2)
+            {
+                SyraRen.NET.Recursos.Mensajes.Mostrar("ZONA_MINIMO_2_LINEAS", System.Windows.Forms.MessageBoxIcon.Hand);
+            }
+            else
+            {
+                if (ZonaPoligonoCerrada == false)
+                {
+                    CrearZonaPoligonal = false;
+                    strPoligonoLat = dgGridViewNuevaZona["Latitude2", dgGridViewNuevaZona.RowCount - 1].Value.ToString() + "|" + dgGridViewNuevaZona["Latitude1", 0].Value.ToString();
+                    strPoligonoLon = dgGridViewNuevaZona["Longitude2", dgGridViewNuevaZona.RowCount - 1].Value.ToString() + "|" + dgGridViewNuevaZona["Longitude1", 0].Value.ToString();
+                    if (TipoMapa == "GoogleMaps")
+                    {
+                        GlobalClass.ZoneID = (int.Parse(GlobalClass.ZoneID) + 1).ToString();
+                    }
+
+                    executeScript("AddPolylineZona", strPoligonoLat, strPoligonoLon, comTipo.Text);
+                    Lat1 = double.Parse(dgGridViewNuevaZona["Latitude2", dgGridViewNuevaZona.RowCount - 1].Value.ToString());
+                    Lon1 = double.Parse(dgGridViewNuevaZona["Longitude2", dgGridViewNuevaZona.RowCount - 1].Value.ToString());
+                    dgGridViewNuevaZona.Rows.Add();
+                    dgGridViewNuevaZona["ZoneID", dgGridViewNuevaZona.RowCount - 1].Value = GlobalClass.ZoneID;
+                    dgGridViewNuevaZona["Latitude1", dgGridViewNuevaZona.RowCount - 1].Value = Lat1;
+                    dgGridViewNuevaZona["Longitude1", dgGridViewNuevaZona.RowCount - 1].Value = Lon1;
+                    dgGridViewNuevaZona["Latitude2", dgGridViewNuevaZona.RowCount - 1].Value = dgGridViewNuevaZona["Latitude1", 0].Value.ToString();
+                    dgGridViewNuevaZona["Longitude2", dgGridViewNuevaZona.RowCount - 1].Value = dgGridViewNuevaZona["Longitude1", 0].Value.ToString();
+                    dgGridViewNuevaZona["Shape", dgGridViewNuevaZona.RowCount - 1].Value = ShapeZona;
+                    dgGridViewNuevaZona["UltimaLineaPoligono", dgGridViewNuevaZona.RowCount - 1].Value = "1";
+                    dgGridViewNuevaZona["SegmentoIDNuevaZona", dgGridViewNuevaZona.RowCount - 1].Value = strSegmentoID;
+                    dgGridViewNuevaZona["Rango", dgGridViewNuevaZona.RowCount - 1].Value = "0";
+                    NoClick = 1;
+                    ZonaPoligonoCerrada = true;
+                }
+            }
+        }
+
+        private void comShapeZona_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            label62.Text = "Radio (Km):";
+            txtRadioRuta.DecimalPlaces = 3;
+            txtRadioRuta.Increment = new decimal(0.01);
+            txtRadioRuta.Maximum = new decimal(5);
+            txtRadioRuta.Minimum = new decimal(0.01);
+            txtRadioRuta.Value = new decimal(0.2);
+
+            if (comShapeZona.SelectedIndex != 2 && comShapeZona.SelectedIndex != 3 && comTipo.Text == "ROU")
+            {
+                comTipo.SelectedIndex = 0;
+            }
+
+            if (comShapeZona.SelectedIndex == 0)
+            {
+                ShapeZona = "00";
+                txtRadioRuta.Enabled = false;
+                cmdCerrarZonaPoligono.Enabled = false;
+                ZonaPoligonoCerrada = false;
+                for (int i = 0; i < dgGridViewNuevaZona.RowCount; i++)
+                {
+                    if (dgGridViewNuevaZona["Shape", i].Value.ToString() == "03")
+                    {
+                        executeScript("DeleteShape", dgGridViewNuevaZona["ZoneID", i].Value.ToString());
+
+                        dgGridViewNuevaZona.Rows.RemoveAt(i);
+                        i--;
+                    }
+                }
+            }
+
+            if (comShapeZona.SelectedIndex == 1)
+            {
+                ShapeZona = "01";
+                txtRadioRuta.Enabled = true;
+                cmdCerrarZonaPoligono.Enabled = false;
+                ZonaPoligonoCerrada = false;
+                for (int i = 0; i < dgGridViewNuevaZona.RowCount; i++)
+                {
+                    if (dgGridViewNuevaZona["Shape", i].Value.ToString() == "03")
+                    {
+                        executeScript("DeleteShape", dgGridViewNuevaZona["ZoneID", i].Value.ToString());
+
+                        dgGridViewNuevaZona.Rows.RemoveAt(i);
+                        i--;
+                    }
+                }
+            }
+
+            if (comShapeZona.SelectedIndex == 2)
+            {
+                CrearZonaPoligonal = true;
+                ZonaPoligonoCerrada = false;
+                txtRadioRuta.Enabled = false;
+                ShapeZona = "03";
+                cmdCerrarZonaPoligono.Enabled = true;
+                ZonaPoligonoCerrada = false;
+                for (int i = 0; i < dgGridViewNuevaZona.RowCount; i++)
+                {
+                    if (dgGridViewNuevaZona["Shape", i].Value.ToString() == "00" || dgGridViewNuevaZona["Shape", i].Value.ToString() == "01")
+                    {
+                        executeScript("DeleteShape", dgGridViewNuevaZona["ZoneID", i].Value.ToString());
+
+                        dgGridViewNuevaZona.Rows.RemoveAt(i);
+                        i--;
+                    }
+                }
+            }
+
+            if (comShapeZona.SelectedIndex == 3)
+            {
+                ShapeZona = "04";
+                cmdCerrarZonaPoligono.Enabled = false;
+                label62.Text = "Rango (mts):";
+                txtRadioRuta.Enabled = true;
+                txtRadioRuta.DecimalPlaces = 1;
+                txtRadioRuta.Increment = 1;
+                txtRadioRuta.Maximum = new decimal(100);
+                txtRadioRuta.Minimum = new decimal(20);
+                txtRadioRuta.Value = new decimal(MAX_SEGUNDOS_SIN_REDIBUJAR_UNIDADES);
+                for (int i = 0; i < dgGridViewNuevaZona.RowCount; i++)
+                {
+                    if (dgGridViewNuevaZona["Shape", i].Value.ToString() == "00" || dgGridViewNuevaZona["Shape", i].Value.ToString() == "01")
+                    {
+                        executeScript("DeleteShape", dgGridViewNuevaZona["ZoneID", i].Value.ToString());
+                        dgGridViewNuevaZona.Rows.RemoveAt(i);
+                        i--;
+                    }
+                }
+            }
+        }
+
         private void trackBarSpeedHistory_ValueChanged(object sender, EventArgs e)
         {
             timerAnimation.Interval = VentanaDetallesHistorial.trackBarSpeedHistory.Value;

@@ -21,6 +21,7 @@ using Microsoft.Web.WebView2.Core;
 
 
 using SyraRen.NET.Recursos;
+using System.Net;
 
 namespace SyraRen.NET
 
@@ -556,6 +557,746 @@ namespace SyraRen.NET
 			// Closing flushes the writer. The file is complete only after this call.
 			sw.Close();
 		}
+
+        public void GenerarHistorialAgrupadoHTML()
+        {
+            string rutaReporte = System.IO.Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath) + "\\HistoryGroupedReport.html";
+            System.IO.StreamWriter sw = new System.IO.StreamWriter(rutaReporte);
+
+            void EscribirFila(string etiqueta, string valor)
+            {
+                sw.WriteLine("<TR>");
+                sw.WriteLine("<TD width='10'></TD>");
+                sw.WriteLine("<TD Width='140'>" + etiqueta + "</TD>");
+                sw.WriteLine("<TD Width='600'>" + valor + "</TD>");
+                sw.WriteLine("</TR>");
+            }
+
+            sw.WriteLine("<!DOCTYPE html PUBLIC '-//W3C//DTD XHTML 1.0 Transitional//EN' 'http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd'>");
+            sw.WriteLine("<html xmlns='http://www.w3.org/1999/xhtml'>");
+            sw.WriteLine("<head>");
+            sw.WriteLine("<title>" + SyraRen.NET.Recursos.TextosApp.Get("RPT_GROUPED_HISTORY_REVIEW") + "</title>");
+            sw.WriteLine("<style type='text/css'>");
+            sw.WriteLine("<!--");
+            sw.WriteLine("body,td,th {");
+            sw.WriteLine("font-family: Arial, Helvetica, sans-serif;");
+            sw.WriteLine("font-size: 8pt;}");
+            sw.WriteLine("-->");
+            sw.WriteLine("</style>");
+            sw.WriteLine("</head>");
+            sw.WriteLine("<body>");
+            sw.WriteLine("<table width='483' border='0'>");
+            sw.WriteLine("<tr>");
+            sw.WriteLine("<td width='94%'>");
+            sw.WriteLine("<img src='" + Usuario.RutaLogo + "'></td>");
+            sw.WriteLine("<td width='6%'>&nbsp;</td>");
+            sw.WriteLine("</tr>");
+            sw.WriteLine("</table>");
+            sw.WriteLine("<HR>");
+            sw.WriteLine("<H3>" + SyraRen.NET.Recursos.TextosApp.Get("RPT_GROUPED_HISTORY_REVIEW") + "</H3>");
+            sw.WriteLine("<table border='0' bordercolor='#FFFFFF' width='750'>");
+
+            string fechaReporte;
+            if (GlobalClass.TipoHistorial == "File")
+            {
+                fechaReporte = GlobalClass.DateHistory + " to " + GlobalClass.DateHistoryTo;
+            }
+            else
+            {
+                fechaReporte = GlobalClass.DateHistory;
+            }
+
+            sw.WriteLine("<TR>");
+            sw.WriteLine("<TD width='10'></TD>");
+            sw.WriteLine("<TD Width='140'>" + SyraRen.NET.Recursos.TextosApp.Get("RPT_UNIT_2") + "</TD>");
+            if (GlobalClass.IDUtilizado == "Vehicle_ID")
+            {
+                sw.WriteLine("<TD Width='600'>" + VentanaDetallesHistorial.lblUnidad.Text + "</TD>");
+            }
+            if (GlobalClass.IDUtilizado == "NumeroEconomico")
+            {
+                sw.WriteLine("<TD Width='600'>" + GlobalClass.NumeroEconomicoHistorial + "</TD>");
+            }
+            sw.WriteLine("</TR>");
+
+            EscribirFila(SyraRen.NET.Recursos.TextosApp.Get("RPT_DATE"), fechaReporte);
+            EscribirFila(SyraRen.NET.Recursos.TextosApp.Get("RPT_FROM"),
+                GlobalClass.TimeFromHistory + ":" + GlobalClass.MinutosInicio + " " +
+                SyraRen.NET.Recursos.TextosApp.Format("RPT_TO", new object[] { GlobalClass.TimeToHistory, GlobalClass.MinutosFin }));
+            EscribirFila("", "");
+            EscribirFila(SyraRen.NET.Recursos.TextosApp.Get("RPT_MOVING_TIME"), VentanaDetallesHistorial.lblTiempoTotal.Text);
+            EscribirFila(SyraRen.NET.Recursos.TextosApp.Get("RPT_ENGINE_OFF_TIME"), VentanaDetallesHistorial.lblTiempoTotalApagado.Text);
+            EscribirFila(SyraRen.NET.Recursos.TextosApp.Get("RPT_TRAVEL"), VentanaDetallesHistorial.lblDistanciaTotal.Text);
+            EscribirFila(SyraRen.NET.Recursos.TextosApp.Get("RPT_AVERAGE_SPEED"), VentanaDetallesHistorial.lblVelocidadPromedio.Text);
+            EscribirFila(SyraRen.NET.Recursos.TextosApp.Get("RPT_HIGHER_SPEED"), VentanaDetallesHistorial.lblVelocidadAlta.Text);
+
+            HorometroHoras = 0;
+            Horas = Math.Truncate(HorometroHoras / 60);
+            Minutos = Math.Round(HorometroHoras % 60, 2);
+
+            sw.WriteLine("</table>");
+            sw.WriteLine("<table border='1' bordercolor='#FFFFFF' width='800'>");
+            sw.WriteLine("<tr bgcolor='#999999' bordercolor='#333333'>");
+            sw.WriteLine("<td Width='50'>" + SyraRen.NET.Recursos.TextosApp.Get("RPT_STATUS") + "</td>");
+            sw.WriteLine("<td Width='60'>" + SyraRen.NET.Recursos.TextosApp.Get("RPT_START") + "</td>");
+            sw.WriteLine("<td Width='60'>" + SyraRen.NET.Recursos.TextosApp.Get("RPT_STOP") + "</td>");
+            sw.WriteLine("<td Width='70'>" + SyraRen.NET.Recursos.TextosApp.Get("RPT_TIME") + "</td>");
+            sw.WriteLine("<td Width='80'>" + SyraRen.NET.Recursos.TextosApp.Get("RPT_DISTANCE") + "</td>");
+            sw.WriteLine("<td Width='240'>" + SyraRen.NET.Recursos.TextosApp.Get("RPT_START_LOCATION") + "</td>");
+            sw.WriteLine("<td Width='240'>" + SyraRen.NET.Recursos.TextosApp.Get("RPT_END_LOCATION") + "</td>");
+            sw.WriteLine("</tr>");
+            sw.WriteLine("</table>");
+            sw.WriteLine("<table border='0' bordercolor='#FFFFFF' width='800'>");
+
+            DataGridView grid = VentanaDetallesHistorial.dgGridViewHistorial;
+            int totalRegistros = 0;
+            for (int n = 0; n < grid.RowCount; n++)
+            {
+                totalRegistros++;
+                sw.WriteLine("<TR>");
+                sw.WriteLine("<TD Width='50'>" + grid["Estatus", n].Value.ToString() + " </TD>");
+                sw.WriteLine("<TD Width='60'>" + grid["Start", n].Value.ToString() + "</TD>");
+                sw.WriteLine("<TD Width='60'>" + grid["Stop", n].Value.ToString() + "</TD>");
+                sw.WriteLine("<TD Width='70'>" + grid["Tiempo", n].Value.ToString() + "</TD>");
+                sw.WriteLine("<TD Width='80'>" + grid["Distancia", n].Value.ToString() + "</TD>");
+
+                foreach (string columna in new[] { "UbicacionInicio", "UbicacionFinal" })
+                {
+                    if (grid[columna, n].Value == null)
+                    {
+                        grid[columna, n].Value = "";
+                    }
+                }
+
+                foreach (string columna in new[] { "UbicacionInicio", "UbicacionFinal" })
+                {
+                    grid[columna, n].Value = grid[columna, n].Value.ToString()
+                        .Replace('á', 'a').Replace('é', 'e').Replace('í', 'i').Replace('ó', 'o').Replace('ú', 'u');
+                }
+
+                sw.WriteLine("<TD Width='240'>" + grid["UbicacionInicio", n].Value.ToString() + "</TD>");
+                sw.WriteLine("<TD Width='240'>" + grid["UbicacionFinal", n].Value.ToString() + "</TD>");
+                sw.WriteLine("</TR>");
+            }
+
+            sw.WriteLine("</table>");
+            sw.WriteLine("<hr>");
+            sw.WriteLine(SyraRen.NET.Recursos.TextosApp.Format("RPT_TOTAL_RECORDS_FOUND", new object[] { totalRegistros.ToString() }));
+            sw.WriteLine("<br><br>" + DateTime.Now.ToShortDateString() + "    " + DateTime.Now.ToShortTimeString());
+            sw.WriteLine("</body>");
+            sw.WriteLine("</html>");
+            sw.Close();
+        }
+
+        // Generar el reporte de Localizacion en HTML
+        public void GenerarReporteLocalizacionHTML()
+        {
+            // Crear el reporte
+            System.IO.StreamWriter local_StreamWriter = new System.IO.StreamWriter(Path.GetDirectoryName(Application.ExecutablePath.ToString()).ToString() + @"\LocationReport.html");
+            // The summary report is rewritten in full on every call: the StreamWriter opened above
+            // overwrites LocationReport.html beside the executable, and the file is only complete
+            // once Close runs at the end, so an exception on any row leaves a truncated file and
+            // the handle open.
+            local_StreamWriter.WriteLine("<!DOCTYPE html PUBLIC '-//W3C//DTD XHTML 1.0 Transitional//EN' 'http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd'>");
+            local_StreamWriter.WriteLine("<html xmlns='http://www.w3.org/1999/xhtml'>");
+            local_StreamWriter.WriteLine("<head>");
+
+            // Any value of GlobalClass.Idioma other than exactly "Spanish" produces the English
+            // report; the comparison is case-sensitive.
+            if (GlobalClass.Idioma == "Spanish")
+            {
+                local_StreamWriter.WriteLine("<title>Reporte de Ubicaciones</title>");
+            }
+            else
+            {
+                local_StreamWriter.WriteLine("<title>Location Report</title>");
+            }
+
+            local_StreamWriter.WriteLine("<style type='text/css'>");
+            local_StreamWriter.WriteLine("<!--");
+            local_StreamWriter.WriteLine("body,td,th {");
+            local_StreamWriter.WriteLine("font-family: Arial, Helvetica, sans-serif;");
+            local_StreamWriter.WriteLine("font-size: 8pt;}");
+            local_StreamWriter.WriteLine("-->");
+            local_StreamWriter.WriteLine("</style>");
+            local_StreamWriter.WriteLine("</head>");
+            local_StreamWriter.WriteLine("<body>");
+            // Usuario.RutaLogo is written into the src attribute without encoding, so the path
+            // must not contain a single quote or the attribute ends early.
+            local_StreamWriter.WriteLine("<img src='" + Usuario.RutaLogo + "'>");
+            local_StreamWriter.WriteLine("<HR>");
+
+            if (GlobalClass.Idioma == "Spanish")
+            {
+                local_StreamWriter.WriteLine("<H3>Reporte de Ubicaciones</H3>");
+            }
+            else
+            {
+                local_StreamWriter.WriteLine("<H3>Location Report</H3>");
+            }
+
+            local_StreamWriter.WriteLine("<table border='0' bordercolor='#FFFFFF' width='750'>");
+
+            if (GlobalClass.Idioma == "Spanish")
+            {
+                local_StreamWriter.WriteLine("<TR>");
+                local_StreamWriter.WriteLine("<TD width='10'></TD>");
+                local_StreamWriter.WriteLine("<TD Width='100'><font size='2'>Fecha: </font></TD>");
+                // Date and time use the current culture's short formats, so the same report shows
+                // different layouts on machines with different regional settings.
+                local_StreamWriter.WriteLine("<TD Width='640'><font size='2'>" + System.DateTime.Now.ToShortDateString() + "</font></TD>");
+                local_StreamWriter.WriteLine("</TR>");
+                local_StreamWriter.WriteLine("<TR>");
+                local_StreamWriter.WriteLine("<TD width='10'></TD>");
+                local_StreamWriter.WriteLine("<TD Width='100'><font size='2'>Generado a las: </font></TD>");
+                local_StreamWriter.WriteLine("<TD Width='640'><font size='2'>" + System.DateTime.Now.ToShortTimeString() + "</font></TD>");
+                local_StreamWriter.WriteLine("</TR>");
+            }
+            else
+            {
+                local_StreamWriter.WriteLine("<TR>");
+                local_StreamWriter.WriteLine("<TD width='10'></TD>");
+                local_StreamWriter.WriteLine("<TD Width='100'><font size='2'>Date: </font></TD>");
+                local_StreamWriter.WriteLine("<TD Width='640'><font size='2'>" + System.DateTime.Now.ToShortDateString() + "</font></TD>");
+                local_StreamWriter.WriteLine("</TR>");
+                local_StreamWriter.WriteLine("<TR>");
+                local_StreamWriter.WriteLine("<TD width='10'></TD>");
+                local_StreamWriter.WriteLine("<TD Width='100'><font size='2'>Generated at: </font></TD>");
+                local_StreamWriter.WriteLine("<TD Width='640'><font size='2'>" + System.DateTime.Now.ToShortTimeString() + "</font></TD>");
+                local_StreamWriter.WriteLine("</TR>");
+            }
+
+            local_StreamWriter.WriteLine("</table>");
+
+            // The header cells written here must stay in the same order and number as the data
+            // cells written per row below: ID, last transmission, location, geofences, ignition,
+            // time, latitude, longitude, alerts, speed, odometer, driver, group.
+            local_StreamWriter.WriteLine("<table border='0' bordercolor='#FFFFFF' width='100%'>");
+            local_StreamWriter.WriteLine("<tr bgcolor='#999999' bordercolor='#333333'>");
+
+            if (GlobalClass.Idioma == "Spanish")
+            {
+                local_StreamWriter.WriteLine("<td>ID</td>");
+                local_StreamWriter.WriteLine("<td Width='130'>Ultima Transmision</td>");
+                local_StreamWriter.WriteLine("<td>Localizacion</td>");
+                local_StreamWriter.WriteLine("<td>Geo-Cercas</td>");
+                local_StreamWriter.WriteLine("<td>Ignicion</td>");
+                local_StreamWriter.WriteLine("<td>Tiempo</td>");
+                local_StreamWriter.WriteLine("<td>Latitud</td>");
+                local_StreamWriter.WriteLine("<td>Longitud</td>");
+                local_StreamWriter.WriteLine("<td>Alarmas</td>");
+                local_StreamWriter.WriteLine("<td>Velocidad</td>");
+                local_StreamWriter.WriteLine("<td>Odometro (Km)</td>");
+                local_StreamWriter.WriteLine("<td>Conductor</td>");
+                local_StreamWriter.WriteLine("<td>Grupo</td>");
+            }
+            else
+            {
+                local_StreamWriter.WriteLine("<td>Unit ID</td>");
+                local_StreamWriter.WriteLine("<td Width='130'>Last Transmition</td>");
+                local_StreamWriter.WriteLine("<td>Location</td>");
+                local_StreamWriter.WriteLine("<td>Geo-Fences</td>");
+                local_StreamWriter.WriteLine("<td>Ignition</td>");
+                local_StreamWriter.WriteLine("<td>Time</td>");
+                local_StreamWriter.WriteLine("<td>Latitude</td>");
+                local_StreamWriter.WriteLine("<td>Longitude</td>");
+                local_StreamWriter.WriteLine("<td>Alerts</td>");
+                local_StreamWriter.WriteLine("<td>Speed</td>");
+                local_StreamWriter.WriteLine("<td>Odometer (miles)</td>");
+                local_StreamWriter.WriteLine("<td>Driver</td>");
+                local_StreamWriter.WriteLine("<td>Group</td>");
+            }
+
+            local_StreamWriter.WriteLine("</tr>");
+
+            string Alarmas = "";
+            string StringTiempo = "";
+            string EncendidoApagado = "";
+            int RegistrosMostrados = 0;
+            string Cadena = "";
+
+            // Only rows that are visible in the grid are written, so a filter applied on screen
+            // also filters the report; RegistrosMostrados counts those rows, not RowCount.
+            for (int Cont = 0; Cont <= dgGridViewVehicles.RowCount - 1; Cont++)
+            {
+                // These buffers are cleared on every row, including hidden ones, so no text from
+                // one vehicle carries over into the next.
+                StringTiempo = "";
+                EncendidoApagado = "";
+                Alarmas = "";
+                Cadena = "";
+
+                if (dgGridViewVehicles.Rows[Cont].Visible)
+                {
+                    RegistrosMostrados = RegistrosMostrados + 1;
+
+                    // Every flag column is read with Value.ToString(), so a null cell in Motor,
+                    // Puerta, NoMove, ExcesoVelocidad, Inmovilizador, BotonPanico, Tapon or
+                    // GlobalInput throws and stops the report.
+                    if (dgGridViewVehicles["Motor", Cont].Value.ToString() == "1")
+                    {
+                        EncendidoApagado = "Encendido";
+                    }
+                    else
+                    {
+                        EncendidoApagado = "Apagado";
+                    }
+
+                    // Door and GlobalInput are active when the cell is "0", while the other flags
+                    // are active on "1".
+                    if (dgGridViewVehicles["Puerta", Cont].Value.ToString() == "0")
+                    {
+                        Alarmas = Alarmas + ", Door Open";
+                    }
+
+                    if (dgGridViewVehicles["NoMove", Cont].Value.ToString() == "1")
+                    {
+                        Alarmas = Alarmas + ", No Move";
+                    }
+
+                    if (dgGridViewVehicles["ExcesoVelocidad", Cont].Value.ToString() == "1")
+                    {
+                        Alarmas = Alarmas + ", Over Speed";
+                    }
+
+                    if (dgGridViewVehicles["Inmovilizador", Cont].Value.ToString() == "1")
+                    {
+                        Alarmas = Alarmas + ", Inmovilizer";
+                    }
+
+                    // Panic and tank-open exclude each other: when BotonPanico is "1", Tapon is
+                    // not examined, so a tank-open condition is hidden by a panic alarm.
+                    if (dgGridViewVehicles["BotonPanico", Cont].Value.ToString() == "1")
+                    {
+                        Alarmas = Alarmas + ", PANIC ALARM!!";
+                    }
+                    else if (dgGridViewVehicles["Tapon", Cont].Value.ToString() == "1")
+                    {
+                        Alarmas = Alarmas + ", Tank Open";
+                    }
+
+                    if (dgGridViewVehicles["GlobalInput", Cont].Value.ToString() == "0")
+                    {
+                        Alarmas = Alarmas + ", Sensor ON";
+                    }
+
+                    // Each alert is appended with a leading ", ", so only the first separator is
+                    // stripped. Example: ", Door Open, No Move" becomes "Door Open, No Move". When
+                    // no alert is set, the string stays empty.
+                    if (Alarmas.StartsWith(", "))
+                    {
+                        Alarmas = Alarmas.Substring(2).Trim();
+                    }
+
+                    local_StreamWriter.WriteLine("<TR>");
+                    local_StreamWriter.WriteLine("<TD>" + WebUtility.HtmlEncode(dgGridViewVehicles[GlobalClass.IDUtilizado, Cont].Value.ToString()) + " </TD>");
+                    // Date and time are joined with a single space before encoding, so one cell
+                    // holds for example "date time".
+                    local_StreamWriter.WriteLine("<TD Width='130'>" + WebUtility.HtmlEncode(dgGridViewVehicles["Fecha", Cont].Value.ToString() + " " + dgGridViewVehicles["Hora", Cont].Value.ToString()) + "</TD>");
+
+                    // Eliminar al porder enviar el reporte por correo, siguen en HTML
+                    dgGridViewVehicles["LocalizacionVehiculo", Cont].Value = dgGridViewVehicles["LocalizacionVehiculo", Cont].Value.ToString().Replace('á', 'a');
+                    // The accent replacement writes back into the grid cell itself, so the
+                    // on-screen location text also loses its accents after a report is generated.
+                    // Only lowercase á, é, í, ó and ú are replaced; uppercase and other accented
+                    // letters pass through.
+                    dgGridViewVehicles["LocalizacionVehiculo", Cont].Value = dgGridViewVehicles["LocalizacionVehiculo", Cont].Value.ToString().Replace('é', 'e');
+                    dgGridViewVehicles["LocalizacionVehiculo", Cont].Value = dgGridViewVehicles["LocalizacionVehiculo", Cont].Value.ToString().Replace('í', 'i');
+                    dgGridViewVehicles["LocalizacionVehiculo", Cont].Value = dgGridViewVehicles["LocalizacionVehiculo", Cont].Value.ToString().Replace('ó', 'o');
+                    dgGridViewVehicles["LocalizacionVehiculo", Cont].Value = dgGridViewVehicles["LocalizacionVehiculo", Cont].Value.ToString().Replace('ú', 'u');
+
+                    local_StreamWriter.WriteLine("<TD>" + WebUtility.HtmlEncode(dgGridViewVehicles["LocalizacionVehiculo", Cont].Value.ToString()) + "</TD>");
+                    local_StreamWriter.WriteLine("<TD>" + WebUtility.HtmlEncode(dgGridViewVehicles["GeoCercas", Cont].Value.ToString()) + "</TD>");
+                    // Datos is split on Separador and used positionally: index 0 goes to the
+                    // longitude column, 1 to latitude, 3 to speed and 6 to odometer, so a Datos
+                    // value with fewer than seven fields throws IndexOutOfRangeException.
+                    strDatosArray = dgGridViewVehicles["Datos", Cont].Value.ToString().Split(Separador);
+
+                    // The time column depends on ignition. With the engine on and a speed field
+                    // starting with "0", the prebuilt NoMoveTimeEngineON text is used. With the
+                    // engine on and moving, MoveTime is used. With the engine off, StopTime is
+                    // used. A non-numeric minutes value leaves the cell empty.
+                    if (dgGridViewVehicles["Motor", Cont].Value.ToString() == "1")
+                    {
+                        // StartsWith("0") also matches values such as "0.5" or "05", which are
+                        // treated as not moving.
+                        if (strDatosArray[3].StartsWith("0"))
+                        {
+                            StringTiempo = dgGridViewVehicles["NoMoveTimeEngineON", Cont].Value.ToString();
+                        }
+                        else
+                        {
+                            if (Function.IsNumeric(dgGridViewVehicles["MoveTime", Cont].Value.ToString()))
+                            {
+                                StringTiempo = Function.MinutesToString(double.Parse(dgGridViewVehicles["MoveTime", Cont].Value.ToString()));
+                            }
+                        }
+                    }
+                    else
+                    {
+                        if (Function.IsNumeric(dgGridViewVehicles["StopTime", Cont].Value.ToString()))
+                        {
+                            StringTiempo = Function.MinutesToString(double.Parse(dgGridViewVehicles["StopTime", Cont].Value.ToString()));
+                        }
+                    }
+
+                    // EncendidoApagado is written in Spanish in both languages, even though the
+                    // other alert texts are in English.
+                    local_StreamWriter.WriteLine("<TD>" + EncendidoApagado + "</TD>");
+                    local_StreamWriter.WriteLine("<TD>" + WebUtility.HtmlEncode(StringTiempo) + "</TD>");
+                    local_StreamWriter.WriteLine("<TD>" + WebUtility.HtmlEncode(strDatosArray[1]) + "</TD>");
+                    local_StreamWriter.WriteLine("<TD>" + WebUtility.HtmlEncode(strDatosArray[0]) + "</TD>");
+
+                    if (Alarmas.Contains("PANIC"))
+                    {
+                        // Alarmas is not HTML-encoded. It only ever holds the fixed alert labels
+                        // built above.
+                        local_StreamWriter.WriteLine("<TD style='background-color: red'>" + Alarmas + "</TD>");
+                    }
+                    else
+                    {
+                        local_StreamWriter.WriteLine("<TD>" + Alarmas + "</TD>");
+                    }
+
+                    local_StreamWriter.WriteLine("<TD>" + WebUtility.HtmlEncode(strDatosArray[3]) + "</TD>");
+
+                    if (GlobalClass.Idioma == "Spanish")
+                    {
+                        // Spanish reports show the odometer as stored, in kilometres. English
+                        // reports divide by 1.609344 and round to two decimals, so for example
+                        // 160.9344 km becomes 100 miles.
+                        local_StreamWriter.WriteLine("<TD>" + WebUtility.HtmlEncode(strDatosArray[6]) + "</TD>");
+                    }
+                    else
+                    {
+                        // double.Parse uses the current culture, so a value written with a
+                        // different decimal separator than the machine's can fail or be misread.
+                        local_StreamWriter.WriteLine("<TD>" + System.Math.Round(double.Parse(strDatosArray[6]) / (double)1.609344, 2).ToString() + "</TD>");
+                    }
+
+                    // By default the driver is NombreChofer. A non-empty FVI value overrides it
+                    // with its sixth Separador field, index 5, so FVI needs at least six fields.
+                    Cadena = dgGridViewVehicles["NombreChofer", Cont].Value.ToString();
+
+                    if (dgGridViewVehicles["FVI", Cont].Value != null && dgGridViewVehicles["FVI", Cont].Value.ToString() != "")
+                    {
+                        strFVI = dgGridViewVehicles["FVI", Cont].Value.ToString().Split(Separador);
+                        Cadena = strFVI[5];
+                    }
+
+                    local_StreamWriter.WriteLine("<TD>" + WebUtility.HtmlEncode(Cadena) + "</TD>");
+
+                    // ZonaBase is the only per-row column checked for null here; a null cell gives
+                    // an empty group cell.
+                    if (dgGridViewVehicles["ZonaBase", Cont].Value == null)
+                    {
+                        local_StreamWriter.WriteLine("<TD></TD>");
+                    }
+                    else
+                    {
+                        local_StreamWriter.WriteLine("<TD>" + WebUtility.HtmlEncode(dgGridViewVehicles["ZonaBase", Cont].Value.ToString()) + "</TD>");
+                    }
+
+                    local_StreamWriter.WriteLine("</TR>");
+                }
+            }
+
+            local_StreamWriter.WriteLine("</table>");
+            local_StreamWriter.WriteLine("<hr>");
+            if (GlobalClass.Idioma == "Spanish")
+            {
+                local_StreamWriter.WriteLine("Registros Encontrados: " + RegistrosMostrados.ToString());
+            }
+            else
+            {
+                // The record count is the number of visible rows written, not the total rows in
+                // the grid.
+                local_StreamWriter.WriteLine("Total Records Found: " + RegistrosMostrados.ToString());
+            }
+            local_StreamWriter.WriteLine("</body>");
+            local_StreamWriter.WriteLine("</html>");
+
+            // Cerrar el archivo
+            local_StreamWriter.Close();
+        }
+
+        public void GenerarReporteLocalizacionDetalladoHTML()
+        {
+            StreamWriter strBitacora = new StreamWriter(Path.GetDirectoryName(Application.ExecutablePath.ToString()).ToString() + "\\DetailedLocationReport.html");
+
+            strBitacora.WriteLine("<!DOCTYPE html PUBLIC '-//W3C//DTD XHTML 1.0 Transitional//EN' 'http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd'>");
+            strBitacora.WriteLine("<html xmlns='http://www.w3.org/1999/xhtml'>");
+            strBitacora.WriteLine("<head>");
+            strBitacora.WriteLine("<title>" + TextosApp.Get("RPT_DETAILED_LOCATION_REPORT") + "</title>");
+            strBitacora.WriteLine("<style type='text/css'>");
+            strBitacora.WriteLine("<!--");
+            strBitacora.WriteLine("body,td,th {");
+            strBitacora.WriteLine("font-family: Arial, Helvetica, sans-serif;");
+            strBitacora.WriteLine("font-size: 8pt;}");
+            strBitacora.WriteLine("-->");
+            strBitacora.WriteLine("</style>");
+            strBitacora.WriteLine("</head>");
+
+            strBitacora.WriteLine("<body>");
+
+            strBitacora.WriteLine("<table width='483' border='0'>");
+            strBitacora.WriteLine("<tr>");
+            strBitacora.WriteLine("<td width='94%'>");
+            strBitacora.WriteLine("<img src='" + Usuario.RutaLogo + "'></td>");
+            strBitacora.WriteLine("<td width='6%'>&nbsp;</td>");
+            strBitacora.WriteLine("</tr>");
+            strBitacora.WriteLine("</table>");
+            strBitacora.WriteLine("<HR>");
+
+            strBitacora.WriteLine("<H3>" + TextosApp.Get("RPT_DETAILED_LOCATION_REPORT") + "</H3>");
+
+            strBitacora.WriteLine("<table border='0' bordercolor='#FFFFFF' width='750'>");
+            strBitacora.WriteLine("<TR>");
+            strBitacora.WriteLine("<TD width='10'></TD>");
+            strBitacora.WriteLine("<TD Width='100'><font size='2'>" + TextosApp.Get("RPT_DATE") + " </font></TD>");
+            strBitacora.WriteLine("<TD Width='640'><font size='2'>" + DateTime.Now.ToShortDateString() + "</font></TD>");
+            strBitacora.WriteLine("</TR>");
+            strBitacora.WriteLine("<TR>");
+            strBitacora.WriteLine("<TD width='10'></TD>");
+            strBitacora.WriteLine("<TD Width='100'><font size='2'>" + TextosApp.Get("RPT_GENERATED_AT") + " </font></TD>");
+            strBitacora.WriteLine("<TD Width='640'><font size='2'>" + DateTime.Now.ToShortTimeString() + "</font></TD>");
+            strBitacora.WriteLine("</TR>");
+            strBitacora.WriteLine("</table>");
+
+            strBitacora.WriteLine("<table border='1' bordercolor='#FFFFFF' width='1160'>");
+            strBitacora.WriteLine("<tr bgcolor='#999999' bordercolor='#333333'>");
+
+            strBitacora.WriteLine("<td Width='100'>" + TextosApp.Get("RPT_UNIT") + "</td>");
+            strBitacora.WriteLine("<td Width='180'>" + TextosApp.Get("RPT_LOCATION") + "</td>");
+            strBitacora.WriteLine("<td Width='250'>" + TextosApp.Get("RPT_TOWNS_AND_CITIES") + "</td>");
+            strBitacora.WriteLine("<td Width='340'>" + TextosApp.Get("RPT_GEO_FENCES") + "</td>");
+            strBitacora.WriteLine("<td Width='80'>" + TextosApp.Get("RPT_LATITUDE") + "</td>");
+            strBitacora.WriteLine("<td Width='80'>" + TextosApp.Get("RPT_LONGITUDE") + "</td>");
+            strBitacora.WriteLine("<td Width='130'>" + TextosApp.Get("RPT_STATUS") + "</td>");
+            strBitacora.WriteLine("</tr>");
+            strBitacora.WriteLine("</table>");
+
+            strBitacora.WriteLine("<table border='0' bordercolor='#FFFFFF' width='1160'>");
+
+            string Estatus = "";
+            for (int I = 0; I <= dgGridViewVehicles.RowCount - 1; I++)
+            {
+                if ((dgGridViewVehicles["Motor", I].Value.ToString() == "1"))
+                {
+                    Estatus = "Ignition ON";
+                }
+                else
+                {
+                    Estatus = "Ignition OFF";
+                }
+
+                if ((dgGridViewVehicles["Puerta", I].Value.ToString() == "0"))
+                {
+                    Estatus = Estatus + ", Door Open";
+                }
+
+                if ((dgGridViewVehicles["NoMove", I].Value.ToString() == "1"))
+                {
+                    Estatus = Estatus + ", No Move";
+                }
+
+                if ((dgGridViewVehicles["ExcesoVelocidad", I].Value.ToString() == "1"))
+                {
+                    Estatus = Estatus + ", Over Speed";
+                }
+
+                if ((dgGridViewVehicles["Inmovilizador", I].Value.ToString() == "1"))
+                {
+                    Estatus = Estatus + ", Inmovilizer";
+                }
+
+                if ((dgGridViewVehicles["BotonPanico", I].Value.ToString() == "1"))
+                {
+                    Estatus = Estatus + ", PANIC ALARM!!";
+                }
+                else if ((dgGridViewVehicles["Tapon", I].Value.ToString() == "1"))
+                {
+                    Estatus = Estatus + ", Tank Open";
+                }
+
+                if ((dgGridViewVehicles["GlobalInput", I].Value.ToString() == "0"))
+                {
+                    Estatus = Estatus + ", Sensor ON";
+                }
+
+
+                strBitacora.WriteLine("<TR>");
+                strBitacora.WriteLine("<TD Width='100' valign='top' valign='top' style='border-bottom: gray thin solid'><Strong>" + dgGridViewVehicles[GlobalClass.IDUtilizado, I].Value.ToString() + "</Strong>");
+                strBitacora.WriteLine("<BR>Fecha: " + dgGridViewVehicles["Fecha", I].Value.ToString());
+                strBitacora.WriteLine("<BR>Hora: " + dgGridViewVehicles["Hora", I].Value.ToString() + "</TD>");
+
+                //Solución Acentos
+                dgGridViewVehicles["UbicacionDetallada", I].Value = dgGridViewVehicles["UbicacionDetallada", I].Value.ToString().Replace('á', 'a');
+                dgGridViewVehicles["UbicacionDetallada", I].Value = dgGridViewVehicles["UbicacionDetallada", I].Value.ToString().Replace('é', 'e');
+                dgGridViewVehicles["UbicacionDetallada", I].Value = dgGridViewVehicles["UbicacionDetallada", I].Value.ToString().Replace('í', 'i');
+                dgGridViewVehicles["UbicacionDetallada", I].Value = dgGridViewVehicles["UbicacionDetallada", I].Value.ToString().Replace('ó', 'o');
+                dgGridViewVehicles["UbicacionDetallada", I].Value = dgGridViewVehicles["UbicacionDetallada", I].Value.ToString().Replace('ú', 'u');
+
+                string[] strDirecciones = dgGridViewVehicles["UbicacionDetallada", I].Value.ToString().Split(Separador);
+                bool Imprimir = false;
+                strBitacora.WriteLine("<TD Width='180' valign='top' style='border-bottom: gray thin solid'>");
+                for (int N = 0; N <= strDirecciones.Length - 1; N++)
+                {
+                    if (Imprimir & (strDirecciones[N].Trim() != "Pueblos y Ciudades:" & strDirecciones[N].Trim() != "Towns and Cities:"))
+                        strBitacora.WriteLine(strDirecciones[N] + "<BR>");
+                    if ((strDirecciones[N].Trim() == "Ubicacion:" || strDirecciones[N].Trim() == "Location:"))
+                    {
+                        Imprimir = true;
+                    }
+
+                    if ((strDirecciones[N].Trim() == "Pueblos y Ciudades:" || strDirecciones[N].Trim() == "Towns and Cities:"))
+                    {
+                        Imprimir = false;
+                    }
+                }
+                strBitacora.WriteLine("</TD>");
+
+                Imprimir = false;
+                strBitacora.WriteLine("<TD Width='250' valign='top' style='border-bottom: gray thin solid'>");
+                for (int N = 0; N <= strDirecciones.Length - 1; N++)
+                {
+                    if (Imprimir & (strDirecciones[N].Trim() != "Caminos y Carreteras:" & strDirecciones[N].Trim() != "Roads and Highways:"))
+                        strBitacora.WriteLine(strDirecciones[N] + "<BR>");
+                    if ((strDirecciones[N].Trim() == "Pueblos y Ciudades:" || strDirecciones[N].Trim() == "Towns and Cities:"))
+                    {
+                        Imprimir = true;
+                    }
+
+                    if ((strDirecciones[N].Trim() == "Caminos y Carreteras:" || strDirecciones[N].Trim() == "Roads and Highways:"))
+                    {
+                        Imprimir = false;
+                    }
+                }
+                strBitacora.WriteLine("</TD>");
+
+                strBitacora.WriteLine("<TD Width='340' valign='top' style='border-bottom: gray thin solid'>");
+                if ((dgGridViewVehicles["GeoCercas", I].Value == null))
+                {
+                    strBitacora.WriteLine("");
+                }
+                else
+                {
+                    strBitacora.WriteLine(dgGridViewVehicles["GeoCercas", I].Value.ToString());
+                }
+                strBitacora.WriteLine("</TD>");
+
+                strDatosArray = dgGridViewVehicles["Datos", I].Value.ToString().Split(Separador);
+                strBitacora.WriteLine("<TD Width='80' valign='top' valign='top' style='border-bottom: gray thin solid'>" + strDatosArray[1] + "</TD>");
+                strBitacora.WriteLine("<TD Width='80' valign='top' valign='top' style='border-bottom: gray thin solid'>" + strDatosArray[0] + "</TD>");
+                if (Estatus.Contains("PANIC"))
+                {
+                    strBitacora.WriteLine("<TD Width='130' valign='top' style='border-bottom: gray thin solid; background-color: red'>" + Estatus + "</TD>");
+                }
+                else
+                {
+                    strBitacora.WriteLine("<TD Width='130' valign='top' style='border-bottom: gray thin solid'>" + Estatus + "</TD>");
+                }
+
+
+                strBitacora.WriteLine("</TR>");
+            }
+            strBitacora.WriteLine("</table>");
+
+            strBitacora.WriteLine("<hr>");
+            strBitacora.WriteLine(TextosApp.Format("RPT_TOTAL_RECORDS_FOUND", dgGridViewVehicles.RowCount.ToString()));
+
+            strBitacora.WriteLine("</body>");
+            strBitacora.WriteLine("</html>");
+            strBitacora.Close();
+        }
+
+        /// <summary>
+        /// Writes DetailedHistoryReport.html beside the executable from the detail grid of the
+        /// history window: one line per point with its date, time, speed, location and the towns
+        /// and cities that ActualizarUbicacionHistorialDetallado collected ("|" separated).
+        /// </summary>
+        public void GenerarReporteHistorialDetalladoHTML()
+        {
+            StreamWriter strBitacora = new StreamWriter(Path.GetDirectoryName(Application.ExecutablePath.ToString()).ToString() + "\\DetailedHistoryReport.html");
+            DataGridView dgDetallado = VentanaDetallesHistorial.dgGridViewDetallado;
+
+            strBitacora.WriteLine("<!DOCTYPE html PUBLIC '-//W3C//DTD XHTML 1.0 Transitional//EN' 'http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd'>");
+            strBitacora.WriteLine("<html xmlns='http://www.w3.org/1999/xhtml'>");
+            strBitacora.WriteLine("<head>");
+            strBitacora.WriteLine("<title>" + TextosApp.Get("RPT_HISTORY_REVIEW") + "</title>");
+            strBitacora.WriteLine("<style type='text/css'>");
+            strBitacora.WriteLine("<!--");
+            strBitacora.WriteLine("body,td,th {");
+            strBitacora.WriteLine("font-family: Arial, Helvetica, sans-serif;");
+            strBitacora.WriteLine("font-size: 8pt;}");
+            strBitacora.WriteLine("-->");
+            strBitacora.WriteLine("</style>");
+            strBitacora.WriteLine("</head>");
+
+            strBitacora.WriteLine("<body>");
+
+            strBitacora.WriteLine("<table width='483' border='0'>");
+            strBitacora.WriteLine("<tr>");
+            strBitacora.WriteLine("<td width='94%'>");
+            strBitacora.WriteLine("<img src='" + Usuario.RutaLogo + "'></td>");
+            strBitacora.WriteLine("<td width='6%'>&nbsp;</td>");
+            strBitacora.WriteLine("</tr>");
+            strBitacora.WriteLine("</table>");
+            strBitacora.WriteLine("<HR>");
+
+            strBitacora.WriteLine("<H3>" + TextosApp.Get("RPT_HISTORY_REVIEW") + "</H3>");
+
+            strBitacora.WriteLine("<table border='0' bordercolor='#FFFFFF' width='750'>");
+            strBitacora.WriteLine("<TR>");
+            strBitacora.WriteLine("<TD width='10'></TD>");
+            strBitacora.WriteLine("<TD Width='100'><font size='2'>" + TextosApp.Get("RPT_UNIT") + " </font></TD>");
+            strBitacora.WriteLine("<TD Width='640'><font size='2'>" + WebUtility.HtmlEncode(VentanaDetallesHistorial.lblUnidad.Text) + "</font></TD>");
+            strBitacora.WriteLine("</TR>");
+            strBitacora.WriteLine("<TR>");
+            strBitacora.WriteLine("<TD width='10'></TD>");
+            strBitacora.WriteLine("<TD Width='100'><font size='2'>" + TextosApp.Get("RPT_GENERATED_AT") + " </font></TD>");
+            strBitacora.WriteLine("<TD Width='640'><font size='2'>" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToShortTimeString() + "</font></TD>");
+            strBitacora.WriteLine("</TR>");
+            strBitacora.WriteLine("</table>");
+
+            strBitacora.WriteLine("<table border='1' bordercolor='#FFFFFF' width='1160'>");
+            strBitacora.WriteLine("<tr bgcolor='#999999' bordercolor='#333333'>");
+            strBitacora.WriteLine("<td Width='80'>" + TextosApp.Get("RPT_DATE") + "</td>");
+            strBitacora.WriteLine("<td Width='80'>" + TextosApp.Get("RPT_TIME") + "</td>");
+            strBitacora.WriteLine("<td Width='60'>" + TextosApp.Get("RPT_SPEED") + "</td>");
+            strBitacora.WriteLine("<td Width='300'>" + TextosApp.Get("RPT_LOCATION") + "</td>");
+            strBitacora.WriteLine("<td Width='400'>" + TextosApp.Get("RPT_TOWNS_AND_CITIES") + "</td>");
+            strBitacora.WriteLine("<td Width='80'>" + TextosApp.Get("RPT_LATITUDE") + "</td>");
+            strBitacora.WriteLine("<td Width='80'>" + TextosApp.Get("RPT_LONGITUDE") + "</td>");
+            strBitacora.WriteLine("</tr>");
+
+            for (int I = 0; I <= dgDetallado.RowCount - 1; I++)
+            {
+                strBitacora.WriteLine("<TR>");
+                strBitacora.WriteLine("<TD valign='top' style='border-bottom: gray thin solid'>" + dgDetallado["Date", I].Value?.ToString() + "</TD>");
+                strBitacora.WriteLine("<TD valign='top' style='border-bottom: gray thin solid'>" + dgDetallado["Time", I].Value?.ToString() + "</TD>");
+                strBitacora.WriteLine("<TD valign='top' style='border-bottom: gray thin solid'>" + dgDetallado["Speed", I].Value?.ToString() + "</TD>");
+                strBitacora.WriteLine("<TD valign='top' style='border-bottom: gray thin solid'>" + WebUtility.HtmlEncode(dgDetallado["Localizacion", I].Value?.ToString() ?? "") + "</TD>");
+                strBitacora.WriteLine("<TD valign='top' style='border-bottom: gray thin solid'>");
+                foreach (string lugar in (dgDetallado["UbicacionDetalladaHistorial", I].Value?.ToString() ?? "").Split('|'))
+                {
+                    if (lugar.Trim() != "")
+                        strBitacora.WriteLine(WebUtility.HtmlEncode(lugar.Trim()) + "<BR>");
+                }
+                strBitacora.WriteLine("</TD>");
+                strBitacora.WriteLine("<TD valign='top' style='border-bottom: gray thin solid'>" + dgDetallado["Latitude", I].Value?.ToString() + "</TD>");
+                strBitacora.WriteLine("<TD valign='top' style='border-bottom: gray thin solid'>" + dgDetallado["Longitude", I].Value?.ToString() + "</TD>");
+                strBitacora.WriteLine("</TR>");
+            }
+            strBitacora.WriteLine("</table>");
+
+            strBitacora.WriteLine("<hr>");
+            strBitacora.WriteLine(TextosApp.Format("RPT_TOTAL_RECORDS_FOUND", dgDetallado.RowCount.ToString()));
+
+            strBitacora.WriteLine("</body>");
+            strBitacora.WriteLine("</html>");
+            strBitacora.Close();
+        }
 		
 	}
 }

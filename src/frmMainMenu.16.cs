@@ -113,6 +113,100 @@ namespace SyraRen.NET
 				}
 			}
 		}
+
+		/// <summary>
+		/// Draws the visible geofences again: the first segment of each zone from dgGridViewZonas
+		/// and the other segments from GlobalClass.GeocercasComplemento. Every shape already on
+		/// the map is deleted by its stored page ID first, and the ID the page gives the new shape
+		/// is stored back. With Todas false the isolate options are honoured: while
+		/// chkAislarGeoCerca (or the isolate option of the zone window) is on, only the selected
+		/// zone is drawn. Shape "00" is a rectangle, "01" a circle whose radius is held in
+		/// Longitud2, "03"/"04" a line segment between the two points.
+		/// </summary>
+		private void GraficarZonasEnMapa(bool Todas)
+		{
+			bool aislar = !Todas && (chkAislarGeoCerca.Checked || (VentanaComplementoZonas != null && !VentanaComplementoZonas.IsDisposed && VentanaComplementoZonas.chkAislarZona.Checked));
+			string zonaSeleccionada = "";
+			if (aislar && dgGridViewZonas.SelectedRows.Count > 0)
+			{
+				zonaSeleccionada = dgGridViewZonas["Zona", dgGridViewZonas.SelectedRows[0].Index].Value.ToString();
+			}
+
+			try
+			{
+				for (int i = 0; i <= dgGridViewZonas.RowCount - 1; i++)
+				{
+					if (dgGridViewZonas["IDGoogle", i].Value != null && dgGridViewZonas["IDGoogle", i].Value.ToString() != "")
+					{
+						executeScript("DeleteShape", dgGridViewZonas["IDGoogle", i].Value.ToString());
+						dgGridViewZonas["IDGoogle", i].Value = "";
+					}
+
+					string nombre = dgGridViewZonas["Zona", i].Value.ToString();
+					bool visible = dgGridViewZonas["GeoCercaVisible", i].Value != null && bool.Parse(dgGridViewZonas["GeoCercaVisible", i].Value.ToString());
+					if (!visible || (aislar && nombre != zonaSeleccionada))
+					{
+						continue;
+					}
+
+					if (GraficarSegmentoZona(executeScript, nombre, dgGridViewZonas["ZonaShape", i].Value.ToString(), dgGridViewZonas["TipoZona", i].Value.ToString(),
+						dgGridViewZonas["Latitud1", i].Value.ToString(), dgGridViewZonas["Longitud1", i].Value.ToString(),
+						dgGridViewZonas["Latitud2", i].Value.ToString(), dgGridViewZonas["Longitud2", i].Value.ToString()))
+					{
+						dgGridViewZonas["IDGoogle", i].Value = GlobalClass.ZoneID;
+					}
+				}
+
+				if (GlobalClass.GeocercasComplemento != null)
+				{
+					foreach (Geocerca geocerca in GlobalClass.GeocercasComplemento)
+					{
+						if (!string.IsNullOrEmpty(geocerca.IdGoogle))
+						{
+							executeScript("DeleteShape", geocerca.IdGoogle);
+							geocerca.IdGoogle = "";
+						}
+
+						if (!geocerca.Visible || (aislar && geocerca.Nombre != zonaSeleccionada))
+						{
+							continue;
+						}
+
+						if (GraficarSegmentoZona(executeScript, geocerca.Nombre, geocerca.Shape, geocerca.Tipo, geocerca.Latitud1, geocerca.Longitud1, geocerca.Latitud2, geocerca.Longitud2))
+						{
+							geocerca.IdGoogle = GlobalClass.ZoneID;
+						}
+					}
+				}
+			}
+			catch (Exception ex)
+			{
+				SyraRen.NET.Clases.Bitacora.Error(ex, "GraficarZonasEnMapa");
+			}
+		}
+
+		/// <summary>
+		/// Sends one zone segment with the script of its shape to a map (the main map's
+		/// executeScript or an isolated window's); false for a shape code that has no drawing.
+		/// </summary>
+		private bool GraficarSegmentoZona(Action<string, object[]> Script, string Nombre, string Shape, string Tipo, string Latitud1, string Longitud1, string Latitud2, string Longitud2)
+		{
+			switch (Shape)
+			{
+				case "00":
+					Script("AddZone", new object[] { double.Parse(Latitud1), double.Parse(Longitud1), double.Parse(Latitud2), double.Parse(Longitud2), Nombre, Tipo, Configuracion.RellenoGeocercas });
+					return true;
+				case "01":
+					Script("AddCircle", new object[] { Nombre, double.Parse(Latitud1), double.Parse(Longitud1), double.Parse(Longitud2), Tipo, "False", Configuracion.RellenoGeocercas });
+					return true;
+				case "03":
+				case "04":
+					Script("AddPolylineZona", new object[] { Latitud1 + "|" + Latitud2, Longitud1 + "|" + Longitud2, Tipo });
+					return true;
+				default:
+					return false;
+			}
+		}
 		
 
 		private void timerTourZonas_Tick(object sender, System.EventArgs e)
@@ -506,6 +600,35 @@ namespace SyraRen.NET
 			MostrarPanelAlertas(panelRetraso, panelRiesgo, panelLlantas, panelAccidente);
 		}
 
+		/// <summary>
+		/// Shows the columns of the alerts table (delayed, high-risk zone, tyres, accident) whose
+		/// flag is set, sharing the width among them, and collapses the alerts side of the map
+		/// when none is set.
+		/// </summary>
+		private void MostrarPanelAlertas(bool Retraso, bool Riesgo, bool Llantas, bool Accidente)
+		{
+			bool[] columnas = { Retraso, Riesgo, Llantas, Accidente };
+			int visibles = 0;
+			foreach (bool columna in columnas)
+			{
+				if (columna) visibles++;
+			}
+
+			tableLayoutAlertas.SuspendLayout();
+			for (int i = 0; i < columnas.Length; i++)
+			{
+				tableLayoutAlertas.ColumnStyles[i] = columnas[i] ? new ColumnStyle(SizeType.Percent, 100F / visibles) : new ColumnStyle(SizeType.Absolute, 0F);
+				for (int fila = 0; fila < tableLayoutAlertas.RowCount; fila++)
+				{
+					Control control = tableLayoutAlertas.GetControlFromPosition(i, fila);
+					if (control != null) control.Visible = columnas[i];
+				}
+			}
+			tableLayoutAlertas.ResumeLayout();
+
+			splitContainer1.Panel1Collapsed = visibles == 0;
+		}
+
 		private void cmdEliminarZona_Click(object sender, System.EventArgs e)
 		{
 
@@ -707,6 +830,95 @@ namespace SyraRen.NET
 			{
 				GraficarZonasEnMapa(true);
 			}
+		}
+
+		private void chkROU_CheckedChanged(object sender, EventArgs e)
+		{
+			if (chkROU.Checked == true)
+			{
+				for (int i = 0; i < dgGridViewZonas.RowCount; i++)
+				{
+					if (dgGridViewZonas["TipoZona", i].Value.ToString() == "ROU")
+					{
+						dgGridViewZonas["GeoCercaVisible", i].Value = true;
+					}
+				}
+
+				for (int i = 0; i < GlobalClass.GeocercasComplemento.Count; i++)
+				{
+					if (GlobalClass.GeocercasComplemento[i].Tipo == "ROU")
+					{
+						GlobalClass.GeocercasComplemento[i].Visible = true;
+					}
+				}
+			}
+			else
+			{
+				for (int i = 0; i < dgGridViewZonas.RowCount; i++)
+				{
+					if (dgGridViewZonas["TipoZona", i].Value.ToString() == "ROU")
+					{
+						dgGridViewZonas["GeoCercaVisible", i].Value = false;
+					}
+				}
+
+				for (int i = 0; i < GlobalClass.GeocercasComplemento.Count; i++)
+				{
+					if (GlobalClass.GeocercasComplemento[i].Tipo == "ROU")
+					{
+						GlobalClass.GeocercasComplemento[i].Visible = false;
+					}
+				}
+			}
+
+			if (e != null)
+			{
+				GraficarZonasEnMapa(true);
+			}
+		}
+
+		// Funciones de eventos de los controles
+		private void chkCUA_CheckedChanged(object sender, System.EventArgs e)
+		{
+			if (chkCUA.Checked)
+			{
+				// Checa en la tabla de geocercas
+				for (int i = 0; i <= dgGridViewZonas.RowCount - 1; i++)
+				{
+					if (dgGridViewZonas["TipoZona", i].Value.ToString() == "CUA")
+					{
+						dgGridViewZonas["GeoCercaVisible", i].Value = true;
+					}
+				}
+				// Checa las geocercas cargadas
+				for (int i = 0; i <= GlobalClass.GeocercasComplemento.Count - 1; i++)
+				{
+					if (GlobalClass.GeocercasComplemento[i].Tipo == "CUA")
+					{
+						GlobalClass.GeocercasComplemento[i].Visible = true;
+					}
+				}
+			}
+			else
+			{
+				// Desmarca en la tabla de geocercas
+				for (int i = 0; i <= dgGridViewZonas.RowCount - 1; i++)
+				{
+					if (dgGridViewZonas["TipoZona", i].Value.ToString() == "CUA")
+					{
+						dgGridViewZonas["GeoCercaVisible", i].Value = false;
+					}
+				}
+				// Desmarca las geocercas cargadas
+				for (int i = 0; i <= GlobalClass.GeocercasComplemento.Count - 1; i++)
+				{
+					if (GlobalClass.GeocercasComplemento[i].Tipo == "CUA")
+					{
+						GlobalClass.GeocercasComplemento[i].Visible = false;
+					}
+				}
+			}
+			if (e != null) { GraficarZonasEnMapa(true); }
 		}
 	
 	}

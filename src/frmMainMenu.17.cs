@@ -23,6 +23,9 @@ using System.Xml;
 using Newtonsoft.Json;
 using SyraRen.NET.Clases;
 using SyraRen.NET.Recursos;
+using System.Diagnostics;
+using System.Security.Cryptography;
+using System.Text;
 
 namespace SyraRen.NET
 {
@@ -918,6 +921,296 @@ namespace SyraRen.NET
 			catch
 			{
 			}
+		}
+
+		private void DesEncriptarArchivo(string strArchivo)
+		{
+			try
+			{
+				FileStream archivo_entrada_encriptado = File.OpenRead(Path.GetDirectoryName(Application.ExecutablePath.ToString()) + "\\Placemark\\" + strArchivo + ".joa");
+				FileStream archivo_salida_desencriptado = File.Create(Path.GetDirectoryName(Application.ExecutablePath.ToString()) + "\\Placemark\\" + strArchivo + ".kml");
+
+				ASCIIEncoding encoding = new ASCIIEncoding();
+				byte[] key = encoding.GetBytes("TRIPLEDES_KEY_PLACEHOLDR");
+				byte[] iv = encoding.GetBytes("IV_PLCHD");
+
+				TripleDESCryptoServiceProvider RCSP = new TripleDESCryptoServiceProvider();
+				CryptoStream desencriptar = new CryptoStream(archivo_entrada_encriptado, RCSP.CreateDecryptor(key, iv), CryptoStreamMode.Read);
+
+				StreamReader sread = new StreamReader(desencriptar);
+				StreamWriter swrite = new StreamWriter(archivo_salida_desencriptado);
+				swrite.Write(sread.ReadToEnd());
+				swrite.Close();
+				archivo_salida_desencriptado.Close();
+				sread.Close();
+			}
+			catch
+			{
+			}
+		}
+
+		public void GraficarPlacemarkGrid()
+		{
+			XmlTextReader XmlKmlDoc;
+
+			string TCaption;
+			bool LeerPoint;
+			bool LeerPolygon;
+			bool Description;
+			string[] strCoordenadas;
+			char[] Separador = { ',' };
+
+			try
+			{
+				dgGridViewPlacemark.Rows.Clear();
+				executeScript("deleteAllPlacemark");
+				executeScript("deleteAllKMLLocal");
+
+				for (int Con = 0; Con <= dgGridViewArchivosKML.RowCount - 1; Con++)
+				{
+					if (dgGridViewArchivosKML["VisibleKML", Con].Value != null)
+					{
+						if (bool.Parse(dgGridViewArchivosKML["VisibleKML", Con].Value.ToString()))
+						{
+							if (((dgGridViewArchivosKML["NombreKML", Con].Value.ToString()).ToUpper().EndsWith(".JOA")))
+							{
+								DesEncriptarArchivo((dgGridViewArchivosKML["NombreKML", Con].Value.ToString()).ToUpper().Replace(".JOA", ""));
+								XmlKmlDoc = new XmlTextReader(Path.GetDirectoryName(Application.ExecutablePath.ToString()) + "\\Placemark\\" + (dgGridViewArchivosKML["NombreKML", Con].Value.ToString()).ToUpper().Replace(".JOA", ".kml"));
+							}
+							else
+							{
+								XmlKmlDoc = new XmlTextReader(Path.GetDirectoryName(Application.ExecutablePath.ToString()) + "\\Placemark\\" + dgGridViewArchivosKML["NombreKML", Con].Value.ToString());
+							}
+
+							TCaption = "";
+							LeerPoint = false;
+							LeerPolygon = false;
+							Description = false;
+
+							while (XmlKmlDoc.Read())
+							{
+								switch (XmlKmlDoc.NodeType)
+								{
+									case XmlNodeType.Element:
+										TCaption = XmlKmlDoc.Name;
+										if ((TCaption.ToUpper() == "POINT"))
+										{
+											LeerPoint = true;
+											LeerPolygon = false;
+										}
+
+										if ((TCaption.ToUpper() == "LINEARRING"))
+										{
+											LeerPoint = false;
+											LeerPolygon = true;
+										}
+
+										break;
+									case XmlNodeType.Text:
+										if ((TCaption.ToUpper() == "NAME"))
+										{
+											dgGridViewPlacemark.Rows.Add();
+											dgGridViewPlacemark["ParentPlacemark", dgGridViewPlacemark.RowCount - 1].Value = (Path.GetFileNameWithoutExtension(Path.GetDirectoryName(Application.ExecutablePath.ToString()) + "\\Placemark\\" + dgGridViewArchivosKML["NombreKML", Con].Value.ToString()) + ".kml");
+											dgGridViewPlacemark["NamePlacemark", dgGridViewPlacemark.RowCount - 1].Value = XmlKmlDoc.Value;
+											Description = true;
+										}
+
+										if ((TCaption.ToUpper() == "VISIBILITY"))
+										{
+											dgGridViewPlacemark["VisiblePlacemark", dgGridViewPlacemark.RowCount - 1].Value = XmlKmlDoc.Value;
+										}
+
+										if ((TCaption.ToUpper() == "DESCRIPTION"))
+										{
+											if (Description == false)
+											{
+												Description = true;
+												dgGridViewPlacemark.Rows.Add();
+												dgGridViewPlacemark["ParentPlacemark", dgGridViewPlacemark.RowCount - 1].Value = (Path.GetFileNameWithoutExtension(Path.GetDirectoryName(Application.ExecutablePath.ToString()) + "\\Placemark\\" + dgGridViewArchivosKML["NombreKML", Con].Value.ToString()) + ".kml");
+												dgGridViewPlacemark["NamePlacemark", dgGridViewPlacemark.RowCount - 1].Value = "";
+											}
+
+											dgGridViewPlacemark["DescriptionPlacemark", dgGridViewPlacemark.RowCount - 1].Value = (XmlKmlDoc.Value).Replace("\\n", "<br>");
+										}
+
+										if ((TCaption.ToUpper() == "COORDINATES"))
+										{
+											if (LeerPoint)
+											{
+												if (Description == false)
+												{
+													dgGridViewPlacemark.Rows.Add();
+													dgGridViewPlacemark["ParentPlacemark", dgGridViewPlacemark.RowCount - 1].Value = (Path.GetFileNameWithoutExtension(Path.GetDirectoryName(Application.ExecutablePath.ToString()) + "\\Placemark\\" + dgGridViewArchivosKML["NombreKML", Con].Value.ToString()) + ".kml");
+													dgGridViewPlacemark["NamePlacemark", dgGridViewPlacemark.RowCount - 1].Value = "";
+												}
+												LeerPoint = false;
+												strCoordenadas = XmlKmlDoc.Value.Replace("0 ", "").Split(Separador);
+												dgGridViewPlacemark["LonPlacemark", dgGridViewPlacemark.RowCount - 1].Value = strCoordenadas[0];
+												dgGridViewPlacemark["LatPlacemark", dgGridViewPlacemark.RowCount - 1].Value = strCoordenadas[1];
+
+												if (dgGridViewPlacemark["DescriptionPlacemark", dgGridViewPlacemark.RowCount - 1].Value == null)
+												{
+													dgGridViewPlacemark["DescriptionPlacemark", dgGridViewPlacemark.RowCount - 1].Value = "";
+												}
+
+												if (dgGridViewArchivosKML["KMLIcon", Con].Value.ToString() == "Icono")
+												{
+													executeScript("AddPlacemark", new object[] { dgGridViewPlacemark["NamePlacemark", dgGridViewPlacemark.RowCount - 1].Value.ToString(), dgGridViewPlacemark["LatPlacemark", dgGridViewPlacemark.RowCount - 1].Value.ToString(), dgGridViewPlacemark["LonPlacemark", dgGridViewPlacemark.RowCount - 1].Value.ToString(), "Placemark/Green_Circle.gif", dgGridViewPlacemark["DescriptionPlacemark", dgGridViewPlacemark.RowCount - 1].Value.ToString() });
+												}
+												else
+												{
+													if (File.Exists(Path.GetDirectoryName(Application.ExecutablePath.ToString()).ToString() + "\\Images\\" + dgGridViewArchivosKML["KMLIcon", Con].Value.ToString()))
+														executeScript("AddPlacemark", new object[] { dgGridViewPlacemark["NamePlacemark", dgGridViewPlacemark.RowCount - 1].Value.ToString(), dgGridViewPlacemark["LatPlacemark", dgGridViewPlacemark.RowCount - 1].Value.ToString(), dgGridViewPlacemark["LonPlacemark", dgGridViewPlacemark.RowCount - 1].Value.ToString(), "Images/" + dgGridViewArchivosKML["KMLIcon", Con].Value.ToString(), dgGridViewPlacemark["DescriptionPlacemark", dgGridViewPlacemark.RowCount - 1].Value.ToString() });
+													else
+														executeScript("AddPlacemark", new object[] { dgGridViewPlacemark["NamePlacemark", dgGridViewPlacemark.RowCount - 1].Value.ToString(), dgGridViewPlacemark["LatPlacemark", dgGridViewPlacemark.RowCount - 1].Value.ToString(), dgGridViewPlacemark["LonPlacemark", dgGridViewPlacemark.RowCount - 1].Value.ToString(), "Placemark/Green_Circle.gif", dgGridViewPlacemark["DescriptionPlacemark", dgGridViewPlacemark.RowCount - 1].Value.ToString() });
+												}
+												dgGridViewPlacemark["IDPlacemark", dgGridViewPlacemark.RowCount - 1].Value = GlobalClass.PlacemarkID;
+
+												Description = false;
+											}
+
+
+											if (LeerPolygon)
+											{
+												LeerPolygon = false;
+												strCoordenadas = XmlKmlDoc.Value.Replace("0 ", "").Split(Separador);
+											}
+										}
+										break;
+								}
+							}
+							XmlKmlDoc.Close();
+
+							if ((dgGridViewArchivosKML["NombreKML", Con].Value.ToString()).ToUpper().EndsWith(".JOA"))
+							{
+								File.Delete(Path.GetDirectoryName(Application.ExecutablePath.ToString()) + "\\Placemark\\" + (dgGridViewArchivosKML["NombreKML", Con].Value.ToString()).ToUpper().Replace(".JOA", ".kml"));
+							}
+						}
+					}
+				}
+
+				for (int Con = 0; Con < dgGridViewPlacemark.RowCount; Con++)
+				{
+					if (dgGridViewPlacemark["IDPlacemark", Con].Value == null)
+					{
+						dgGridViewPlacemark.Rows.RemoveAt(Con);
+						Con--;
+					}
+				}
+			}
+			catch
+			{
+			}
+		}
+
+		private void dgGridViewNuevoPlacemark_SelectionChanged(object sender, EventArgs e)
+		{
+			if (PlacemarkAnterior != "")
+			{
+				executeScript("DeselectPlacemark", new object[] { PlacemarkAnterior });
+			}
+
+			if (EstatusZona != "Cancelar" & dgGridViewNuevoPlacemark.RowCount > 1)
+			{
+				executeScript("SelectPlacemark", new object[] { dgGridViewNuevoPlacemark["PlacemarkID", dgGridViewNuevoPlacemark.SelectedRows[0].Index].Value.ToString() });
+				PlacemarkAnterior = dgGridViewNuevoPlacemark["PlacemarkID", dgGridViewNuevoPlacemark.SelectedRows[0].Index].Value.ToString();
+			}
+		}
+
+		private void cmdGoToPlacemark_Click(object sender, EventArgs e)
+		{
+		    if (dgGridViewPlacemark.RowCount > 0)
+		    {
+		        chkCenterVehicle.Checked = false;                
+		        chkCentrarZona.Checked = false;               
+
+		        executeScript("setCenterAndZoom", double.Parse(dgGridViewPlacemark["LatPlacemark", dgGridViewPlacemark.SelectedRows[0].Index].Value.ToString()), double.Parse(dgGridViewPlacemark["LonPlacemark", dgGridViewPlacemark.SelectedRows[0].Index].Value.ToString()), 0);
+		    }
+		}
+
+		private void cmdEliminarPlacemark_Click(object sender, EventArgs e)
+		{
+			if (dgGridViewArchivosKML.SelectedRows.Count > 0)
+			{
+				if (Mensajes.Confirmar("CONFIRMAR_ELIMINAR_PLACEMARKS_ARCHIVO", dgGridViewArchivosKML["NombreKML", dgGridViewArchivosKML.SelectedRows[0].Index].Value.ToString()))
+				{
+					if (File.Exists(Path.GetDirectoryName(Application.ExecutablePath.ToString()).ToString() + "\\Placemark\\" + dgGridViewArchivosKML["NombreKML", dgGridViewArchivosKML.SelectedRows[0].Index].Value.ToString()))
+					{
+						File.Delete(Path.GetDirectoryName(Application.ExecutablePath.ToString()).ToString() + "\\Placemark\\" + dgGridViewArchivosKML["NombreKML", dgGridViewArchivosKML.SelectedRows[0].Index].Value.ToString());
+						dgGridViewArchivosKML.Rows.RemoveAt(dgGridViewArchivosKML.SelectedRows[0].Index);
+						GraficarPlacemarkGrid();
+					}
+				}
+			}
+		}
+
+		private void cmdExportarPlacemark_Click(object sender, EventArgs e)
+		{
+			if (dgGridViewArchivosKML.SelectedRows.Count > 0)
+			{
+				if (dgGridViewArchivosKML["NombreKML", dgGridViewArchivosKML.SelectedRows[0].Index].Value.ToString().ToUpper().EndsWith(".JOA"))
+				{
+					Mensajes.Mostrar("PLACEMARK_NO_EXPORTAR_JOE", MessageBoxIcon.Error);
+					return;
+				}
+				else
+				{
+					if (dlgGuardarArchivo.ShowDialog() == DialogResult.OK)
+					{
+						try
+						{
+							File.Copy(Path.GetDirectoryName(Application.ExecutablePath.ToString()).ToString() + "\\Placemark\\" + dgGridViewArchivosKML["NombreKML", dgGridViewArchivosKML.SelectedRows[0].Index].Value.ToString(), dlgGuardarArchivo.FileName + ".kml");
+						}
+						catch (Exception ex)
+						{
+							MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						}
+					}
+				}
+			}
+		}
+
+		private void cmdImportatPlacemark_Click(object sender, EventArgs e)
+		{
+			if (dlgAbrirArchivo.ShowDialog() == DialogResult.OK)
+			{
+				if (File.Exists(Path.GetDirectoryName(Application.ExecutablePath.ToString()).ToString() + "\\Placemark\\" + Path.GetFileName(dlgAbrirArchivo.FileName)))
+				{
+					Mensajes.MostrarConTitulo("PLACEMARK_ARCHIVO_YA_EXISTE", "TITULO_ARCHIVO_PLACEMARK", MessageBoxIcon.Hand, Path.GetFileName(dlgAbrirArchivo.FileName));
+					return;
+				}
+
+				File.Copy(dlgAbrirArchivo.FileName, Path.GetDirectoryName(Application.ExecutablePath.ToString()).ToString() + "\\Placemark\\" + Path.GetFileName(dlgAbrirArchivo.FileName));
+				dgGridViewArchivosKML.Rows.Add();
+				dgGridViewArchivosKML["NombreKML", dgGridViewArchivosKML.RowCount - 1].Value = Path.GetFileName(dlgAbrirArchivo.FileName);
+				dgGridViewArchivosKML["VisibleKML", dgGridViewArchivosKML.RowCount - 1].Value = true;
+				dgGridViewArchivosKML["KMLIcon", dgGridViewArchivosKML.RowCount - 1].Value = "Icono";
+				dgGridViewArchivosKML["PlacemarkCercano", dgGridViewArchivosKML.RowCount - 1].Value = false;
+
+				try
+				{
+					GraficarPlacemarkGrid();
+				}
+				catch (Exception ex)
+				{
+					MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				}
+			}
+		}
+
+		private void cmdWebReports_Click(object sender, EventArgs e)
+		{
+			Process.Start(GlobalClass.RutaReportes + "?user=" + Usuario.UserID + "&type=" + Usuario.TipoUsuario + "&unitid=" + GlobalClass.IDUtilizado + "&lang=" + GlobalClass.Idioma + "&p=" + Usuario.PasswordEncriptado + "&logo=" + Usuario.RutaLogo + "&server=" + GlobalClass.ServidorEncriptado + "&db=" + GlobalClass.DBUtilizada.ToString());            
+		}
+
+		private void cmdGoogleEarth_Click(object sender, EventArgs e)
+		{            
+			// The network link file and the data must be written before the .kml is opened. The
+			// shell opens TemporaryLNK.kml from the application folder with its associated
+			// program.
+			CreaNetworkLink();
+			SendToGoogle();
+			System.Diagnostics.Process.Start(System.IO.Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath.ToString()).ToString() + "\\TemporaryLNK.kml");
 		}
 		#endregion
 	}

@@ -644,11 +644,6 @@ namespace SyraRen.NET
 
         #region "Atajos"
 
-        private void cmdSCT_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
-        {
-            System.Diagnostics.Process.Start("http://aplicaciones4.sct.gob.mx/sibuac_internet/ControllerUI?action=cmdEscogeRuta");
-        }
-
         #endregion
 
         #region "Zonas"

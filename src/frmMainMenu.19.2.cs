@@ -558,15 +558,6 @@ namespace SyraRen.NET
         #endregion
 
         #region Comandos Google Earth
-        private void cmdGoogleEarth_Click(object sender, EventArgs e)
-        {            
-            // The network link file and the data must be written before the .kml is opened. The
-            // shell opens TemporaryLNK.kml from the application folder with its associated
-            // program.
-            CreaNetworkLink();
-            SendToGoogle();
-            System.Diagnostics.Process.Start(System.IO.Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath.ToString()).ToString() + "\\TemporaryLNK.kml");
-        }
         #endregion
 
         #region Eventos radiobuttons

@@ -48,7 +48,6 @@ namespace SyraRen.NET
         private string NuevoTipoCarretera = "";
         private int FiltroEstatusVehiculos = -1;
         private string CalculoEstadisticas = "00";
-        private string strMsg = "";
         private string ShapeZona = "00";
         private bool PrimerRDR = true;
         private string strDescripcion = "";
@@ -58,10 +57,6 @@ namespace SyraRen.NET
         private string NombreZonaComplementoEliminar = "";
         private string NombreZonaComplementoEditar = "";
         private string SegmentoIDDiferente = "";
-        private string Lat1SegmentoDiferente = "";
-        private string Lon1SegmentoDiferente = "";
-        private string Lat2SegmentoDiferente = "";
-        private string Lon2SegmentoDiferente = "";
         private bool BuscarPrimerUnidadVelocidad = true;
         private int NivelZoomContinuo = 7;
         private string OdometroInicialRDH = "";
@@ -83,13 +78,11 @@ namespace SyraRen.NET
         private string strEstado = "";
         private string strPais = "";
         private string strDistanciaKM = "";
-        private string strDistanciaMillas = "";
         private string strHeading = "";
         private string Valor = "";
         private string ColorIcono = "";
         private int NivelZoom = 1;
         private string TipoAlarma = "";
-        private string DescripcionDentroZonaAltoRiesgo = "";
         private string strUnidadSeleccionada = "";
         private bool ImprimirComandos = true;
         private bool MapaCargado = true;
@@ -110,7 +103,6 @@ namespace SyraRen.NET
         private string strSensorD0Cerrado = "";
         private string strSensorD1Cerrado = "";
         private string strSensorD2Cerrado = "";
-        private string strSensorD3Cerrado = "";
         private string strEstatus = "";
         private bool UsarCluster = true;
         private string strColumnaResumen = "";
@@ -316,28 +308,6 @@ namespace SyraRen.NET
             }
             catch
             { }
-        }
-
-        /// <summary>
-        /// Resets the row at Indice for a unit position. It sets the ID, marks the unit as found
-        /// and visible, and clears the driver, the D0 label and all four sensor "closed" values.
-        /// The Agregar parameter is not read.
-        /// </summary>
-        private void ActualizarGridPosicionesUnidades(PosicionesUnicas objPosicionUnica, int Indice, bool Agregar)
-        {
-
-            dgGridViewVehicles["Vehicle_ID", Indice].Value = objPosicionUnica.UnitID;
-            dgGridViewVehicles["NoEncontrado", Indice].Value = "0";
-            dgGridViewVehicles["UnidadVisible", Indice].Value = true;
-            // The flag is stored inverted: 0 when UnidadExpiro is true and 1 when it is false.
-            dgGridViewVehicles["ExpiroUnidad", Indice].Value = UnidadExpiro ? 0 : 1;
-            dgGridViewVehicles["SensorD0Cerrado", Indice].Value = "";
-            dgGridViewVehicles["SensorD1Cerrado", Indice].Value = "";
-            dgGridViewVehicles["SensorD2Cerrado", Indice].Value = "";
-            dgGridViewVehicles["SensorD3Cerrado", Indice].Value = "";
-            dgGridViewVehicles["NombreChofer", Indice].Value = "";
-            dgGridViewVehicles["SensorD0", Indice].Value = "";
-
         }
 
     }

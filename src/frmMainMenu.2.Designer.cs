@@ -301,10 +301,9 @@ namespace SyraRen.NET
 			this.label26.Size = new global::System.Drawing.Size(71, 17);
 			this.label26.TabIndex = 335;
 			this.label26.Text = "Tipo";
-			((global::System.Windows.Forms.AxHost)this.objWinsock).Enabled = true;
+			((Control)this.objWinsock).Enabled = true;
 			((Control)this.objWinsock).Location = new global::System.Drawing.Point(230, 169);
 			((Control)this.objWinsock).Name = "objWinsock";
-			((global::System.Windows.Forms.AxHost)this.objWinsock).OcxState = (global::System.Windows.Forms.AxHost.State)resources.GetObject("objWinsock.OcxState");
 			((Control)this.objWinsock).Size = new global::System.Drawing.Size(28, 28);
 			((Control)this.objWinsock).TabIndex = 3;
 			this.objWinsock.Error += new global::AxMSWinsockLib.DMSWinsockControlEvents_ErrorEventHandler(this.objWinsock_Error);

@@ -899,6 +899,13 @@ namespace SyraRen.NET
         }
 
         /// <summary>
+        /// Keys of this window in the saved layout: the form name, and the vehicle grid's columns
+        /// under "frmMainMenu.dgGridViewVehicles" (the splitters use "frmMainMenu." + their name).
+        /// </summary>
+        private const string DISTRIBUCION_VENTANA = "frmMainMenu";
+        private const string DISTRIBUCION_GRID_UNIDADES = DISTRIBUCION_VENTANA + ".dgGridViewVehicles";
+
+        /// <summary>
         /// The single list of splitters whose positions are remembered. Restore and save both walk
         /// it, so adding a container here covers both directions.
         /// </summary>

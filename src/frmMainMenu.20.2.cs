@@ -526,17 +526,6 @@ namespace SyraRen.NET
             }
         }
 
-        private void cmdGoToPlacemark_Click(object sender, EventArgs e)
-        {
-            if (dgGridViewPlacemark.RowCount > 0)
-            {
-                chkCenterVehicle.Checked = false;                
-                chkCentrarZona.Checked = false;               
-
-                executeScript("setCenterAndZoom", double.Parse(dgGridViewPlacemark["LatPlacemark", dgGridViewPlacemark.SelectedRows[0].Index].Value.ToString()), double.Parse(dgGridViewPlacemark["LonPlacemark", dgGridViewPlacemark.SelectedRows[0].Index].Value.ToString()), 0);
-            }
-        }
-
         private void cmdEliminarPlacemark_Click(object sender, EventArgs e)
         {
             if (dgGridViewArchivosKML.SelectedRows.Count > 0)
@@ -640,11 +629,6 @@ namespace SyraRen.NET
         #endregion        
 
         #region Configuraciones Reportes
-
-        private void cmdWebReports_Click(object sender, EventArgs e)
-        {
-            Process.Start(GlobalClass.RutaReportes + "?user=" + Usuario.UserID + "&type=" + Usuario.TipoUsuario + "&unitid=" + GlobalClass.IDUtilizado + "&lang=" + GlobalClass.Idioma + "&p=" + Usuario.PasswordEncriptado + "&logo=" + Usuario.RutaLogo + "&server=" + GlobalClass.ServidorEncriptado + "&db=" + GlobalClass.DBUtilizada.ToString());            
-        }
         #endregion        
     }
 }

@@ -70,6 +70,25 @@ namespace SyraRen.NET
             VentanaUnidades.BringToFront();
         }
 
+        /// <summary>
+        /// Copies the current location of every unit (LocalizacionVehiculo of the main grid) into
+        /// the Ubicacion column of the units list window, matching rows by Vehicle_ID.
+        /// </summary>
+        private void cmdActualizarUbicacionesListadoUnidades_Click(object sender, EventArgs e)
+        {
+            for (int i = 0; i <= VentanaUnidades.dgGridViewVehicles.RowCount - 1; i++)
+            {
+                for (int j = 0; j <= dgGridViewVehicles.RowCount - 1; j++)
+                {
+                    if (VentanaUnidades.dgGridViewVehicles["Vehicle_ID", i].Value?.ToString() == dgGridViewVehicles["Vehicle_ID", j].Value?.ToString())
+                    {
+                        VentanaUnidades.dgGridViewVehicles["Ubicacion", i].Value = dgGridViewVehicles["LocalizacionVehiculo", j].Value;
+                        break;
+                    }
+                }
+            }
+        }
+
         #endregion
 
 

@@ -1717,6 +1717,145 @@ namespace SyraRen.NET
 
         }
 
+        /// <summary>
+        /// Draws the visible geofences on the map of an isolated unit window when its "show
+        /// geofences" button is ticked. Unticking draws nothing more; the shapes already sent stay
+        /// on that window's map until it is closed.
+        /// </summary>
+        private void GraficarZonasVentanaAislada(frmMapa Ventana)
+        {
+            if (Ventana == null || Ventana.IsDisposed || !Ventana.cmdMostrarGeoCercas.Checked)
+                return;
+
+            try
+            {
+                for (int i = 0; i <= dgGridViewZonas.RowCount - 1; i++)
+                {
+                    if (dgGridViewZonas["GeoCercaVisible", i].Value != null && bool.Parse(dgGridViewZonas["GeoCercaVisible", i].Value.ToString()))
+                    {
+                        GraficarSegmentoZona(Ventana.executeScript, dgGridViewZonas["Zona", i].Value.ToString(), dgGridViewZonas["ZonaShape", i].Value.ToString(), dgGridViewZonas["TipoZona", i].Value.ToString(),
+                            dgGridViewZonas["Latitud1", i].Value.ToString(), dgGridViewZonas["Longitud1", i].Value.ToString(),
+                            dgGridViewZonas["Latitud2", i].Value.ToString(), dgGridViewZonas["Longitud2", i].Value.ToString());
+                    }
+                }
+
+                if (GlobalClass.GeocercasComplemento != null)
+                {
+                    foreach (Geocerca geocerca in GlobalClass.GeocercasComplemento)
+                    {
+                        if (geocerca.Visible)
+                        {
+                            GraficarSegmentoZona(Ventana.executeScript, geocerca.Nombre, geocerca.Shape, geocerca.Tipo, geocerca.Latitud1, geocerca.Longitud1, geocerca.Latitud2, geocerca.Longitud2);
+                        }
+                    }
+                }
+            }
+            catch (System.Exception ex)
+            {
+                SyraRen.NET.Clases.Bitacora.Error(ex, "GraficarZonasVentanaAislada");
+            }
+        }
+
+        private void chkMostrarGeoCercasVentanaAislada1_CheckedChanged(object sender, System.EventArgs e)
+        {
+            GraficarZonasVentanaAislada(VentanaMapa1);
+        }
+
+        private void chkMostrarGeoCercasVentanaAislada2_CheckedChanged(object sender, System.EventArgs e)
+        {
+            GraficarZonasVentanaAislada(VentanaMapa2);
+        }
+
+        private void chkMostrarGeoCercasVentanaAislada3_CheckedChanged(object sender, System.EventArgs e)
+        {
+            GraficarZonasVentanaAislada(VentanaMapa3);
+        }
+
+        private void chkMostrarGeoCercasVentanaAislada4_CheckedChanged(object sender, System.EventArgs e)
+        {
+            GraficarZonasVentanaAislada(VentanaMapa4);
+        }
+
+        private void chkMostrarGeoCercasVentanaAislada5_CheckedChanged(object sender, System.EventArgs e)
+        {
+            GraficarZonasVentanaAislada(VentanaMapa5);
+        }
+
+        private void chkMostrarGeoCercasVentanaAislada6_CheckedChanged(object sender, System.EventArgs e)
+        {
+            GraficarZonasVentanaAislada(VentanaMapa6);
+        }
+
+        private void chkMostrarGeoCercasVentanaAislada7_CheckedChanged(object sender, System.EventArgs e)
+        {
+            GraficarZonasVentanaAislada(VentanaMapa7);
+        }
+
+        private void chkMostrarGeoCercasVentanaAislada8_CheckedChanged(object sender, System.EventArgs e)
+        {
+            GraficarZonasVentanaAislada(VentanaMapa8);
+        }
+
+        private void chkMostrarGeoCercasVentanaAislada9_CheckedChanged(object sender, System.EventArgs e)
+        {
+            GraficarZonasVentanaAislada(VentanaMapa9);
+        }
+
+        private void chkMostrarGeoCercasVentanaAislada10_CheckedChanged(object sender, System.EventArgs e)
+        {
+            GraficarZonasVentanaAislada(VentanaMapa10);
+        }
+
+        private void chkMostrarGeoCercasVentanaAislada11_CheckedChanged(object sender, System.EventArgs e)
+        {
+            GraficarZonasVentanaAislada(VentanaMapa11);
+        }
+
+        private void chkMostrarGeoCercasVentanaAislada12_CheckedChanged(object sender, System.EventArgs e)
+        {
+            GraficarZonasVentanaAislada(VentanaMapa12);
+        }
+
+        private void chkMostrarGeoCercasVentanaAislada13_CheckedChanged(object sender, System.EventArgs e)
+        {
+            GraficarZonasVentanaAislada(VentanaMapa13);
+        }
+
+        private void chkMostrarGeoCercasVentanaAislada14_CheckedChanged(object sender, System.EventArgs e)
+        {
+            GraficarZonasVentanaAislada(VentanaMapa14);
+        }
+
+        private void chkMostrarGeoCercasVentanaAislada15_CheckedChanged(object sender, System.EventArgs e)
+        {
+            GraficarZonasVentanaAislada(VentanaMapa15);
+        }
+
+        private void chkMostrarGeoCercasVentanaAislada16_CheckedChanged(object sender, System.EventArgs e)
+        {
+            GraficarZonasVentanaAislada(VentanaMapa16);
+        }
+
+        private void chkMostrarGeoCercasVentanaAislada17_CheckedChanged(object sender, System.EventArgs e)
+        {
+            GraficarZonasVentanaAislada(VentanaMapa17);
+        }
+
+        private void chkMostrarGeoCercasVentanaAislada18_CheckedChanged(object sender, System.EventArgs e)
+        {
+            GraficarZonasVentanaAislada(VentanaMapa18);
+        }
+
+        private void chkMostrarGeoCercasVentanaAislada19_CheckedChanged(object sender, System.EventArgs e)
+        {
+            GraficarZonasVentanaAislada(VentanaMapa19);
+        }
+
+        private void chkMostrarGeoCercasVentanaAislada20_CheckedChanged(object sender, System.EventArgs e)
+        {
+            GraficarZonasVentanaAislada(VentanaMapa20);
+        }
+
 
 
 

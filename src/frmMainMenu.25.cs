@@ -440,6 +440,61 @@ namespace SyraRen.NET
         }
 
         /// <summary>
+        /// Centres the map on the call location shown in the call details window.
+        /// </summary>
+        private void cmdCentrarUbicacionEmergencia_Click(object sender, EventArgs e)
+        {
+            chkCenterVehicle.Checked = false;
+            executeScript("setCenterAndZoom", [VentanaDetallesLlamada.lblLatitud.Text, VentanaDetallesLlamada.lblLongitud.Text, 17]);
+        }
+
+        /// <summary>
+        /// Centres the map on the unit selected in the nearby-units list of the call window, at
+        /// its last reported position (Datos: longitude in field 0, latitude in field 1).
+        /// </summary>
+        private void cmdCentrarUnidadCercanaEmergencia_Click(object sender, EventArgs e)
+        {
+            if (VentanaDetallesLlamada.dgGridViewUnidadesCercanas.SelectedRows.Count == 0 || VentanaDetallesLlamada.dgGridViewUnidadesCercanas["UnitID", VentanaDetallesLlamada.dgGridViewUnidadesCercanas.SelectedRows[0].Index].Value == null)
+                return;
+
+            string unidad = VentanaDetallesLlamada.dgGridViewUnidadesCercanas["UnitID", VentanaDetallesLlamada.dgGridViewUnidadesCercanas.SelectedRows[0].Index].Value.ToString();
+            for (int x = 0; x <= dgGridViewVehicles.RowCount - 1; x++)
+            {
+                if (dgGridViewVehicles["Vehicle_ID", x].Value.ToString() == unidad)
+                {
+                    chkCenterVehicle.Checked = false;
+                    strDatosArray = dgGridViewVehicles["Datos", x].Value.ToString().Split(Separador);
+                    executeScript("setCenterAndZoom", [double.Parse(strDatosArray[1]), double.Parse(strDatosArray[0]), 17]);
+                    break;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Centres the map on the location the nearby-geofences window was built for.
+        /// </summary>
+        private void cmdCentrarUbicacionEncontrada_Click(object sender, EventArgs e)
+        {
+            chkCenterVehicle.Checked = false;
+            chkCentrarZona.Checked = false;
+            executeScript("setCenterAndZoom", [VentanaGeocercasCercanas.lblLatitud.Text, VentanaGeocercasCercanas.lblLongitud.Text, 17]);
+        }
+
+        /// <summary>
+        /// Centres the map on the geofence selected in the nearby-geofences window.
+        /// </summary>
+        private void cmdCentrarGeocercaCercana_Click(object sender, EventArgs e)
+        {
+            if (VentanaGeocercasCercanas.dgGridViewGeocercasCercanas.SelectedRows.Count == 0)
+                return;
+
+            int fila = VentanaGeocercasCercanas.dgGridViewGeocercasCercanas.SelectedRows[0].Index;
+            chkCenterVehicle.Checked = false;
+            chkCentrarZona.Checked = false;
+            executeScript("setCenterAndZoom", [VentanaGeocercasCercanas.dgGridViewGeocercasCercanas["Latitud", fila].Value.ToString(), VentanaGeocercasCercanas.dgGridViewGeocercasCercanas["Longitud", fila].Value.ToString(), 17]);
+        }
+
+        /// <summary>
         /// Turns a pick in the nearby vehicles grid into map drawing. In "Unidades" mode it links
         /// two vehicles. In "Zonas" mode it links the window's origin point to the chosen vehicle.
         /// Either mode deletes the old route and, when the map type allows, requests a new one and
@@ -615,6 +670,23 @@ namespace SyraRen.NET
                 }
             }
             return Resultado;
+        }
+
+        /// <summary>
+        /// Returns true only when decimal.Parse accepts the text under the current culture. An empty
+        /// string, null or an out-of-range value returns false.
+        /// </summary>
+        private bool EsNumerico(string Cadena)
+        {
+            try
+            {
+                decimal.Parse(Cadena);
+                return true;
+            }
+            catch
+            {
+                return false;
+            }
         }
     }
 }

@@ -408,17 +408,59 @@ namespace SyraRen.NET
             Cursor.Current = Cursors.Default;
         }
 
+        /// <summary>
+        /// Sends, one after another, the geofence alarm commands that the alarm dialog left in
+        /// GlobalClass.ArrayGlobal1 for all units, pausing three seconds after each so the server
+        /// is not flooded, then hides the wait panel of the alarms window. Runs on MyThread.
+        /// </summary>
+        private void AgregarAlarmasGeocercas()
+        {
+            for (int i = 0; i <= GlobalClass.ArrayGlobal1.Length - 1; i++)
+            {
+                if (objWinsock.CtlState == 7)
+                {
+                    objWinsock.SendData(GlobalClass.ArrayGlobal1[i]);
+                }
+                Thread.Sleep(3000);
+            }
+
+            if (VentanaAdministrarAlarmasGeoCercas != null && !VentanaAdministrarAlarmasGeoCercas.IsDisposed)
+            {
+                VentanaAdministrarAlarmasGeoCercas.panelMensajeEspera.Visible = false;
+            }
+        }
+
+        /// <summary>
+        /// Same as AgregarAlarmasGeocercas for the commands built per unit group, then clears
+        /// GlobalClass.ArrayGlobal1 so a later single-unit request is not taken for a group one.
+        /// </summary>
+        private void AgregarAlarmasGeocercasGrupos()
+        {
+            AgregarAlarmasGeocercas();
+            GlobalClass.ArrayGlobal1 = null;
+        }
+
         private void cmdSCT_Click(object sender, EventArgs e)
         {
             // Opens an external web page with the system's default handler.
             Process.Start("https://app.sct.gob.mx/sibuac_internet/ControllerUI?action=cmdEscogeRuta"); 
             
         }
+
+        private void cmdSCT_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            System.Diagnostics.Process.Start("http://aplicaciones4.sct.gob.mx/sibuac_internet/ControllerUI?action=cmdEscogeRuta");
+        }
        
         private void splitContainerGeocercas_SplitterMoved(object sender, SplitterEventArgs e)
         {
             // Records the splitter's new height in GlobalClass.AltoPanelGeoCercas.
             GlobalClass.AltoPanelGeoCercas = e.SplitY;
+        }
+
+        private void splitContainerUnidades_SplitterMoved(object sender, SplitterEventArgs e)
+        {
+            GlobalClass.AltoPanelUnidades = e.SplitY;
         }
 
         private void frmMainMenu_KeyDown(object sender, KeyEventArgs e)

@@ -546,5 +546,206 @@ namespace SyraRen.NET
                 this.VentanaDetallesHistorial.cmdCargarUbicaciones.Text = Convert.ToString(((CantidadHistorialGeocoding * 100) / (this.VentanaDetallesHistorial.dgGridViewDetallado.RowCount - 1))) + "%";
             }
         }
+
+        public async void ReverseGeocodePoints()
+        {
+            string[] strDatosArrayTemp = Clases.HiloUI.EnUI(this, () => dgGridViewVehicles["Datos", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString().Split(Separador));
+
+            if (strDatosArrayTemp == null)
+            {
+                return;
+            }
+
+            strUbicacion = await objGeocoding.ReverseGeocoding(httpClient, strDatosArrayTemp[1], strDatosArrayTemp[0]);
+
+            Clases.HiloUI.EnUI(this, () =>
+            {
+                VentanaUbicacionDetallada.lblFecha.Text = lblDate.Text;
+                VentanaUbicacionDetallada.cmdCoordenadas.Text = strDatosArrayTemp[1] + ", " + strDatosArrayTemp[0];
+                VentanaUbicacionDetallada.lblUbicacion.Text = cmdLastLocation.Text;
+            });
+
+            try
+            {
+                System.Net.WebRequest request = System.Net.WebRequest.Create("http://www.geoplugin.net/extras/nearby.gp?lat=" + strDatosArrayTemp[1] + "&long=" + strDatosArrayTemp[0] + "&format=json");
+                System.Net.WebResponse response = request.GetResponse();
+                System.IO.Stream data = response.GetResponseStream();
+                System.IO.StreamReader sr = new System.IO.StreamReader(data);
+                strLinea = sr.ReadLine();
+                if (strLinea == null)
+                {
+                    strLinea = "Ubicacion no disponible";
+                }
+                else
+                {
+                    string[] strSecciones = strLinea.Split('{');
+                    for (int x = 1; x <= strSecciones.Length - 1; x++)
+                    {
+                        Campo = strSecciones[x].Split(',');
+                        strLugarCercano = "";
+                        strCiudad = "";
+                        strEstado = "";
+                        strPais = "";
+                        strDistanciaKM = "";
+                        strHeading = "";
+
+                        for (int i = 0; i <= Campo.Length - 1; i++)
+                        {
+                            if (Campo[i].Trim() != "")
+                            {
+                                Inicio = Campo[i].IndexOf(":");
+                                Valor = Campo[i].Substring(Inicio).Replace(":", "").Replace("\"", "").Replace("}", "").Replace("]", "").Replace(@"\", "");
+                                Valor = Valor.Replace(@"u00c1", "A").Replace(@"u00e1", "a").Replace(@"u00c9", "E").Replace(@"u00e9", "e");
+                                Valor = Valor.Replace(@"u00cd", "I").Replace(@"u00ed", "i").Replace(@"u00d3", "O").Replace(@"u00f3", "o");
+                                Valor = Valor.Replace(@"u00da", "U").Replace(@"u00fa", "u").Replace(@"u00f1", @"ñ").Replace(@"Ã±", "ñ");
+                                if (Valor.Trim().ToUpper() != "NULL")
+                                {
+                                    switch (i)
+                                    {
+                                        case 0:
+                                            strCiudad = Valor; //City
+                                            break;
+                                        case 1:
+                                            strPais = Valor; //Country
+                                            break;
+                                        case 2:
+                                            strEstado = Valor; //Regions
+                                            break;
+                                        case 6:
+                                            strDistanciaKM = Valor; //Dist
+                                            break;
+                                        case 8:
+                                            strHeading = Valor; //Heading
+                                            break;
+                                    }
+                                }
+                            }
+                        }
+
+                        if (strHeading.Trim().ToUpper() == "NULL" || strHeading.Trim() == "")
+                        {
+                            strLugarCercano = strCiudad + ", " + strEstado + ", " + strPais + " a " + strDistanciaKM + " Km";
+                        }
+                        else
+                        {
+                            strLugarCercano = strCiudad + ", " + strEstado + ", " + strPais + " a " + strDistanciaKM + " Km al " + strHeading;
+                        }
+
+                        string lugarCercano = strLugarCercano;
+                        Clases.HiloUI.EnUI(this, () =>
+                        {
+                            VentanaUbicacionDetallada.txtUbicacionDetallada.AppendText(lugarCercano + "\n");
+                        });
+                    }
+                }
+                sr.Close();
+            }
+            catch
+            {
+                Clases.HiloUI.EnUI(this, () =>
+                {
+                    VentanaUbicacionDetallada.txtUbicacionDetallada.AppendText("\nLocation not found!!!");
+                });
+            }
+
+            string vehicleIdTemp = Clases.HiloUI.EnUI(this, () =>
+            {
+                dgGridViewVehicles["GeoCercas", dgGridViewVehicles.SelectedRows[0].Index].Value = "";
+                return dgGridViewVehicles["Vehicle_ID", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString().Trim();
+            });
+
+            if (vehicleIdTemp == null)
+            {
+                return;
+            }
+
+            strComando = "RGI|";
+            strComando = strComando + vehicleIdTemp + "|";
+            strComando = strComando + Usuario.UserID.Trim() + "|";
+            strComando = strComando + Usuario.Password.Trim() + "|";
+
+            if (objWinsock.CtlState == 7)
+            {
+                objWinsock.SendData(strComando);
+            }
+        }
+
+        /// <summary>
+        /// Writes a result to the first row whose trimmed Vehicle_ID equals UnitID. Unlike the other
+        /// handlers, it does not filter error or empty results, so whatever text arrives is stored.
+        /// </summary>
+        public void ResultadoReverseGeocodingWS(string UnitID, string Latitud, string Longitud, string Ubicacion)
+        {
+            for (int fila = 0; fila <= dgGridViewVehicles.RowCount - 1; fila++)
+            {
+                // The grid ID is trimmed but UnitID is not, so UnitID must come without surrounding
+                // spaces to match.
+                if (dgGridViewVehicles["Vehicle_ID", fila].Value.ToString().Trim() == UnitID)
+                {
+                    dgGridViewVehicles["LocalizacionVehiculo", fila].Value = "";
+                    dgGridViewVehicles["UbicacionBasica", fila].Value = "|||||";
+                    dgGridViewVehicles["LocalizacionVehiculo", fila].Value = Ubicacion;
+                    dgGridViewVehicles["UltimaLocVehiculo", fila].Value = DateTime.Now;
+                    dgGridViewVehicles["UbicacionBasica", fila].Value = Ubicacion + "|||||";
+                    break;
+                }
+            }
+            if (VentanaUnidades == null || VentanaUnidades.IsDisposed)
+            {
+                return;
+            }
+            for (int filaUnidad = 0; filaUnidad <= VentanaUnidades.dgGridViewVehicles.RowCount - 1; filaUnidad++)
+            {
+                for (int fila = 0; fila <= dgGridViewVehicles.RowCount - 1; fila++)
+                {
+                    if (dgGridViewVehicles["LocalizacionVehiculo", fila].Value != null && VentanaUnidades.dgGridViewVehicles["Vehicle_ID", filaUnidad].Value.ToString() == dgGridViewVehicles["Vehicle_ID", fila].Value.ToString())
+                    {
+                        VentanaUnidades.dgGridViewVehicles["Ubicacion", filaUnidad].Value = dgGridViewVehicles["LocalizacionVehiculo", fila].Value;
+                        break;
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Same as ResultadoReverseGeocodingWS but rejects error, "not found" and blank results.
+        /// Ubicacion must not be null, since Trim is called on it before any check.
+        /// </summary>
+        public void ResultadoReverseGeocodingReporte(string UnitID, string Latitud, string Longitud, string Ubicacion)
+        {
+            if (Ubicacion.Trim().StartsWith("Error") || Ubicacion.Trim() == "Ubicacion no encontrada" || !(Ubicacion.Trim() != ""))
+            {
+                return;
+            }
+            for (int fila = 0; fila <= dgGridViewVehicles.RowCount - 1; fila++)
+            {
+                if (dgGridViewVehicles["Vehicle_ID", fila].Value.ToString().Trim() == UnitID)
+                {
+                    dgGridViewVehicles["LocalizacionVehiculo", fila].Value = "";
+                    dgGridViewVehicles["UbicacionBasica", fila].Value = "|||||";
+                    dgGridViewVehicles["LocalizacionVehiculo", fila].Value = Ubicacion;
+                    dgGridViewVehicles["UltimaLocVehiculo", fila].Value = DateTime.Now;
+                    dgGridViewVehicles["UbicacionBasica", fila].Value = Ubicacion + "|||||";
+                    break;
+                }
+            }
+            if (VentanaUnidades == null || VentanaUnidades.IsDisposed)
+            {
+                return;
+            }
+            // The copy to the units window runs even when no vehicle row matched UnitID. It then
+            // refreshes all units from the main grid.
+            for (int filaUnidad = 0; filaUnidad <= VentanaUnidades.dgGridViewVehicles.RowCount - 1; filaUnidad++)
+            {
+                for (int fila = 0; fila <= dgGridViewVehicles.RowCount - 1; fila++)
+                {
+                    if (dgGridViewVehicles["LocalizacionVehiculo", fila].Value != null && VentanaUnidades.dgGridViewVehicles["Vehicle_ID", filaUnidad].Value.ToString() == dgGridViewVehicles["Vehicle_ID", fila].Value.ToString())
+                    {
+                        VentanaUnidades.dgGridViewVehicles["Ubicacion", filaUnidad].Value = dgGridViewVehicles["LocalizacionVehiculo", fila].Value;
+                        break;
+                    }
+                }
+            }
+        }
     }
 }

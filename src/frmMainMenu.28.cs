@@ -323,6 +323,15 @@ namespace SyraRen.NET
 		}
 
 		/// <summary>
+		/// Day-of-week name of a date in the active language (the LlavesDiasSemana keys), used to
+		/// caption the history buttons of past days.
+		/// </summary>
+		private static string GetDateName(DateTime fecha)
+		{
+			return TextosApp.Get(LlavesDiasSemana[(int)fecha.DayOfWeek]);
+		}
+
+		/// <summary>
 		/// Sends a CRU command assigning the selected delivery route to the selected unit on one
 		/// weekday, or logs a prompt asking for the missing information.
 		/// </summary>
@@ -548,6 +557,28 @@ namespace SyraRen.NET
 		private void cmdLipiarVisorEventos_Click(object sender, System.EventArgs e)
 		{
 			dgGridViewCommands.Rows.Clear();
+		}
+
+		/// <summary>
+		/// Adds one line to an event log grid (the Time_ and Command_ columns): the text of the
+		/// Texto key, when one is given, followed by the message, in the given colour. The grid is
+		/// scrolled to the new line; a failure to scroll is ignored.
+		/// </summary>
+		public static void EscribeEvento(DataGridView grid, Texto texto, string mensaje, Color color)
+		{
+			string linea = texto == Texto.NONE ? mensaje : TextosApp.Get(texto.ToString()) + " " + mensaje;
+
+			grid.Rows.Add();
+			grid["Time_", grid.RowCount - 1].Value = DateTime.Now.ToLongTimeString();
+			grid["Command_", grid.RowCount - 1].Value = linea;
+			grid["Command_", grid.RowCount - 1].Style.ForeColor = color;
+			try
+			{
+				grid.FirstDisplayedScrollingRowIndex = grid.Rows.Count - 1;
+			}
+			catch
+			{
+			}
 		}
 
 		private void cmdConfigurarVisorEventos_Click(object sender, System.EventArgs e)

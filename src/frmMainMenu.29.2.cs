@@ -439,10 +439,6 @@ namespace SyraRen.NET
         #endregion
 
         #region Del grupo de unidades
-        private void splitContainerUnidades_SplitterMoved(object sender, SplitterEventArgs e)
-        {
-            GlobalClass.AltoPanelUnidades = e.SplitY;
-        }
         #endregion
 
         #region Del grupo de alarmas

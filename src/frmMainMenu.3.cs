@@ -559,5 +559,17 @@ namespace SyraRen.NET
 			// first interval, which can be a full day when animation is off.
 			timerAnimation_Tick(null, null);
 		}
+
+		/// <summary>
+		/// Removes everything history mode drew on the map: the detailed and grouped history
+		/// layers and the live trail with its points.
+		/// </summary>
+		private void LimpiarMapaHistorial()
+		{
+			executeScript("deleteAllHistory");
+			executeScript("deleteAllHistoryGrupo");
+			executeScript("deleteAllHistoryLive");
+			executeScript("deleteAllHistoryLivePuntos");
+		}
 	}
 }

@@ -482,6 +482,29 @@ namespace SyraRen.NET
             }
         }
 
+        /// <summary>
+        /// Releases the door piston that DON| engaged: after five seconds it sends DOF| with the
+        /// same layout (unit, user, password, command password when Tipo is "0" for SMS, Tipo,
+        /// PC name). Runs on MyThread, so the wait does not hold the window.
+        /// </summary>
+        private void EnviarDOF(string Unidad, string Tipo)
+        {
+            System.Threading.Thread.Sleep(5000);
+
+            string strComandoDOF = "DOF|";
+            strComandoDOF = strComandoDOF + Unidad + "|";
+            strComandoDOF = strComandoDOF + Usuario.UserID + "|";
+            strComandoDOF = strComandoDOF + Usuario.Password + "|";
+            strComandoDOF = strComandoDOF + (Tipo == "0" ? GlobalClass.PasswordComandoRemotoEncriptado : "") + "|";
+            strComandoDOF = strComandoDOF + Tipo + "|";
+            strComandoDOF = strComandoDOF + GlobalClass.NombrePC + "|";
+
+            if (objWinsock.CtlState == 7)
+            {
+                objWinsock.SendData(strComandoDOF);
+            }
+        }
+
         private void cmdApagarUnidadAislada_Click(object sender, System.EventArgs e)
         {
             string unidad = ((System.Windows.Forms.ToolStripItem)sender).Tag.ToString().Replace("ID:", "").Trim();

@@ -417,6 +417,59 @@ namespace SyraRen.NET {
 
     }
 
+    /// <summary>
+    /// The page reports a route it calculated (DETALLESRUTA): total distance, start latitude and
+    /// longitude, end latitude and longitude, start place, end place and approximate time. They
+    /// go to GlobalClass.ArrayGlobal1 in that order, which frmDetallesRuta reads, and the route
+    /// details window is shown; GlobalClass.DetallesRuta keeps the step list, empty when the page
+    /// sent none.
+    /// </summary>
+    private void DetallesRuta(string DistanciaTotal, string LatitudInicio, string LongitudInicio, string LatitudFin, string LongitudFin, string LugarInicio, string LugarFin, string TiempoAproximado) {
+      GlobalClass.ArrayGlobal1 = new string[] { DistanciaTotal, LatitudInicio, LongitudInicio, LatitudFin, LongitudFin, LugarInicio, LugarFin, TiempoAproximado };
+      if (GlobalClass.DetallesRuta == null) {
+        GlobalClass.DetallesRuta = new string[0, 6];
+      }
+
+      if (VentanaDetallesRuta != null && !VentanaDetallesRuta.IsDisposed) {
+        VentanaDetallesRuta.Close();
+      }
+      VentanaDetallesRuta = new frmDetallesRuta();
+      VentanaDetallesRuta.Show();
+    }
+
+    /// <summary>
+    /// The page returns the edited route of the selected route geofence (NUEVARUTA, answer to
+    /// ObtenerNuevaRuta from cmdGuardarRuta_Click) as "|"-separated latitudes and longitudes. The
+    /// route is loaded as a new geofence under the same name, ready to be sent.
+    /// </summary>
+    private void NuevaRuta(string Latitudes, string Longitudes) {
+      string nombre = dgGridViewZonas.SelectedRows.Count > 0 ? dgGridViewZonas["Zona", dgGridViewZonas.SelectedRows[0].Index].Value.ToString() : "";
+      CargarRutaEnZonaNueva(nombre, Latitudes.Split('|'), Longitudes.Split('|'));
+    }
+
+    /// <summary>
+    /// The page asks for the drivers (CARGAR_CHOFERES): the driver names of the units grid
+    /// (NombreChofer), without repeats, become GlobalClass.Choferes, the list the chat and trip
+    /// windows read.
+    /// </summary>
+    private void CargarChoferes() {
+      GlobalClass.Choferes = new System.Collections.Generic.List<Chofer>();
+      for (int i = 0; i <= dgGridViewVehicles.RowCount - 1; i++) {
+        string nombre = dgGridViewVehicles["NombreChofer", i].Value?.ToString().Trim() ?? "";
+        if (nombre != "" && !GlobalClass.Choferes.Exists(c => c.Nombre == nombre)) {
+          GlobalClass.Choferes.Add(new Chofer { Nombre = nombre });
+        }
+      }
+    }
+
+    /// <summary>
+    /// Hands the driver names of GlobalClass.Choferes back to the page that asked for them, as a
+    /// JSON list, through its CargarChoferes function.
+    /// </summary>
+    private void CargarChoferesPadre() {
+      executeScript("CargarChoferes", Newtonsoft.Json.JsonConvert.SerializeObject(GlobalClass.Choferes.ConvertAll(c => c.Nombre)));
+    }
+
     private void webViewMap_CoreWebView2InitializationCompleted(object sender, Microsoft.Web.WebView2.Core.CoreWebView2InitializationCompletedEventArgs e) {
       if (!e.IsSuccess) {
         Clases.Bitacora.Error(e.InitializationException, "webViewMap (no se pudo inicializar WebView2)");

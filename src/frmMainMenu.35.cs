@@ -306,6 +306,79 @@ namespace SyraRen.NET
 			System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
 		}
 
+		/// <summary>
+		/// Opens the event-label settings of the history view and draws the history again with
+		/// them.
+		/// </summary>
+		private void cmdEtiquetas_Click(object sender, EventArgs e)
+		{
+			frmShowLabels VentanaEtiquetas = new frmShowLabels();
+			VentanaEtiquetas.ShowDialog();
+			executeScript("deleteAllHistory");
+			executeScript("deleteAllHistoryGrupo");
+			GraficarHistorial();
+		}
+
+		/// <summary>
+		/// Turns the points of the history detail into a new route geofence: the geofence
+		/// creation starts with one route segment between each pair of consecutive points, so the
+		/// user only names it and sends it as any other new zone.
+		/// </summary>
+		private void cmdCrearRutaHistorial_Click(object sender, EventArgs e)
+		{
+			DataGridView dgDetallado = VentanaDetallesHistorial.dgGridViewDetallado;
+			if (dgDetallado.RowCount < 2)
+				return;
+
+			string[] latitudes = new string[dgDetallado.RowCount];
+			string[] longitudes = new string[dgDetallado.RowCount];
+			for (int i = 0; i <= dgDetallado.RowCount - 1; i++)
+			{
+				latitudes[i] = dgDetallado["Latitude", i].Value.ToString();
+				longitudes[i] = dgDetallado["Longitude", i].Value.ToString();
+			}
+
+			CargarRutaEnZonaNueva("", latitudes, longitudes);
+		}
+
+		/// <summary>
+		/// Starts a new geofence (cmdAgregarGeoCerca_Click) of type ROU named Nombre and loads one
+		/// route segment (shape "04") per pair of consecutive points into dgGridViewNuevaZona,
+		/// drawing each as the map clicks of a route would. The geofence tab is brought forward so
+		/// the user can review and send it.
+		/// </summary>
+		private void CargarRutaEnZonaNueva(string Nombre, string[] Latitudes, string[] Longitudes)
+		{
+			cmdAgregarGeoCerca_Click(null, null);
+			txtZoneName.Text = Nombre;
+			comTipo.Text = "ROU";
+			ShapeZona = "04";
+			boolCreateZone = false;
+
+			for (int i = 1; i <= Latitudes.Length - 1; i++)
+			{
+				strPoligonoLat = Latitudes[i - 1] + "|" + Latitudes[i];
+				strPoligonoLon = Longitudes[i - 1] + "|" + Longitudes[i];
+				if (TipoMapa == "GoogleMaps")
+					GlobalClass.ZoneID = (int.Parse(GlobalClass.ZoneID) + 1).ToString();
+				executeScript("AddPolylineRuta", strPoligonoLat, strPoligonoLon, txtZoneName.Text);
+
+				dgGridViewNuevaZona.Rows.Add();
+				dgGridViewNuevaZona["ZoneID", dgGridViewNuevaZona.RowCount - 1].Value = GlobalClass.ZoneID;
+				dgGridViewNuevaZona["Latitude1", dgGridViewNuevaZona.RowCount - 1].Value = double.Parse(Latitudes[i - 1]);
+				dgGridViewNuevaZona["Longitude1", dgGridViewNuevaZona.RowCount - 1].Value = double.Parse(Longitudes[i - 1]);
+				dgGridViewNuevaZona["Latitude2", dgGridViewNuevaZona.RowCount - 1].Value = double.Parse(Latitudes[i]);
+				dgGridViewNuevaZona["Longitude2", dgGridViewNuevaZona.RowCount - 1].Value = double.Parse(Longitudes[i]);
+				dgGridViewNuevaZona["Shape", dgGridViewNuevaZona.RowCount - 1].Value = ShapeZona;
+				dgGridViewNuevaZona["UltimaLineaPoligono", dgGridViewNuevaZona.RowCount - 1].Value = "0";
+				dgGridViewNuevaZona["SegmentoIDNuevaZona", dgGridViewNuevaZona.RowCount - 1].Value = strSegmentoID;
+				dgGridViewNuevaZona["Rango", dgGridViewNuevaZona.RowCount - 1].Value = (txtRadioRuta.Value / 1000).ToString();
+			}
+
+			if (tabControlPrincipal.TabPages.ContainsKey("tabPageGeocercas"))
+				tabControlPrincipal.SelectedTab = tabControlPrincipal.TabPages["tabPageGeocercas"];
+		}
+
 		private async void InformacionUltimaIgnicion(int indice, double odometroActual)
 		{
 			string strIgnicionUltimaIgnicion = "";
@@ -457,6 +530,22 @@ namespace SyraRen.NET
 			lblRendimientoKmL.Text = num3 + " km/l";
 		}
 
+		/// <summary>
+		/// Empties the last-ignition block of the vehicle panel while the unit's RLI record has
+		/// not arrived yet.
+		/// </summary>
+		private void LimpiarDatosUltimaIgnicion()
+		{
+			lblLastIgnition.Text = "";
+			lblFechaLastIgnition.Text = "";
+			lblTiempoLastIgnition.Text = "";
+			lblDistanciaLastIgnition.Text = "";
+			lblConsumoCombustible.Text = "";
+			lblRendimientoKmL.Text = "";
+			cmdUbicacionLastIgnition.Text = "";
+			cmdCoordenadasUltimaIgnicion.Text = "";
+		}
+
 
 		private void cmdRPMUnidad_Click(object sender, EventArgs e)
 		{
@@ -499,6 +588,40 @@ namespace SyraRen.NET
 				VentanaSimuladorCarro.Show();
 				ActualizarPanelSimuladorCarro();
 			}
+		}
+
+		/// <summary>
+		/// This sets the simulator's start position, then opens the simulator window only if none
+		/// is alive. A second click on an open window changes the globals but does not refresh it.
+		/// </summary>
+		private void cmdCarSimulator_Click(object sender, EventArgs e)
+		{
+
+			if (dgGridViewVehicles.SelectedRows.Count > 0)
+			{
+				// The Datos cell is split on Separador. Index 0 holds longitude and index 1 holds
+				// latitude, so the two are read in swapped order on purpose.
+				strDatosArray = dgGridViewVehicles["Datos", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString().Split(Separador);
+				GlobalClass.LatSimuladorCarro = strDatosArray[1];
+				GlobalClass.LonSimuladorCarro = strDatosArray[0];
+			}
+			// When the map is not following the vehicle, the map centre replaces the selected
+			// vehicle's position. So the vehicle position only survives when chkCenterVehicle is
+			// checked.
+			if (chkCenterVehicle.Checked == false)
+			{
+				GlobalClass.LatSimuladorCarro = GlobalClass.LatCentro;
+				GlobalClass.LonSimuladorCarro = GlobalClass.LonCentro;
+			}
+
+
+			if (VentanaSimuladorCarro == null || VentanaSimuladorCarro.IsDisposed)
+			{
+				VentanaSimuladorCarro = new frmSimuladorCarro();
+				VentanaSimuladorCarro.Show();
+				ActualizarPanelSimuladorCarro();
+			}
+
 		}
 
 		private void cmdGoogleStreetView_Click(object sender, EventArgs e)
@@ -544,6 +667,116 @@ namespace SyraRen.NET
 			IniciarMonitoreoVivo();
 		}
 
+		/// <summary>
+		/// Starts a new template with every unit of the units grid: its ID, economic number,
+		/// driver (NombreChofer) and additional data (field 9 of FVI), unselected.
+		/// </summary>
+		private void cmdNuevaPlantilla_Click(object sender, EventArgs e)
+		{
+			VentanaPlantillas.dgGridViewUnidades.Rows.Clear();
+			cmdAgregarUnidadesPlantilla_Click(null, null);
+			VentanaPlantillas.lblArchivo.Text = "";
+			VentanaPlantillas.cmdGuardarPlantilla.Enabled = true;
+		}
+
+		/// <summary>
+		/// Saves the template as a text file, one unit per line: ID, economic number, driver and
+		/// additional data separated by "|".
+		/// </summary>
+		private void cmdGuardarPlantilla_Click(object sender, EventArgs e)
+		{
+			if (VentanaPlantillas.saveFileDialog1.ShowDialog() != DialogResult.OK)
+				return;
+
+			using (StreamWriter swPlantilla = new StreamWriter(VentanaPlantillas.saveFileDialog1.FileName))
+			{
+				for (int i = 0; i <= VentanaPlantillas.dgGridViewUnidades.RowCount - 1; i++)
+				{
+					swPlantilla.WriteLine(VentanaPlantillas.dgGridViewUnidades["UnitID", i].Value + "|" + VentanaPlantillas.dgGridViewUnidades["NoEconomico", i].Value + "|" + VentanaPlantillas.dgGridViewUnidades["Chofer", i].Value + "|" + VentanaPlantillas.dgGridViewUnidades["Adicional", i].Value);
+				}
+			}
+			VentanaPlantillas.lblArchivo.Text = VentanaPlantillas.saveFileDialog1.FileName;
+		}
+
+		/// <summary>
+		/// Opens a template file written by cmdGuardarPlantilla_Click into the grid.
+		/// </summary>
+		private void cmdAbrirPlantilla_Click(object sender, EventArgs e)
+		{
+			if (VentanaPlantillas.openFileDialog1.ShowDialog() != DialogResult.OK)
+				return;
+
+			VentanaPlantillas.dgGridViewUnidades.Rows.Clear();
+			foreach (string linea in File.ReadAllLines(VentanaPlantillas.openFileDialog1.FileName))
+			{
+				string[] campos = (linea + "|||").Split('|');
+				if (campos[0].Trim() == "")
+					continue;
+				VentanaPlantillas.dgGridViewUnidades.Rows.Add(false, campos[0], campos[1], campos[2], campos[3]);
+			}
+			VentanaPlantillas.lblArchivo.Text = VentanaPlantillas.openFileDialog1.FileName;
+			VentanaPlantillas.cmdGuardarPlantilla.Enabled = true;
+		}
+
+		/// <summary>
+		/// Applies the selected rows of the template to the units grid: each unit takes the
+		/// template's driver, with the progress shown in the template window. No server command
+		/// for storing unit data is known to the program, so the change lasts until the units are
+		/// loaded again.
+		/// </summary>
+		private void cmdActualizarDB_Click(object sender, EventArgs e)
+		{
+			VentanaPlantillas.panelMensajeEspera.Visible = true;
+			VentanaPlantillas.progressBar.Minimum = 0;
+			VentanaPlantillas.progressBar.Maximum = VentanaPlantillas.dgGridViewUnidades.RowCount;
+			VentanaPlantillas.progressBar.Value = 0;
+
+			for (int i = 0; i <= VentanaPlantillas.dgGridViewUnidades.RowCount - 1; i++)
+			{
+				if (VentanaPlantillas.dgGridViewUnidades["Seleccionado", i].Value != null && bool.Parse(VentanaPlantillas.dgGridViewUnidades["Seleccionado", i].Value.ToString()))
+				{
+					for (int j = 0; j <= dgGridViewVehicles.RowCount - 1; j++)
+					{
+						if (dgGridViewVehicles["Vehicle_ID", j].Value.ToString() == VentanaPlantillas.dgGridViewUnidades["UnitID", i].Value?.ToString())
+						{
+							dgGridViewVehicles["NombreChofer", j].Value = VentanaPlantillas.dgGridViewUnidades["Chofer", i].Value?.ToString();
+							break;
+						}
+					}
+				}
+				VentanaPlantillas.progressBar.Value = i + 1;
+				VentanaPlantillas.lblProcesados.Text = (i + 1) + " / " + VentanaPlantillas.dgGridViewUnidades.RowCount;
+				VentanaPlantillas.lblProcesados.Refresh();
+			}
+
+			VentanaPlantillas.panelMensajeEspera.Visible = false;
+		}
+
+		/// <summary>
+		/// Adds to the template the units of the units grid that it does not list yet.
+		/// </summary>
+		private void cmdAgregarUnidadesPlantilla_Click(object sender, EventArgs e)
+		{
+			for (int j = 0; j <= dgGridViewVehicles.RowCount - 1; j++)
+			{
+				string unidad = dgGridViewVehicles["Vehicle_ID", j].Value.ToString();
+				bool existe = false;
+				for (int i = 0; i <= VentanaPlantillas.dgGridViewUnidades.RowCount - 1; i++)
+				{
+					if (VentanaPlantillas.dgGridViewUnidades["UnitID", i].Value?.ToString() == unidad)
+					{
+						existe = true;
+						break;
+					}
+				}
+				if (existe)
+					continue;
+
+				string[] strVehiculo = ((dgGridViewVehicles["FVI", j].Value?.ToString() ?? "") + "||||||||||").Split(Separador);
+				VentanaPlantillas.dgGridViewUnidades.Rows.Add(false, unidad, dgGridViewVehicles["NumeroEconomico", j].Value?.ToString(), dgGridViewVehicles["NombreChofer", j].Value?.ToString(), strVehiculo[9]);
+			}
+		}
+
 		private void cmdDashboardCementeras_Click(object sender, EventArgs e)
 		{
 			frmWebView2 frmWebView2 = new frmWebView2();
@@ -561,6 +794,57 @@ namespace SyraRen.NET
 				frmWebView2.WindowState = FormWindowState.Normal;
 			}
 			frmWebView2.Show();
+		}
+
+		private void cmdDashboardViajesServicio_Click(object sender, EventArgs e)
+		{
+			try
+			{
+				if (VentanaDashboardCementera == null || VentanaDashboardCementera.IsDisposed)
+				{
+					GlobalClass.DashboardViajesVivo = true;
+					//No importando el estatus del carro, Se le solicita el EDU para refrescar la informacion en el Dashboard de cementeras
+					//Enviar el comando EDU - Engine Diagnostics Unit.
+					strComando = "EDU|";
+					strComando = strComando + Usuario.UserID.Trim() + "|";
+					strComando = strComando + Usuario.Password.Trim() + "|";
+					strComando = strComando + DateTime.Now.Month.ToString().PadLeft(2, '0') + "/";
+					strComando = strComando + DateTime.Now.Day.ToString().PadLeft(2, '0') + "/";
+					strComando = strComando + DateTime.Now.Year.ToString() + "|";
+					strComando = strComando + DateTime.Now.Month.ToString().PadLeft(2, '0') + "/";
+					strComando = strComando + DateTime.Now.Day.ToString().PadLeft(2, '0') + "/";
+					strComando = strComando + DateTime.Now.Year.ToString() + "|";
+
+					if (objWinsock.CtlState == 7) //Conectado al Servidor
+					{
+						objWinsock.SendData(strComando);
+						UltimoEDU = DateTime.Now;
+					}
+
+					VentanaDashboardCementera = new frmDashboardCementera();
+					VentanaDashboardCementera.dgGridViewEstadisticas.DoubleClick += VentanaDashboardCementera_dgGridViewEstadisticas_DoubleClick;
+					VentanaDashboardCementera.cmdConsultarHistorial.Click += VentanaDashboardCementera_cmdConsultarHistorial_Click;
+					VentanaDashboardCementera.cmdMonitoreoVivo.Click += VentanaDashboardCementera_cmdMonitoreoVivo_Click;
+				}
+
+				if (GlobalClass.IDUtilizado == "NumeroEconomico")
+				{
+					VentanaDashboardCementera.dgGridViewEstadisticasUnidades.Columns["UnitID"].Visible = false;
+					VentanaDashboardCementera.dgGridViewEstadisticasUnidades.Columns["NoEconomico"].Visible = true;
+				}
+				else
+				{
+					VentanaDashboardCementera.dgGridViewEstadisticasUnidades.Columns["UnitID"].Visible = true;
+					VentanaDashboardCementera.dgGridViewEstadisticasUnidades.Columns["NoEconomico"].Visible = false;
+				}
+
+
+				VentanaDashboardCementera.Show();
+				VentanaDashboardCementera.BringToFront();
+			}
+			catch
+			{
+			}
 		}
 
 		private void cmdHorarioPermitido_Click(object sender, EventArgs e)
@@ -680,6 +964,36 @@ namespace SyraRen.NET
 			}
 			VentanaChat.Show();
 			VentanaChat.BringToFront();
+		}
+
+		/// <summary>
+		/// Sends the text of the chat window to the chosen driver's e-mail: MCH|user|pass|e-mail|
+		/// message| while the server link is up, then logs it and clears the text box.
+		/// </summary>
+		private void cmdSendMessageChofer_Click(object sender, EventArgs e)
+		{
+			if (VentanaChat.txtMensajeChofer.Text.Trim() == "" || VentanaChat.comEmailChoferChat.Text.Trim() == "")
+				return;
+
+			strComando = "MCH|" + Usuario.UserID + "|" + Usuario.Password + "|" + VentanaChat.comEmailChoferChat.Text.Trim() + "|" + VentanaChat.txtMensajeChofer.Text.Trim().Replace("|", " ") + "|";
+			if (objWinsock.CtlState == 7)
+			{
+				objWinsock.SendData(strComando);
+				EscribeEvento(dgGridViewCommands, Texto.NONE, VentanaChat.comChoferChat.Text + ": " + VentanaChat.txtMensajeChofer.Text.Trim(), Color.Black);
+				VentanaChat.txtMensajeChofer.Text = "";
+			}
+		}
+
+		/// <summary>
+		/// Enter in the message box sends the message.
+		/// </summary>
+		private void txtMensajeChoferVentanaChat_KeyPress(object sender, KeyPressEventArgs e)
+		{
+			if (e.KeyChar == (char)Keys.Enter)
+			{
+				e.Handled = true;
+				cmdSendMessageChofer_Click(sender, e);
+			}
 		}
 
 		private void cmdModificarRuta_Click(object sender, EventArgs e)

@@ -700,37 +700,6 @@ namespace SyraRen.NET
 
 
 
-        private int IndiceIcono(string Icono)
-        {
-            int IndiceIcono = 0;
-            switch (Icono)
-            {
-                case "Defualt":
-                    IndiceIcono = 0;
-                    break;
-                case "Carro Generico":
-                    IndiceIcono = 1;
-                    break;
-                case "Flechas":
-                    IndiceIcono = 2;
-                    break;
-                case "Persona":
-                    IndiceIcono = 3;
-                    break;
-                case "Taxi":
-                    IndiceIcono = 4;
-                    break;
-                case "Trompo Cemento":
-                    IndiceIcono = 5;
-                    break;
-                default:
-                    IndiceIcono = 0;
-                    break;
-            }
-
-            return IndiceIcono;
-        }
-
         #endregion
     }
 }

@@ -28,9 +28,4 @@ public partial class frmMainMenu : Form
         NauticalMiles,
         Kilometers
     }
-
-    /// <summary>
-    /// Outside the form, this nested public type is named frmMainMenu.myDelegate.
-    /// </summary>
-    public delegate void myDelegate();
 }

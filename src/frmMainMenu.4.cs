@@ -48,9 +48,9 @@ namespace SyraRen.NET
             {
                 // The globals are written even when the street-view window is closed or disposed;
                 // only the script call below needs a live window.
-                frmMainMenu.GlobalClass.LatStreetView = lat.ToString();
-                frmMainMenu.GlobalClass.LonStreetView = lon.ToString();
-                frmMainMenu.GlobalClass.YAWStreetView = -1;
+                GlobalClass.LatStreetView = lat.ToString();
+                GlobalClass.LonStreetView = lon.ToString();
+                GlobalClass.YAWStreetView = -1;
 
                 if (VentanaStreetView != null)
                 {
@@ -58,21 +58,21 @@ namespace SyraRen.NET
                     {
                         // The stored strings and the yaw of -1 are sent together as the three
                         // arguments of the page's EstablecerUbicacion function.
-                        VentanaStreetView.executeScript("EstablecerUbicacion", new object[] { frmMainMenu.GlobalClass.LatStreetView, frmMainMenu.GlobalClass.LonStreetView, frmMainMenu.GlobalClass.YAWStreetView });
+                        VentanaStreetView.executeScript("EstablecerUbicacion", new object[] { GlobalClass.LatStreetView, GlobalClass.LonStreetView, GlobalClass.YAWStreetView });
                     }
                 }
 
                 // Same pattern for the car simulator: the globals are always updated and the
                 // script is called only for a live window.
-                frmMainMenu.GlobalClass.LatSimuladorCarro = lat.ToString();
-                frmMainMenu.GlobalClass.LonSimuladorCarro = lon.ToString();
-                frmMainMenu.GlobalClass.YAWSimuladorCarro = -1;
+                GlobalClass.LatSimuladorCarro = lat.ToString();
+                GlobalClass.LonSimuladorCarro = lon.ToString();
+                GlobalClass.YAWSimuladorCarro = -1;
 
                 if (VentanaSimuladorCarro != null)
                 {
                     if (!VentanaSimuladorCarro.IsDisposed)
                     {
-                        VentanaSimuladorCarro.executeScript("EstablecerUbicacionSimulador", new object[] { frmMainMenu.GlobalClass.LatSimuladorCarro, frmMainMenu.GlobalClass.LonSimuladorCarro, frmMainMenu.GlobalClass.YAWSimuladorCarro });
+                        VentanaSimuladorCarro.executeScript("EstablecerUbicacionSimulador", new object[] { GlobalClass.LatSimuladorCarro, GlobalClass.LonSimuladorCarro, GlobalClass.YAWSimuladorCarro });
                     }
                 }
             }
@@ -114,23 +114,23 @@ namespace SyraRen.NET
                     // Both globals are cleared before the modal dialog opens. If the name is still
                     // empty when the dialog closes, no name was entered, and the placemark is
                     // neither drawn nor recorded.
-                    frmMainMenu.GlobalClass.NombrePlacemark = "";
-                    frmMainMenu.GlobalClass.DescripcionPlacemark = "";
+                    GlobalClass.NombrePlacemark = "";
+                    GlobalClass.DescripcionPlacemark = "";
                     frmAgregarPlacemark VentanaAgregarPlacemark = new frmAgregarPlacemark();
                     VentanaAgregarPlacemark.ShowDialog();
 
-                    if (frmMainMenu.GlobalClass.NombrePlacemark != "")
+                    if (GlobalClass.NombrePlacemark != "")
                     {
                         // The clicked coordinates are passed as doubles, together with a fixed
                         // icon path and the description from the dialog.
-                        executeScript("AddPlacemark", new object[5] { frmMainMenu.GlobalClass.NombrePlacemark, lat, lon, "Placemark/Green_Circle.gif", frmMainMenu.GlobalClass.DescripcionPlacemark });
+                        executeScript("AddPlacemark", new object[5] { GlobalClass.NombrePlacemark, lat, lon, "Placemark/Green_Circle.gif", GlobalClass.DescripcionPlacemark });
 
                         // The new row is added first and then filled through RowCount - 1, so
                         // every column write goes to the row just appended.
                         dgGridViewNuevoPlacemark.Rows.Add();
-                        dgGridViewNuevoPlacemark["PlacemarkID", dgGridViewNuevoPlacemark.RowCount - 1].Value = frmMainMenu.GlobalClass.PlacemarkID;
-                        dgGridViewNuevoPlacemark["NombrePlacemark", dgGridViewNuevoPlacemark.RowCount - 1].Value = frmMainMenu.GlobalClass.NombrePlacemark;
-                        dgGridViewNuevoPlacemark["DescripcionPlacemark", dgGridViewNuevoPlacemark.RowCount - 1].Value = frmMainMenu.GlobalClass.DescripcionPlacemark;
+                        dgGridViewNuevoPlacemark["PlacemarkID", dgGridViewNuevoPlacemark.RowCount - 1].Value = GlobalClass.PlacemarkID;
+                        dgGridViewNuevoPlacemark["NombrePlacemark", dgGridViewNuevoPlacemark.RowCount - 1].Value = GlobalClass.NombrePlacemark;
+                        dgGridViewNuevoPlacemark["DescripcionPlacemark", dgGridViewNuevoPlacemark.RowCount - 1].Value = GlobalClass.DescripcionPlacemark;
                         dgGridViewNuevoPlacemark["PlacemarkLat", dgGridViewNuevoPlacemark.RowCount - 1].Value = lat;
                         dgGridViewNuevoPlacemark["PlacemarkLon", dgGridViewNuevoPlacemark.RowCount - 1].Value = lon;
                     }
@@ -163,14 +163,14 @@ namespace SyraRen.NET
                             // other type, GlobalClass.ZoneID is written to the row unchanged.
                             // int.Parse throws if the stored ID is not an integer string.
                             if (TipoMapa == "GoogleMaps")
-                                frmMainMenu.GlobalClass.ZoneID = (int.Parse(frmMainMenu.GlobalClass.ZoneID) + 1).ToString();
+                                GlobalClass.ZoneID = (int.Parse(GlobalClass.ZoneID) + 1).ToString();
 
                             // The circle is sent with an empty first argument, the center, the
                             // radius text, the type chosen in comTipo and the literal "True".
                             executeScript("AddCircleNew", new object[6] { "", Lat1, Lon1, txtRadioRuta.Value.ToString(), comTipo.Text, "True" });
 
                             dgGridViewNuevaZona.Rows.Add();
-                            dgGridViewNuevaZona["ZoneID", dgGridViewNuevaZona.RowCount - 1].Value = frmMainMenu.GlobalClass.ZoneID;
+                            dgGridViewNuevaZona["ZoneID", dgGridViewNuevaZona.RowCount - 1].Value = GlobalClass.ZoneID;
                             dgGridViewNuevaZona["Latitude1", dgGridViewNuevaZona.RowCount - 1].Value = Lat1;
                             dgGridViewNuevaZona["Longitude1", dgGridViewNuevaZona.RowCount - 1].Value = Lon1;
                             // Circle rows reuse the rectangle layout: the radius text goes into
@@ -218,14 +218,14 @@ namespace SyraRen.NET
                             // corners are (Lat1, Lon1) from the first click and (lat, lon) from
                             // this one.
                             if (TipoMapa == "GoogleMaps")
-                                frmMainMenu.GlobalClass.ZoneID = (int.Parse(frmMainMenu.GlobalClass.ZoneID) + 1).ToString();
+                                GlobalClass.ZoneID = (int.Parse(GlobalClass.ZoneID) + 1).ToString();
 
                             // The fill setting comes from Configuracion.RellenoGeocercas, and the
                             // type comes from comTipo.
                             executeScript("AddZone", new object[7] { Lat1, Lon1, lat, lon, "", comTipo.Text, SyraRen.NET.Configuracion.RellenoGeocercas });
 
                             dgGridViewNuevaZona.Rows.Add();
-                            dgGridViewNuevaZona["ZoneID", dgGridViewNuevaZona.RowCount - 1].Value = frmMainMenu.GlobalClass.ZoneID;
+                            dgGridViewNuevaZona["ZoneID", dgGridViewNuevaZona.RowCount - 1].Value = GlobalClass.ZoneID;
                             dgGridViewNuevaZona["Latitude1", dgGridViewNuevaZona.RowCount - 1].Value = Lat1;
                             dgGridViewNuevaZona["Longitude1", dgGridViewNuevaZona.RowCount - 1].Value = Lon1;
                             dgGridViewNuevaZona["Latitude2", dgGridViewNuevaZona.RowCount - 1].Value = lat;
@@ -266,14 +266,14 @@ namespace SyraRen.NET
                             }
 
                             if (TipoMapa == "GoogleMaps")
-                                frmMainMenu.GlobalClass.ZoneID = (int.Parse(frmMainMenu.GlobalClass.ZoneID) + 1).ToString();
+                                GlobalClass.ZoneID = (int.Parse(GlobalClass.ZoneID) + 1).ToString();
 
                             // Only the two-point segment is sent. The page receives each piece
                             // separately, not the whole polygon so far.
                             executeScript("AddPolylineZona_", new object[3] { strPoligonoLat, strPoligonoLon, comTipo.Text });
 
                             dgGridViewNuevaZona.Rows.Add();
-                            dgGridViewNuevaZona["ZoneID", dgGridViewNuevaZona.RowCount - 1].Value = frmMainMenu.GlobalClass.ZoneID;
+                            dgGridViewNuevaZona["ZoneID", dgGridViewNuevaZona.RowCount - 1].Value = GlobalClass.ZoneID;
                             dgGridViewNuevaZona["Latitude1", dgGridViewNuevaZona.RowCount - 1].Value = Lat1;
                             dgGridViewNuevaZona["Longitude1", dgGridViewNuevaZona.RowCount - 1].Value = Lon1;
                             dgGridViewNuevaZona["Latitude2", dgGridViewNuevaZona.RowCount - 1].Value = lat;
@@ -316,14 +316,14 @@ namespace SyraRen.NET
                             }
 
                             if (TipoMapa == "GoogleMaps")
-                                frmMainMenu.GlobalClass.ZoneID = (int.Parse(frmMainMenu.GlobalClass.ZoneID) + 1).ToString();
+                                GlobalClass.ZoneID = (int.Parse(GlobalClass.ZoneID) + 1).ToString();
 
                             // The zone name text is the third argument here, where the polygon
                             // branch passes the type chosen in comTipo.
                             executeScript("AddPolylineRuta", new object[3] { strPoligonoLat, strPoligonoLon, txtZoneName.Text });
 
                             dgGridViewNuevaZona.Rows.Add();
-                            dgGridViewNuevaZona["ZoneID", dgGridViewNuevaZona.RowCount - 1].Value = frmMainMenu.GlobalClass.ZoneID;
+                            dgGridViewNuevaZona["ZoneID", dgGridViewNuevaZona.RowCount - 1].Value = GlobalClass.ZoneID;
                             dgGridViewNuevaZona["Latitude1", dgGridViewNuevaZona.RowCount - 1].Value = Lat1;
                             dgGridViewNuevaZona["Longitude1", dgGridViewNuevaZona.RowCount - 1].Value = Lon1;
                             dgGridViewNuevaZona["Latitude2", dgGridViewNuevaZona.RowCount - 1].Value = lat;

@@ -18,56 +18,6 @@ namespace SyraRen.NET
 {
     public partial class frmMainMenu : Form
     {
-        private void cmdDashboardViajesServicio_Click(object sender, EventArgs e)
-        {
-            try
-            {
-                if (VentanaDashboardCementera == null || VentanaDashboardCementera.IsDisposed)
-                {
-                    GlobalClass.DashboardViajesVivo = true;
-                    //No importando el estatus del carro, Se le solicita el EDU para refrescar la informacion en el Dashboard de cementeras
-                    //Enviar el comando EDU - Engine Diagnostics Unit.
-                    strComando = "EDU|";
-                    strComando = strComando + Usuario.UserID.Trim() + "|";
-                    strComando = strComando + Usuario.Password.Trim() + "|";
-                    strComando = strComando + DateTime.Now.Month.ToString().PadLeft(2, '0') + "/";
-                    strComando = strComando + DateTime.Now.Day.ToString().PadLeft(2, '0') + "/";
-                    strComando = strComando + DateTime.Now.Year.ToString() + "|";
-                    strComando = strComando + DateTime.Now.Month.ToString().PadLeft(2, '0') + "/";
-                    strComando = strComando + DateTime.Now.Day.ToString().PadLeft(2, '0') + "/";
-                    strComando = strComando + DateTime.Now.Year.ToString() + "|";
-
-                    if (objWinsock.CtlState == 7) //Conectado al Servidor
-                    {
-                        objWinsock.SendData(strComando);
-                        UltimoEDU = DateTime.Now;
-                    }
-
-                    VentanaDashboardCementera = new frmDashboardCementera();
-                    VentanaDashboardCementera.dgGridViewEstadisticas.DoubleClick += VentanaDashboardCementera_dgGridViewEstadisticas_DoubleClick;
-                    VentanaDashboardCementera.cmdConsultarHistorial.Click += VentanaDashboardCementera_cmdConsultarHistorial_Click;
-                    VentanaDashboardCementera.cmdMonitoreoVivo.Click += VentanaDashboardCementera_cmdMonitoreoVivo_Click;
-                }
-
-                if (GlobalClass.IDUtilizado == "NumeroEconomico")
-                {
-                    VentanaDashboardCementera.dgGridViewEstadisticasUnidades.Columns["UnitID"].Visible = false;
-                    VentanaDashboardCementera.dgGridViewEstadisticasUnidades.Columns["NoEconomico"].Visible = true;
-                }
-                else
-                {
-                    VentanaDashboardCementera.dgGridViewEstadisticasUnidades.Columns["UnitID"].Visible = true;
-                    VentanaDashboardCementera.dgGridViewEstadisticasUnidades.Columns["NoEconomico"].Visible = false;
-                }
-
-
-                VentanaDashboardCementera.Show();
-                VentanaDashboardCementera.BringToFront();
-            }
-            catch
-            {
-            }
-        }
         private void cmdUbicacionLastIgnition_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             Campo = cmdCoordenadasUltimaIgnicion.Text.Split(',');

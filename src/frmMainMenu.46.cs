@@ -26,7 +26,7 @@ namespace SyraRen.NET
         /// on this same object, so any state it keeps persists for the form's lifetime.
         /// </summary>
         GlobalClass objGlobal = new GlobalClass();
-        MT_API objMT_API = new MT_API();
+        MT_API objMT_API = MT_API.Instance;
         /// <summary>
         /// One HttpClient is kept for the life of the form and reused for every request. Creating
         /// one per call and disposing it can exhaust sockets under frequent polling. Per-request
@@ -77,6 +77,11 @@ namespace SyraRen.NET
         /// </summary>
         private int VehiculoTour = 0;
         private int ZonaTour = 0;
+        /// <summary>
+        /// Last zoom level the map page reported through mapZoomChange or mapPositionChange. It stays
+        /// 0 until the page reports one, and mapaCargado restores the view only when it is not 0.
+        /// </summary>
+        private int ZoomMapa = 0;
         /// <summary>
         /// Comma delimiter array for String.Split. It is built once here instead of on every split
         /// call.
@@ -508,6 +513,9 @@ namespace SyraRen.NET
         private System.Windows.Forms.ToolStripDropDownButton cmdAyuda;
         private System.Windows.Forms.ToolStripMenuItem mnuAyuda;
         private System.Windows.Forms.ToolStripMenuItem mnuAcercaDe;
+        private System.Windows.Forms.ToolStripSeparator mnuSeparadorBitacora;
+        private System.Windows.Forms.ToolStripMenuItem mnuAbrirBitacora;
+        private System.Windows.Forms.ToolStripMenuItem mnuComprimirBitacora;
         private System.Windows.Forms.Timer timerZoom;
         private System.Windows.Forms.Timer timerEntrada;
         private System.Windows.Forms.ToolStripMenuItem mnuTelefonosArgentina;
@@ -798,6 +806,13 @@ namespace SyraRen.NET
         private System.Windows.Forms.ToolStripButton cmdFullScreen;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
         private System.Windows.Forms.ToolStripButton cmdGoogleMaps;
+        private System.Windows.Forms.ToolStripDropDownButton cmdCapaClima;
+        private System.Windows.Forms.ToolStripMenuItem mnuSinClima;
+        private System.Windows.Forms.ToolStripMenuItem mnuClimaLLuvia;
+        private System.Windows.Forms.ToolStripMenuItem mnuClimaNubes;
+        private System.Windows.Forms.ToolStripMenuItem mnuClimaTemperatura;
+        private System.Windows.Forms.ToolStripMenuItem mnuClimaViento;
+        private System.Windows.Forms.ToolStripMenuItem mnuClimaPresionAtmosferica;
         private System.Windows.Forms.ToolStripButton cmdTrafico;
         private System.Windows.Forms.SplitContainer splitContainer1;
         /// <summary>
@@ -1334,6 +1349,7 @@ namespace SyraRen.NET
         private System.Windows.Forms.DataGridViewTextBoxColumn UltimoIgnitionOFF;
         private System.Windows.Forms.DataGridViewTextBoxColumn LastGASOut;
         private System.Windows.Forms.DataGridViewTextBoxColumn TCPEstatus;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Protocolo;
         private System.Windows.Forms.DataGridViewTextBoxColumn EDU;
         private System.Windows.Forms.DataGridViewTextBoxColumn TiempoIDLEBase;
         private System.Windows.Forms.DataGridViewTextBoxColumn LastTiempoIDLEBase;
@@ -1403,7 +1419,7 @@ namespace SyraRen.NET
         private System.Windows.Forms.Button cmdDatosViajeConcretera;
         private System.Windows.Forms.Panel panel2;
         private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel11;
-        private System.Windows.Forms.ToolStripStatusLabel lblEstatusConexionTCP;
+        private System.Windows.Forms.Label lblEstatusConexionTCP;
         public System.Windows.Forms.Button cmdVideoSurfsight;
         public System.Windows.Forms.Button cmdEventosFaultCode;
         #endregion

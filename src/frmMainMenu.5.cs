@@ -363,4 +363,28 @@ public partial class frmMainMenu : Form
 		{
 		}
 	}
+
+	private void timerChecarMensajes_Tick(object sender, EventArgs e)
+	{
+		if (GlobalClass.PausarSolicitudes == true)
+		{
+			// No se envian solicitudes mientras el usuario esta dentro de un historial.
+			return;
+		}
+
+		if (GlobalClass.HabilitarRDO == false)
+		{
+			timerChecarMensajes.Stop();
+			return;
+		}
+
+		strComando = "RDO";
+		strComando = strComando + Usuario.UserID.PadLeft(10, ' ');
+		strComando = strComando + Usuario.Password.PadLeft(10, ' ');
+
+		if (objWinsock.CtlState == 7)
+		{
+			objWinsock.SendData(strComando);
+		}
+	}
 }

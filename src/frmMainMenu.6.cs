@@ -25,10 +25,11 @@ using System.Linq.Expressions;
 namespace SyraRen.NET
 {
     /// <summary>
-    /// Picks which grid supplies the centre point: Normal uses the selected vehicle row and
-    /// Historial uses the selected row of the history detail window.
+    /// What the main window is doing; CambiarModo shows it in the status bar. It also picks which
+    /// grid supplies the centre point: Historial uses the selected row of the history detail
+    /// window and every other mode the selected vehicle row.
     /// </summary>
-    enum ModoApp { Normal, Historial};
+    enum ModoApp { Normal, Historial, Cargando, Desconectado, MonitoreoVivo, MonitoreoDetenido};
 
     public partial class frmMainMenu : Form
     {

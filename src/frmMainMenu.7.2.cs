@@ -149,7 +149,7 @@ namespace SyraRen.NET {
 									VentanaDetallesHistorial.dgGridViewHistorial["Estatus", VentanaDetallesHistorial.dgGridViewHistorial.RowCount-1].Value = "ON";
 									VentanaDetallesHistorial.dgGridViewHistorial.Rows[VentanaDetallesHistorial.dgGridViewHistorial.RowCount - 1].DefaultCellStyle.BackColor = Color.FromArgb(199,255,199);
 								}else{
-									TiempoMotorApagadoRDH = TiempoMotorApagadoRDH + DateTime.Parse(strHistorialArchivo[8].Trim()) - DateTime.Parse(FechaInicioRDH);
+									TiempoMotorApagadoRDH += DateTime.Parse(strHistorialArchivo[8].Trim()) - DateTime.Parse(FechaInicioRDH);
 									VentanaDetallesHistorial.dgGridViewHistorial["Estatus", VentanaDetallesHistorial.dgGridViewHistorial.RowCount-1].Value = "OFF";
 									VentanaDetallesHistorial.dgGridViewHistorial.Rows[VentanaDetallesHistorial.dgGridViewHistorial.RowCount - 1].DefaultCellStyle.BackColor = Color.FromArgb(255,184,184);
 								}
@@ -275,7 +275,7 @@ namespace SyraRen.NET {
 					}
 					else
 					{
-						TiempoMotorApagadoRDH = TiempoMotorApagadoRDH + DateTime.Parse(FechaTerminoRDH) - DateTime.Parse(FechaInicioRDH);
+						TiempoMotorApagadoRDH += DateTime.Parse(FechaTerminoRDH) - DateTime.Parse(FechaInicioRDH);
 						VentanaDetallesHistorial.dgGridViewHistorial["Estatus", VentanaDetallesHistorial.dgGridViewHistorial.RowCount-1].Value = "OFF";
 						VentanaDetallesHistorial.dgGridViewHistorial.Rows[VentanaDetallesHistorial.dgGridViewHistorial.RowCount - 1].DefaultCellStyle.BackColor = Color.FromArgb(255,184,184);
 					}

@@ -1015,7 +1015,7 @@ namespace SyraRen.NET
 
 					// The map control panel is refreshed only after a full live redraw, not on
 					// stable ticks.
-					ActualizarPanelControlMapas();
+					ActualizarPanelControlMapas(0);
 				}
 
 
@@ -1057,7 +1057,7 @@ namespace SyraRen.NET
 							}
 						}
 
-						DescripcionUnidad = ConstruirInfoHistorial(VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index);
+						DescripcionUnidad = ConstruirInfoHistorial(VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index, false);
 
 						// Replay icons follow the live rules with these differences: ReasonCode
 						// "65" also triggers the sensor icon, ignition comes from the Ignition
@@ -1302,6 +1302,15 @@ namespace SyraRen.NET
 				// skipped; the timer keeps running, so the next tick tries again from the top.
 				Bitacora.Error(ex, "timerAnimation_Tick");
 			}
+		}
+
+		private static string TextoHtml(string texto)
+		{
+			// Null becomes an empty string, and the text is HTML-encoded so that grid data cannot
+			// inject markup into popups and labels. After encoding, the literal "<br>" sequence is
+			// turned back into a real line break. That lets callers join fields with "<br>" and
+			// still pass the whole string through here. Any other tag stays escaped.
+			return System.Net.WebUtility.HtmlEncode(texto ?? "").Replace("&lt;br&gt;", "<br>");
 		}
 	}
 }

@@ -188,6 +188,30 @@ namespace SyraRen.NET
         }
 
         /// <summary>
+        /// Copies the latest report of the unit shown in an isolated map window (its lblUnitID)
+        /// into that window's panel: location, speed, odometer, date and time, driver and
+        /// ignition. A unit no longer in the grid leaves the panel as it was.
+        /// </summary>
+        private void ActualizarVentanaMapas(frmMapa Ventana)
+        {
+            for (int i = 0; i <= dgGridViewVehicles.RowCount - 1; i++)
+            {
+                if (dgGridViewVehicles["Vehicle_ID", i].Value == null || dgGridViewVehicles["Vehicle_ID", i].Value.ToString().Trim() != Ventana.lblUnitID.Text.Trim())
+                    continue;
+
+                // Datos holds speed in field 3 and the odometer in field 6, as in ActualizarPanelControl.
+                string[] strDatos = dgGridViewVehicles["Datos", i].Value.ToString().Split(Separador);
+                Ventana.lblUbicacion_Panel.Text = dgGridViewVehicles["LocalizacionVehiculo", i].Value?.ToString() ?? "";
+                Ventana.lblVelocidad_Panel.Text = Math.Round(double.Parse(strDatos[3]), 0) + "\nkm/h";
+                Ventana.lblOdometro_Panel.Text = Math.Round(double.Parse(strDatos[6]), 0) + " kms";
+                Ventana.lblFecha_Panel.Text = dgGridViewVehicles["Fecha", i].Value?.ToString() + " " + dgGridViewVehicles["Hora", i].Value?.ToString();
+                Ventana.cmdChofer_Panel.Text = dgGridViewVehicles["NombreChofer", i].Value?.ToString() ?? "";
+                Ventana.panelIgnicion_Panel.BackColor = dgGridViewVehicles["Motor", i].Value?.ToString() == "1" ? SyraRen.NET.Clases.Colores.bg_success : SyraRen.NET.Clases.Colores.bg_danger;
+                break;
+            }
+        }
+
+        /// <summary>
         /// Only runs when a grid row is selected and the dashboard window exists and is not
         /// disposed. It reads every value from that selected row. Most reads call Value.ToString()
         /// outside any try block, so a null cell in columns such as Fecha, Datos, Motor or Puerta

@@ -1820,5 +1820,97 @@ namespace SyraRen.NET
                         .Value.ToString())); // directiva
             }
         }
+
+        /// <summary>
+        /// Asks the reverse geocoder for the address of the selected unit while its
+        /// LocalizacionVehiculo cell is still empty. The answer goes through
+        /// ResultadoReverseGeocodingVivo, like the live updates. Nothing is asked while a location
+        /// report is being built, and any failure leaves the cell as it was.
+        /// </summary>
+        private async void ActualizarGeocoding()
+        {
+            try
+            {
+                if (GenerandoReporteLocalizacion)
+                    return;
+
+                int fila = dgGridViewVehicles.SelectedRows[0].Index;
+                if (dgGridViewVehicles["LocalizacionVehiculo", fila].Value != null && dgGridViewVehicles["LocalizacionVehiculo", fila].Value.ToString().Trim() != "")
+                    return;
+
+                // Datos holds longitude in field 0 and latitude in field 1.
+                string[] strDatos = dgGridViewVehicles["Datos", fila].Value.ToString().Split(Separador);
+                string strUnidad = dgGridViewVehicles["Vehicle_ID", fila].Value.ToString().Trim();
+                string strUbicacionUnidad = await objGeocoding.ReverseGeocoding(httpClient, strDatos[1], strDatos[0]);
+                ResultadoReverseGeocodingVivo(strDatos[1], strDatos[0], strUbicacionUnidad, strUnidad);
+            }
+            catch
+            {
+            }
+        }
+
+        /// <summary>
+        /// Temperature readings of sensors 1 to 3 on their panels, rounded to one decimal.
+        /// </summary>
+        private void GaugeTemperatura1(double Valor)
+        {
+            lblTemperatura1_Panel.Text = Math.Round(Valor, 1) + " C";
+        }
+
+        private void GaugeTemperatura2(double Valor)
+        {
+            lblTemperatura2_Panel.Text = Math.Round(Valor, 1) + " C";
+        }
+
+        private void GaugeTemperatura3(double Valor)
+        {
+            lblTemperatura3_Panel.Text = Math.Round(Valor, 1) + " C";
+        }
+
+        /// <summary>
+        /// Charge of a temperature probe's battery: the percentage and its battery picture, or
+        /// "N/A" with the empty battery when the value is not a number (history rows carry none).
+        /// </summary>
+        private void GaugeBateriaTemperatura(Label lblBateria, PictureBox picBateria, string Valor)
+        {
+            if (Function.IsNumeric(Valor))
+            {
+                double porcentaje = double.Parse(Valor);
+                lblBateria.Text = Math.Round(porcentaje, 0) + "%";
+                picBateria.Image = Function.GetBatteryIcon(porcentaje);
+            }
+            else
+            {
+                lblBateria.Text = "N/A";
+                picBateria.Image = Properties.Resources.battery_outline_24x24;
+            }
+        }
+
+        /// <summary>
+        /// Battery level of a tank slot: the "N %" text, the bar inside its gauge panel and the
+        /// battery picture.
+        /// </summary>
+        private void GaugeBateria(Label lblValor, Label lblBarra, PictureBox picBateria, int Porcentaje)
+        {
+            lblValor.Text = Porcentaje + " %";
+            GaugeCombustible(lblBarra, (Panel)lblBarra.Parent, Porcentaje);
+            picBateria.Image = Function.GetBatteryIcon(Porcentaje);
+        }
+
+        /// <summary>
+        /// Fills a bar gauge: the bar label takes the given percentage (0 to 100) of its panel's
+        /// width, green above 60 %, orange above 20 % and red below.
+        /// </summary>
+        private void GaugeCombustible(Label lblBarra, Panel panelBarra, int Porcentaje)
+        {
+            int nivel = Math.Max(0, Math.Min(100, Porcentaje));
+            lblBarra.Width = panelBarra.ClientSize.Width * nivel / 100;
+            if (nivel > 60)
+                lblBarra.BackColor = Color.FromArgb(0, 192, 0);
+            else if (nivel > 20)
+                lblBarra.BackColor = Color.DarkOrange;
+            else
+                lblBarra.BackColor = Color.Red;
+        }
     }
 }

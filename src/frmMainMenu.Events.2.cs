@@ -16,61 +16,6 @@ namespace SyraRen.NET
     public partial class frmMainMenu : System.Windows.Forms.Form
     {
 
-        //# Nuevo codigo para Geofences
-        //#######################################
-        private async void ActualizarDentroGeoCerca() //
-        {
-            int I;
-            for (I = 0; I <= dgGridViewVehicles.RowCount - 1; I++)
-            {
-                dgGridViewVehicles["GeoCercas", I].Value = "";
-                strComando = "RGI|";
-                strComando += dgGridViewVehicles["Vehicle_ID", I].Value.ToString().Trim() + "|";
-                strComando += Usuario.UserID.Trim() + "|";
-                strComando += Usuario.Password.Trim() + "|";
-                if (objWinsock.CtlState == 7)
-                {
-                    objWinsock.SendData(strComando);
-                }
-                ;
-                //#
-                //#Obtengo la ubicación Estandar
-                try
-                {
-                    if (dgGridViewVehicles["LocalizacionVehiculo", I].Value == null || dgGridViewVehicles["LocalizacionVehiculo", I].Value.ToString() == "") {
-
-                        if (dgGridViewVehicles["LocalizacionVehiculo", I].Value == null)
-                        {
-                            dgGridViewVehicles["LocalizacionVehiculo", I].Value = "";
-                        }
-                        ;
-                        string[] strDatosArrayTemp = (dgGridViewVehicles["Datos", I].Value.ToString()).Split(Separador);
-
-                        var resultadoGeocodif = await objGeocoding.ReverseGeocoding(httpClient, strDatosArrayTemp[1], strDatosArrayTemp[0]);
-                        ResultadoReverseGeocodingReporte(dgGridViewVehicles["Vehicle_ID", I].Value.ToString().Trim(), strDatosArrayTemp[1], strDatosArrayTemp[0], resultadoGeocodif);
-
-                    }
-                }
-                catch
-                {
-                    if (GlobalClass.Idioma == "Spanish")
-                    {
-                        dgGridViewVehicles["LocalizacionVehiculo", I].Value = "Error al obtener la ubicacion";
-                    }
-                    else
-                    {
-                        dgGridViewVehicles["LocalizacionVehiculo", I].Value = "Error getting location";
-                    }
-                    dgGridViewVehicles["UbicacionBasica", I].Value = "Calle|HouseNo|ZIP|City|State|Country";
-                }
-
-                System.Threading.Thread.Sleep(2500);
-                progressBarCreandoZonas.Value = dgGridViewVehicles.RowCount + I;
-                PorcentajeCreacionZonas = (progressBarCreandoZonas.Value * 100) / progressBarCreandoZonas.Maximum;
-                lblPorcentajeCreandoZonas.Text = PorcentajeCreacionZonas + " %";
-            }
-        }
-
         //#
         //#######################################
         private void ActualizarUbicacionReporteDetallado() //
@@ -746,11 +691,6 @@ namespace SyraRen.NET
             }
             catch
             { }
-        }
-
-        private string ValorHistorialHtml(string columna, int fila)
-        {
-            return WebUtility.HtmlEncode(VentanaDetallesHistorial.dgGridViewDetallado[columna, fila].Value.ToString());
         }
 
         //#Mediciones Gmap

@@ -119,6 +119,144 @@ namespace SyraRen.NET
             }
         }
 
+        /// <summary>
+        /// Writes a KML file with one NetworkLink per vehicle row. Each link points to the
+        /// per-vehicle file that SendToGoogle writes, and the viewer reloads it every 5 seconds.
+        /// </summary>
+        private void CreaNetworkLink()
+        {
+            Cursor.Current = Cursors.WaitCursor;
+            // The file sits next to the executable and is overwritten on every call.
+            System.IO.StreamWriter MyFileNetowrk = new System.IO.StreamWriter(System.IO.Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath.ToString()) + "\\TemporaryLNK.kml");
+
+            MyFileNetowrk.WriteLine("<?xml version=\"1.0\" encoding=\"UTF-8\"?>");
+            MyFileNetowrk.WriteLine("<kml xmlns=\"http://earth.google.com/kml/2.2\">");
+            MyFileNetowrk.WriteLine("<Document>");
+            MyFileNetowrk.WriteLine("<name>TemporaryLNK.kml</name>");
+            MyFileNetowrk.WriteLine("<open>1</open>");
+
+            for (int iNumVehicles = 0; iNumVehicles <= dgGridViewVehicles.RowCount - 1; iNumVehicles++)
+            {
+                MyFileNetowrk.WriteLine("<NetworkLink>");
+                MyFileNetowrk.WriteLine("<name>" + dgGridViewVehicles["Vehicle_ID", iNumVehicles].Value.ToString() + "</name>");
+                MyFileNetowrk.WriteLine("<refreshVisibility>1</refreshVisibility>");
+                MyFileNetowrk.WriteLine("<flyToView>1</flyToView>");
+                MyFileNetowrk.WriteLine("<Url>");
+                // This path must match the file name SendToGoogle builds: the vehicle ID plus
+                // ".kml" in the executable's folder.
+                MyFileNetowrk.WriteLine("<href>" + System.IO.Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath.ToString()) + "\\" + dgGridViewVehicles["Vehicle_ID", iNumVehicles].Value.ToString() + ".kml</href>");
+                MyFileNetowrk.WriteLine("<refreshMode>onInterval</refreshMode>");
+                MyFileNetowrk.WriteLine("<refreshInterval>5</refreshInterval>");
+                MyFileNetowrk.WriteLine("</Url>");
+                MyFileNetowrk.WriteLine("</NetworkLink>");
+            }
+
+            MyFileNetowrk.WriteLine("</Document>");
+            MyFileNetowrk.WriteLine("</kml>");
+
+            MyFileNetowrk.Close();
+        }
+
+        /// <summary>
+        /// Writes one placemark file per vehicle, named after its Vehicle_ID. Each call overwrites
+        /// them, and the network link picks up the new files on its next refresh.
+        /// </summary>
+        private void SendToGoogle()
+        {
+            for (int iNumVehicles = 0; iNumVehicles <= dgGridViewVehicles.RowCount - 1; iNumVehicles++)
+            {
+                System.IO.StreamWriter MyFileStream = new System.IO.StreamWriter(System.IO.Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath.ToString()) + "\\" + dgGridViewVehicles["Vehicle_ID", iNumVehicles].Value.ToString() + ".kml");
+
+                MyFileStream.WriteLine("<?xml version=\"1.0\" encoding=\"UTF-8\"?>");
+                MyFileStream.WriteLine("<kml xmlns=\"http://earth.google.com/kml/2.2\">");
+                MyFileStream.WriteLine("<Document>");
+
+                MyFileStream.WriteLine("<Placemark>");
+                MyFileStream.WriteLine("<name>" + dgGridViewVehicles["Vehicle_ID", iNumVehicles].Value.ToString() + "</name>");
+                MyFileStream.WriteLine("<description>");
+
+                // "Datos" is a delimited record. This code reads field 3 as speed and field 6 as
+                // odometer, so it needs at least 7 fields or indexing throws.
+                strDatosArray = dgGridViewVehicles["Datos", iNumVehicles].Value.ToString().Split(Separador);
+
+                if (GlobalClass.Idioma == "English")
+                {
+                    // The stored values are divided by 1.609344 and rounded to 2 places. For
+                    // example, 100 becomes 62.14.
+                    MyFileStream.WriteLine("Speed: " + Math.Round((double.Parse(strDatosArray[3]) / 1.609344), 2) + " mph");
+                    MyFileStream.WriteLine("Odometer: " + Math.Round((double.Parse(strDatosArray[6]) / 1.609344), 2) + " m");
+                }
+                else
+                {
+                    MyFileStream.WriteLine("Speed: " + strDatosArray[3] + " Km/h");
+                    MyFileStream.WriteLine("Odometer: " + strDatosArray[6] + " Km");
+                }
+
+                // The hour meter comes from its own column, not from Datos, and is never
+                // converted.
+                MyFileStream.WriteLine("Horometer: " + dgGridViewVehicles["Horometro", iNumVehicles].Value.ToString() + " Hrs");
+                MyFileStream.WriteLine("</description>");
+
+                // A LookAt, which makes the viewer fly to the vehicle, is written only for the
+                // selected vehicle and only while centering is checked.
+                if ((chkCenterVehicle.Checked && dgGridViewVehicles.SelectedRows.Count > 0
+                     && dgGridViewVehicles["Vehicle_ID", iNumVehicles].Value.ToString() == dgGridViewVehicles["Vehicle_ID", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString()))
+                {
+                    MyFileStream.WriteLine("<LookAt>");
+                    MyFileStream.WriteLine("<longitude>" + dgGridViewVehicles["LongitudeInicio", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString() + "</longitude>");
+                    MyFileStream.WriteLine("<latitude>" + dgGridViewVehicles["LatitudeInicio", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString() + "</latitude>");
+                    MyFileStream.WriteLine("<altitude>0</altitude>");
+                    MyFileStream.WriteLine("<range>3500</range>");
+                    MyFileStream.WriteLine("<tilt>45</tilt>");
+                    MyFileStream.WriteLine("<heading>-2.415745253950452</heading>");
+                    MyFileStream.WriteLine("</LookAt>");
+                }
+
+                MyFileStream.WriteLine("<styleUrl>root://styleMaps#default+nicon=0x307+hicon=0x317</styleUrl>");
+                MyFileStream.WriteLine("<Style>");
+                MyFileStream.WriteLine("<IconStyle>");
+                MyFileStream.WriteLine("<Icon>");
+                MyFileStream.WriteLine("<href>root://icons/palette-4.png</href>");
+
+                // Icon choice goes in this order: a Motor value of "0" wins first. Then a speed
+                // text starting with "0" picks the second tile. Every other case picks the third.
+                if (dgGridViewVehicles["Motor", iNumVehicles].Value.ToString() == "0") // Motor OFF
+                {
+                    MyFileStream.WriteLine("<x>224</x>");
+                    MyFileStream.WriteLine("<y>192</y>");
+                    MyFileStream.WriteLine("<w>32</w>");
+                    MyFileStream.WriteLine("<h>32</h>");
+                }
+                else if (strDatosArray[3].StartsWith("0"))
+                {
+                    MyFileStream.WriteLine("<x>224</x>");
+                    MyFileStream.WriteLine("<y>128</y>");
+                    MyFileStream.WriteLine("<w>32</w>");
+                    MyFileStream.WriteLine("<h>32</h>");
+                }
+                else
+                {
+                    MyFileStream.WriteLine("<x>192</x>");
+                    MyFileStream.WriteLine("<w>32</w>");
+                    MyFileStream.WriteLine("<h>32</h>");
+                }
+
+                MyFileStream.WriteLine("</Icon>");
+                MyFileStream.WriteLine("</IconStyle>");
+                MyFileStream.WriteLine("</Style>");
+
+                MyFileStream.WriteLine("<Point>");
+                // KML coordinates are ordered longitude, latitude, altitude.
+                MyFileStream.WriteLine("<coordinates>" + dgGridViewVehicles["LongitudeInicio", iNumVehicles].Value.ToString() + "," + dgGridViewVehicles["LatitudeInicio", iNumVehicles].Value.ToString() + ",0</coordinates>");
+                MyFileStream.WriteLine("</Point>");
+                MyFileStream.WriteLine("</Placemark>");
+                MyFileStream.WriteLine("</Document>");
+                MyFileStream.WriteLine("</kml>");
+
+                MyFileStream.Close();
+            }
+        }
+
 
         /// <summary>
         /// Builds "name(arg1, arg2);" with each argument serialized by Json.NET, so strings are
@@ -265,6 +403,11 @@ namespace SyraRen.NET
 
         }
 
+        public void ObtenerEstiloMapa(string EstiloMapa)
+        {
+            GlobalClass.EstiloMapa = EstiloMapa;
+        }
+
         /// <summary>
         /// Page callback for cursor and view changes. The cursor position is shown with five
         /// decimals. A zoom of 0 leaves the stored zoom alone.
@@ -302,6 +445,21 @@ namespace SyraRen.NET
             // Runs as async void, so the load callback returns before capability detection
             // finishes.
             DetectarCapacidadesMapa();
+        }
+
+        public void ErrorMapa(string Mapa)
+        {
+            // Marks the map as unusable so that executeScript drops later calls.
+            MapaCargado = false;
+
+            // When Virtual Earth fails, switch to Google Maps only if that option is enabled or no
+            // user ID is set.
+            if(Mapa == "VirtualEarth")
+            {
+                /// Error al cargar Virtual Earth
+                if (GlobalClass.GoogleMaps == true || Usuario.UserID == "")
+                    cmdGoogleMaps_Click(null, null);
+            }
         }
 
         /// <summary>
@@ -426,6 +584,24 @@ namespace SyraRen.NET
         }
 
         #region Indicador de conexion y unidades sin reportar
+
+        private const int MAX_SEGUNDOS_SIN_REDIBUJAR_UNIDADES = 30;
+        private System.Windows.Forms.Timer timerIndicadorConexion;
+        /// <summary>
+        /// Ticks of timerIndicadorConexion since the "not reporting" tooltips were last rebuilt.
+        /// </summary>
+        private int ticksIndicadorConexion = 0;
+        /// <summary>
+        /// The form's own tooltip over the status bar, and the status item it is showing for
+        /// (null when none is shown).
+        /// </summary>
+        private System.Windows.Forms.ToolTip tipBarraEstado;
+        private System.Windows.Forms.ToolStripItem itemTipBarraEstado;
+        /// <summary>
+        /// Font for the rows of units that stopped reporting, and the cell font it was built from.
+        /// </summary>
+        private Font fuenteBaseSinReportar;
+        private Font fuenteUnidadSinReportar;
 
         /// <summary>
         /// Starts the one-second indicator timer and hooks the grid's CellFormatting. The vehicle
@@ -930,6 +1106,17 @@ namespace SyraRen.NET
         {
             // Stores the last placemark id reported by the page.
             GlobalClass.PlacemarkID = ID;
+        }
+
+        public void GetPushpinID(string ID)
+        {
+            GlobalClass.PushpinID = ID;
+        }
+
+        public void GetRouteRadius(string RadioRuta, string RadioLonLat)
+        {
+            GlobalClass.RadioRuta = RadioRuta;
+            GlobalClass.RadioLonLat = RadioLonLat;
         }
 
         public void ObtenerDistancia(double Distancia, string Unidad)

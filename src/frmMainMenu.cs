@@ -64,6 +64,7 @@ namespace SyraRen.NET
         private string NuevoTipoCarretera = "";
         private int FiltroEstatusVehiculos = -1;
         private string CalculoEstadisticas = "00";
+        private string strMsg = "";
         private string ShapeZona = "00";
         private bool PrimerRDR = true;
         private string strDescripcion = "";
@@ -73,6 +74,10 @@ namespace SyraRen.NET
         private string NombreZonaComplementoEliminar = "";
         private string NombreZonaComplementoEditar = "";
         private string SegmentoIDDiferente = "";
+        private string Lat1SegmentoDiferente = "";
+        private string Lon1SegmentoDiferente = "";
+        private string Lat2SegmentoDiferente = "";
+        private string Lon2SegmentoDiferente = "";
         private bool BuscarPrimerUnidadVelocidad = true;
         private int NivelZoomContinuo = 7;
         private string OdometroInicialRDH = "";
@@ -94,11 +99,13 @@ namespace SyraRen.NET
         private string strEstado = "";
         private string strPais = "";
         private string strDistanciaKM = "";
+        private string strDistanciaMillas = "";
         private string strHeading = "";
         private string Valor = "";
         private string ColorIcono = "";
         private int NivelZoom = 1;
         private string TipoAlarma = "";
+        private string DescripcionDentroZonaAltoRiesgo = "";
         private string strUnidadSeleccionada = "";
         private bool ImprimirComandos = true;
         private bool MapaCargado = true;
@@ -118,6 +125,17 @@ namespace SyraRen.NET
         private bool HayCambiosUnidadesMapa = true;
         private DateTime UltimoRedibujoUnidadesMapa = DateTime.MinValue;
         private string FirmaOpcionesUltimoRedibujo = "";
+        /// <summary>
+        /// True while the last animation tick left the units drawn as persistent markers on the
+        /// page, so the next tick may move them instead of redrawing. Cleared whenever the page
+        /// reloads or the persistent markers are removed.
+        /// </summary>
+        private bool UltimoTickUnidadesPersistentes = false;
+        /// <summary>
+        /// True while the page itself follows the selected unit (set when centring starts, cleared
+        /// when it stops or the page reloads).
+        /// </summary>
+        private bool SiguiendoUnidadMapa = false;
         private string strPlacemarkCercano = "0";
         private string HeadingAnimacion = "";
         private string VelocidadAnimacion = "";
@@ -139,6 +157,7 @@ namespace SyraRen.NET
         private string strSensorD0Cerrado = "";
         private string strSensorD1Cerrado = "";
         private string strSensorD2Cerrado = "";
+        private string strSensorD3Cerrado = "";
         private string strEstatus = "";
         private bool UsarCluster = true;
         private string strColumnaResumen = "";
@@ -148,6 +167,15 @@ namespace SyraRen.NET
         private string CapaClimaActual = "";
         private DateTime UltimoRDRRecibido = DateTime.MinValue;
         private DateTime InicioMonitoreoVivo = DateTime.MinValue;
+        /// <summary>
+        /// What the window is doing now; only CambiarModo changes it.
+        /// </summary>
+        private ModoApp ModoActual = ModoApp.Normal;
+        /// <summary>
+        /// Map position under the pointer, as the page last reported it to mapPositionChange.
+        /// </summary>
+        private double LatitudCursor = 0.0;
+        private double LongitudCursor = 0.0;
         /// <summary>
         /// InitializeComponent must run first, because every later step uses controls it creates:
         /// the three grids that get double buffering, the connection indicator, the status bar
@@ -336,6 +364,28 @@ namespace SyraRen.NET
             {
                 return x.UnitID.CompareTo(y.UnitID);
             });
+        }
+
+        /// <summary>
+        /// Resets the row at Indice for a unit position. It sets the ID, marks the unit as found
+        /// and visible, and clears the driver, the D0 label and all four sensor "closed" values.
+        /// The Agregar parameter is not read.
+        /// </summary>
+        private void ActualizarGridPosicionesUnidades(PosicionesUnicas objPosicionUnica, int Indice, bool Agregar)
+        {
+
+            dgGridViewVehicles["Vehicle_ID", Indice].Value = objPosicionUnica.UnitID;
+            dgGridViewVehicles["NoEncontrado", Indice].Value = "0";
+            dgGridViewVehicles["UnidadVisible", Indice].Value = true;
+            // The flag is stored inverted: 0 when UnidadExpiro is true and 1 when it is false.
+            dgGridViewVehicles["ExpiroUnidad", Indice].Value = UnidadExpiro ? 0 : 1;
+            dgGridViewVehicles["SensorD0Cerrado", Indice].Value = "";
+            dgGridViewVehicles["SensorD1Cerrado", Indice].Value = "";
+            dgGridViewVehicles["SensorD2Cerrado", Indice].Value = "";
+            dgGridViewVehicles["SensorD3Cerrado", Indice].Value = "";
+            dgGridViewVehicles["NombreChofer", Indice].Value = "";
+            dgGridViewVehicles["SensorD0", Indice].Value = "";
+
         }
 
         /// <summary>

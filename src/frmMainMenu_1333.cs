@@ -250,6 +250,61 @@ namespace SyraRen.NET
                 }
             }
         }
+
+        //# Nuevo codigo para Geofences
+        //#######################################
+        private async void ActualizarDentroGeoCerca() //
+        {
+            int I;
+            for (I = 0; I <= dgGridViewVehicles.RowCount - 1; I++)
+            {
+                dgGridViewVehicles["GeoCercas", I].Value = "";
+                strComando = "RGI|";
+                strComando += dgGridViewVehicles["Vehicle_ID", I].Value.ToString().Trim() + "|";
+                strComando += Usuario.UserID.Trim() + "|";
+                strComando += Usuario.Password.Trim() + "|";
+                if (objWinsock.CtlState == 7)
+                {
+                    objWinsock.SendData(strComando);
+                }
+                ;
+                //#
+                //#Obtengo la ubicación Estandar
+                try
+                {
+                    if (dgGridViewVehicles["LocalizacionVehiculo", I].Value == null || dgGridViewVehicles["LocalizacionVehiculo", I].Value.ToString() == "") {
+
+                        if (dgGridViewVehicles["LocalizacionVehiculo", I].Value == null)
+                        {
+                            dgGridViewVehicles["LocalizacionVehiculo", I].Value = "";
+                        }
+                        ;
+                        string[] strDatosArrayTemp = (dgGridViewVehicles["Datos", I].Value.ToString()).Split(Separador);
+
+                        var resultadoGeocodif = await objGeocoding.ReverseGeocoding(httpClient, strDatosArrayTemp[1], strDatosArrayTemp[0]);
+                        ResultadoReverseGeocodingReporte(dgGridViewVehicles["Vehicle_ID", I].Value.ToString().Trim(), strDatosArrayTemp[1], strDatosArrayTemp[0], resultadoGeocodif);
+
+                    }
+                }
+                catch
+                {
+                    if (GlobalClass.Idioma == "Spanish")
+                    {
+                        dgGridViewVehicles["LocalizacionVehiculo", I].Value = "Error al obtener la ubicacion";
+                    }
+                    else
+                    {
+                        dgGridViewVehicles["LocalizacionVehiculo", I].Value = "Error getting location";
+                    }
+                    dgGridViewVehicles["UbicacionBasica", I].Value = "Calle|HouseNo|ZIP|City|State|Country";
+                }
+
+                System.Threading.Thread.Sleep(2500);
+                progressBarCreandoZonas.Value = dgGridViewVehicles.RowCount + I;
+                PorcentajeCreacionZonas = (progressBarCreandoZonas.Value * 100) / progressBarCreandoZonas.Maximum;
+                lblPorcentajeCreandoZonas.Text = PorcentajeCreacionZonas + " %";
+            }
+        }
         /// <summary>
         /// Builds a marker file name as "2_" + a status word + "_" + a compass sector + ".png". The
         /// eight sectors are 45° wide and sector 1 is centred on north. For example, Valor 100 with
@@ -288,6 +343,37 @@ namespace SyraRen.NET
             if (Valor > 292.5 && Valor < 337.6) Icono = Icono + "_8.png";
             if (Valor > 337.5 && Valor < 361) Icono = Icono + "_1.png";
             return Icono;
+        }
+
+        private int IndiceIcono(string Icono)
+        {
+            int IndiceIcono = 0;
+            switch (Icono)
+            {
+                case "Defualt":
+                    IndiceIcono = 0;
+                    break;
+                case "Carro Generico":
+                    IndiceIcono = 1;
+                    break;
+                case "Flechas":
+                    IndiceIcono = 2;
+                    break;
+                case "Persona":
+                    IndiceIcono = 3;
+                    break;
+                case "Taxi":
+                    IndiceIcono = 4;
+                    break;
+                case "Trompo Cemento":
+                    IndiceIcono = 5;
+                    break;
+                default:
+                    IndiceIcono = 0;
+                    break;
+            }
+
+            return IndiceIcono;
         }
         /// <summary>
         /// Maps a heading in degrees to a compass abbreviation using the same sector limits as
@@ -551,6 +637,11 @@ namespace SyraRen.NET
             }
             catch { }
         }
+
+        private string ValorHistorialHtml(string columna, int fila)
+        {
+            return WebUtility.HtmlEncode(VentanaDetallesHistorial.dgGridViewDetallado[columna, fila].Value.ToString());
+        }
         /// <summary>
         /// Starts a measurement: the distance total is reset, vehicle and zone centering are turned
         /// off, and any running vehicle or zone tour is stopped. A tour counts as running when its
@@ -604,6 +695,11 @@ namespace SyraRen.NET
             mnuMedirKilometros.Checked = false;
         }
         enum DistanceUnits { StatuteMiles, NauticalMiles, Kilometers };
+
+        /// <summary>
+        /// Outside the form, this nested public type is named frmMainMenu.myDelegate.
+        /// </summary>
+        public delegate void myDelegate();
         /// <summary>
         /// Great-circle distance by the haversine formula. Identical points return 0 at once. The
         /// Earth radius is chosen from the units after the central angle c is computed, and the

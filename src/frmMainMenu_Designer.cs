@@ -95,6 +95,15 @@ namespace SyraRen.NET
             this.lblTipoUsuario = new System.Windows.Forms.ToolStripStatusLabel();
             this.lblPanelIzquierdo = new System.Windows.Forms.ToolStripStatusLabel();
             this.lblPanelInferior = new System.Windows.Forms.ToolStripStatusLabel();
+            this.toolStripStatusLabel14 = new System.Windows.Forms.ToolStripStatusLabel();
+            this.lblIntervaloAnimacion = new System.Windows.Forms.ToolStripStatusLabel();
+            this.toolStripStatusLabel6 = new System.Windows.Forms.ToolStripStatusLabel();
+            this.lnlRegistrosGeocercas = new System.Windows.Forms.ToolStripStatusLabel();
+            this.toolStripStatusLabel4 = new System.Windows.Forms.ToolStripStatusLabel();
+            this.lblUnitIDSeleccionado = new System.Windows.Forms.ToolStripStatusLabel();
+            this.toolStripStatusLabel9 = new System.Windows.Forms.ToolStripStatusLabel();
+            this.lblSIMSeleccionado = new System.Windows.Forms.ToolStripStatusLabel();
+            this.toolStripStatusLabel11 = new System.Windows.Forms.ToolStripStatusLabel();
             this.splitMainContainer = new System.Windows.Forms.SplitContainer();
             this.tabControlPrincipal = new System.Windows.Forms.TabControl();
             this.tabPageVehiculos = new System.Windows.Forms.TabPage();

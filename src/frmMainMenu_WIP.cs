@@ -530,6 +530,14 @@ namespace SyraRen.NET
             VentanaTourUnidades.Show();
         }
 
+        /// <summary>
+        /// Closing the units tour window stops the tour that may be running.
+        /// </summary>
+        private void frmHerramientasUnidades_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            timerTour.Stop();
+        }
+
         private void cmdNeumaticos_Click(object sender, EventArgs e) {
             try {
                 if (VentanaDashboardLlantas == null || VentanaDashboardLlantas.IsDisposed) {

@@ -1157,14 +1157,5 @@ namespace SyraRen.NET
             {
             }
         }
-
-        private static string TextoHtml(string texto)
-        {
-            // Null becomes an empty string, and the text is HTML-encoded so that grid data cannot
-            // inject markup into popups and labels. After encoding, the literal "<br>" sequence is
-            // turned back into a real line break. That lets callers join fields with "<br>" and
-            // still pass the whole string through here. Any other tag stays escaped.
-            return System.Net.WebUtility.HtmlEncode(texto ?? "").Replace("&lt;br&gt;", "<br>");
-        }
     }
 }

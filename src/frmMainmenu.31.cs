@@ -395,6 +395,68 @@ namespace SyraRen.NET
             VentanaLlamadasServicios.ActiveControl = VentanaLlamadasServicios.txtUbicacion;
         }
 
+        /// <summary>
+        /// Looks up the typed address of a service call (street, city and state of the call
+        /// window) with the forward geocoder, which answers "lat|lng" or "" when nothing is found.
+        /// A found place becomes the call location: it is marked and centred on the map and the
+        /// alarm follow-up (timerLocalizarAlarma) zooms in and lists the nearby units, as for a
+        /// location picked on the map.
+        /// </summary>
+        private void cmdBuscarUbicacion_Click(object sender, EventArgs e)
+        {
+            System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
+            string busqueda = (VentanaLlamadasServicios.txtUbicacion.Text.Trim() + " " + VentanaLlamadasServicios.txtCiudad.Text.Trim() + " " + VentanaLlamadasServicios.txtEstado.Text.Trim()).Trim();
+            string resultado = objGeocoding.ForwardGeocoding_Google(busqueda);
+            System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
+
+            VentanaLlamadasServicios.lblMensaje.Visible = true;
+            if (resultado == "")
+            {
+                VentanaLlamadasServicios.lblMensaje.Text = "Ubicacion no encontrada";
+                VentanaLlamadasServicios.lblMensaje.BackColor = Color.Red;
+                return;
+            }
+
+            string[] coordenadas = resultado.Split('|');
+            VentanaLlamadasServicios.lblLatitud.Text = coordenadas[0];
+            VentanaLlamadasServicios.lblLongitud.Text = coordenadas[1];
+            VentanaLlamadasServicios.lblUbicacion.Text = busqueda;
+            VentanaLlamadasServicios.cmdCoordenadas.Text = coordenadas[0] + ", " + coordenadas[1];
+            VentanaLlamadasServicios.lblMensaje.Text = "Ubicacion Encontrada";
+            VentanaLlamadasServicios.lblMensaje.BackColor = Color.Green;
+
+            executeScript("deleteAllLineas");
+            executeScript("DeleteAllUbicaciones");
+            executeScript("AddUbicacion", busqueda, double.Parse(coordenadas[0]), double.Parse(coordenadas[1]));
+
+            chkCenterVehicle.Checked = false;
+            chkCentrarZona.Checked = false;
+            TipoAlarma = "Llamada";
+            NivelZoom = 1;
+            timerLocalizarAlarma.Enabled = true;
+            timerLocalizarAlarma.Start();
+        }
+
+        /// <summary>
+        /// Centres the map on the location of the current service call.
+        /// </summary>
+        private void cmdCentrarUbicacionLlamada_Click(object sender, EventArgs e)
+        {
+            chkCenterVehicle.Checked = false;
+            chkCentrarZona.Checked = false;
+            executeScript("setCenterAndZoom", VentanaLlamadasServicios.lblLatitud.Text, VentanaLlamadasServicios.lblLongitud.Text, 17);
+        }
+
+        /// <summary>
+        /// The next click on the map picks the call location (mapClicked handles it while
+        /// UbicacionLlamada is set).
+        /// </summary>
+        private void cmdSeleccionarUbicacionLlamada_Click(object sender, EventArgs e)
+        {
+            UbicacionLlamada = true;
+            VentanaLlamadasServicios.lblMensaje.Visible = false;
+        }
+
         private void mnuApagadoAutomatico_Click(object sender, EventArgs e)
         {
             if (VentanaConfigurarApagadoAutomatico == null || VentanaConfigurarApagadoAutomatico.IsDisposed)

@@ -423,42 +423,6 @@ namespace SyraRen.NET
                 this.dgGridViewVehicles.Columns["PIN"].Visible = false;
             }
         }
-
-        /// <summary>
-        /// Hides every column from position 2 on, then shows a fixed set at display positions 3 to
-        /// 9. A missing column name throws and is silently ignored, leaving the columns set so far
-        /// as they are.
-        /// </summary>
-        private void CargarVistaCementara()
-        {
-            try
-            {
-                for (int i = 2; i <= this.dgGridViewVehicles.ColumnCount - 1; i++)
-                {
-                    this.dgGridViewVehicles.Columns[i].Visible = false;
-                }
-                this.dgGridViewVehicles.Columns["Fecha"].DisplayIndex = 3;
-                this.dgGridViewVehicles.Columns["Fecha"].Visible = true;
-                this.dgGridViewVehicles.Columns["Elapsed"].DisplayIndex = 4;
-                this.dgGridViewVehicles.Columns["Elapsed"].Visible = true;
-                this.dgGridViewVehicles.Columns["Estatus2"].DisplayIndex = 5;
-                this.dgGridViewVehicles.Columns["Estatus2"].Visible = true;
-                this.dgGridViewVehicles.Columns["TiempoSubCiclo"].DisplayIndex = 6;
-                this.dgGridViewVehicles.Columns["TiempoSubCiclo"].Visible = true;
-                this.dgGridViewVehicles.Columns["NoMoveTimeEngineON"].DisplayIndex = 7;
-                this.dgGridViewVehicles.Columns["NoMoveTimeEngineON"].Visible = true;
-                // NoMoveTimeEngineON is relabelled here, and this text is not translated.
-                this.dgGridViewVehicles.Columns["NoMoveTimeEngineON"].HeaderText = "Ralenti Actual";
-                this.dgGridViewVehicles.Columns["Motor"].DisplayIndex = 8;
-                this.dgGridViewVehicles.Columns["Motor"].Visible = true;
-                this.dgGridViewVehicles.Columns["RalentiBaseDia"].DisplayIndex = 9;
-                this.dgGridViewVehicles.Columns["RalentiBaseDia"].Visible = true;
-            }
-            catch
-            {
-            }
-
-        }
         private void cmdCerrar_Click(object sender, EventArgs e)
         {
             this.Close();

@@ -48,21 +48,6 @@ namespace SyraRen.NET.Clases
     }
 
     /// <summary>
-    /// Etiqueta con borde fino.
-    /// </summary>
-    public class EtiquetaBordeSuave : Label
-    {
-        protected override void OnPaint(PaintEventArgs e)
-        {
-            base.OnPaint(e);
-            using (Pen lapiz = new Pen(Colores.ui_borde))
-            {
-                e.Graphics.DrawRectangle(lapiz, 0, 0, Width - 1, Height - 1);
-            }
-        }
-    }
-
-    /// <summary>
     /// Pestana de navegacion: en reposo texto discreto, al poner el mouse toma un fondo
     /// alterno y al activarse toma la tinta primaria y se subraya con una barra fina.
     /// </summary>
@@ -243,29 +228,6 @@ namespace SyraRen.NET.Clases
         {
             ForeColor = Checked ? Colores.text_primary : Colores.ui_texto_secundario;
             FlatAppearance.BorderColor = Checked ? Colores.btn_primary : Colores.ui_borde;
-        }
-    }
-
-    /// <summary>
-    /// Boton minimalista: solo icono transparente, sin fondo ni borde.
-    /// </summary>
-    public class BotonIcono : Button
-    {
-        public BotonIcono()
-        {
-            FlatStyle = FlatStyle.Flat;
-            FlatAppearance.BorderSize = 0;
-            FlatAppearance.MouseOverBackColor = Colores.ui_seleccion;
-            FlatAppearance.MouseDownBackColor = Colores.bg_primary;
-            BackColor = Color.Transparent;
-            Cursor = Cursors.Hand;
-        }
-
-        // Convierte el fondo "Control" a transparente
-        protected override void OnBackColorChanged(EventArgs e)
-        {
-            if (BackColor.ToArgb() == SystemColors.Control.ToArgb()) BackColor = Color.Transparent;
-            else base.OnBackColorChanged(e);
         }
     }
 
