@@ -86,18 +86,6 @@ namespace SyraRen.NET
 		private void cmdHistorial_Click(object sender, EventArgs e)
 		{
 			System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
-			strExcesoVelocidadAnterior = "";
-			OdometroInicialRDH = "";
-			MotorAnteriorRDH = "";
-			FechaInicioRDH = "";
-			PrimerRDH = true;
-			IndexInicioRDH = 0;
-			FechaTerminoRDH = "";
-			OdometroTerminoRDH = "";
-			TiempoMovimientoRDH = default(TimeSpan);
-			TiempoMotorApagadoRDH = default(TimeSpan);
-			DistanciaTotalRDH = 0.0;
-			CombustibleTotalRDH = 0.0;
 			if (dgGridViewVehicles.SelectedRows.Count == 0)
 			{
 				System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
@@ -160,6 +148,34 @@ namespace SyraRen.NET
 			frmHistoryReview.ShowDialog();
 			if (frmHistoryReview.DialogResult == DialogResult.OK)
 			{
+				ConsultarHistorial();
+			}
+			else
+			{
+				IniciarMonitoreoVivo();
+			}
+			System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
+		}
+
+		/// <summary>
+		/// Runs the history query for GlobalClass.Vehicle and the dates and hours already set in
+		/// GlobalClass, as cmdHistorial_Click does once its dialog is accepted; the quick-history
+		/// buttons (today, 1-3 days back) run it too.
+		/// </summary>
+		private void ConsultarHistorial()
+		{
+			strExcesoVelocidadAnterior = "";
+			OdometroInicialRDH = "";
+			MotorAnteriorRDH = "";
+			FechaInicioRDH = "";
+			PrimerRDH = true;
+			IndexInicioRDH = 0;
+			FechaTerminoRDH = "";
+			OdometroTerminoRDH = "";
+			TiempoMovimientoRDH = default(TimeSpan);
+			TiempoMotorApagadoRDH = default(TimeSpan);
+			DistanciaTotalRDH = 0.0;
+			CombustibleTotalRDH = 0.0;
 
 				for (int k = 0; k <= dgGridViewVehicles.RowCount - 1; k++)
 				{
@@ -298,12 +314,6 @@ namespace SyraRen.NET
 					cmdDentroGeocercas_Panel.Text = "Geocercas";
 				}
 				splitMainContainer.Panel1Collapsed = true;
-			}
-			else
-			{
-				IniciarMonitoreoVivo();
-			}
-			System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
 		}
 
 		/// <summary>

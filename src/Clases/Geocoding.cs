@@ -19,6 +19,11 @@ namespace SyraRen.NET.Clases
         private string Comando, strURL = "", strLinea = "";
         private byte[] sendBytes;
         // Contadores globales de cuantas veces se ha llamado a cada servicio.
+        /// <summary>
+        /// Host of the in-house reverse geocoder (port 5400) and of the UDP geocode sink (port
+        /// 6995); frmLogin moves it with the "servidorWeb" setting.
+        /// </summary>
+        public static string Servidor = "203.0.113.10";
         public static int CantidadGeocodingGoogle, CantidadDistanceMatrixGoogle, CantidadDistanceMatrixLocationIQ, CantidadGeocodingLocationIQ, CantidadGeocodingBing, CantidadGeocodingPritaRio, CantidadInsertarGeocoding, CantidadDirectionsGoogle, CantidadForwardGeocodingGoogle;
 
         private Geocoding()
@@ -212,7 +217,7 @@ namespace SyraRen.NET.Clases
             // The same address as the last insert is not sent again.
             if(GlobalClass.UltimaUbicacionInsertada == direccion) return;
 
-            udpClient = new UdpClient("203.0.113.10", 6995);
+            udpClient = new UdpClient(Servidor, 6995);
             try
             {
                 // Accented vowels are replaced because the command is encoded as ASCII, which
@@ -331,7 +336,7 @@ namespace SyraRen.NET.Clases
             try
             {
                 CantidadGeocodingPritaRio = CantidadGeocodingPritaRio + 1;
-                string strURL = "http://203.0.113.10:5400/api/v1/reversegeocoding?lat=" + Lat + "&lon=" + Lon;
+                string strURL = "http://" + Servidor + ":5400/api/v1/reversegeocoding?lat=" + Lat + "&lon=" + Lon;
 
                 HttpResponseMessage response = await httpClient.GetAsync(strURL);
                 if (response.IsSuccessStatusCode)
