@@ -1,0 +1,101 @@
+/*
+ * The main window as Program creates it, logged in to the fleet server stand-in through frmLogin's
+ * own dialog, for the tests of the jobs. The licence check stays in force: the stand-in's users
+ * carry no map licence, so the tests begin behind it: the window's handler of the socket's connect
+ * event (objWinsock_ConnectEvent, where the licence is checked) is detached before the window
+ * loads, and each test then calls the job's own code with the socket connected to the stand-in.
+ */
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using AxMSWinsockLib;
+using SyraRen.NET;
+using Xunit;
+
+namespace SyraRen.Tests
+{
+    public sealed class MenuDePrueba : IDisposable
+    {
+        public readonly ServidorDePrueba Servidor = new ServidorDePrueba();
+        public readonly frmMainMenu Menu;
+
+        public MenuDePrueba()
+        {
+            Menu = new frmMainMenu();
+            AxWinsock socket = Campo<AxWinsock>("objWinsock");
+            socket.ConnectEvent -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), Menu, "objWinsock_ConnectEvent");
+
+            // frmMainMenu_Load shows the login dialog modally; this timer ticks inside its message
+            // loop and logs in through the dialog's own controls.
+            Timer login = new Timer { Interval = 100 };
+            login.Tick += (s, e) =>
+            {
+                Form dialogo = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is frmLogin);
+                if (dialogo == null) return;
+                login.Stop();
+                ServidorDePrueba.Login(dialogo, "demo", "demo2024", Servidor.Servidor.PuertoTcp);
+            };
+            login.Start();
+            Menu.Show();
+            login.Dispose();
+            Esperar(() => socket.CtlState == 7);
+        }
+
+        /// <summary>Pumps the message loop until the condition holds; fails after the time.</summary>
+        public static void Esperar(Func<bool> condicion, int milisegundos = 10000)
+        {
+            DateTime limite = DateTime.Now.AddMilliseconds(milisegundos);
+            while (!condicion())
+            {
+                Assert.True(DateTime.Now < limite, "timed out");
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+        }
+
+        /// <summary>A field of the main window, private ones included.</summary>
+        public T Campo<T>(string nombre)
+        {
+            return (T)typeof(frmMainMenu).GetField(nombre, BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).GetValue(Menu);
+        }
+
+        /// <summary>Calls a method of the main window (a handler, private ones included).</summary>
+        public object Llamar(string metodo, params object[] argumentos)
+        {
+            return typeof(frmMainMenu).GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
+                .First(m => m.Name == metodo && m.GetParameters().Length == argumentos.Length)
+                .Invoke(Menu, argumentos);
+        }
+
+        /// <summary>Calls a click-style handler with (this, EventArgs.Empty).</summary>
+        public void Click(string manejador)
+        {
+            Llamar(manejador, Menu, EventArgs.Empty);
+        }
+
+        public void Dispose()
+        {
+            Campo<AxWinsock>("objWinsock").Close();
+            Menu.Hide();
+            Menu.Dispose();
+            Servidor.Dispose();
+        }
+    }
+
+    [Collection("Servidor")]
+    public class MenuPrincipalTests
+    {
+        [Fact]
+        public void La_ventana_principal_abre_con_su_barra_sus_pestanas_y_conectada()
+        {
+            using (MenuDePrueba prueba = new MenuDePrueba())
+            {
+                Assert.True(prueba.Campo<ToolStrip>("toolbarPrincipal").Items.Count > 10);
+                Assert.True(prueba.Campo<TabControl>("tabControlPrincipal").TabPages.Count >= 2);
+                Assert.Equal("127.0.0.1", GlobalClass.IPServidor);
+                Assert.Equal(7, prueba.Campo<AxWinsock>("objWinsock").CtlState);
+            }
+        }
+    }
+}
