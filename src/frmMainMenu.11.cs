@@ -1137,7 +1137,7 @@ namespace SyraRen.NET
 					// Image.FromFile resolves the relative path against the process's working
 					// directory; a missing file throws and ends the handler. When the heading is
 					// null, the panel keeps "N/A" and this default picture.
-					picHeading_Panel.Image = Image.FromFile("iconos_unidades\\2_off_0.png");
+					picHeading_Panel.Image = Image.FromFile("iconos_unidades/2_off_0.png");
 					lblHeading_Panel.Text = "N/A";
 					if (VentanaDetallesHistorial.dgGridViewDetallado["HeadingHistorial", VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index].Value != null)
 					{
@@ -1148,8 +1148,8 @@ namespace SyraRen.NET
 						if (num == -1)
 						{
 							lblHeading_Panel.Text = "N/A";
-							picHeading_Panel.Image = Image.FromFile("iconos_unidades\\2_off_0.png");
-							picHeading_Panel.Image = Image.FromFile("iconos_unidades\\" + ObtenerIconoHeading(0f, strEstatus));
+							picHeading_Panel.Image = Image.FromFile("iconos_unidades/2_off_0.png");
+							picHeading_Panel.Image = Image.FromFile("iconos_unidades/" + ObtenerIconoHeading(0f, strEstatus));
 						}
 						else
 						{
@@ -1158,7 +1158,7 @@ namespace SyraRen.NET
 							// ObtenerIconoHeading with the angle as a float and strEstatus.
 							lblHeading_Panel.Text = ConvertirDireccion(num);
 							lblHeading_Panel.Text = VentanaDetallesHistorial.dgGridViewDetallado["HeadingHistorial", VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index].Value.ToString() + " " + lblHeading_Panel.Text;
-							picHeading_Panel.Image = Image.FromFile("iconos_unidades\\" + ObtenerIconoHeading(float.Parse(VentanaDetallesHistorial.dgGridViewDetallado["HeadingHistorial", VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index].Value.ToString()), strEstatus));
+							picHeading_Panel.Image = Image.FromFile("iconos_unidades/" + ObtenerIconoHeading(float.Parse(VentanaDetallesHistorial.dgGridViewDetallado["HeadingHistorial", VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index].Value.ToString()), strEstatus));
 						}
 					}
 					// Anti-theft and anti-jammer each start as grey "OFF" and switch to success

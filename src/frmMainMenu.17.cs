@@ -730,7 +730,7 @@ namespace SyraRen.NET
 							{
 								if (array2[k, 2] != "Icono")
 								{
-									this.objImagen = Image.FromFile(Path.GetDirectoryName(Application.ExecutablePath.ToString()).ToString() + "\\Images\\" + array2[k, 2]);
+									this.objImagen = Image.FromFile(Path.GetDirectoryName(Application.ExecutablePath.ToString()).ToString() + "/Images/" + array2[k, 2]);
 									this.objBitmap = new Bitmap(objImagen, new Size(24, 24));
 									this.dgGridViewArchivosKML["IconKML", this.dgGridViewArchivosKML.RowCount - 1].Value = this.objBitmap;
 								}
@@ -742,7 +742,7 @@ namespace SyraRen.NET
 							{
 								if (array2[k, 2] != "Icono")
 								{
-									this.objImagen = Image.FromFile(Path.GetDirectoryName(Application.ExecutablePath.ToString()).ToString() + "\\Images\\" + array2[k, 2]);
+									this.objImagen = Image.FromFile(Path.GetDirectoryName(Application.ExecutablePath.ToString()).ToString() + "/Images/" + array2[k, 2]);
 									this.objBitmap = new Bitmap(objImagen, new Size(24, 24));
 									this.dgGridViewArchivosKML["IconKML", this.dgGridViewArchivosKML.RowCount - 1].Value = this.objBitmap;
 								}

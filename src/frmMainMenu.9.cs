@@ -1351,7 +1351,7 @@ namespace SyraRen.NET
                 // Icons load from the iconos_unidades folder relative to the working directory.
                 // Image.FromFile throws if the file is missing and keeps the file open for the
                 // image's lifetime.
-                picHeading_Panel.Image = Image.FromFile("iconos_unidades\\" +
+                picHeading_Panel.Image = Image.FromFile("iconos_unidades/" +
                                                     ObtenerIconoHeading(0, strEstatus));
             }
             else
@@ -1363,7 +1363,7 @@ namespace SyraRen.NET
                 lblHeading_Panel.Text =
                     dgGridViewVehicles["Heading", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString() + " " +
                     lblHeading_Panel.Text;
-                picHeading_Panel.Image = Image.FromFile("iconos_unidades\\" + ObtenerIconoHeading(
+                picHeading_Panel.Image = Image.FromFile("iconos_unidades/" + ObtenerIconoHeading(
                     float.Parse(dgGridViewVehicles["Heading",
                         dgGridViewVehicles.SelectedRows[0].Index].Value.ToString()), strEstatus));
             }
