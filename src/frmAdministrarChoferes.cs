@@ -80,10 +80,10 @@ namespace SyraRen.NET
 
                     for ( int x = 0; x<= dgGridViewChoferes.RowCount - 1; x++)
                     {
-                        // Column lookup by name is case-insensitive, so "IdChofer" and "IDChofer"
-                        // both resolve to the IDChofer column. Values are compared as strings, so
-                        // the grid text must match the service's IdChofer exactly.
-                        if (dgGridViewChoferes["IdChofer", x].Value.ToString() == s.IdChofer.ToString())
+                        // The column is named as declared (Mono finds columns by exact name).
+                        // Values are compared as strings, so the grid text must match the
+                        // service's IdChofer exactly.
+                        if (dgGridViewChoferes["IDChofer", x].Value.ToString() == s.IdChofer.ToString())
                         {
                             dgGridViewChoferes["cmdOperacion", x].Value = "Solicitudes";
                             dgGridViewChoferes["EstatusSolicitud", x].Value = s.Estatus;
@@ -150,7 +150,7 @@ namespace SyraRen.NET
                 // Uses the first selected row; the grid allows only one at a time.
                 f.txtNombreChofer.Text = dgGridViewChoferes["Nombre", dgGridViewChoferes.SelectedRows[0].Index].Value.ToString();
                 f.txtEmailChofer.Text = dgGridViewChoferes["EmailChofer", dgGridViewChoferes.SelectedRows[0].Index].Value.ToString();
-                f.txtIdChofer.Text = dgGridViewChoferes["IdChofer", dgGridViewChoferes.SelectedRows[0].Index].Value.ToString();
+                f.txtIdChofer.Text = dgGridViewChoferes["IDChofer", dgGridViewChoferes.SelectedRows[0].Index].Value.ToString();
                 f.ShowDialog();
 
                 // The list is reloaded only when the request dialog is accepted.

@@ -299,9 +299,9 @@ namespace SyraRen.NET
 				}
                 for (int x = 0; x <= dgGridViewGeoCercas.RowCount - 1; x++)
                 {
-                    if (dgGridViewGeoCercas["GeoCerca", x].Value.ToString() == strComando.Substring(43, 50).Trim())
+                    if (dgGridViewGeoCercas["GeoCerca", x].Value.ToString() == strComando.Substring(23, 50).Trim())
                     {
-                        dgGridViewGeoCercas["Grupo", x].Value = strComando.Substring(93, 50).Trim();
+                        dgGridViewGeoCercas["Grupo", x].Value = strComando.Substring(73, 50).Trim();
                         x = dgGridViewGeoCercas.RowCount;
                     }
                 }
@@ -379,15 +379,15 @@ namespace SyraRen.NET
 				}
 				for (int x = 0; x <= dgGridViewGeoCercas.RowCount - 1; x++)
 				{
-                    if (dgGridViewGeoCercas["GeoCerca", x].Value.ToString() == strComando.Substring(43, 50).Trim())
+                    if (dgGridViewGeoCercas["GeoCerca", x].Value.ToString() == strComando.Substring(23, 50).Trim())
 					{
-						if (strComando.Substring(93, 50).Trim().ToUpper() == "SOLVOVIA")
+						if (strComando.Substring(73, 50).Trim().ToUpper() == "SOLVOVIA")
 						{
 							dgGridViewGeoCercas["Grupo", x].Value = "";
 						}
 						else
 						{
-                            dgGridViewGeoCercas["Grupo", x].Value = strComando.Substring(93, 50).Trim();
+                            dgGridViewGeoCercas["Grupo", x].Value = strComando.Substring(73, 50).Trim();
 						}
 						x = dgGridViewGeoCercas.RowCount;
 					}

@@ -5,11 +5,15 @@
  * sends RUH+Usr10+Pwd10 and lists each user the server returns (RUH+user10+password10+type7
  * [+expiry10], '$'-separated records), except the logged-in user. "Update assigned units" opens
  * frmAsignarUnidadesUsuarios for the selected user with these units and GlobalClass.Grupos;
+ * while it is open the users of each group are asked for with RUG+group50, one group at a time as
+ * frmAdministrarGrupos asks for one, and the groups the user already has are marked "Asignada"
+ * with their units, so that unticking them sends RGD and RUD;
  * the commands it leaves in GlobalClass.ArrayGlobal1 (RGC, RGD, RUC, RUD, UZB) and ArrayGlobal2
  * (GAR) are sent on a worker thread 3.7 s apart, after which the user list is requested again.
  * Server replies without a list row are logged in the event viewer grid.
  */
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Threading;
@@ -27,6 +31,12 @@ namespace SyraRen.NET
         /// </summary>
         private string RestoCadena = "";
         private Thread MyThread;
+        private frmAsignarUnidadesUsuarios VentanaAsignarUnidades;
+        /// <summary>
+        /// Groups whose users are still to be asked for while the assignment dialog is open; the
+        /// first one is the one asked for.
+        /// </summary>
+        private Queue<string> GruposPorConsultar = new Queue<string>();
 
         public frmAdministrarUsuarios()
         {
@@ -103,6 +113,12 @@ namespace SyraRen.NET
             {
                 ProcesarCadena(array[i]);
             }
+            // The end of a batch answers the group asked for: the next one is asked for.
+            if (Data.ToString().Contains("@") && GruposPorConsultar.Count > 0)
+            {
+                GruposPorConsultar.Dequeue();
+                ConsultarSiguienteGrupo();
+            }
             if (array[array.Length - 1] == "@")
             {
                 RestoCadena = "";
@@ -153,7 +169,29 @@ namespace SyraRen.NET
                     }
                     dgGridViewUsuarios.Sort(dgGridViewUsuarios.Columns["UserID"], ListSortDirection.Ascending);
                     break;
+                case "RUG":
+                    // A user of the group asked for; the selected user's own groups are marked.
+                    if (VentanaAsignarUnidades != null && GruposPorConsultar.Count > 0
+                        && strCadena.Substring(3, 10).Trim() == VentanaAsignarUnidades.lblUsuario.Text
+                        && strCadena.Substring(13, 10).Trim() == VentanaAsignarUnidades.lblPassword.Text)
+                    {
+                        for (int i = 0; i <= VentanaAsignarUnidades.dgGridViewGrupos.RowCount - 1; i++)
+                        {
+                            if (VentanaAsignarUnidades.dgGridViewGrupos["Grupo", i].Value.ToString() == GruposPorConsultar.Peek())
+                            {
+                                VentanaAsignarUnidades.dgGridViewGrupos["Seleccionado", i].Value = true;
+                                VentanaAsignarUnidades.dgGridViewGrupos["EstatusGrupo", i].Value = "Asignada";
+                            }
+                        }
+                        VentanaAsignarUnidades.SeleccionarUnidadesGrupos();
+                    }
+                    break;
                 case "FWD":
+                    // A group nobody has.
+                    if (strCadena.Contains("FWDUsers Not Found"))
+                    {
+                        break;
+                    }
                     AgregarEvento(strCadena.Substring(3));
                     break;
                 // Acknowledgements of the commands sent below; the progress is shown already.
@@ -180,7 +218,7 @@ namespace SyraRen.NET
 
             GlobalClass.ArrayGlobal1 = null;
             GlobalClass.ArrayGlobal2 = null;
-            frmAsignarUnidadesUsuarios VentanaAsignarUnidades = new frmAsignarUnidadesUsuarios();
+            VentanaAsignarUnidades = new frmAsignarUnidadesUsuarios();
             VentanaAsignarUnidades.lblUsuario.Text = dgGridViewUsuarios["UserID", fila].Value.ToString();
             VentanaAsignarUnidades.lblPassword.Text = dgGridViewUsuarios["Password", fila].Value.ToString();
             VentanaAsignarUnidades.lblTipoUsuario.Text = dgGridViewUsuarios["TipoUsuario", fila].Value.ToString();
@@ -206,7 +244,15 @@ namespace SyraRen.NET
                 VentanaAsignarUnidades.dgGridViewGrupos["Tipo", j].Value = "";
                 VentanaAsignarUnidades.dgGridViewGrupos["EstatusGrupo", j].Value = "";
             }
+            GruposPorConsultar = new Queue<string>();
+            foreach (Grupo objGrupo in GlobalClass.Grupos)
+            {
+                GruposPorConsultar.Enqueue(objGrupo.Nombre);
+            }
+            ConsultarSiguienteGrupo();
             VentanaAsignarUnidades.ShowDialog();
+            GruposPorConsultar.Clear();
+            VentanaAsignarUnidades = null;
 
             // The dialog leaves both arrays null when it is cancelled.
             if (GlobalClass.ArrayGlobal1 != null)
@@ -214,6 +260,22 @@ namespace SyraRen.NET
                 Deshabilitar();
                 MyThread = new Thread(AsignarUnidades);
                 MyThread.Start();
+            }
+        }
+
+        /// <summary>
+        /// Asks for the users of the first group still to be asked for: RUG + group(50).
+        /// </summary>
+        private void ConsultarSiguienteGrupo()
+        {
+            if (GruposPorConsultar.Count == 0)
+            {
+                return;
+            }
+            strComando = "RUG" + GruposPorConsultar.Peek().PadLeft(50, ' ');
+            if (objWinsock.CtlState == 7)
+            {
+                objWinsock.SendData(strComando);
             }
         }
 

@@ -123,6 +123,7 @@ namespace SyraRen.NET
             // 
             // cmdGuardar
             // 
+            this.cmdGuardar.Enabled = false;
             this.cmdGuardar.Location = new System.Drawing.Point(195, 156);
             this.cmdGuardar.Name = "cmdGuardar";
             this.cmdGuardar.Size = new System.Drawing.Size(75, 23);

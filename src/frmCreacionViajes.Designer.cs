@@ -1213,14 +1213,14 @@ namespace SyraRen.NET
             // FechaLLegadaCheckPoint
             // 
             this.FechaLLegadaCheckPoint.HeaderText = "Fecha";
-            this.FechaLLegadaCheckPoint.Name = "FechaLLegadaCheckPoint";
+            this.FechaLLegadaCheckPoint.Name = "FechaLlegadaCheckPoint";
             this.FechaLLegadaCheckPoint.ReadOnly = true;
             this.FechaLLegadaCheckPoint.Width = 130;
             // 
             // HoraLLegadaCheckPoint
             // 
             this.HoraLLegadaCheckPoint.HeaderText = "Hora";
-            this.HoraLLegadaCheckPoint.Name = "HoraLLegadaCheckPoint";
+            this.HoraLLegadaCheckPoint.Name = "HoraLlegadaCheckPoint";
             this.HoraLLegadaCheckPoint.ReadOnly = true;
             this.HoraLLegadaCheckPoint.Width = 130;
             // 

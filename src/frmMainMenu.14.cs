@@ -119,6 +119,13 @@ namespace SyraRen.NET
 
 		//Pregunto si la cadena terminó con @
 		if (StrPaquetes[StrPaquetes.Length-1] == "@") {
+            // A batch that ends with an EDU record brings the speed figures of the cement
+            // dashboard's units; its two speed charts are drawn again from them.
+            if (StrPaquetes.Length > 1 && StrPaquetes[StrPaquetes.Length - 2].StartsWith("EDU") && VentanaDashboardCementera != null && !VentanaDashboardCementera.IsDisposed)
+            {
+                VentanaDashboardCementera.GraficarMaxOverSpeed();
+                VentanaDashboardCementera.GraficarCantidadOverSpeed();
+            }
             // With only one element, the array is just "@", and there is no previous record to
             // inspect.
             if (StrPaquetes.Length > 1)

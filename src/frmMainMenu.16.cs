@@ -20,7 +20,7 @@ namespace SyraRen.NET
 	
 		private void dgGridViewZonas_SelectionChanged(object sender, System.EventArgs e)
 		{
-			if (chkCentrarZona.Checked && dgGridViewZonas.RowCount > 0)
+			if (chkCentrarZona.Checked && dgGridViewZonas.SelectedRows.Count > 0)
 			{
 				if (dgGridViewZonas["ZonaShape", dgGridViewZonas.SelectedRows[0].Index].Value.ToString() == "00")
 				{
@@ -52,7 +52,7 @@ namespace SyraRen.NET
 			if (chkAislarGeoCerca.Checked)
 			{
 				GraficarZonasEnMapa(false);
-				if (dgGridViewZonas.RowCount > 0)
+				if (dgGridViewZonas.SelectedRows.Count > 0)
 				{
 					bool blnMostrarSegmentos = false;
 					foreach (Geocerca GCerca in GlobalClass.GeocercasComplemento)

@@ -654,9 +654,9 @@ namespace SyraRen.NET
 
 		/// <summary>
 		/// Restyles objGraficaTiempos on VentanaCANbusDashboard with a dark grey background, white
-		/// axes and hidden titles and legend, and removes its curves. It keeps the pane in myPane
-		/// and stores each input as a one-element array in ValoresY through ValoresY4. AxisChange
-		/// then recalculates the scales and Refresh redraws.
+		/// axes and hidden titles and legend, and draws the four times again as bars (idle, base
+		/// idle, operating, dead), each input a one-element array in ValoresY through ValoresY4.
+		/// It keeps the pane in myPane. AxisChange then recalculates the scales and Refresh redraws.
 		/// </summary>
 		private void GraficaTiempos(double Ralenti, double Operacion, double Muerto, double RalentiBase)
         {
@@ -678,6 +678,10 @@ namespace SyraRen.NET
 			ValoresY2 = new double[] { Operacion };
 			ValoresY3 = new double[] { Muerto };
 			ValoresY4 = new double[] { RalentiBase };
+			myPane.AddBar("Ralenti", null, ValoresY, System.Drawing.Color.OrangeRed);
+			myPane.AddBar("RalentiBase", null, ValoresY4, System.Drawing.Color.Red);
+			myPane.AddBar("Operacion", null, ValoresY2, System.Drawing.Color.Green);
+			myPane.AddBar("Muerto", null, ValoresY3, System.Drawing.Color.Gray);
 			myPane.Legend.IsVisible = false;
 			myPane.Legend.Border = new ZedGraph.Border(false, System.Drawing.Color.White, 0.0F);
 			myPane.Legend.FontSpec.Size = 28F;

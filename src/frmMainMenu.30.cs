@@ -302,6 +302,8 @@ namespace SyraRen.NET
 
                 try { dgGridViewCommands.FirstDisplayedScrollingRowIndex = dgGridViewCommands.Rows.Count - 1; } catch { }
 
+                GlobalClass.PasswordComandoRemotoEncriptado = Function.EncryptV1(GlobalClass.PasswordComandoRemoto);
+
                 strComando = "ION" + comVehiculosComandos.Text.PadLeft(6, ' ');
                 strComando += Usuario.UserID.PadLeft(10, ' ');
                 strComando += Usuario.Password.PadLeft(10, ' ');
@@ -313,8 +315,6 @@ namespace SyraRen.NET
                 {
                     objWinsock.SendData(strComando);
                 }
-
-                GlobalClass.PasswordComandoRemotoEncriptado = Function.EncryptV1(GlobalClass.PasswordComandoRemoto);
 
                 strComando = "IOF";
                 strComando += strUnidadSeleccionada.PadLeft(6, ' ');

@@ -439,12 +439,13 @@ namespace SyraRen.NET {
 
     /// <summary>
     /// The page returns the edited route of the selected route geofence (NUEVARUTA, answer to
-    /// ObtenerNuevaRuta from cmdGuardarRuta_Click) as "|"-separated latitudes and longitudes. The
-    /// route is loaded as a new geofence under the same name, ready to be sent.
+    /// ObtenerNuevaRuta from cmdGuardarRuta_Click) as "NUEVARUTA|latitudes|longitudes": "|" parts
+    /// the message, so each list is ","-separated, as a page's array turns into text. The route
+    /// is loaded as a new geofence under the same name, ready to be sent.
     /// </summary>
     private void NuevaRuta(string Latitudes, string Longitudes) {
       string nombre = dgGridViewZonas.SelectedRows.Count > 0 ? dgGridViewZonas["Zona", dgGridViewZonas.SelectedRows[0].Index].Value.ToString() : "";
-      CargarRutaEnZonaNueva(nombre, Latitudes.Split('|'), Longitudes.Split('|'));
+      CargarRutaEnZonaNueva(nombre, Latitudes.Split(','), Longitudes.Split(','));
     }
 
     /// <summary>

@@ -268,6 +268,10 @@ namespace SyraRen.NET
 						VentanaDetallesHistorial.cmdDashboardHistorial.Enabled = false;
 						VentanaDetallesHistorial.trackBarSpeedHistory.ValueChanged += trackBarSpeedHistory_ValueChanged;
 						VentanaDetallesHistorial.cmdCargarUbicaciones.Click += cmdCargarUbicaciones_Click;
+						VentanaDetallesHistorial.optMostrarPuntos.CheckedChanged += VentanaDetallesHistorial_optMostrarPuntos_CheckedChanged;
+						VentanaDetallesHistorial.optMostrarFlechas.CheckedChanged += VentanaDetallesHistorial_optMostrarFlechas_CheckedChanged;
+						VentanaDetallesHistorial.chkMostrarLinea.CheckedChanged += VentanaDetallesHistorial_chkMostrarLinea_CheckedChanged;
+						VentanaDetallesHistorial.comFiltroHistorial.SelectedIndexChanged += VentanaDetallesHistorial_comFiltroHistorial_SelectedIndexChanged;
 						LeerConfiguracionHistorial();
 						VentanaDetallesHistorial.Show();
 						tabControlPanel.SelectedIndex = 0;
@@ -687,6 +691,8 @@ namespace SyraRen.NET
 			cmdAgregarUnidadesPlantilla_Click(null, null);
 			VentanaPlantillas.lblArchivo.Text = "";
 			VentanaPlantillas.cmdGuardarPlantilla.Enabled = true;
+			VentanaPlantillas.cmdAgregarUnidades.Enabled = true;
+			VentanaPlantillas.cmdActualizarDB.Enabled = true;
 		}
 
 		/// <summary>
@@ -726,6 +732,8 @@ namespace SyraRen.NET
 			}
 			VentanaPlantillas.lblArchivo.Text = VentanaPlantillas.openFileDialog1.FileName;
 			VentanaPlantillas.cmdGuardarPlantilla.Enabled = true;
+			VentanaPlantillas.cmdAgregarUnidades.Enabled = true;
+			VentanaPlantillas.cmdActualizarDB.Enabled = true;
 		}
 
 		/// <summary>
@@ -959,6 +967,7 @@ namespace SyraRen.NET
 				VentanaChat.txtMensajeChofer.KeyPress += txtMensajeChoferVentanaChat_KeyPress;
 			}
 			VentanaChat.comChoferChat.Items.Clear();
+			VentanaChat.comEmailChoferChat.Items.Clear();
 			foreach (Chofer item in GlobalClass.Choferes)
 			{
 				if (item.EmailChofer != null && item.EmailChofer != "")

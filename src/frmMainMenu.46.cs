@@ -688,6 +688,7 @@ namespace SyraRen.NET
         private System.Windows.Forms.Button cmdSeleccionarIconoPlacemark;
         private System.Windows.Forms.Button cmdAgregarPlacemark;
         private System.Windows.Forms.CheckBox chkPlacemarkCercanos;
+        private System.Windows.Forms.Button cmdGoToPlacemark;
         private System.Windows.Forms.DataGridView dgGridViewPlacemark;
         private System.Windows.Forms.DataGridViewTextBoxColumn IDPlacemark;
         private System.Windows.Forms.DataGridViewTextBoxColumn VisiblePlacemark;

@@ -430,11 +430,30 @@ namespace SyraRen.NET
         }
 
         /// <summary>
-        /// Driver-message polling timer. No request for driver messages appears anywhere in the
-        /// client, so a tick does nothing.
+        /// Driver-message polling timer: asks the server for what the drivers wrote,
+        /// "RMC|user|password|", like timerChecarMensajes asks for the alarms with RDO, and stops
+        /// itself for a user without the chat permission as that one does without RDO. Each
+        /// message comes back as an RMC| record, which ProcesarCadena shows with
+        /// NotificarMensajeChofer.
         /// </summary>
         private void timerChecarMensajesChofer_Tick(object sender, EventArgs e)
         {
+            if (GlobalClass.PausarSolicitudes)
+            {
+                return;
+            }
+
+            if (!Configuracion.ChecarMensajesChofer)
+            {
+                timerChecarMensajesChofer.Stop();
+                return;
+            }
+
+            strComando = "RMC|" + Usuario.UserID + "|" + Usuario.Password + "|";
+            if (objWinsock.CtlState == 7)
+            {
+                objWinsock.SendData(strComando);
+            }
         }
 
         /// <summary>

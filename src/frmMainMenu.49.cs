@@ -12,6 +12,7 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
 using SyraRen.NET.Clases;
+using SyraRen.NET.Recursos;
 
 namespace SyraRen.NET
 {
@@ -121,12 +122,18 @@ namespace SyraRen.NET
 
         /// <summary>
         /// Opens the drivers window modally with the drivers the client holds in
-        /// GlobalClass.Choferes; the window adds their requests itself. Live monitoring pauses
-        /// while it is open, as for the driver templates.
+        /// GlobalClass.Choferes (taken from the units grid, as CargarChoferes does, while it is
+        /// empty); the window adds their requests itself. Live monitoring pauses while it is open,
+        /// as for the driver templates.
         /// </summary>
         private void mnuChoferes_Click(object sender, EventArgs e)
         {
             DetenerMonitoreoVivo();
+
+            if (GlobalClass.Choferes == null || GlobalClass.Choferes.Count == 0)
+            {
+                CargarChoferes();
+            }
 
             frmAdministrarChoferes ventanaChoferes = new frmAdministrarChoferes();
             if (GlobalClass.Choferes != null)
@@ -135,12 +142,16 @@ namespace SyraRen.NET
                 {
                     ventanaChoferes.dgGridViewChoferes.Rows.Add();
                     int fila = ventanaChoferes.dgGridViewChoferes.RowCount - 1;
+                    // The client keeps no driver number of its own: a driver is known by its
+                    // place in the list, the IdChofer its requests carry.
+                    ventanaChoferes.dgGridViewChoferes["IDChofer", fila].Value = (fila + 1).ToString();
                     ventanaChoferes.dgGridViewChoferes["Nombre", fila].Value = chofer.Nombre;
                     ventanaChoferes.dgGridViewChoferes["Telefono", fila].Value = chofer.Telefono;
-                    ventanaChoferes.dgGridViewChoferes["EmailChofer", fila].Value = chofer.EmailChofer;
+                    ventanaChoferes.dgGridViewChoferes["EmailChofer", fila].Value = chofer.EmailChofer ?? "";
                     ventanaChoferes.dgGridViewChoferes["FotoChofer", fila].Value = chofer.Foto;
                 }
             }
+            ventanaChoferes.lblNoUsuarios.Text = TextosApp.Format("ADMINISTRARCHOFERES_DRIVERS", ventanaChoferes.dgGridViewChoferes.RowCount);
             ventanaChoferes.ShowDialog();
 
             IniciarMonitoreoVivo();

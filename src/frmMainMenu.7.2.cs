@@ -42,6 +42,13 @@ namespace SyraRen.NET {
 				}else{
 					VentanaDetallesHistorial.lblFechaConsulta.Text = GlobalClass.DateHistory + " to " + GlobalClass.DateHistoryTo + " " + GlobalClass.TimeFromHistory + " to " + GlobalClass.TimeToHistory;
 				}
+				// The hidden labels the window's driving-pattern and RPM reports read.
+				VentanaDetallesHistorial.lblUnitID.Text = GlobalClass.Vehicle.Trim();
+				VentanaDetallesHistorial.lblNoEconomico.Text = GlobalClass.NumeroEconomicoHistorial;
+				VentanaDetallesHistorial.lblFechaInicio.Text = GlobalClass.DateHistory;
+				VentanaDetallesHistorial.lblFechaTermino.Text = GlobalClass.DateHistoryTo;
+				VentanaDetallesHistorial.lblHoraInicio.Text = GlobalClass.TimeFromHistory + ":" + GlobalClass.MinutosInicio;
+				VentanaDetallesHistorial.lblHoraTermino.Text = GlobalClass.TimeToHistory + ":" + GlobalClass.MinutosFin;
                 // The files are sorted by path so their rows are read in name order. The summary
                 // stretches and the first-to-last odometer distance rely on rows arriving in time
                 // order.

@@ -190,7 +190,8 @@ namespace SyraRen.NET
         /// <summary>
         /// Copies the latest report of the unit shown in an isolated map window (its lblUnitID)
         /// into that window's panel: location, speed, odometer, date and time, driver and
-        /// ignition. A unit no longer in the grid leaves the panel as it was.
+        /// ignition, and into its dashboard gauges. A unit no longer in the grid leaves the panel
+        /// as it was.
         /// </summary>
         private void ActualizarVentanaMapas(frmMapa Ventana)
         {
@@ -207,6 +208,13 @@ namespace SyraRen.NET
                 Ventana.lblFecha_Panel.Text = dgGridViewVehicles["Fecha", i].Value?.ToString() + " " + dgGridViewVehicles["Hora", i].Value?.ToString();
                 Ventana.cmdChofer_Panel.Text = dgGridViewVehicles["NombreChofer", i].Value?.ToString() ?? "";
                 Ventana.panelIgnicion_Panel.BackColor = dgGridViewVehicles["Motor", i].Value?.ToString() == "1" ? SyraRen.NET.Clases.Colores.bg_success : SyraRen.NET.Clases.Colores.bg_danger;
+
+                // The window's dashboard gauges take what the vehicle simulator shows: the speed
+                // on the speedometer, the odometer, the trip since UltimoOdometro and ActualGas.
+                Ventana.gaugeTableroVehiculo.CircularGauges["Speedometer"].Pointers["Default"].Value = double.Parse(strDatos[3]);
+                Ventana.gaugeTableroVehiculo.NumericIndicators["Odometer"].Value = double.Parse(strDatos[6]);
+                Ventana.gaugeTableroVehiculo.NumericIndicators["Trip"].Value = Math.Abs(double.Parse(strDatos[6]) - double.Parse(dgGridViewVehicles["UltimoOdometro", i].Value.ToString()));
+                Ventana.gaugeTableroVehiculo.NumericIndicators["Gas"].Value = double.Parse(dgGridViewVehicles["ActualGas", i].Value.ToString());
                 break;
             }
         }

@@ -1668,6 +1668,7 @@ namespace SyraRen.NET
             this.cmdPatronManejoUnidad.TabIndex = 7;
             this.cmdPatronManejoUnidad.Text = "Manejo";
             this.toolTip1.SetToolTip(this.cmdPatronManejoUnidad, "Patron de manejo de este dia");
+            this.cmdPatronManejoUnidad.Click += new System.EventHandler(this.cmdPatronManejoUnidad_Click);
 
         }
     }

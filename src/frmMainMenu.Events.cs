@@ -62,17 +62,17 @@ namespace SyraRen.NET
             // The start label sits on row inicio and reads "Engine " plus the group's status and
             // its start time. double.Parse uses the current culture here, so the grid coordinates
             // must follow its decimal format.
-            executeScript("AddTimeLabelGrupo", VentanaDetallesHistorial.dgGridViewDetallado["Vehicle", inicio].Value.ToString(), double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["latitude", inicio].Value.ToString()), double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["Longitude", inicio].Value.ToString()), "Engine " + VentanaDetallesHistorial.dgGridViewHistorial["Estatus", VentanaDetallesHistorial.dgGridViewHistorial.SelectedRows[0].Index].Value.ToString() + "\n" + VentanaDetallesHistorial.dgGridViewHistorial["Start", VentanaDetallesHistorial.dgGridViewHistorial.SelectedRows[0].Index].Value.ToString());
+            executeScript("AddTimeLabelGrupo", VentanaDetallesHistorial.dgGridViewDetallado["Vehicle", inicio].Value.ToString(), double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["Latitude", inicio].Value.ToString()), double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["Longitude", inicio].Value.ToString()), "Engine " + VentanaDetallesHistorial.dgGridViewHistorial["Estatus", VentanaDetallesHistorial.dgGridViewHistorial.SelectedRows[0].Index].Value.ToString() + "\n" + VentanaDetallesHistorial.dgGridViewHistorial["Start", VentanaDetallesHistorial.dgGridViewHistorial.SelectedRows[0].Index].Value.ToString());
 
             // The end label on row fin - 1 shows the opposite engine state. A group whose status
             // is ON ends with "Engine OFF", and any other status ends with "Engine ON".
             if (VentanaDetallesHistorial.dgGridViewHistorial["Estatus", VentanaDetallesHistorial.dgGridViewHistorial.SelectedRows[0].Index].Value.ToString() == "ON")
             {
-                executeScript("AddTimeLabelGrupo", VentanaDetallesHistorial.dgGridViewDetallado["Vehicle", fin - 1].Value.ToString(), double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["latitude", fin - 1].Value.ToString()), double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["Longitude", fin - 1].Value.ToString()), "Engine OFF\n" + VentanaDetallesHistorial.dgGridViewHistorial["Stop", VentanaDetallesHistorial.dgGridViewHistorial.SelectedRows[0].Index].Value.ToString());
+                executeScript("AddTimeLabelGrupo", VentanaDetallesHistorial.dgGridViewDetallado["Vehicle", fin - 1].Value.ToString(), double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["Latitude", fin - 1].Value.ToString()), double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["Longitude", fin - 1].Value.ToString()), "Engine OFF\n" + VentanaDetallesHistorial.dgGridViewHistorial["Stop", VentanaDetallesHistorial.dgGridViewHistorial.SelectedRows[0].Index].Value.ToString());
             }
             else
             {
-                executeScript("AddTimeLabelGrupo", VentanaDetallesHistorial.dgGridViewDetallado["Vehicle", fin - 1].Value.ToString(), double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["latitude", fin - 1].Value.ToString()), double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["Longitude", fin - 1].Value.ToString()), "Engine ON\n" + VentanaDetallesHistorial.dgGridViewHistorial["Stop", VentanaDetallesHistorial.dgGridViewHistorial.SelectedRows[0].Index].Value.ToString());
+                executeScript("AddTimeLabelGrupo", VentanaDetallesHistorial.dgGridViewDetallado["Vehicle", fin - 1].Value.ToString(), double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["Latitude", fin - 1].Value.ToString()), double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["Longitude", fin - 1].Value.ToString()), "Engine ON\n" + VentanaDetallesHistorial.dgGridViewHistorial["Stop", VentanaDetallesHistorial.dgGridViewHistorial.SelectedRows[0].Index].Value.ToString());
             }
 
             // Centres on the group's first point. Zoom is passed as 0.

@@ -521,6 +521,7 @@ namespace SyraRen.NET
             this.tabPagePlacemarks.Controls.Add(this.cmdSeleccionarIconoPlacemark);
             this.tabPagePlacemarks.Controls.Add(this.cmdAgregarPlacemark);
             this.tabPagePlacemarks.Controls.Add(this.chkPlacemarkCercanos);
+            this.tabPagePlacemarks.Controls.Add(this.cmdGoToPlacemark);
             this.tabPagePlacemarks.Controls.Add(this.dgGridViewPlacemark);
             this.tabPagePlacemarks.Controls.Add(this.panelNuevoPlacemark);
             this.tabPagePlacemarks.Location = new System.Drawing.Point(4, 4);
@@ -661,6 +662,17 @@ namespace SyraRen.NET
             this.chkPlacemarkCercanos.Text = "List as nearby point";
             this.chkPlacemarkCercanos.UseVisualStyleBackColor = true;
             this.chkPlacemarkCercanos.Click += new System.EventHandler(this.chkPlacemarkCercanos_Click);
+            // 
+            // cmdGoToPlacemark
+            // 
+            this.cmdGoToPlacemark.Location = new System.Drawing.Point(196, 203);
+            this.cmdGoToPlacemark.Name = "cmdGoToPlacemark";
+            this.cmdGoToPlacemark.Size = new System.Drawing.Size(93, 23);
+            this.cmdGoToPlacemark.TabIndex = 8;
+            this.cmdGoToPlacemark.Text = "Go to";
+            this.toolTip1.SetToolTip(this.cmdGoToPlacemark, "Go to Placemark");
+            this.cmdGoToPlacemark.UseVisualStyleBackColor = true;
+            this.cmdGoToPlacemark.Click += new System.EventHandler(this.cmdGoToPlacemark_Click);
             // 
             // dgGridViewPlacemark
             // 

@@ -302,6 +302,8 @@ namespace SyraRen.NET
             // 
             // mnuMedirKilometros
             // 
+            this.mnuMedirKilometros.Checked = true;
+            this.mnuMedirKilometros.CheckState = System.Windows.Forms.CheckState.Checked;
             this.mnuMedirKilometros.Name = "mnuMedirKilometros";
             this.mnuMedirKilometros.Size = new System.Drawing.Size(220, 22);
             this.mnuMedirKilometros.Text = "Set Units in Kilometers";

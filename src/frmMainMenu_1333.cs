@@ -509,11 +509,11 @@ namespace SyraRen.NET
                             {
                                 if (scriptName == "AddEventLabel")
                                 {
-                                    executeScript(scriptName, new object[] { strEvento + "\n" + VentanaDetallesHistorial.dgGridViewDetallado["Time", i].Value, double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["latitude", i].Value.ToString()), double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["Longitude", i].Value.ToString()) });
+                                    executeScript(scriptName, new object[] { strEvento + "\n" + VentanaDetallesHistorial.dgGridViewDetallado["Time", i].Value, double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["Latitude", i].Value.ToString()), double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["Longitude", i].Value.ToString()) });
                                 }
                                 else
                                 {
-                                    executeScript(scriptName, new object[] { VentanaDetallesHistorial.dgGridViewDetallado["Time", i].Value.ToString(), double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["latitude", i].Value.ToString()), double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["Longitude", i].Value.ToString()) });
+                                    executeScript(scriptName, new object[] { VentanaDetallesHistorial.dgGridViewDetallado["Time", i].Value.ToString(), double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["Latitude", i].Value.ToString()), double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["Longitude", i].Value.ToString()) });
                                 }
                             }
                             // In label mode the base icon shows ignition and motion: on and

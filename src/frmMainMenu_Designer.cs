@@ -442,6 +442,7 @@ namespace SyraRen.NET
             this.cmdSeleccionarIconoPlacemark = new System.Windows.Forms.Button();
             this.cmdAgregarPlacemark = new System.Windows.Forms.Button();
             this.chkPlacemarkCercanos = new System.Windows.Forms.CheckBox();
+            this.cmdGoToPlacemark = new System.Windows.Forms.Button();
             this.dgGridViewPlacemark = new System.Windows.Forms.DataGridView();
             this.IDPlacemark = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.VisiblePlacemark = new System.Windows.Forms.DataGridViewTextBoxColumn();

@@ -492,8 +492,8 @@ public partial class frmMapa : Form
 		}
 		BrowserURL = Application.ExecutablePath;
 		// Without Google Maps the map starts at the executable's folder path; the part after the
-		// last backslash is cut off.
-		BrowserURL = BrowserURL.Substring(0, BrowserURL.LastIndexOf("\\"));
+		// last path separator ("\\" on Windows) is cut off.
+		BrowserURL = BrowserURL.Substring(0, BrowserURL.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
 		// Google Maps is used only when it is both the requested type and enabled globally.
 		if (TipoMapa == "GoogleMaps" && GlobalClass.GoogleMaps)
 		{

@@ -551,11 +551,11 @@ namespace SyraRen.NET
 							} 
 							break;
 						case "Retrasado": 
-							if (! chkRetrasados.Checked && dgGridViewViajes["DiferenciaTiempo", x].Value.ToString().Contains("retraso!"))
+							if (! chkRetrasados.Checked && RetrasoViajeFila(x) == RetrasoViaje.Mayor)
 							{
 								blnQuitar = true;
 							}
-							if (! chkRetrasados25.Checked && dgGridViewViajes["DiferenciaTiempo", x].Value.ToString().Contains("retraso."))
+							if (! chkRetrasados25.Checked && RetrasoViajeFila(x) == RetrasoViaje.Menor)
 							{
 								blnQuitar = true;
 							} 
@@ -585,11 +585,11 @@ namespace SyraRen.NET
 							} 
 							break;
 						case "Delayed": 
-							if (! chkRetrasados.Checked && dgGridViewViajes["DiferenciaTiempo", x].Value.ToString().Contains("retraso!"))
+							if (! chkRetrasados.Checked && RetrasoViajeFila(x) == RetrasoViaje.Mayor)
 							{
 								blnQuitar = true;
 							}
-							if (! chkRetrasados25.Checked && dgGridViewViajes["DiferenciaTiempo", x].Value.ToString().Contains("retraso."))
+							if (! chkRetrasados25.Checked && RetrasoViajeFila(x) == RetrasoViaje.Menor)
 							{
 								blnQuitar = true;
 							} 

@@ -98,6 +98,7 @@ namespace SyraRen.NET
             this.txtValorFiltro = new System.Windows.Forms.TextBox();
             this.cmdBuscarViaje = new System.Windows.Forms.Button();
             this.cmdFiltrarViajes = new System.Windows.Forms.Button();
+            this.cmdCrearViaje = new System.Windows.Forms.Button();
             this.chkSinIniciar = new System.Windows.Forms.CheckBox();
             this.chkATiempo = new System.Windows.Forms.CheckBox();
             this.chkRetrasados = new System.Windows.Forms.CheckBox();
@@ -304,6 +305,16 @@ namespace SyraRen.NET
             this.cmdFiltrarViajes.Text = "Filter Units";
             this.cmdFiltrarViajes.UseVisualStyleBackColor = true;
             this.cmdFiltrarViajes.Click += new System.EventHandler(this.cmdFiltrarViajes_Click);
+            // 
+            // cmdCrearViaje
+            // 
+            this.cmdCrearViaje.Location = new System.Drawing.Point(1139, 10);
+            this.cmdCrearViaje.Name = "cmdCrearViaje";
+            this.cmdCrearViaje.Size = new System.Drawing.Size(95, 24);
+            this.cmdCrearViaje.TabIndex = 39;
+            this.cmdCrearViaje.Text = "Create Trip";
+            this.cmdCrearViaje.UseVisualStyleBackColor = true;
+            this.cmdCrearViaje.Click += new System.EventHandler(this.cmdCrearViaje_Click);
             // 
             // chkSinIniciar
             // 
@@ -1049,6 +1060,7 @@ namespace SyraRen.NET
             this.Controls.Add(this.chkRetrasados);
             this.Controls.Add(this.chkATiempo);
             this.Controls.Add(this.chkSinIniciar);
+            this.Controls.Add(this.cmdCrearViaje);
             this.Controls.Add(this.cmdFiltrarViajes);
             this.Controls.Add(this.cmdBuscarViaje);
             this.Controls.Add(this.txtValorFiltro);
@@ -1092,6 +1104,7 @@ namespace SyraRen.NET
         private System.Windows.Forms.TextBox txtValorFiltro;
         private System.Windows.Forms.Button cmdBuscarViaje;
         private System.Windows.Forms.Button cmdFiltrarViajes;
+        private System.Windows.Forms.Button cmdCrearViaje;
         private System.Windows.Forms.CheckBox chkSinIniciar;
         private System.Windows.Forms.CheckBox chkATiempo;
         private System.Windows.Forms.CheckBox chkRetrasados;

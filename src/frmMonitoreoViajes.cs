@@ -38,6 +38,7 @@ namespace SyraRen.NET {
             cmdRefrescar.Text = TextosApp.Get("ASIGNARGEOCERCASRUTASREPARTO_REFRESH");
             cmdBuscarViaje.Text = TextosApp.Get("NUEVASOLICITUDTAXI_SEARCH");
             cmdFiltrarViajes.Text = TextosApp.Get("MONITOREOVIAJES_FILTER_UNITS");
+            cmdCrearViaje.Text = TextosApp.Get("MONITOREOVIAJES_CREATE_TRIP");
             chkSinIniciar.Text = TextosApp.Get("VIAJE_SIN_INICIAR");
             chkATiempo.Text = TextosApp.Get("VIAJE_A_TIEMPO");
             chkRetrasados.Text = TextosApp.Get("VIAJE_RETRASADO");
@@ -560,6 +561,49 @@ namespace SyraRen.NET {
             frmImportarViajes ventanaimportar = new frmImportarViajes();
             ventanaimportar.ShowDialog();
             GlobalClass.PausarSolicitudes = false;
+            timerViajes_Tick(null, null);
+        }
+
+        /// <summary>
+        /// Opens frmCreacionViajes with the zones, units, groups and drivers the monitor holds
+        /// (the main window filled them when it opened the monitor) and sends the trip with
+        /// CrearViaje from its create buttons: "Create" then closes the window, "Create and
+        /// continue" leaves it open for the next trip. The trips are requested again when it
+        /// closes, as after an import.
+        /// </summary>
+        private void cmdCrearViaje_Click(object sender, EventArgs e) {
+            VentanaCreacionViajes = new frmCreacionViajes();
+            for (int i = 0; i <= dgGridViewZonas.RowCount - 1; i++) {
+                VentanaCreacionViajes.dgGridViewZonas.Rows.Add();
+                VentanaCreacionViajes.dgGridViewZonas["ZonaRutas", i].Value = dgGridViewZonas["Zona", i].Value;
+                VentanaCreacionViajes.dgGridViewZonas["ZonaShapeRutas", i].Value = dgGridViewZonas["ZonaShape", i].Value;
+                VentanaCreacionViajes.dgGridViewZonas["Latitud1Rutas", i].Value = dgGridViewZonas["Latitud1", i].Value;
+                VentanaCreacionViajes.dgGridViewZonas["Longitud1Rutas", i].Value = dgGridViewZonas["Longitud1", i].Value;
+                VentanaCreacionViajes.dgGridViewZonas["Latitud2Rutas", i].Value = dgGridViewZonas["Latitud2", i].Value;
+                VentanaCreacionViajes.dgGridViewZonas["Longitud2Rutas", i].Value = dgGridViewZonas["Longitud2", i].Value;
+                VentanaCreacionViajes.dgGridViewZonas["TipoZonaRutas", i].Value = dgGridViewZonas["TipoZona", i].Value;
+            }
+            // The two unit lists go by the same index, as the window keeps them.
+            foreach (Unidad unidad in GlobalClass.Unidades) {
+                if (!unidad.Expiro) {
+                    VentanaCreacionViajes.comVehicle.Items.Add(unidad.UnitID.ToString());
+                    VentanaCreacionViajes.comNumeroEconomico.Items.Add(unidad.NoEconomico);
+                }
+            }
+            foreach (Grupo grupo in GlobalClass.Grupos) {
+                VentanaCreacionViajes.comGrupo.Items.Add(grupo.Nombre);
+            }
+            if (GlobalClass.Choferes != null) {
+                foreach (Chofer chofer in GlobalClass.Choferes) {
+                    VentanaCreacionViajes.comChofer.Items.Add(chofer.Nombre);
+                }
+            }
+            VentanaCreacionViajes.cmdOK.Click += (s, ev) => {
+                CrearViaje();
+                VentanaCreacionViajes.Close();
+            };
+            VentanaCreacionViajes.cmdCrearContinuar.Click += (s, ev) => CrearViaje();
+            VentanaCreacionViajes.ShowDialog();
             timerViajes_Tick(null, null);
         }
 

@@ -251,7 +251,7 @@ namespace SyraRen.NET
                             Encontrado = false;
                             for (int Linea = 0, loopTo = dgGridViewSolicitudes.RowCount - 1; Linea <= loopTo; Linea++)
                             {
-                                if (strResultado[1] == dgGridViewSolicitudes["IDSolicitud", Linea].Value.ToString().Trim())
+                                if (strResultado[1] == dgGridViewSolicitudes["IdSolicitud", Linea].Value.ToString().Trim())
                                 {
                                     Encontrado = true;
                                     // Actualizar informacion

@@ -20,8 +20,8 @@ namespace SyraRen.NET.Clases
         private byte[] sendBytes;
         // Contadores globales de cuantas veces se ha llamado a cada servicio.
         /// <summary>
-        /// Host of the in-house reverse geocoder (port 5400) and of the UDP geocode sink (port
-        /// 6995); frmLogin moves it with the "servidorWeb" setting.
+        /// Host of the in-house reverse geocoder and directions service (port 5400) and of the UDP
+        /// geocode sink (port 6995); frmLogin moves it with the "servidorWeb" setting.
         /// </summary>
         public static string Servidor = "203.0.113.10";
         public static int CantidadGeocodingGoogle, CantidadDistanceMatrixGoogle, CantidadDistanceMatrixLocationIQ, CantidadGeocodingLocationIQ, CantidadGeocodingBing, CantidadGeocodingPritaRio, CantidadInsertarGeocoding, CantidadDirectionsGoogle, CantidadForwardGeocodingGoogle;
@@ -454,10 +454,11 @@ namespace SyraRen.NET.Clases
         }
 
         /// <summary>
-        /// Asks Google Directions for a driving route from the start point to the end point through
-        /// every stop, letting Google choose the order of the stops (optimize:true); the reply's
-        /// waypoint_order gives that order. Any failure gives an empty DirectionsGoogle, whose
-        /// status is "".
+        /// Asks the directions service of the in-house server (Servidor, port 5400, like the
+        /// reverse geocoder) for a driving route from the start point to the end point through
+        /// every stop, letting it choose the order of the stops (optimize:true); the reply, in
+        /// Google Directions' layout, gives that order in waypoint_order. Any failure gives an
+        /// empty DirectionsGoogle, whose status is "".
         /// </summary>
         public Directions.DirectionsGoogle GetDirectionsGoogle(string LatInicio, string LonInicio, string LatDestino, string LonDestino, string[] Lats, string[] Lons)
         {
@@ -471,7 +472,7 @@ namespace SyraRen.NET.Clases
                 // The Directions API takes lat,lon pairs; the stops go in one waypoints parameter,
                 // separated by '|'. The distance matrix key is the Maps key this class has for
                 // routing.
-                string strURL = "https://maps.googleapis.com/maps/api/directions/json?";
+                string strURL = "http://" + Servidor + ":5400/api/v1/directions?";
                 strURL = strURL + "origin=" + LatInicio + "," + LonInicio + "&";
                 strURL = strURL + "destination=" + LatDestino + "," + LonDestino + "&";
                 if (Lats.Length > 0)

@@ -37,14 +37,15 @@ namespace ServidorFlota
         };
 
         /// <summary>
-        /// The prices of the year, or JSON null when the year has none.
+        /// The prices of the year with an empty errorMsg (frmCostoPromedioCombustible takes "" as
+        /// success), or JSON null when the year has none.
         /// </summary>
         [Ruta("POST", "getcostocombustible")]
         private object CostoCombustible(Peticion p)
         {
             Autenticar(p);
             CostoCombustibleFlota costo = datos.CostosCombustible.FirstOrDefault(c => c.Year == p.Entero("year"));
-            return costo == null ? null : Meses(costo, new Dictionary<string, object> { { "idRegistro", costo.IdRegistro }, { "year", costo.Year } });
+            return costo == null ? null : Meses(costo, new Dictionary<string, object> { { "idRegistro", costo.IdRegistro }, { "year", costo.Year }, { "errorMsg", "" } });
         }
 
         [Ruta("PUT", "actualizarcostocombustible")]

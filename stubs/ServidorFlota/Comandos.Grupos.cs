@@ -6,7 +6,8 @@
  * A unit group is a zone of type BAS (frmAgregarGrupo creates it with RZC); a unit belongs to the
  * group named in its Base. A command is acknowledged with its prefix and "OK" (the windows skip
  * those records); where the windows know the server's message for the outcome ("FWDGroup created
- * succesful", "FWDVehicle Assigned Succesful", ...), that message follows.
+ * succesful", "FWDVehicle Assigned Succesful", ...), that message follows. RGC, RGD and DUG get no
+ * answer: the group window knows none for them and would log any record as a message.
  */
 using System.Collections.Generic;
 using System.Linq;
@@ -20,8 +21,8 @@ namespace ServidorFlota
         /// <summary>
         /// "RZC" + user(10) + password(10) + zone(50) + lon1, lat1, lon2, lat2 (25 each) + type(3)
         /// + shape(2) + last line(1) + segment id(15) + speed limit(10) + "SOLVOVIA"(50) + time
-        /// limit(10) [+ range(5) + risk level(2) + road type(20)]: 291 characters from the main
-        /// window, which sends a zone's lines one after another, 264 from frmAgregarGrupo. Each
+        /// limit(10) + range(5) + risk level(2) + road type(20): 291 characters, from the main
+        /// window, which sends a zone's lines one after another, and from frmAgregarGrupo. Each
         /// line is one segment; the lines of one zone share its name.
         /// </summary>
         [Comando("RZC", 291)]
@@ -91,7 +92,7 @@ namespace ServidorFlota
         }
 
         /// <summary>
-        /// "DUG" + unit(6) + group(50): takes the unit out of the group.
+        /// "DUG" + unit(6) + group(50): takes the unit out of the group (no answer).
         /// </summary>
         [Comando("DUG", 59)]
         private string QuitarUnidadGrupo(Sesion sesion, string comando)
@@ -103,7 +104,7 @@ namespace ServidorFlota
                 unidad.Base = "";
                 datos.Guardar();
             }
-            return Lote("DUGOK");
+            return null;
         }
 
         /// <summary>
@@ -120,7 +121,7 @@ namespace ServidorFlota
 
         /// <summary>
         /// "RGC" / "RGD" + user(10) + password(10) + group(50): gives the user the group, or takes
-        /// it away.
+        /// it away (no answer).
         /// </summary>
         [Comando("RGC", 73)]
         [Comando("RGD", 73)]
@@ -138,7 +139,7 @@ namespace ServidorFlota
                 usuario.Grupos.Remove(grupo);
             }
             datos.Guardar();
-            return Lote(comando.Substring(0, 3) + "OK");
+            return null;
         }
 
         /// <summary>

@@ -34,13 +34,14 @@ namespace ServidorFlota
     public partial class ServidorTcp
     {
         /// <summary>
-        /// "RRR" + user(10) + password(10) + route type(10): the routes of that type.
+        /// "RRR" + user(10) + password(10) + route type(10): the routes of that type. Without the
+        /// type (the request frmAsignarRutaReparto opens with) the delivery routes, "Reparto".
         /// </summary>
         [Comando("RRR", 33)]
         private string ListarRutas(Sesion sesion, string comando)
         {
             if (Credenciales(comando, 3) == null) return Expulsar();
-            string tipo = Campo(comando, 23, 10);
+            string tipo = comando.Length > 23 ? Campo(comando, 23, 10) : "Reparto";
             return Lote(datos.RutasReparto.Where(r => r.Tipo == tipo).Select(r => "RRR|" + r.IdRuta + "|" + r.Nombre));
         }
 

@@ -4,8 +4,9 @@
  * trip from its fixed-width record, ACV adds a checkpoint, RTI lists the trips of the asked days
  * in the fixed-width record ActualizarRegistroViaje (frmMonitoreoViajes.2.cs) reads, TSR starts a
  * trip, TER ends it, TDR deletes it. Status codes: 01 not started, 02 on time, 03 late, 04
- * arrived. The travelled distance and fuel are the unit's odometer and fuel now (or at arrival)
- * less their values at the start.
+ * arrived, 05 stopped and 06 cancelled (UTM| events, Comandos.MonitoreoViajes.cs). The
+ * travelled distance and fuel are the unit's odometer and fuel now (or at arrival) less their
+ * values at the start.
  */
 using System;
 using System.Collections.Generic;
@@ -20,7 +21,7 @@ namespace ServidorFlota
         public List<ViajeMonitoreado> Viajes { get; set; } = new List<ViajeMonitoreado>();
     }
 
-    public class ViajeMonitoreado
+    public partial class ViajeMonitoreado
     {
         public int UnitID { get; set; }
         public string Usuario { get; set; }
@@ -221,7 +222,11 @@ namespace ServidorFlota
             string estatus;
             double diferencia = 0;
             double avance = 0;
-            if (v.SalidaReal == null)
+            if (v.Cancelado)
+            {
+                estatus = "06";
+            }
+            else if (v.SalidaReal == null)
             {
                 estatus = "01";
             }
@@ -234,7 +239,7 @@ namespace ServidorFlota
             else
             {
                 diferencia = Math.Min(0, (v.LlegadaProgramada - ahora).TotalMinutes);
-                estatus = diferencia < 0 ? "03" : "02";
+                estatus = v.Detenido ? "05" : diferencia < 0 ? "03" : "02";
                 avance = v.Minutos > 0 ? Math.Min(99, (ahora - v.SalidaReal.Value).TotalMinutes * 100 / v.Minutos) : 0;
             }
             decimal odometroActual = v.LlegadaReal != null ? v.OdometroFin : unidad.Odometro;

@@ -1,0 +1,376 @@
+/*
+ * Tests of the main window's live tracking through frmMainMenu's own code, against the fleet
+ * server stand-in (MenuDePrueba, Entorno.cs: the window as Program creates it, logged in, its
+ * socket connected, the licence check left behind): the live button and the polling timer ask for
+ * RDR, the units reach the grid, the map stand-in and the unit list window, a moved unit moves,
+ * selecting fills the panel, following centres the map, the search and the unit filter narrow the
+ * list, stopping pauses the polling, and the zone list arrives with a zone made by RZC. The
+ * decoder's framing branches run with the socket moved to a plain listener that writes the bytes
+ * exactly as the test chooses.
+ */
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Windows.Forms;
+using AxMSWinsockLib;
+using Microsoft.Web.WebView2.WinForms;
+using SyraRen.NET;
+using Xunit;
+
+namespace SyraRen.Tests
+{
+    [Collection("Servidor")]
+    public class VivoTests : IDisposable
+    {
+        private readonly MenuDePrueba prueba = new MenuDePrueba();
+
+        public VivoTests()
+        {
+            // What settings.json names (nothing in the program copies it to GlobalClass yet).
+            GlobalClass.IDUtilizado = "Vehicle_ID";
+            prueba.Campo<WebView2>("webViewMap").SimularMensajePagina("\"MAPACARGADO\"");
+        }
+
+        public void Dispose()
+        {
+            prueba.Dispose();
+        }
+
+        private DataGridView Unidades { get { return prueba.Menu.dgGridViewVehicles; } }
+
+        private List<string> Scripts { get { return prueba.Campo<WebView2>("webViewMap").ScriptsEjecutados; } }
+
+        private ServidorFlota.Servidor Servidor { get { return prueba.Servidor.Servidor; } }
+
+        private int Fila(string unidad)
+        {
+            return Enumerable.Range(0, Unidades.RowCount).First(i => Unidades["Vehicle_ID", i].Value.ToString() == unidad);
+        }
+
+        /// <summary>A command as the main window sends it, where its sender is not the job under test.</summary>
+        private void Enviar(string comando)
+        {
+            prueba.Campo<AxWinsock>("objWinsock").SendData(comando);
+        }
+
+        internal static void Bombear(int milisegundos)
+        {
+            DateTime limite = DateTime.Now.AddMilliseconds(milisegundos);
+            while (DateTime.Now < limite)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+        }
+
+        /// <summary>Turns live monitoring on as the toolbar button does and waits for the units.</summary>
+        private void Monitorear()
+        {
+            prueba.Click("cmdLive_Click");
+            MenuDePrueba.Esperar(() => Unidades.RowCount == 3);
+        }
+
+        [Fact]
+        public void Monitoreo_en_vivo_pide_RDR_y_las_unidades_llegan_a_la_lista_y_al_mapa()
+        {
+            Monitorear();
+
+            Assert.Contains("RDR" + "demo".PadLeft(10) + "demo2024".PadLeft(10), Servidor.ComandosRecibidos);
+            Assert.Equal(new[] { "101", "102", "103" }, Enumerable.Range(0, 3).Select(i => Unidades["Vehicle_ID", i].Value.ToString()));
+            int fila = Fila("102");
+            Assert.Equal("ECO-102", Unidades["NumeroEconomico", fila].Value);
+            Assert.Equal("05/02/2024", Unidades["Fecha", fila].Value);
+            Assert.Equal("10:12:00", Unidades["Hora", fila].Value);
+            Assert.Equal("0", Unidades["Motor", fila].Value);
+            string[] datos = Unidades["Datos", fila].Value.ToString().Split('|');
+            Assert.Equal("-100.2650", datos[0]);
+            Assert.Equal("25.7210", datos[1]);
+            Assert.Equal("0", datos[3]);
+            Assert.Equal("Maria Lopez", Unidades["NombreChofer", fila].Value);
+            Assert.StartsWith("Revolvedora|Mack|Granite|", Unidades["FVI", fila].Value.ToString());
+            Assert.Equal("MonitoreoVivo", prueba.Campo<object>("ModoActual").ToString());
+            // The end of the batch draws the three units on the map page.
+            MenuDePrueba.Esperar(() => Scripts.Count(s => s.StartsWith("AddPushpin(")) >= 3);
+            Assert.Contains(Scripts, s => s.StartsWith("AddPushpin(") && s.Contains("25.721"));
+        }
+
+        [Fact]
+        public void El_sondeo_trae_la_nueva_posicion_de_una_unidad_movida_en_los_datos()
+        {
+            Monitorear();
+            int fila = Fila("101");
+            lock (Servidor.Datos.Bloqueo)
+            {
+                Servidor.Datos.Unidad("101").Posicion.Latitud = "25.7000";
+                Servidor.Datos.Unidad("101").Posicion.Longitud = "-100.3000";
+                Servidor.Datos.Unidad("101").Posicion.Ignicion = false;
+            }
+
+            prueba.Llamar("timerRequestData_Tick", null, EventArgs.Empty);
+
+            MenuDePrueba.Esperar(() => Unidades["Datos", fila].Value.ToString().StartsWith("-100.3000|25.7000|"));
+            Assert.Equal("0", Unidades["Motor", fila].Value);
+            Assert.Equal("1", Unidades["MotorAnterior", fila].Value);
+            Assert.Equal(3, Unidades.RowCount);
+            Assert.True(Servidor.ComandosRecibidos.Count(c => c.StartsWith("RDR")) >= 2);
+        }
+
+        [Fact]
+        public void Detener_el_monitoreo_para_el_sondeo_y_una_pausa_no_lo_reanuda()
+        {
+            Monitorear();
+            ToolStripButton cmdLive = prueba.Campo<ToolStripButton>("cmdLive");
+            Timer sondeo = prueba.Campo<Timer>("timerRequestData");
+            Assert.True(cmdLive.Checked);
+            Assert.True(sondeo.Enabled);
+
+            prueba.Click("cmdLive_Click");
+
+            Assert.False(sondeo.Enabled);
+            Assert.False(Unidades.Enabled);
+            Assert.Equal("MonitoreoDetenido", prueba.Campo<object>("ModoActual").ToString());
+            // A dialog's pause-and-resume leaves a stopped monitoring stopped.
+            prueba.Llamar("IniciarMonitoreoVivo");
+            Assert.False(sondeo.Enabled);
+
+            prueba.Click("cmdLive_Click");
+            Assert.True(sondeo.Enabled);
+            Assert.Equal("MonitoreoVivo", prueba.Campo<object>("ModoActual").ToString());
+        }
+
+        [Fact]
+        public void Seleccionar_una_unidad_llena_el_panel_de_detalle()
+        {
+            Monitorear();
+
+            Unidades.Rows[Fila("102")].Selected = true;
+            Bombear(300);
+
+            Assert.Equal("Revolvedora", prueba.Campo<Label>("lblTipoUnidad").Text);
+            Assert.Equal("Mack", prueba.Campo<Label>("lblMarcaUnidad").Text);
+            Assert.Equal("NL-102-B", prueba.Campo<Label>("lblPlacasUnidad").Text);
+            Assert.Equal("Maria Lopez", prueba.Campo<LinkLabel>("cmdChofer_Panel").Text);
+            Assert.StartsWith("ECO-102  [ 102 / 41 ]", prueba.Campo<Label>("lblNoEconomicoUnidad").Text);
+            Assert.Equal("102", prueba.Campo<ComboBox>("comVehiculosComandos").Text);
+            // The readings panel (ActualizarPanelControl) down to its last lines.
+            Assert.StartsWith("180 ", prueba.Campo<Label>("lblHeading_Panel").Text);
+            Assert.Equal("510 mts", prueba.Campo<Label>("lblAltitud_Panel").Text);
+        }
+
+        [Fact]
+        public void Seguir_la_unidad_centra_el_mapa_en_ella()
+        {
+            bool animacion = GlobalClass.UsarAnimacion;
+            // Without animation the page does not move the marker itself, so the tick centres.
+            GlobalClass.UsarAnimacion = false;
+            try
+            {
+                Monitorear();
+                Unidades.Rows[Fila("103")].Selected = true;
+                Bombear(300);
+                Scripts.Clear();
+
+                prueba.Campo<CheckBox>("chkCenterVehicle").Checked = true;
+                prueba.Llamar("timerCenterVehicle_Tick", null, EventArgs.Empty);
+
+                Assert.Contains(Scripts, s => s.StartsWith("setCenterAndZoom(") && s.Contains("25.65") && s.Contains("-100.29"));
+            }
+            finally
+            {
+                GlobalClass.UsarAnimacion = animacion;
+            }
+        }
+
+        [Fact]
+        public void Buscar_selecciona_la_unidad_por_numero_o_por_chofer()
+        {
+            Monitorear();
+            TextBox txtBuscarUnidad = prueba.Campo<TextBox>("txtBuscarUnidad");
+
+            txtBuscarUnidad.Text = "103";
+            prueba.Llamar("txtBuscarUnidad_KeyPress", txtBuscarUnidad, new KeyPressEventArgs((char)13));
+            Bombear(300);
+            Assert.Equal("103", Unidades.SelectedRows[0].Cells["Vehicle_ID"].Value);
+
+            txtBuscarUnidad.Text = "maria";
+            prueba.Llamar("txtBuscarUnidad_KeyPress", txtBuscarUnidad, new KeyPressEventArgs((char)13));
+            Bombear(300);
+            Assert.Equal("102", Unidades.SelectedRows[0].Cells["Vehicle_ID"].Value);
+        }
+
+        [Fact]
+        public void El_filtro_de_unidades_deja_solo_las_del_estado_elegido()
+        {
+            Monitorear();
+            // The zone list the connect handler asks for (the filter needs zones or groups) and
+            // the base zones the start-up zoom asks for (the group rule reads them).
+            Enviar("RGF" + "demo".PadLeft(10) + "demo2024".PadLeft(10));
+            DataGridView zonas = prueba.Campo<DataGridView>("dgGridViewZonas");
+            MenuDePrueba.Esperar(() => zonas.RowCount == 3);
+            Enviar("ZBD" + "demo".PadLeft(10) + "demo2024".PadLeft(10));
+            MenuDePrueba.Esperar(() => Unidades.Rows.Cast<DataGridViewRow>().All(r => r.Cells["ZonaBase"].Value != null));
+            Assert.Equal("Norte", Unidades["ZonaBase", Fila("101")].Value);
+
+            prueba.Click("cmdFiltroUnidades_Click");
+            frmFiltrarUnidades filtro = prueba.Campo<frmFiltrarUnidades>("VentanaFiltroUnidades");
+            // Only "engine off" stays ticked.
+            filtro.dgGridViewEstatus["Seleccionado", 0].Value = false;
+            filtro.dgGridViewEstatus["Seleccionado", 1].Value = false;
+            filtro.dgGridViewEstatus["Seleccionado", 3].Value = false;
+            filtro.chkHabilitarFiltroVehiculos.Checked = true;
+
+            Assert.True(Unidades.Rows[Fila("102")].Visible);
+            Assert.False(Unidades.Rows[Fila("101")].Visible);
+            Assert.False(Unidades.Rows[Fila("103")].Visible);
+
+            filtro.chkHabilitarFiltroVehiculos.Checked = false;
+            Assert.True(Unidades.Rows.Cast<DataGridViewRow>().All(r => r.Visible));
+        }
+
+        [Fact]
+        public void La_ventana_de_unidades_muestra_las_mismas_unidades()
+        {
+            Monitorear();
+
+            prueba.Click("cmdListadoUnidades_Click");
+
+            DataGridView lista = prueba.Campo<frmUnidades>("VentanaUnidades").dgGridViewVehicles;
+            MenuDePrueba.Esperar(() => lista.RowCount == 3);
+            int fila = Enumerable.Range(0, 3).Single(i => lista["Vehicle_ID", i].Value.ToString() == "101");
+            Assert.Equal("ECO-101", lista["NumeroEconomico", fila].Value);
+            Assert.Equal("Juan Perez", lista["Chofer", fila].Value);
+            Assert.Equal("05/02/2024 10:15:00", lista["Fecha", fila].Value);
+            Assert.Equal("45", lista["Velocidad", fila].Value);
+            Assert.Equal("Av. Constitucion, Monterrey", lista["Ubicacion", fila].Value);
+        }
+
+        [Fact]
+        public void La_lista_de_zonas_llega_con_la_zona_creada_por_RZC()
+        {
+            // A zone as CrearZonas sends it.
+            Enviar("RZC" + "demo".PadLeft(10) + "demo2024".PadLeft(10) + "Patio Sur".PadLeft(50)
+                + "-100.3300".PadLeft(25) + "25.6400".PadLeft(25) + "-100.3200".PadLeft(25) + "25.6300".PadLeft(25)
+                + "STD" + "00" + "0" + "7".PadLeft(15) + "80".PadLeft(10) + "SOLVOVIA".PadLeft(50) + "15".PadLeft(10)
+                + "0".PadLeft(5) + "2".PadLeft(2) + "Urbana".PadLeft(20));
+            MenuDePrueba.Esperar(() => Servidor.Datos.Zona("Patio Sur") != null);
+            // Standard zones shown, as the zone-type boxes kept in layout.cfg may say.
+            prueba.Campo<CheckBox>("chkSTD").Checked = true;
+
+            Enviar("RGF" + "demo".PadLeft(10) + "demo2024".PadLeft(10));
+
+            DataGridView zonas = prueba.Campo<DataGridView>("dgGridViewZonas");
+            MenuDePrueba.Esperar(() => zonas.RowCount == 4);
+            int fila = Enumerable.Range(0, 4).Single(i => zonas["Zona", i].Value.ToString() == "Patio Sur");
+            Assert.Equal("25.6400", zonas["Latitud1", fila].Value);
+            Assert.Equal("-100.3200", zonas["Longitud2", fila].Value);
+            Assert.Equal("STD", zonas["TipoZona", fila].Value);
+            Assert.Equal("00", zonas["ZonaShape", fila].Value);
+            Assert.Equal("80", zonas["VeloLimi", fila].Value);
+            Assert.Equal("2", zonas["NivelRiesgo", fila].Value);
+            MenuDePrueba.Esperar(() => Scripts.Any(s => s.StartsWith("AddZone(") && s.Contains("Patio Sur")));
+
+            // Asked again (as after a reconnection), the list adds nothing twice.
+            Enviar("RGF" + "demo".PadLeft(10) + "demo2024".PadLeft(10));
+            MenuDePrueba.Esperar(() => Servidor.ComandosRecibidos.Count(c => c.StartsWith("RGF")) == 2);
+            Bombear(500);
+            Assert.Equal(4, zonas.RowCount);
+        }
+    }
+
+    /// <summary>
+    /// The framing of objWinsock_DataArrival feeding ProcesarCadena, with the bytes written by a
+    /// plain listener: a short RDR record is dropped, a record cut between two reads waits in
+    /// RestoCadena, and only the "@" that ends a batch draws the units.
+    /// </summary>
+    [Collection("Servidor")]
+    public class DecodificadorVivoTests : IDisposable
+    {
+        private readonly MenuDePrueba prueba = new MenuDePrueba();
+        private readonly TcpListener escucha = new TcpListener(IPAddress.Loopback, 0);
+        private readonly NetworkStream flujo;
+
+        public DecodificadorVivoTests()
+        {
+            GlobalClass.IDUtilizado = "Vehicle_ID";
+            prueba.Campo<WebView2>("webViewMap").SimularMensajePagina("\"MAPACARGADO\"");
+            escucha.Start();
+            AxWinsock socket = prueba.Campo<AxWinsock>("objWinsock");
+            socket.Close();
+            var aceptado = escucha.AcceptTcpClientAsync();
+            socket.Connect("127.0.0.1", ((IPEndPoint)escucha.LocalEndpoint).Port);
+            MenuDePrueba.Esperar(() => socket.CtlState == 7);
+            flujo = aceptado.Result.GetStream();
+            prueba.Llamar("CambiarModo", ModoApp.MonitoreoVivo);
+        }
+
+        public void Dispose()
+        {
+            prueba.Dispose();
+            escucha.Stop();
+        }
+
+        private DataGridView Unidades { get { return prueba.Menu.dgGridViewVehicles; } }
+
+        private List<string> Scripts { get { return prueba.Campo<WebView2>("webViewMap").ScriptsEjecutados; } }
+
+        private void Escribir(string texto)
+        {
+            byte[] bytes = Encoding.GetEncoding("iso-8859-1").GetBytes(texto);
+            flujo.Write(bytes, 0, bytes.Length);
+        }
+
+        /// <summary>An RDR record of a unit in the layout of notes/protocolo-vivo.md.</summary>
+        private static string RDR(string unidad)
+        {
+            string cabeza = "RDR" + unidad.PadLeft(6) + "ECO-555".PadLeft(20) + "05/02/2024" + "10:00:00"
+                + "-100.3000".PadLeft(12) + "25.7000".PadLeft(12) + "500".PadLeft(6) + "30".PadLeft(4) + "90".PadLeft(4)
+                + "0".PadLeft(10) + "1000.5".PadLeft(12) + "0" + "5".PadLeft(2) + "9".PadLeft(2) + "0" + "1".PadLeft(3)
+                + "1111011010" + "0".PadLeft(2) + "0".PadLeft(2) + "00071" + "1".PadLeft(2) + "600".PadLeft(10)
+                + "12.6".PadLeft(5) + "4.1".PadLeft(4);
+            Assert.Equal(156, cabeza.Length);
+            return cabeza + "|Pedro|" + string.Concat(Enumerable.Repeat("0|", 83));
+        }
+
+        [Fact]
+        public void Un_RDR_corto_se_descarta()
+        {
+            Escribir("RDR   555 demasiado corto$@");
+            Escribir(RDR("556") + "$@");
+
+            MenuDePrueba.Esperar(() => Unidades.RowCount == 1);
+            Assert.Equal("556", Unidades["Vehicle_ID", 0].Value);
+        }
+
+        [Fact]
+        public void Un_registro_partido_entre_dos_lecturas_espera_en_RestoCadena()
+        {
+            string registro = RDR("555");
+            Escribir(registro.Substring(0, 100));
+            MenuDePrueba.Esperar(() => prueba.Campo<string>("RestoCadena") == registro.Substring(0, 100));
+            Assert.Equal(0, Unidades.RowCount);
+
+            Escribir(registro.Substring(100) + "$@");
+
+            MenuDePrueba.Esperar(() => Unidades.RowCount == 1);
+            Assert.Equal("", prueba.Campo<string>("RestoCadena"));
+            Assert.Equal("Pedro", Unidades["NombreChofer", 0].Value);
+            Assert.Equal("-100.3000|25.7000|500|30|90|0|1000.5|0|5|9|0", Unidades["Datos", 0].Value);
+        }
+
+        [Fact]
+        public void Solo_la_arroba_que_cierra_el_lote_dibuja_las_unidades()
+        {
+            Escribir(RDR("555") + "$");
+            MenuDePrueba.Esperar(() => Unidades.RowCount == 1);
+            Assert.DoesNotContain(Scripts, s => s.StartsWith("AddPushpin("));
+
+            Escribir(RDR("556") + "$@");
+
+            MenuDePrueba.Esperar(() => Scripts.Count(s => s.StartsWith("AddPushpin(")) == 2);
+            Assert.True(prueba.Campo<Timer>("timerEntrada").Enabled);
+        }
+    }
+}
