@@ -200,6 +200,13 @@ namespace AxMSWinsockLib
             estado = StateConstants.sckClosed;
         }
 
+        /// <summary>The control's connection ends with its form, as the ActiveX control's did.</summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) Close();
+            base.Dispose(disposing);
+        }
+
         public void BeginInit() { }
         public void EndInit() { }
     }
