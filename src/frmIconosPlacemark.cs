@@ -50,7 +50,7 @@ namespace SyraRen.NET
         /// </summary>
         private void CargarIconos()
         {
-            string[] ListaArchivos = Directory.GetFiles(Path.GetDirectoryName(Application.ExecutablePath.ToString()).ToString() + @"\Images", "*.*", SearchOption.TopDirectoryOnly);
+            string[] ListaArchivos = Directory.GetFiles(Path.GetDirectoryName(Application.ExecutablePath.ToString()).ToString() + "/Images", "*.*", SearchOption.TopDirectoryOnly);
             {
                 Image img;
                 var withBlock = ListaArchivos;

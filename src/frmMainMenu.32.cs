@@ -364,7 +364,7 @@ namespace SyraRen.NET
                     // The icon file is loaded from the Images folder beside the executable and
                     // scaled to 24 by 24 pixels. Its file name goes to KMLIcon and the bitmap to
                     // IconKML.
-                    objImagen = Image.FromFile(Path.GetDirectoryName(Application.ExecutablePath.ToString()).ToString() + @"\Images\" + GlobalClass.GlobalVariable1);
+                    objImagen = Image.FromFile(Path.GetDirectoryName(Application.ExecutablePath.ToString()).ToString() + "/Images/" + GlobalClass.GlobalVariable1);
                     objBitmap = new Bitmap(objImagen, new Size(24, 24));
 
                     dgGridViewArchivosKML["KMLIcon", dgGridViewArchivosKML.SelectedRows[0].Index].Value = GlobalClass.GlobalVariable1;

@@ -29,13 +29,15 @@ namespace SyraRen.Tests
     {
         private MenuDePrueba prueba;
 
+        /// <summary>AbrirSeAnota's folder and the PATH before it, put back by Dispose.</summary>
+        private string carpeta, ruta;
+
         /// <summary>
         /// The main window with the map page loaded and the units of the user listed, as after the
         /// first live-data answer.
         /// </summary>
         private MenuDePrueba Abrir()
         {
-            EnlazarIconos();
             prueba = new MenuDePrueba();
             // The login points the API at settings.json's web server; the stand-in's is on its own port.
             GlobalClass.MT_API_URL = "http://127.0.0.1:" + prueba.Servidor.Servidor.PuertoHttp + "/api/v1/";
@@ -57,30 +59,6 @@ namespace SyraRen.Tests
             return prueba;
         }
 
-        [System.Runtime.InteropServices.DllImport("libc", SetLastError = true)]
-        private static extern int symlink(string destino, string enlace);
-
-        [System.Runtime.InteropServices.DllImport("libc", SetLastError = true)]
-        private static extern int unlink(string enlace);
-
-        private readonly List<string> enlaces = new List<string>();
-
-        /// <summary>
-        /// The unit panel of a selected unit loads its heading icon with Image.FromFile from the
-        /// Windows-style path "iconos_unidades\name", which Mono does not map there: on Linux
-        /// it is one file name with a backslash in it. Each icon is linked under that name while
-        /// the test runs (through libc, since System.IO would map the name back).
-        /// </summary>
-        private void EnlazarIconos()
-        {
-            foreach (string icono in Directory.GetFiles("iconos_unidades"))
-            {
-                string enlace = "iconos_unidades\\" + Path.GetFileName(icono);
-                unlink(enlace);
-                if (symlink(Path.GetFullPath(icono), enlace) == 0) enlaces.Add(enlace);
-            }
-        }
-
         /// <summary>
         /// Silences the alarm sounds a test left looping (a looping SoundPlayer keeps its thread,
         /// and the test domain, alive) and closes the windows the test opened besides the main one.
@@ -99,7 +77,11 @@ namespace SyraRen.Tests
                 ventana.Dispose();
             }
             prueba.Dispose();
-            foreach (string enlace in enlaces) unlink(enlace);
+            if (carpeta != null)
+            {
+                Environment.SetEnvironmentVariable("PATH", ruta);
+                Directory.Delete(carpeta, true);
+            }
         }
 
         /// <summary>
@@ -192,15 +174,16 @@ namespace SyraRen.Tests
         /// is on PATH: a script placed under the address's own path writes down that it was run,
         /// so the address is seen without opening anything. Returns the file it writes to.
         /// </summary>
-        private static string AbrirSeAnota(string direccion)
+        private string AbrirSeAnota(string direccion)
         {
-            string carpeta = Path.Combine(Path.GetTempPath(), "abrir-" + Guid.NewGuid().ToString("N"));
+            carpeta = Path.Combine(Path.GetTempPath(), "abrir-" + Guid.NewGuid().ToString("N"));
+            ruta = Environment.GetEnvironmentVariable("PATH");
             string registro = Path.Combine(carpeta, "abierto.txt");
             string programa = Path.Combine(carpeta, direccion.Replace("://", ":/"));
             Directory.CreateDirectory(Path.GetDirectoryName(programa));
             File.WriteAllText(programa, "#!/bin/sh\necho \"$0\" > '" + registro + "'\n");
             System.Diagnostics.Process.Start("chmod", "+x \"" + programa + "\"").WaitForExit();
-            Environment.SetEnvironmentVariable("PATH", carpeta + ":" + Environment.GetEnvironmentVariable("PATH"));
+            Environment.SetEnvironmentVariable("PATH", carpeta + ":" + ruta);
             return registro;
         }
 

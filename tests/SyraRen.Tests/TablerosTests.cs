@@ -166,8 +166,6 @@ namespace SyraRen.Tests
             {
                 Servidor servidor = prueba.Servidor.Servidor;
                 DataGridView unidades = prueba.Menu.dgGridViewVehicles;
-                // The base of each unit (RZB|) comes with the first data of the session.
-                MenuDePrueba.Esperar(() => Celda(unidades, "Base", 1) == "Norte", 20000);
 
                 prueba.Click("cmdDashboardViajesServicio_Click");
                 frmDashboardCementera tablero = prueba.Campo<frmDashboardCementera>("VentanaDashboardCementera");
@@ -195,10 +193,14 @@ namespace SyraRen.Tests
                     Enumerable.Range(0, 3).Select(i => Celda(velocidades, "UnitID", i) + "|" + Celda(velocidades, "MaxSpeedDay", i) + "|"
                         + Celda(velocidades, "FechaMaxSpeedDay", i) + "|" + Celda(velocidades, "OverSpeedQtyDay", i)).OrderBy(x => x));
                 Assert.Equal(1.5, tablero.objGraficaCantidadViajes.GraphPane.CurveList[0].Points[0].Y);
-                MenuDePrueba.Esperar(() => tablero.objGraficaMaxOverSpeed.GraphPane.CurveList.Count == 1);
+                // The window draws its speed charts after each of its own batches too; the ones
+                // with the units come with the EDU batch.
+                MenuDePrueba.Esperar(() => (tablero.objGraficaMaxOverSpeed.GraphPane.XAxis.Scale.TextLabels ?? new string[0]).Length == 3);
                 Assert.Equal(new[] { "103", "101", "102" }, tablero.objGraficaMaxOverSpeed.GraphPane.XAxis.Scale.TextLabels);
 
-                // A double-click on a plant lists its units.
+                // A double-click on a plant lists its units (their base, RZB|, comes with the first
+                // data of the session).
+                MenuDePrueba.Esperar(() => Celda(unidades, "Base", 1) == "Norte", 20000);
                 string[] filtradas = null;
                 AlAbrir(f => f is frmUnidadesFiltradas, f =>
                 {
@@ -211,6 +213,12 @@ namespace SyraRen.Tests
                     .Invoke(plantas, new object[] { EventArgs.Empty });
                 Fallo();
                 Assert.Equal(new[] { "101", "102" }, filtradas);
+
+                // Back to live: today's figures again, on both connections.
+                tablero.cmdMonitoreoVivo.PerformClick();
+                Assert.Equal("En Vivo", tablero.lblEstatusMonitoreo.Text);
+                MenuDePrueba.Esperar(() => servidor.ComandosRecibidos.Count(c => c == "EDU|demo|demo2024|" + Hoy() + "|" + Hoy() + "|") == 2
+                    && servidor.ComandosRecibidos.Count(c => c == "EVC|demo|" + Hoy() + "|" + Hoy() + "|") == 2);
                 tablero.Close();
             }
         }
@@ -827,6 +835,37 @@ namespace SyraRen.Tests
                 Assert.Equal("0", febrero);
                 Assert.Equal(0m, prueba.Servidor.Servidor.Datos.CostosCombustible.Single(c => c.Year == 2024).Meses[1]);
                 Assert.Null(prueba.Servidor.Servidor.Datos.CostosCombustible.FirstOrDefault(c => c.Year == 2019));
+            }
+        }
+
+        [Fact]
+        public void Ayuda_entrega_el_manual_al_programa_del_sistema()
+        {
+            // Mono, asked to open an address, first runs a program of that relative name when one
+            // is on PATH: one placed under the manual's own path writes down that it ran, so the
+            // address is seen without opening anything.
+            string carpeta = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "ayuda-" + Guid.NewGuid().ToString("N"));
+            string registro = System.IO.Path.Combine(carpeta, "abierto.txt");
+            string programa = System.IO.Path.Combine(carpeta, "https:/docs.example/manual-usuario.pdf");
+            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(programa));
+            System.IO.File.WriteAllText(programa, "#!/bin/sh\necho \"$0\" > '" + registro + "'\n");
+            System.Diagnostics.Process.Start("chmod", "+x \"" + programa + "\"").WaitForExit();
+            string ruta = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", carpeta + ":" + ruta);
+            try
+            {
+                using (MenuDePrueba prueba = Abrir())
+                {
+                    prueba.Click("mnuAyuda_Click");
+
+                    MenuDePrueba.Esperar(() => System.IO.File.Exists(registro));
+                    Assert.EndsWith("/https://docs.example/manual-usuario.pdf", System.IO.File.ReadAllText(registro).Trim());
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", ruta);
+                System.IO.Directory.Delete(carpeta, true);
             }
         }
     }

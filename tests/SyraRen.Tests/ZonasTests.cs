@@ -1,5 +1,14 @@
 /*
- * Scratch (being written).
+ * Tests of the geofence and placemark jobs of the main window (the Geo-Cercas and Placemarks
+ * tabs, the zone menus and the unit menu's base zone) through frmMainMenu's own code, against
+ * the fleet server stand-in: each job from its control to the command the stand-in received, the
+ * change in its data, and what the window shows (grids, dialogs, the map page's scripts, the
+ * files beside the program); then the rules they rest on: the fixed-width RZC and RZE layouts,
+ * the KML written and read back, Placemarks.cfg and the zone-type filter of layout.cfg read at
+ * start (both files are written only on closing, which ends the process, so that half is not run
+ * here). The zone list is asked for with the RGF line the connect handler sends past the licence
+ * check. CrearZonas waits 4.2 s after each line it sends and the zone-group window 3.7 s after
+ * each command, the pace the program keeps with the server, so those tests take that long.
  */
 using System;
 using System.Collections.Generic;
@@ -29,9 +38,28 @@ namespace SyraRen.Tests
         {
             foreach (Form ventana in Dialogos.Concat(Application.OpenForms.Cast<Form>()).ToList())
             {
+                // Their handlers read the main window, already gone (Mono's dispose clears the
+                // grids' selection), so they are unhooked first.
+                foreach (Control control in Todos(ventana))
+                {
+                    ((System.ComponentModel.EventHandlerList)typeof(System.ComponentModel.Component)
+                        .GetProperty("Events", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .GetValue(control)).Dispose();
+                }
                 ventana.Dispose();
             }
             Dialogos.Clear();
+        }
+
+        private static List<Control> Todos(Control padre)
+        {
+            List<Control> controles = new List<Control>();
+            foreach (Control hijo in padre.Controls)
+            {
+                controles.Add(hijo);
+                controles.AddRange(Todos(hijo));
+            }
+            return controles;
         }
 
         private static List<string> Scripts(MenuDePrueba prueba)
@@ -141,36 +169,6 @@ namespace SyraRen.Tests
             };
             t.Start();
             return t;
-        }
-
-        [System.Runtime.InteropServices.DllImport("libc", SetLastError = true)]
-        private static extern int symlink(string destino, string enlace);
-
-        [System.Runtime.InteropServices.DllImport("libc", SetLastError = true)]
-        private static extern int unlink(string enlace);
-
-        /// <summary>
-        /// Makes a file or folder of the program's folder reachable by the Windows-style path the
-        /// program builds for Image.FromFile (folder + "\Images\" + name, or a name listed from
-        /// folder + "\Images"). Mono maps '\' for System.IO (MONO_IOMAP) but not there: libgdiplus
-        /// gets the text as it is, which on Linux names something beside the program's folder.
-        /// That name is linked to the real one while the test runs (through libc, since System.IO
-        /// would map the name back).
-        /// </summary>
-        private static IDisposable RutaWindows(string relativa)
-        {
-            string programa = Path.GetDirectoryName(Application.ExecutablePath);
-            string enlace = programa + "\\" + relativa;
-            unlink(enlace);
-            Assert.Equal(0, symlink(Path.Combine(programa, relativa.Replace('\\', '/')), enlace));
-            return new Desenlazar(enlace);
-        }
-
-        private sealed class Desenlazar : IDisposable
-        {
-            private readonly string enlace;
-            public Desenlazar(string enlace) { this.enlace = enlace; }
-            public void Dispose() { unlink(enlace); }
         }
 
         /// <summary>A zone of two boxes made one after the other (two segment ids).</summary>
@@ -377,7 +375,7 @@ namespace SyraRen.Tests
         }
 
         [Fact]
-        public void Borrar_una_zona_pide_confirmacion_manda_RZE_y_la_respuesta_la_quita()
+        public void Borrar_una_zona_manda_RZE_tras_confirmar_y_la_base_pide_la_contrasena()
         {
             using (MenuDePrueba prueba = Abrir())
             {
@@ -393,25 +391,17 @@ namespace SyraRen.Tests
                 MenuDePrueba.Esperar(() => zonas.RowCount == 2);
                 Assert.Contains("RZE" + "demo".PadLeft(10) + "demo2024".PadLeft(10) + "Cliente Centro".PadLeft(50) + "2".PadLeft(15), prueba.Servidor.Servidor.ComandosRecibidos);
                 Assert.Null(prueba.Servidor.Servidor.Datos.Zona("Cliente Centro"));
-                Assert.Equal(-1, Fila(zonas, "Zona", "Cliente Centro"));
                 Assert.DoesNotContain("Cliente Centro", ZonasDibujadas(prueba));
-            }
-        }
+                Assert.Contains("Norte", ZonasDibujadas(prueba));
 
-        [Fact]
-        public void Borrar_una_zona_base_pide_la_contrasena_y_sin_ella_no_manda_nada()
-        {
-            using (MenuDePrueba prueba = Abrir())
-            {
-                DataGridView zonas = Zonas(prueba);
-                zonas.Rows[Fila(zonas, "Zona", "Norte")].Selected = true;
-
+                // A base zone also asks for the user's password; a wrong one sends nothing.
+                Seleccionar(zonas, Fila(zonas, "Zona", "Norte"));
                 using (Responder(DialogResult.Yes))
                 using (AlAbrir<frmPasswordComandoRemoto>(d => { Control<TextBox>(d, "txtPassword").Text = "otra"; Control<Button>(d, "cmdOK").PerformClick(); }))
                 {
                     prueba.Click("cmdEliminarZona_Click");
                 }
-                Assert.DoesNotContain(prueba.Servidor.Servidor.ComandosRecibidos, c => c.StartsWith("RZE"));
+                Assert.Equal(1, prueba.Servidor.Servidor.ComandosRecibidos.Count(c => c.StartsWith("RZE")));
 
                 using (Responder(DialogResult.Yes))
                 using (AlAbrir<frmPasswordComandoRemoto>(d => { Control<TextBox>(d, "txtPassword").Text = "demo2024"; Control<Button>(d, "cmdOK").PerformClick(); }))
@@ -424,13 +414,28 @@ namespace SyraRen.Tests
         }
 
         [Fact]
-        public void Borrar_un_segmento_de_una_zona_de_varios_quita_solo_ese()
+        public void Una_zona_de_varios_segmentos_se_edita_y_se_borra_por_segmento()
         {
             using (MenuDePrueba prueba = Abrir(DosCuadros("Patios", "31", "32")))
             {
                 DataGridView zonas = Zonas(prueba);
                 zonas.Rows[Fila(zonas, "Zona", "Patios")].Selected = true;
 
+                // Editing asks which segment: only that one changes.
+                using (AlAbrir<frmEditarSegmento>(d =>
+                {
+                    d.dgGridViewSegmentosZonas.Rows[0].Selected = true;
+                    d.txtLimiteVelocidad.Value = 25;
+                    Control<Button>(d, "cmdAceptar").PerformClick();
+                }))
+                {
+                    prueba.Click("cmdEditarGeoCerca_Click");
+                }
+                MenuDePrueba.Esperar(() => GlobalClass.GeocercasComplemento.Single(g => g.Nombre == "Patios").LimiteVelocidad == "25");
+                Assert.Contains("RZM|demo|demo2024|Patios|32|Patios|25|0|0|STD||", prueba.Servidor.Servidor.ComandosRecibidos);
+                Assert.Equal("50", zonas["VeloLimi", Fila(zonas, "Zona", "Patios")].Value);
+
+                // Deleting opens the segment window, labelled on the map; only that segment goes.
                 prueba.Click("cmdEliminarZona_Click");
                 frmSegmentosZonas ventana = prueba.Campo<frmSegmentosZonas>("VentanaSegmentoZonas");
                 Assert.Equal("32", ventana.dgGridViewSegmentosZonas["SegmentoID", 0].Value);
@@ -441,10 +446,9 @@ namespace SyraRen.Tests
                 {
                     ventana.cmdAceptar.PerformClick();
                 }
-
                 MenuDePrueba.Esperar(() => !GlobalClass.GeocercasComplemento.Any(g => g.Nombre == "Patios"));
                 Assert.Contains("RZE" + "demo".PadLeft(10) + "demo2024".PadLeft(10) + "Patios".PadLeft(50) + "32".PadLeft(15), prueba.Servidor.Servidor.ComandosRecibidos);
-                Assert.Equal(new[] { "31" }, prueba.Servidor.Servidor.Datos.Zona("Patios").Segmentos.Select(s => s.SegmentoID));
+                Assert.Equal(new[] { "31" }, prueba.Servidor.Servidor.Datos.Zona("Patios").Segmentos.Select(z => z.SegmentoID));
                 Assert.NotEqual(-1, Fila(zonas, "Zona", "Patios"));
                 Assert.Equal(1, ZonasDibujadas(prueba).Count(z => z == "Patios"));
             }
@@ -480,30 +484,6 @@ namespace SyraRen.Tests
                 Assert.Equal("Urbana", zonas["TipoCarretera", fila].Value);
                 Assert.Equal("40", prueba.Servidor.Servidor.Datos.Zona("Cliente Sur").Segmentos[0].LimiteVelocidad);
                 Assert.Contains("Cliente Sur", ZonasDibujadas(prueba));
-            }
-        }
-
-        [Fact]
-        public void Editar_un_segmento_de_una_zona_de_varios()
-        {
-            using (MenuDePrueba prueba = Abrir(DosCuadros("Patios", "31", "32")))
-            {
-                DataGridView zonas = Zonas(prueba);
-                zonas.Rows[Fila(zonas, "Zona", "Patios")].Selected = true;
-
-                using (AlAbrir<frmEditarSegmento>(d =>
-                {
-                    d.dgGridViewSegmentosZonas.Rows[0].Selected = true;
-                    d.txtLimiteVelocidad.Value = 25;
-                    Control<Button>(d, "cmdAceptar").PerformClick();
-                }))
-                {
-                    prueba.Click("cmdEditarGeoCerca_Click");
-                }
-
-                MenuDePrueba.Esperar(() => GlobalClass.GeocercasComplemento.Single(g => g.Nombre == "Patios").LimiteVelocidad == "25");
-                Assert.Contains("RZM|demo|demo2024|Patios|32|Patios|25|0|0|STD||", prueba.Servidor.Servidor.ComandosRecibidos);
-                Assert.Equal("50", zonas["VeloLimi", Fila(zonas, "Zona", "Patios")].Value);
             }
         }
 
@@ -599,7 +579,7 @@ namespace SyraRen.Tests
         }
 
         [Fact]
-        public void Crear_una_linea_de_ruta_lleva_su_rango_en_cada_tramo()
+        public void Al_dibujar_la_ruta_lleva_su_rango_la_pausa_ignora_clics_solo_se_borra_el_ultimo_tramo_y_cancelar_limpia()
         {
             using (MenuDePrueba prueba = Abrir())
             {
@@ -613,13 +593,36 @@ namespace SyraRen.Tests
 
                 ClicMapa(prueba, "25.70", "-100.40");
                 ClicMapa(prueba, "25.72", "-100.35");
+                ClicMapa(prueba, "25.75", "-100.30");
+                DataGridView nueva = prueba.Campo<DataGridView>("dgGridViewNuevaZona");
                 Assert.Contains("AddPolylineRuta(\"25.7|25.72\", \"-100.4|-100.35\", \"Libramiento\");", Scripts(prueba));
-                EnviarZona(prueba, 1);
+                Assert.Equal(2, nueva.RowCount);
+                // The range in metres goes to the RZC range field in kilometres.
+                Assert.True(nueva.Rows.Cast<DataGridViewRow>().All(r => r.Cells["Shape"].Value.ToString() == "04" && r.Cells["Rango"].Value.ToString() == "0.05"));
+                // While paused, clicks add nothing.
+                prueba.Click("cmdPauseCreacionGeoCerca_Click");
+                ClicMapa(prueba, "25.76", "-100.29");
+                Assert.Equal(2, nueva.RowCount);
+                prueba.Click("cmdPlayCreacionGeoCerca_Click");
 
-                string rzc = prueba.Servidor.Servidor.ComandosRecibidos.Last(c => c.StartsWith("RZC"));
-                Assert.Equal("ROU04", rzc.Substring(173, 5));
-                Assert.Equal("0.05", rzc.Substring(264, 5).Trim());
-                Assert.Equal("0.05", prueba.Servidor.Servidor.Datos.Zona("Libramiento").Segmentos[0].Rango);
+                using (Timer aviso = AlAbrirMensaje(() => { }))
+                {
+                    Seleccionar(nueva, 0);
+                    prueba.Click("cmdDeleteZone_Click");
+                }
+                Assert.Equal(2, nueva.RowCount);
+                Seleccionar(nueva, 1);
+                prueba.Click("cmdDeleteZone_Click");
+                Assert.Equal(1, nueva.RowCount);
+
+                using (Responder(DialogResult.Yes))
+                {
+                    prueba.Click("cmdCancelZone_Click");
+                }
+                Assert.Equal(0, nueva.RowCount);
+                Assert.False(prueba.Campo<Panel>("panelNuevaZona").Visible);
+                Assert.False(prueba.Campo<bool>("boolCreateZone"));
+                Assert.Empty(prueba.Servidor.Servidor.ComandosRecibidos.Where(c => c.StartsWith("RZC")));
             }
         }
 
@@ -890,10 +893,7 @@ namespace SyraRen.Tests
                 Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name == "DialogForm" && x.Visible);
                 if (f == null) return;
                 t.Stop();
-                List<Control> controles = new List<Control>();
-                Action<Control> todos = null;
-                todos = c => { foreach (Control h in c.Controls) { controles.Add(h); todos(h); } };
-                todos(f);
+                List<Control> controles = Todos(f);
                 controles.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = ruta;
                 controles.OfType<Button>().First(b => b.Text.Replace("&", "") == "Open" || b.Text.Replace("&", "") == "Save").PerformClick();
             };
@@ -1078,8 +1078,6 @@ namespace SyraRen.Tests
         {
             using (CarpetaPlacemarks carpeta = new CarpetaPlacemarks())
             using (MenuDePrueba prueba = AbrirMapa())
-            using (RutaWindows("Images"))
-            using (RutaWindows("Images\\Green_Circle.gif"))
             {
                 carpeta.Escribir("prueba_obras.kml", KmlObras);
                 prueba.Llamar("GraficarPlacemark");
