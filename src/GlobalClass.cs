@@ -196,6 +196,10 @@ namespace SyraRen.NET
         public static string MT_API_URL = "http://api.vendor.example:5400/api/v1/";
         public static string MT_Dashboard_URL = "http://203.0.113.10:5400/";
         public static string Tickets_URL = "https://web.vendor.example";
+        /// <summary>
+        /// Folder of the help texts on the web server; frmAcercaDe reads About-*.txt from it.
+        /// </summary>
+        public static string Ayuda_URL = "https://web.vendor.example:5401/help/";
 
         public static string GOOGLE_MAPS_URL = "http://203.0.113.10:5400/desktop/google-maps-v3.htm";
         /// <summary>

@@ -1,8 +1,9 @@
 /*
  * About box: on load it starts a background thread that fetches a logo image from
  * Usuario.RutaLogo, falling back to a local logo.png. Meanwhile it downloads help text on the UI
- * thread, choosing a Spanish or English file and an alternate variant for two specific application
- * names. A failed download shows "....." instead of an error.
+ * thread from GlobalClass.Ayuda_URL (which the login points at the servers' web server), choosing
+ * a Spanish or English file and an alternate variant for two specific application names. A failed
+ * download shows "....." instead of an error.
  */
 using System;
 using System.Threading;
@@ -53,17 +54,17 @@ namespace SyraRen.NET
                     // against the two literal names, so case and surrounding spaces don't matter.
                     if (Usuario.NombreAplicacion.ToUpper().Trim() == "NORTHWIND SECURITY SYSTEMS" || 
                         Usuario.NombreAplicacion.ToUpper().Trim() == "CONTOSO ENERGY SOLUTIONS")
-                        AboutPritaRio1 = objWebClient.DownloadString("https://web.vendor.example:5401/help/About-ES-ALT.txt");
+                        AboutPritaRio1 = objWebClient.DownloadString(GlobalClass.Ayuda_URL + "About-ES-ALT.txt");
                     else
-                        AboutPritaRio1 = objWebClient.DownloadString("https://web.vendor.example:5401/help/About-ES.txt");
+                        AboutPritaRio1 = objWebClient.DownloadString(GlobalClass.Ayuda_URL + "About-ES.txt");
                 }
                 else
                 {
                     if (Usuario.NombreAplicacion.ToUpper().Trim() == "NORTHWIND SECURITY SYSTEMS" ||
                         Usuario.NombreAplicacion.ToUpper().Trim() == "CONTOSO ENERGY SOLUTIONS")
-                        AboutPritaRio1 = objWebClient.DownloadString("https://web.vendor.example:5401/help/About-EN-ALT.txt");
+                        AboutPritaRio1 = objWebClient.DownloadString(GlobalClass.Ayuda_URL + "About-EN-ALT.txt");
                     else
-                        AboutPritaRio1 = objWebClient.DownloadString("https://web.vendor.example:5401/help/About-EN.txt");
+                        AboutPritaRio1 = objWebClient.DownloadString(GlobalClass.Ayuda_URL + "About-EN.txt");
                 }
 
                 txtAcercaDe.AppendText(AboutPritaRio1);

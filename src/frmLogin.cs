@@ -72,6 +72,7 @@ namespace SyraRen.NET
                 GlobalClass.GOOGLE_MAPS_STREET_VIEW_URL = CambiarServidor(GlobalClass.GOOGLE_MAPS_STREET_VIEW_URL, servidorWeb);
                 GlobalClass.RutaFotosHTTP = CambiarServidor(GlobalClass.RutaFotosHTTP, servidorWeb);
                 GlobalClass.RutaChoferesHTTP = CambiarServidor(GlobalClass.RutaChoferesHTTP, servidorWeb);
+                GlobalClass.Ayuda_URL = CambiarServidor(GlobalClass.Ayuda_URL, servidorWeb);
                 // The ticket pages add their own port to this address.
                 GlobalClass.Tickets_URL = "http://" + servidorWeb.Split(':')[0];
                 Geocoding.Servidor = servidorWeb.Split(':')[0];
