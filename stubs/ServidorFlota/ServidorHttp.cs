@@ -6,7 +6,9 @@
  * client reads names without regard to case). Handlers are the methods marked
  * [Ruta("METHOD", "name")] in any part of this partial class (the Api.*.cs files, one per area);
  * they run under the data lock and return the object to send, or throw NoAutorizado (401) when
- * the credentials are wrong. Uses System.Net.HttpListener on 127.0.0.1.
+ * the credentials are wrong. Text files of the same web server (/<folder>/<file>, such as the help
+ * texts) come from a route named "/<folder>" that returns the text. Uses System.Net.HttpListener
+ * on 127.0.0.1.
  */
 using System;
 using System.Collections.Generic;
@@ -158,10 +160,17 @@ namespace ServidorFlota
             object respuesta;
             string[] partes = ruta.Trim('/').Split('/').Select(Uri.UnescapeDataString).ToArray();
             Func<Peticion, object> manejador = null;
+            bool archivo = false;
             // The path is /api/v1/<name>[/segment...].
             if (partes.Length >= 3 && partes[0] == "api" && partes[1] == "v1")
             {
                 rutas.TryGetValue(solicitud.HttpMethod + " " + partes[2].ToLowerInvariant(), out manejador);
+            }
+            // Any other path /<folder>/<file> is a text file of the web server, answered by the
+            // route named "/<folder>" with the file's text (null: no such file).
+            else if (partes.Length == 2)
+            {
+                archivo = rutas.TryGetValue(solicitud.HttpMethod + " /" + partes[0], out manejador);
             }
             if (manejador == null)
             {
@@ -174,7 +183,7 @@ namespace ServidorFlota
                 {
                     // Dates stay the text the client sent.
                     Cuerpo = cuerpo == "" ? null : JsonConvert.DeserializeObject<JToken>(cuerpo, lectura),
-                    Segmentos = partes.Skip(3).ToArray(),
+                    Segmentos = partes.Skip(archivo ? 1 : 3).ToArray(),
                     Consulta = solicitud.QueryString
                 };
                 try
@@ -196,9 +205,10 @@ namespace ServidorFlota
                 }
             }
 
-            byte[] bytes = Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(respuesta, opciones));
+            if (archivo && respuesta == null) codigo = 404;
+            byte[] bytes = Encoding.UTF8.GetBytes(archivo ? respuesta as string ?? "" : JsonConvert.SerializeObject(respuesta, opciones));
             contexto.Response.StatusCode = codigo;
-            contexto.Response.ContentType = "application/json; charset=utf-8";
+            contexto.Response.ContentType = archivo ? "text/plain; charset=utf-8" : "application/json; charset=utf-8";
             contexto.Response.ContentLength64 = bytes.Length;
             contexto.Response.OutputStream.Write(bytes, 0, bytes.Length);
             contexto.Response.Close();

@@ -32,6 +32,9 @@ namespace SyraRen.Tests
         /// <summary>AbrirSeAnota's folder and the PATH before it, put back by Dispose.</summary>
         private string carpeta, ruta;
 
+        /// <summary>The program's shared HTTP client, put back by Dispose.</summary>
+        private HttpClient compartido;
+
         /// <summary>
         /// The main window with the map page loaded and the units of the user listed, as after the
         /// first live-data answer.
@@ -44,6 +47,7 @@ namespace SyraRen.Tests
             // The shared HTTP client sends outside addresses (the reverse geocoder's fallback) to a
             // closed local port instead of calling them; 127.0.0.1 is reached directly.
             HttpClient local = new HttpClient(new HttpClientHandler { Proxy = new WebProxy("http://127.0.0.1:9", true), UseProxy = true });
+            compartido = ClienteHttp.Compartido;
             typeof(ClienteHttp).GetField("compartido", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, local);
             typeof(frmMainMenu).GetField("httpClient", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(prueba.Menu, local);
             prueba.Campo<WebView2>("webViewMap").SimularMensajePagina("\"MAPACARGADO\"");
@@ -77,6 +81,7 @@ namespace SyraRen.Tests
                 ventana.Dispose();
             }
             prueba.Dispose();
+            typeof(ClienteHttp).GetField("compartido", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, compartido);
             if (carpeta != null)
             {
                 Environment.SetEnvironmentVariable("PATH", ruta);
@@ -246,7 +251,8 @@ namespace SyraRen.Tests
                 AlAbrir<frmAddGeoFenceAlarm>(a =>
                 {
                     a.comZonas.Text = "Planta Norte";
-                    Control<ComboBox>(a, "comEvento").SelectedIndex = 1;
+                    ComboBox evento = Control<ComboBox>(a, "comEvento");
+                    evento.SelectedItem = evento.Items.Contains("OUT") ? "OUT" : "Salida";
                     Control<TextBox>(a, "txtTelefono").Text = "8180000030";
                     Control<TextBox>(a, "txtEMail").Text = "planta@example.com";
                     Control<Button>(a, "cmdOK").PerformClick();
@@ -468,6 +474,8 @@ namespace SyraRen.Tests
                     a.cmdUnidadGrupo.PerformClick();
                     a.dgGridViewGrupos["Seleccionado", 0].Value = true;
                     a.comZonas.Text = "Cliente Centro";
+                    ComboBox evento = Control<ComboBox>(a, "comEvento");
+                    evento.SelectedItem = evento.Items.Contains("IN") ? "IN" : "Entrada";
                     Control<TextBox>(a, "txtEMail").Text = "grupo@example.com";
                     Control<Button>(a, "cmdOK").PerformClick();
                 });
