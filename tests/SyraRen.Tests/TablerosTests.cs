@@ -1,3 +1,16 @@
+/*
+ * Tests of the dashboards and map tools through the program's own code, against the fleet server
+ * stand-in: the monthly fuel price and the automatic power-off dialogs, the cement plants'
+ * dashboard (EVC on its own connection, EDU on the main one, the plant's units), the CAN bus
+ * dashboard (live values and its RCH history chart), the operation dashboard (SIM, reset of trip
+ * A), the tyres, the heat map (service trips, events, order demand from a CSV), measuring,
+ * traffic and weather layers, locating a position, directions from map clicks, route
+ * optimisation with the stand-in's directions service, the Google Earth files, Street View, the
+ * car simulator, the units tour and the help link; then the rules they rest on (CAN bus values by
+ * brand, haversine distance, heat-map point lists, the fuel price's error paths). The main window
+ * comes from MenuDePrueba; the map page is played through the WebView2 stand-in, and modal
+ * dialogs are driven from inside their own message loop.
+ */
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -5,19 +18,12 @@ using Microsoft.Web.WebView2.WinForms;
 using ServidorFlota;
 using SyraRen.NET;
 using Xunit;
-using Xunit.Abstractions;
 
 namespace SyraRen.Tests
 {
     [Collection("Servidor")]
     public class TablerosTests
     {
-        private readonly ITestOutputHelper salida;
-
-        public TablerosTests(ITestOutputHelper salida)
-        {
-            this.salida = salida;
-        }
 
         private static MenuDePrueba Abrir()
         {
