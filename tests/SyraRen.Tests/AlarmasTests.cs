@@ -492,6 +492,8 @@ namespace SyraRen.Tests
             {
                 Assert.Equal(new[] { "101", "102" }, datos.AlarmasGeoCercas.Where(a => a.Email == "grupo@example.com").Select(a => a.UnitID).OrderBy(u => u));
             }
+            // The sending thread clears the list when it is done.
+            MenuDePrueba.Esperar(() => GlobalClass.ArrayGlobal1 == null);
         }
 
         [Fact]

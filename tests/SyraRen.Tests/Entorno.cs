@@ -17,8 +17,23 @@ namespace SyraRen.Tests
 {
     public sealed class MenuDePrueba : IDisposable
     {
-        public readonly ServidorDePrueba Servidor = new ServidorDePrueba();
         public readonly frmMainMenu Menu;
+
+        /// <summary>Exceptions of the handlers, which Program.Main's ThreadException handler would show.</summary>
+        public static readonly System.Collections.Generic.List<Exception> Errores = new System.Collections.Generic.List<Exception>();
+        private readonly Form[] abiertas = Application.OpenForms.Cast<Form>().ToArray();
+        /// <summary>The program's static state (GlobalClass, Usuario, ...), put back after the test.</summary>
+        private readonly System.Collections.Generic.Dictionary<FieldInfo, object> estado = typeof(frmMainMenu).Assembly.GetTypes()
+            .Where(t => !t.ContainsGenericParameters)
+            .SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+            .Where(f => !f.IsLiteral && !f.IsInitOnly)
+            .ToDictionary(f => f, f => f.GetValue(null));
+        public readonly ServidorDePrueba Servidor = new ServidorDePrueba();
+
+        static MenuDePrueba()
+        {
+            Application.ThreadException += (s, e) => Errores.Add(e.Exception);
+        }
 
         public MenuDePrueba()
         {
@@ -74,12 +89,24 @@ namespace SyraRen.Tests
             Llamar(manejador, Menu, EventArgs.Empty);
         }
 
+        /// <summary>
+        /// Closes the windows the test opened while the main window and the server are still there
+        /// (their closing handlers call the main window), so none is left for the next test.
+        /// </summary>
         public void Dispose()
         {
+            foreach (Form ventana in Application.OpenForms.Cast<Form>().Except(abiertas).Where(f => f != Menu).Reverse().ToList())
+            {
+                ventana.Close();
+                ventana.Dispose();
+            }
+            foreach (Exception error in Errores) Console.WriteLine("ThreadException: " + error);
+            Errores.Clear();
             Campo<AxWinsock>("objWinsock").Close();
             Menu.Hide();
             Menu.Dispose();
             Servidor.Dispose();
+            foreach (var campo in estado) campo.Key.SetValue(null, campo.Value);
         }
     }
 
