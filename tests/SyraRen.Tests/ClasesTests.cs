@@ -2,16 +2,18 @@
  * Tests of the program's own helper classes, through the real classes: the code conversions and
  * look-ups of Function, the server connection of the trip-import and route windows
  * (ConexionServidor) against a local listener, the log (Bitacora) and the map capability probe
- * (CapacidadesMapa).
+ * (CapacidadesMapa), and the two text tables (TextosApp).
  */
 using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.IO.Compression;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using SyraRen.NET;
@@ -271,6 +273,32 @@ namespace SyraRen.Tests
             Assert.Same(CapacidadesMapa.Ninguna, CapacidadesMapa.Leer("null"));
             Assert.Same(CapacidadesMapa.Ninguna, CapacidadesMapa.Leer(""));
             Assert.Throws<Newtonsoft.Json.JsonReaderException>(() => CapacidadesMapa.Leer("{no es json"));
+        }
+    }
+
+    public class TextosTests
+    {
+        /// <summary>
+        /// Every key that a built file of src/ names (TextosApp.Get/Format, Mensajes) has its text,
+        /// and the two tables hold the same keys, the Texto enumeration's included.
+        /// </summary>
+        [Fact]
+        public void Cada_llave_que_usa_el_codigo_tiene_texto_en_los_dos_idiomas()
+        {
+            Assert.Empty(TextosApp.ValidarLlaves());
+            string raiz = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", ".."));
+            HashSet<string> fuera = new HashSet<string>(Regex.Matches(File.ReadAllText(Path.Combine(raiz, "SyraRen.NET.csproj")), "Compile Remove=\"([^\"]+)\"")
+                .Cast<Match>().Select(m => m.Groups[1].Value));
+            List<string> faltan = new List<string>();
+            foreach (string archivo in Directory.GetFiles(Path.Combine(raiz, "src"), "*.cs", SearchOption.AllDirectories))
+            {
+                if (fuera.Contains(archivo.Substring(raiz.Length + 1).Replace('\\', '/'))) continue;
+                foreach (Match llave in Regex.Matches(File.ReadAllText(archivo), "(?:TextosApp\\.(?:Get|Format)|Mensajes\\.\\w+)\\(\\s*\"([A-Z0-9_]+)\"\\s*[,)]"))
+                {
+                    if (TextosApp.Get(llave.Groups[1].Value, false) == llave.Groups[1].Value) faltan.Add(Path.GetFileName(archivo) + ": " + llave.Groups[1].Value);
+                }
+            }
+            Assert.Empty(faltan);
         }
     }
 }

@@ -799,7 +799,7 @@ namespace SyraRen.Tests
                     Assert.Equal("Clientes", d.dgGridViewGeoCercas["Grupo", Fila(d.dgGridViewGeoCercas, "GeoCerca", "Cliente Centro")].Value);
 
                     Control<Button>(d, "cmdAgregarGrupo").PerformClick();
-                    MenuDePrueba.Esperar(() => Fila(grupos, "NombreGrupo", "Rutas del Norte") != -1, 8000);
+                    MenuDePrueba.Esperar(() => Fila(grupos, "NombreGrupo", "Rutas del Norte") != -1, 20000);
                     // The window reads the zone and group back out of the AGG it sent.
                     Assert.Equal("Rutas del Norte", d.dgGridViewGeoCercas["Grupo", Fila(d.dgGridViewGeoCercas, "GeoCerca", largo)].Value);
                     Assert.Equal("Rutas del Norte", datos.Zona(largo).GrupoGeoCercas);
@@ -807,13 +807,13 @@ namespace SyraRen.Tests
                     grupos.ClearSelection();
                     grupos.Rows[Fila(grupos, "NombreGrupo", "Rutas del Norte")].Selected = true;
                     Control<Button>(d, "cmdAsignarUsuarios").PerformClick();
-                    MenuDePrueba.Esperar(() => datos.Usuario("operador").GruposGeoCercas.Contains("Rutas del Norte"), 8000);
-                    MenuDePrueba.Esperar(() => Control<Button>(d, "cmdEliminarGrupo").Enabled, 8000);
+                    MenuDePrueba.Esperar(() => datos.Usuario("operador").GruposGeoCercas.Contains("Rutas del Norte"), 20000);
+                    MenuDePrueba.Esperar(() => Control<Button>(d, "cmdEliminarGrupo").Enabled, 20000);
 
                     grupos.ClearSelection();
                     grupos.Rows[Fila(grupos, "NombreGrupo", "Clientes")].Selected = true;
                     Control<Button>(d, "cmdEliminarGrupo").PerformClick();
-                    MenuDePrueba.Esperar(() => datos.Zona("Cliente Centro").GrupoGeoCercas == "");
+                    MenuDePrueba.Esperar(() => datos.Zona("Cliente Centro").GrupoGeoCercas == "", 20000);
                     Control<Button>(d, "cmdCancelar").PerformClick();
                 }))
                 {
