@@ -119,9 +119,10 @@ namespace SyraRen.NET
 
 		//Pregunto si la cadena terminó con @
 		if (StrPaquetes[StrPaquetes.Length-1] == "@") {
-            // A batch that ends with an EDU record brings the speed figures of the cement
-            // dashboard's units; its two speed charts are drawn again from them.
-            if (StrPaquetes.Length > 1 && StrPaquetes[StrPaquetes.Length - 2].StartsWith("EDU") && VentanaDashboardCementera != null && !VentanaDashboardCementera.IsDisposed)
+            // A chunk that ends a batch and holds EDU records (other batches may follow them in
+            // the same chunk) brings the speed figures of the cement dashboard's units; its two
+            // speed charts are drawn again from them.
+            if (Array.Exists(StrPaquetes, p => p.TrimStart('@').StartsWith("EDU")) && VentanaDashboardCementera != null && !VentanaDashboardCementera.IsDisposed)
             {
                 VentanaDashboardCementera.GraficarMaxOverSpeed();
                 VentanaDashboardCementera.GraficarCantidadOverSpeed();

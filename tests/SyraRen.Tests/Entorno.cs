@@ -4,6 +4,8 @@
  * carry no map licence, so the tests begin behind it: the window's handler of the socket's connect
  * event (objWinsock_ConnectEvent, where the licence is checked) is detached before the window
  * loads, and each test then calls the job's own code with the socket connected to the stand-in.
+ * When the test ends, the windows it opened are closed and the program's static state is put
+ * back, so that the next test starts as the program does.
  */
 using System;
 using System.Linq;
@@ -58,12 +60,12 @@ namespace SyraRen.Tests
         }
 
         /// <summary>Pumps the message loop until the condition holds; fails after the time.</summary>
-        public static void Esperar(Func<bool> condicion, int milisegundos = 10000)
+        public static void Esperar(Func<bool> condicion, int milisegundos = 10000, [System.Runtime.CompilerServices.CallerFilePath] string archivo = "", [System.Runtime.CompilerServices.CallerLineNumber] int linea = 0)
         {
             DateTime limite = DateTime.Now.AddMilliseconds(milisegundos);
             while (!condicion())
             {
-                Assert.True(DateTime.Now < limite, "timed out");
+                Assert.True(DateTime.Now < limite, "timed out at " + System.IO.Path.GetFileName(archivo) + ":" + linea);
                 Application.DoEvents();
                 System.Threading.Thread.Sleep(10);
             }
@@ -98,15 +100,38 @@ namespace SyraRen.Tests
             foreach (Form ventana in Application.OpenForms.Cast<Form>().Except(abiertas).Where(f => f != Menu).Reverse().ToList())
             {
                 ventana.Close();
-                ventana.Dispose();
+                Liberar(ventana);
             }
             foreach (Exception error in Errores) Console.WriteLine("ThreadException: " + error);
             Errores.Clear();
             Campo<AxWinsock>("objWinsock").Close();
             Menu.Hide();
-            Menu.Dispose();
+            // The dialogs the main window keeps in its fields (Ventana...), shown or not.
+            foreach (FieldInfo campo in typeof(frmMainMenu).GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Where(f => typeof(Form).IsAssignableFrom(f.FieldType)))
+            {
+                Form ventana = (Form)campo.GetValue(Menu);
+                if (ventana != null && !ventana.IsDisposed) Liberar(ventana);
+            }
+            Liberar(Menu);
+            // Under Mono every window that got a handle stays in NativeWindow's table until it is
+            // disposed: the dialogs the program closed but kept are disposed here too.
+            System.Collections.Hashtable ventanas = (System.Collections.Hashtable)typeof(NativeWindow).GetField("window_collection", BindingFlags.Static | BindingFlags.NonPublic)?.GetValue(null);
+            if (ventanas != null)
+            {
+                foreach (Form ventana in ventanas.Keys.Cast<IntPtr>().Select(Control.FromHandle).OfType<Form>().Where(f => !f.IsDisposed).ToList()) Liberar(ventana);
+            }
             Servidor.Dispose();
             foreach (var campo in estado) campo.Key.SetValue(null, campo.Value);
+        }
+
+        /// <summary>
+        /// Disposes a window after the dialogs it owns (closed dialogs are hidden, not disposed):
+        /// under Mono a window left to its finalizer detaches from its disposed owner and throws.
+        /// </summary>
+        private static void Liberar(Form ventana)
+        {
+            foreach (Form propia in ventana.OwnedForms) Liberar(propia);
+            ventana.Dispose();
         }
     }
 
