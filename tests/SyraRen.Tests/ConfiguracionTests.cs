@@ -31,7 +31,7 @@ using Xunit;
 namespace SyraRen.Tests
 {
     [Collection("Servidor")]
-    public class ConfiguracionTests
+    public class ConfiguracionTests : PruebaDeDialogos
     {
         #region Helpers
 
@@ -80,50 +80,6 @@ namespace SyraRen.Tests
         {
             return new Respaldo(Archivo("settings.cfg"), Archivo("mapsettings.cfg"), Archivo("eventviewer.cfg"),
                 Path.Combine(DistribucionVentanas.Carpeta, "distribucion-demo.json"));
-        }
-
-        private static T Control<T>(Form forma, string nombre) where T : Control
-        {
-            return (T)forma.Controls.Find(nombre, true)[0];
-        }
-
-        /// <summary>Runs the action when a form of type T opens (inside its modal loop).</summary>
-        private static Timer AlAbrir<T>(Action<T> accion) where T : Form
-        {
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                T forma = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-                if (forma == null) return;
-                timer.Stop();
-                try
-                {
-                    accion(forma);
-                }
-                catch
-                {
-                    forma.Close();
-                    throw;
-                }
-            };
-            timer.Start();
-            return timer;
-        }
-
-        /// <summary>Answers the next message box with the given button and keeps its caption.</summary>
-        private static Timer Responder(DialogResult respuesta, List<string> titulos = null)
-        {
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                Form caja = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
-                if (caja == null) return;
-                timer.Stop();
-                if (titulos != null) titulos.Add(caja.Text);
-                caja.DialogResult = respuesta;
-            };
-            timer.Start();
-            return timer;
         }
 
         /// <summary>The settings dialog from the toolbar's Settings, filled by the action and closed with OK.</summary>

@@ -135,6 +135,61 @@ namespace SyraRen.Tests
         }
     }
 
+    /// <summary>The dialog helpers of the job tests: find a control, act inside a modal loop, answer a message box.</summary>
+    public abstract class PruebaDeDialogos
+    {
+        protected static T Control<T>(Form forma, string nombre) where T : Control
+        {
+            return (T)forma.Controls.Find(nombre, true)[0];
+        }
+
+        /// <summary>A private method of a form, called as the form calls it.</summary>
+        protected static object Llamar(object forma, string metodo, params object[] argumentos)
+        {
+            return forma.GetType().GetMethod(metodo, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(forma, argumentos);
+        }
+
+        /// <summary>Runs the action when a form of type T opens (inside a modal loop).</summary>
+        protected static Timer AlAbrir<T>(Action<T> accion) where T : Form
+        {
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                T forma = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (forma == null) return;
+                timer.Stop();
+                try
+                {
+                    accion(forma);
+                }
+                catch
+                {
+                    // The dialog must not stay open for the next test.
+                    forma.Close();
+                    throw;
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        /// <summary>Answers the next message box with the given button and keeps its caption.</summary>
+        protected static Timer Responder(DialogResult respuesta, System.Collections.Generic.List<string> titulos = null)
+        {
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                Form caja = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
+                if (caja == null) return;
+                timer.Stop();
+                if (titulos != null) titulos.Add(caja.Text);
+                caja.DialogResult = respuesta;
+            };
+            timer.Start();
+            return timer;
+        }
+    }
+
     [Collection("Servidor")]
     public class MenuPrincipalTests
     {

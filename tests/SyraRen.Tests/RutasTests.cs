@@ -26,61 +26,11 @@ using Xunit;
 namespace SyraRen.Tests
 {
     [Collection("Servidor")]
-    public class RutasTests
+    public class RutasTests : PruebaDeDialogos
     {
         private const string ViajeDemo = "101050220240700001";
 
         #region Helpers
-
-        private static T Control<T>(Form forma, string nombre) where T : Control
-        {
-            return (T)forma.Controls.Find(nombre, true)[0];
-        }
-
-        /// <summary>A private method of a form, called as the form calls it.</summary>
-        private static object Llamar(object forma, string metodo, params object[] argumentos)
-        {
-            return forma.GetType().GetMethod(metodo, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(forma, argumentos);
-        }
-
-        /// <summary>Runs the action when a form of type T opens (inside a modal loop).</summary>
-        private static Timer AlAbrir<T>(Action<T> accion) where T : Form
-        {
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                T forma = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-                if (forma == null) return;
-                timer.Stop();
-                try
-                {
-                    accion(forma);
-                }
-                catch
-                {
-                    // The dialog must not stay open for the next test.
-                    forma.Close();
-                    throw;
-                }
-            };
-            timer.Start();
-            return timer;
-        }
-
-        /// <summary>Answers the next message box with the button of that result.</summary>
-        private static Timer Responder(DialogResult respuesta)
-        {
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                Form caja = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
-                if (caja == null) return;
-                timer.Stop();
-                caja.DialogResult = respuesta;
-            };
-            timer.Start();
-            return timer;
-        }
 
         /// <summary>Live monitoring on, as the toolbar button turns it on: the three units.</summary>
         private static void Monitorear(MenuDePrueba prueba)
