@@ -134,7 +134,7 @@ namespace SyraRen.NET
                             dgGridViewZonas["TipoZona", dgGridViewZonas.Rows.Count - 1].Value = comTipo.Text;
                             dgGridViewZonas["ZonaShape", dgGridViewZonas.Rows.Count - 1].Value = dgGridViewNuevaZona["Shape", i].Value.ToString();
                             dgGridViewZonas["UltimaLineaPoligonoZonas", dgGridViewZonas.Rows.Count - 1].Value = dgGridViewNuevaZona["UltimaLineaPoligono", i].Value.ToString();
-                            dgGridViewZonas["SegmentoIDZona", dgGridViewZonas.Rows.Count - 1].Value = dgGridViewNuevaZona["SegmentoIDNuevaZona", i].Value.ToString();
+                            dgGridViewZonas["SegmentoIDZona", dgGridViewZonas.Rows.Count - 1].Value = dgGridViewNuevaZona["SegmentoIDNuevaZona", i].Value.ToString().Trim();
                             dgGridViewZonas["Grupo", dgGridViewZonas.Rows.Count - 1].Value = "";
                             GlobalClass.LineaError = "13054";
                             dgGridViewZonas["IDGoogle", dgGridViewZonas.Rows.Count - 1].Value = dgGridViewNuevaZona["ZoneID", i].Value.ToString();
@@ -206,33 +206,36 @@ namespace SyraRen.NET
                 
                 EstatusZona = "Cancelar";
                 ZonaAnterior = "";
-                for (int i = dgGridViewNuevaZona.RowCount - 1, loopTo3 = 0; i >= loopTo3; i -= 1)
+                Invoke(new MethodInvoker(() =>
                 {
-                    GlobalClass.LineaError = "13145";
-                    dgGridViewNuevaZona.Rows.Remove(dgGridViewNuevaZona.Rows[0]);
-                }
+                    for (int i = dgGridViewNuevaZona.RowCount - 1, loopTo3 = 0; i >= loopTo3; i -= 1)
+                    {
+                        GlobalClass.LineaError = "13145";
+                        dgGridViewNuevaZona.Rows.Remove(dgGridViewNuevaZona.Rows[i]);
+                    }
 
-                GlobalClass.LineaError = "13152";
-                boolCreateZone = false;
-                GlobalClass.LineaError = "13764";
-                Invoke(new MethodInvoker(timerAnimation.Start));
-                Invoke(new MethodInvoker(timerRequestData.Start));
-                Invoke(new MethodInvoker(timerChecarMensajes.Start));
-                Invoke(new MethodInvoker(timerChecarMensajesChofer.Start));
-                GlobalClass.LineaError = "13768";
-                if (GlobalClass.GoogleMaps)
-                {
-                    cmdGoogleMaps.Visible = true;
-                }
+                    GlobalClass.LineaError = "13152";
+                    boolCreateZone = false;
+                    GlobalClass.LineaError = "13764";
+                    Invoke(new MethodInvoker(timerAnimation.Start));
+                    Invoke(new MethodInvoker(timerRequestData.Start));
+                    Invoke(new MethodInvoker(timerChecarMensajes.Start));
+                    Invoke(new MethodInvoker(timerChecarMensajesChofer.Start));
+                    GlobalClass.LineaError = "13768";
+                    if (GlobalClass.GoogleMaps)
+                    {
+                        cmdGoogleMaps.Visible = true;
+                    }
 
-                GlobalClass.LineaError = "13773";
+                    GlobalClass.LineaError = "13773";
 
-                panelMensajeEspera.Visible = false;
-                progressBarCreandoZonas.Visible = false;
-                lblPorcentajeCreandoZonas.Visible = false;
-                GraficarZonasEnMapa(true);
+                    panelMensajeEspera.Visible = false;
+                    progressBarCreandoZonas.Visible = false;
+                    lblPorcentajeCreandoZonas.Visible = false;
+                    GraficarZonasEnMapa(true);
 
-                Cursor.Current = Cursors.Default; // poner el cursor que era
+                    Cursor.Current = Cursors.Default; // poner el cursor que era
+                }));
 
             }
             catch (Exception e)

@@ -9,7 +9,7 @@
  * dialogs; alarms (RAL|) into the alarm lists; drivers' messages (RMC|) into a notice; and server messages (FWD,
  * FWA, RHD) into the event log. Fixed-width records are read by Substring offsets and "|"
  * records by Separador; the exact layouts are the ones the commands of the same data use, and
- * are written down in notes/protocolo-vivo.md.
+ * are written where each record is decoded below (its Procesar method or its case).
  * DataArrival raises GraficarUnidades on the record that ends a batch ("@"); the units or zones
  * received in that batch are then drawn once.
  */

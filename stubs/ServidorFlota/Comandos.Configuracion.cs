@@ -5,8 +5,8 @@
  * route assignments of a unit (frmAsignarRuta: ARU adds, ARD removes, RAR lists), delivery routes
  * assigned to a unit (frmAsignarRutaReparto: CRU| adds, RUE| removes, RRU| lists), urban taxi
  * prices (APU| saves, OPU| reads) and the automatic power-off (AAA| saves, OAA| reads). Each read
- * answers in the layout of its save, as written in notes/protocolo-vivo.md; a save is
- * acknowledged with its prefix and "OK", which the main window skips.
+ * answers in the layout of its save, as written where frmMainMenu.ProcesarCadena.cs decodes it; a
+ * save is acknowledged with its prefix and "OK", which the main window skips.
  */
 using System.Collections.Generic;
 using System.Linq;

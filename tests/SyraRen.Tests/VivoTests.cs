@@ -322,7 +322,7 @@ namespace SyraRen.Tests
             flujo.Write(bytes, 0, bytes.Length);
         }
 
-        /// <summary>An RDR record of a unit in the layout of notes/protocolo-vivo.md.</summary>
+        /// <summary>An RDR record of a unit in the layout ProcesarRDR decodes.</summary>
         private static string RDR(string unidad)
         {
             string cabeza = "RDR" + unidad.PadLeft(6) + "ECO-555".PadLeft(20) + "05/02/2024" + "10:00:00"

@@ -495,7 +495,8 @@ namespace SyraRen.Tests
 
         /// <summary>
         /// Sends the zone being drawn as the Save button does, answering the options dialog, and
-        /// waits until CrearZonas has sent every line (one each 4.2 s).
+        /// waits until CrearZonas has sent every line (one each 4.2 s) and closed the wait panel;
+        /// live tracking then polls again.
         /// </summary>
         private static void EnviarZona(MenuDePrueba prueba, int lineas)
         {
@@ -513,6 +514,7 @@ namespace SyraRen.Tests
             }
             MenuDePrueba.Esperar(() => !prueba.Campo<Panel>("panelMensajeEspera").Visible, 6000 * lineas);
             Assert.Equal(antes + lineas, prueba.Servidor.Servidor.ComandosRecibidos.Count(c => c.StartsWith("RZC")));
+            Assert.True(prueba.Campo<Timer>("timerRequestData").Enabled);
         }
 
         [Fact]
@@ -520,6 +522,9 @@ namespace SyraRen.Tests
         {
             using (MenuDePrueba prueba = Abrir())
             {
+                // The tabs as the connect handler leaves them past the licence check, on the Geo-Cercas tab.
+                prueba.Campo<TabControl>("tabControlPrincipal").Enabled = true;
+                prueba.Campo<TabControl>("tabControlPrincipal").SelectedTab = prueba.Campo<TabPage>("tabPageGeocercas");
                 prueba.Click("cmdAgregarGeoCerca_Click");
                 prueba.Campo<ComboBox>("comShapeZona").SelectedIndex = 1;
                 prueba.Campo<ComboBox>("comTipo").SelectedItem = "STD";
@@ -550,10 +555,12 @@ namespace SyraRen.Tests
         }
 
         [Fact]
-        public void Crear_un_poligono_por_clics_y_cerrarlo_manda_un_RZC_por_lado()
+        public void Crear_un_poligono_por_clics_y_cerrarlo_manda_un_RZC_por_lado_y_se_borra_como_zona()
         {
             using (MenuDePrueba prueba = Abrir())
             {
+                prueba.Campo<TabControl>("tabControlPrincipal").Enabled = true;
+                prueba.Campo<TabControl>("tabControlPrincipal").SelectedTab = prueba.Campo<TabPage>("tabPageGeocercas");
                 prueba.Click("cmdAgregarGeoCerca_Click");
                 prueba.Campo<ComboBox>("comShapeZona").SelectedIndex = 2;
                 prueba.Campo<TextBox>("txtZoneName").Text = "Triangulo";
@@ -574,7 +581,18 @@ namespace SyraRen.Tests
                 Assert.Equal(new[] { "0", "0", "1" }, zona.Segmentos.Select(s => s.UltimaLinea));
                 Assert.True(zona.Segmentos.All(s => s.Forma == "03" && s.SegmentoID == zona.Segmentos[0].SegmentoID));
                 Assert.Equal(2, GlobalClass.GeocercasComplemento.Count(g => g.Nombre == "Triangulo"));
-                Assert.NotEqual(-1, Fila(Zonas(prueba), "Zona", "Triangulo"));
+                DataGridView zonas = Zonas(prueba);
+                Assert.NotEqual(-1, Fila(zonas, "Zona", "Triangulo"));
+
+                // One segment id for all its sides: it is deleted as a whole zone, after confirming.
+                Seleccionar(zonas, Fila(zonas, "Zona", "Triangulo"));
+                using (Responder(DialogResult.Yes))
+                {
+                    prueba.Click("cmdEliminarZona_Click");
+                }
+                MenuDePrueba.Esperar(() => Fila(zonas, "Zona", "Triangulo") == -1);
+                Assert.Null(prueba.Servidor.Servidor.Datos.Zona("Triangulo"));
+                Assert.DoesNotContain(GlobalClass.GeocercasComplemento, g => g.Nombre == "Triangulo");
             }
         }
 
