@@ -4,10 +4,13 @@
 namespace SyraRen.NET
 {
   /// <summary>
-  /// Driver record; Foto is the picture's file name under GlobalClass.RutaChoferesHTTP.
+  /// Driver record as the fleet server keeps it (MT_API.GetChoferes); IdChofer is its number
+  /// there, the one the driver requests carry; Foto is the picture's file name under
+  /// GlobalClass.RutaChoferesHTTP.
   /// </summary>
   public class Chofer
   {
+    public int IdChofer { get; set; }
     public string Nombre { get; set; }
     public string Telefono { get; set; }
     public string EmailChofer { get; set; }

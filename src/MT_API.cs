@@ -904,6 +904,33 @@ namespace SyraRen.NET
         }
 
         /// <summary>
+        /// The drivers of the account with their ids, phones, e-mails and photos; failures and
+        /// null bodies give an empty list.
+        /// </summary>
+        public async Task<List<Chofer>> GetChoferes(string userid, string password, string scs)
+        {
+            try
+            {
+                var response = await Cliente.PostAsJsonAsync(GlobalClass.MT_API_URL + "getchoferes", new UsuarioAPI() { UserID = userid, Password = password, SCS = scs });
+
+                response.EnsureSuccessStatusCode();
+
+                var choferes = await response.Content.ReadFromJsonAsync<List<Chofer>>();
+
+                if (choferes == null)
+                {
+                    return new List<Chofer>();
+                }
+
+                return choferes;
+            }
+            catch
+            {
+                return new List<Chofer>();
+            }
+        }
+
+        /// <summary>
         /// Places id, nombre and scs into the URL path unchanged, separated by slashes, and sends
         /// DELETE. A non-success status gives the same Value "Error" reply as AgregarRangoAlarma.
         /// This method has no try, so transport or JSON errors reach the caller as exceptions, and

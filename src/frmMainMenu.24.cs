@@ -754,9 +754,8 @@ namespace SyraRen.NET
                     VentanaMonitoreoViajes.comGrupo.Items.Add(VARIABLE.Nombre);
                 }
                 VentanaMonitoreoViajes.comGrupo.SelectedIndex = 0;
-                // Always a new list, so units from an earlier window are not carried over;
-                // UnidadesFiltradas is emptied below for the same reason.
-                GlobalClass.Unidades = new List<Unidad>();
+                // UnidadesFiltradas is always emptied, so units from an earlier window are not
+                // carried over.
                 if ((GlobalClass.UnidadesFiltradas == null))
                 {
                     GlobalClass.UnidadesFiltradas = new List<Unidad>();
@@ -765,6 +764,35 @@ namespace SyraRen.NET
                 {
                     GlobalClass.UnidadesFiltradas.Clear();
                 }
+                CargarUnidades();
+                // Copies each zone's name, two latitude/longitude pairs, type and shape text into
+                // the trip window's own zone grid. A null cell in any of these columns throws.
+                for (int i = 0; i <= dgGridViewZonas.RowCount - 1; i++)
+                {
+                    VentanaMonitoreoViajes.dgGridViewZonas.Rows.Add();
+                    VentanaMonitoreoViajes.dgGridViewZonas["Zona", VentanaMonitoreoViajes.dgGridViewZonas.Rows.Count - 1].Value = dgGridViewZonas["Zona", i].Value.ToString();
+                    VentanaMonitoreoViajes.dgGridViewZonas["Latitud1", VentanaMonitoreoViajes.dgGridViewZonas.Rows.Count - 1].Value = dgGridViewZonas["Latitud1", i].Value.ToString();
+                    VentanaMonitoreoViajes.dgGridViewZonas["Longitud1", VentanaMonitoreoViajes.dgGridViewZonas.Rows.Count - 1].Value = dgGridViewZonas["Longitud1", i].Value.ToString();
+                    VentanaMonitoreoViajes.dgGridViewZonas["Latitud2", VentanaMonitoreoViajes.dgGridViewZonas.Rows.Count - 1].Value = dgGridViewZonas["Latitud2", i].Value.ToString();
+                    VentanaMonitoreoViajes.dgGridViewZonas["Longitud2", VentanaMonitoreoViajes.dgGridViewZonas.Rows.Count - 1].Value = dgGridViewZonas["Longitud2", i].Value.ToString();
+                    VentanaMonitoreoViajes.dgGridViewZonas["TipoZona", VentanaMonitoreoViajes.dgGridViewZonas.Rows.Count - 1].Value = dgGridViewZonas["TipoZona", i].Value.ToString();
+                    VentanaMonitoreoViajes.dgGridViewZonas["ZonaShape", VentanaMonitoreoViajes.dgGridViewZonas.Rows.Count - 1].Value = dgGridViewZonas["ZonaShape", i].Value.ToString();
+                }
+            }
+            // Reached both after first creation and for an existing window, bringing it to the
+            // front either way.
+            VentanaMonitoreoViajes.Show();
+            VentanaMonitoreoViajes.BringToFront();
+        }
+
+        /// <summary>
+        /// Rebuilds GlobalClass.Unidades from the vehicle grid, always as a new list, so units
+        /// from an earlier load are not carried over: the units of the trip window and of the
+        /// ticket dialog.
+        /// </summary>
+        private void CargarUnidades()
+        {
+                GlobalClass.Unidades = new List<Unidad>();
                 for (int i = 0; i <= dgGridViewVehicles.RowCount - 1; i++)
                 {
                         Unidad ud = new Unidad();
@@ -836,24 +864,6 @@ namespace SyraRen.NET
                         }
                         GlobalClass.Unidades.Add(ud);
                 }
-                // Copies each zone's name, two latitude/longitude pairs, type and shape text into
-                // the trip window's own zone grid. A null cell in any of these columns throws.
-                for (int i = 0; i <= dgGridViewZonas.RowCount - 1; i++)
-                {
-                    VentanaMonitoreoViajes.dgGridViewZonas.Rows.Add();
-                    VentanaMonitoreoViajes.dgGridViewZonas["Zona", VentanaMonitoreoViajes.dgGridViewZonas.Rows.Count - 1].Value = dgGridViewZonas["Zona", i].Value.ToString();
-                    VentanaMonitoreoViajes.dgGridViewZonas["Latitud1", VentanaMonitoreoViajes.dgGridViewZonas.Rows.Count - 1].Value = dgGridViewZonas["Latitud1", i].Value.ToString();
-                    VentanaMonitoreoViajes.dgGridViewZonas["Longitud1", VentanaMonitoreoViajes.dgGridViewZonas.Rows.Count - 1].Value = dgGridViewZonas["Longitud1", i].Value.ToString();
-                    VentanaMonitoreoViajes.dgGridViewZonas["Latitud2", VentanaMonitoreoViajes.dgGridViewZonas.Rows.Count - 1].Value = dgGridViewZonas["Latitud2", i].Value.ToString();
-                    VentanaMonitoreoViajes.dgGridViewZonas["Longitud2", VentanaMonitoreoViajes.dgGridViewZonas.Rows.Count - 1].Value = dgGridViewZonas["Longitud2", i].Value.ToString();
-                    VentanaMonitoreoViajes.dgGridViewZonas["TipoZona", VentanaMonitoreoViajes.dgGridViewZonas.Rows.Count - 1].Value = dgGridViewZonas["TipoZona", i].Value.ToString();
-                    VentanaMonitoreoViajes.dgGridViewZonas["ZonaShape", VentanaMonitoreoViajes.dgGridViewZonas.Rows.Count - 1].Value = dgGridViewZonas["ZonaShape", i].Value.ToString();
-                }
-            }
-            // Reached both after first creation and for an existing window, bringing it to the
-            // front either way.
-            VentanaMonitoreoViajes.Show();
-            VentanaMonitoreoViajes.BringToFront();
         }
     }
 

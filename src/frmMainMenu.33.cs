@@ -347,7 +347,7 @@ namespace SyraRen.NET {
 
     }
 
-    private void webViewMap_WebMessageReceived(object sender, Microsoft.Web.WebView2.Core.CoreWebView2WebMessageReceivedEventArgs e) {
+    private async void webViewMap_WebMessageReceived(object sender, Microsoft.Web.WebView2.Core.CoreWebView2WebMessageReceivedEventArgs e) {
 
       Separador = new[] { '|' };
       string[] mensaje = e.WebMessageAsJson.Replace("\"", "").Replace("/", "").Split(Separador);
@@ -409,7 +409,7 @@ namespace SyraRen.NET {
           break;
 
         case "CARGAR_CHOFERES":
-          CargarChoferes();
+          await CargarChoferes();
           CargarChoferesPadre();
           break;
 
@@ -449,18 +449,12 @@ namespace SyraRen.NET {
     }
 
     /// <summary>
-    /// The page asks for the drivers (CARGAR_CHOFERES): the driver names of the units grid
-    /// (NombreChofer), without repeats, become GlobalClass.Choferes, the list the chat and trip
-    /// windows read.
+    /// The page asks for the drivers (CARGAR_CHOFERES): the fleet server's drivers (MT_API
+    /// GetChoferes, with their ids, phones, e-mails and photos) become GlobalClass.Choferes, the
+    /// list the chat, drivers and trip windows read.
     /// </summary>
-    private void CargarChoferes() {
-      GlobalClass.Choferes = new System.Collections.Generic.List<Chofer>();
-      for (int i = 0; i <= dgGridViewVehicles.RowCount - 1; i++) {
-        string nombre = dgGridViewVehicles["NombreChofer", i].Value?.ToString().Trim() ?? "";
-        if (nombre != "" && !GlobalClass.Choferes.Exists(c => c.Nombre == nombre)) {
-          GlobalClass.Choferes.Add(new Chofer { Nombre = nombre });
-        }
-      }
+    private async System.Threading.Tasks.Task CargarChoferes() {
+      GlobalClass.Choferes = await objMT_API.GetChoferes(Usuario.UserID, Usuario.Password, Usuario.scs);
     }
 
     /// <summary>

@@ -737,10 +737,9 @@ namespace SyraRen.NET
 		}
 
 		/// <summary>
-		/// Applies the selected rows of the template to the units grid: each unit takes the
-		/// template's driver, with the progress shown in the template window. No server command
-		/// for storing unit data is known to the program, so the change lasts until the units are
-		/// loaded again.
+		/// Applies the selected rows of the template: each unit's driver is stored on the server
+		/// (ACH|user|pass|unit|driver|, while the server link is up) and shown in the units grid,
+		/// with the progress shown in the template window.
 		/// </summary>
 		private void cmdActualizarDB_Click(object sender, EventArgs e)
 		{
@@ -753,6 +752,9 @@ namespace SyraRen.NET
 			{
 				if (VentanaPlantillas.dgGridViewUnidades["Seleccionado", i].Value != null && bool.Parse(VentanaPlantillas.dgGridViewUnidades["Seleccionado", i].Value.ToString()))
 				{
+					strComando = "ACH|" + Usuario.UserID + "|" + Usuario.Password + "|" + VentanaPlantillas.dgGridViewUnidades["UnitID", i].Value + "|" + (VentanaPlantillas.dgGridViewUnidades["Chofer", i].Value?.ToString() ?? "").Replace("|", " ") + "|";
+					if (objWinsock.CtlState == 7)
+						objWinsock.SendData(strComando);
 					for (int j = 0; j <= dgGridViewVehicles.RowCount - 1; j++)
 					{
 						if (dgGridViewVehicles["Vehicle_ID", j].Value.ToString() == VentanaPlantillas.dgGridViewUnidades["UnitID", i].Value?.ToString())

@@ -108,10 +108,12 @@ namespace SyraRen.NET
 
         /// <summary>
         /// Opens the tickets window, kept in VentanaTickets and shown again while it is not
-        /// disposed; it loads and manages the tickets itself.
+        /// disposed; it loads and manages the tickets itself. Its new-ticket dialog lists the units
+        /// of GlobalClass.Unidades, rebuilt here from the units grid.
         /// </summary>
         private void cmdAgregarTicket_Click(object sender, EventArgs e)
         {
+            CargarUnidades();
             if (VentanaTickets == null || VentanaTickets.IsDisposed)
             {
                 VentanaTickets = new frmTickets();
@@ -122,17 +124,17 @@ namespace SyraRen.NET
 
         /// <summary>
         /// Opens the drivers window modally with the drivers the client holds in
-        /// GlobalClass.Choferes (taken from the units grid, as CargarChoferes does, while it is
+        /// GlobalClass.Choferes (loaded from the fleet server by CargarChoferes while it is
         /// empty); the window adds their requests itself. Live monitoring pauses while it is open,
         /// as for the driver templates.
         /// </summary>
-        private void mnuChoferes_Click(object sender, EventArgs e)
+        private async void mnuChoferes_Click(object sender, EventArgs e)
         {
             DetenerMonitoreoVivo();
 
             if (GlobalClass.Choferes == null || GlobalClass.Choferes.Count == 0)
             {
-                CargarChoferes();
+                await CargarChoferes();
             }
 
             frmAdministrarChoferes ventanaChoferes = new frmAdministrarChoferes();
@@ -142,9 +144,7 @@ namespace SyraRen.NET
                 {
                     ventanaChoferes.dgGridViewChoferes.Rows.Add();
                     int fila = ventanaChoferes.dgGridViewChoferes.RowCount - 1;
-                    // The client keeps no driver number of its own: a driver is known by its
-                    // place in the list, the IdChofer its requests carry.
-                    ventanaChoferes.dgGridViewChoferes["IDChofer", fila].Value = (fila + 1).ToString();
+                    ventanaChoferes.dgGridViewChoferes["IDChofer", fila].Value = chofer.IdChofer.ToString();
                     ventanaChoferes.dgGridViewChoferes["Nombre", fila].Value = chofer.Nombre;
                     ventanaChoferes.dgGridViewChoferes["Telefono", fila].Value = chofer.Telefono;
                     ventanaChoferes.dgGridViewChoferes["EmailChofer", fila].Value = chofer.EmailChofer ?? "";

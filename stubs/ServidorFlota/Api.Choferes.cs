@@ -1,6 +1,7 @@
 /*
  * Stand-in of the fleet server (a server that commands GPS devices), for running and testing the
- * client on this machine: the API's requests to drivers (frmAdministrarChoferes,
+ * client on this machine: the API's drivers (getchoferes, the list the main window's
+ * CargarChoferes loads) and its requests to drivers (frmAdministrarChoferes,
  * frmAgregarSolicitudChofer): a user asks a driver for a service at a date and time; the driver
  * answers from its own application, which sets the status and dates through
  * actualizarsolicitudchofer.
@@ -15,10 +16,31 @@ namespace ServidorFlota
     public partial class DatosFlota
     {
         public List<JObject> SolicitudesChofer { get; set; } = new List<JObject>();
+        public List<ChoferFlota> Choferes { get; set; } = new List<ChoferFlota>();
+    }
+
+    /// <summary>
+    /// A driver: its number (the IdChofer of its requests), phone, the e-mail of its chat and
+    /// the file name of its photo.
+    /// </summary>
+    public class ChoferFlota
+    {
+        public int IdChofer { get; set; }
+        public string Nombre { get; set; }
+        public string Telefono { get; set; }
+        public string EmailChofer { get; set; }
+        public string Foto { get; set; }
     }
 
     public partial class ServidorHttp
     {
+        [Ruta("POST", "getchoferes")]
+        private object Choferes(Peticion p)
+        {
+            Autenticar(p);
+            return datos.Choferes;
+        }
+
         /// <summary>
         /// Files the request as it comes (a SolicitudChofer) with a new IdRegistro, status
         /// "Pendiente".

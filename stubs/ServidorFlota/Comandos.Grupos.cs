@@ -6,8 +6,9 @@
  * A unit group is a zone of type BAS (frmAgregarGrupo creates it with RZC); a unit belongs to the
  * group named in its Base. A command is acknowledged with its prefix and "OK" (the windows skip
  * those records); where the windows know the server's message for the outcome ("FWDGroup created
- * succesful", "FWDVehicle Assigned Succesful", ...), that message follows. RGC, RGD and DUG get no
- * answer: the group window knows none for them and would log any record as a message.
+ * succesful", "FWDVehicle Assigned Succesful", ...), that message follows. RGC, RGD, DUG and AGG get
+ * no answer: the group windows know none for them and would log any record as a message; GGE gets
+ * only its message.
  */
 using System.Collections.Generic;
 using System.Linq;
@@ -233,7 +234,7 @@ namespace ServidorFlota
 
         /// <summary>
         /// "AGG" + user(10) + password(10) + zone(50) + zone group(50) + previous group(50): puts
-        /// the zone in the group ("SOLVOVIA" takes it out).
+        /// the zone in the group ("SOLVOVIA" takes it out) (no answer).
         /// </summary>
         [Comando("AGG", 173)]
         private string AsignarZonaGrupoGeoCercas(Sesion sesion, string comando)
@@ -244,7 +245,7 @@ namespace ServidorFlota
             string grupo = Campo(comando, 73, 50);
             zona.GrupoGeoCercas = grupo.ToUpper() == SinGrupo ? "" : grupo;
             datos.Guardar();
-            return Lote("AGGOK");
+            return null;
         }
 
         /// <summary>
@@ -259,7 +260,7 @@ namespace ServidorFlota
             foreach (ZonaFlota zona in datos.Zonas.Where(z => z.GrupoGeoCercas == grupo)) zona.GrupoGeoCercas = "";
             foreach (UsuarioFlota usuario in datos.Usuarios) usuario.GruposGeoCercas.Remove(grupo);
             datos.Guardar();
-            return Lote("GGEOK", "FWDGroup Deleted Succesful");
+            return Lote("FWDGroup Deleted Succesful");
         }
     }
 }

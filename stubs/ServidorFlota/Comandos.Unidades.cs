@@ -23,6 +23,8 @@
  *   AR1/AR0, AJ1/AJ0, MF1/MF0 + U6 + Usr10 + Pwd10 + PC20 (anti-theft, anti-jammer, fatigue),
  *   AOD/AHO + U6 + Usr10 + Pwd10 + value10 + PC20 (odometer, hour meter), SSC + U6 + Usr10 + Pwd10
  *   (next sub-cycle): the layouts of the panel's handlers that no file of the project held.
+ *   ACH|user|password|unit|driver|               a driver template's driver for the unit
+ *                                                 (frmPlantillas), kept in its chofer: "ACHOK"
  */
 namespace ServidorFlota
 {
@@ -84,6 +86,20 @@ namespace ServidorFlota
         {
             if (datos.Validar(Parte(comando, 2), Parte(comando, 3)) == null) return Expulsar();
             return Enviado(Parte(comando, 1), comando.Substring(0, 3) + (Parte(comando, 5) == "0" ? " (SMS)" : " (TCP)"));
+        }
+
+        /// <summary>
+        /// The unit's driver, which the next RDR and FVI records carry.
+        /// </summary>
+        [Comando("ACH|")]
+        private string ChoferUnidad(Sesion sesion, string comando)
+        {
+            if (datos.Validar(Parte(comando, 1), Parte(comando, 2)) == null) return Expulsar();
+            UnidadFlota unidad = datos.Unidad(Parte(comando, 3));
+            if (unidad == null) return Lote("FWDVehicle Not Found");
+            unidad.Chofer = Parte(comando, 4).Trim();
+            datos.Guardar();
+            return Lote("ACHOK");
         }
 
         /// <summary>

@@ -590,25 +590,25 @@ namespace SyraRen.Tests
         public void El_chat_manda_el_mensaje_al_correo_del_chofer_elegido()
         {
             MenuDePrueba prueba = Abrir();
-            GlobalClass.Choferes = new List<Chofer> { new Chofer { Nombre = "Juan Perez", EmailChofer = "juan@example.com" } };
+            // The drivers come from the fleet server, as the map page asks for them.
+            System.Threading.Tasks.Task carga = (System.Threading.Tasks.Task)prueba.Llamar("CargarChoferes");
+            MenuDePrueba.Esperar(() => carga.IsCompleted);
             prueba.Click("cmdModuloChat_Click");
-            // Opened again with another list of drivers, the e-mails follow the names.
-            GlobalClass.Choferes = new List<Chofer> {
-                new Chofer { Nombre = "Ana Ruiz", EmailChofer = "ana@example.com" },
-                new Chofer { Nombre = "Juan Perez", EmailChofer = "juan@example.com" } };
+            // Opened again, the lists are not repeated.
             prueba.Click("cmdModuloChat_Click");
             frmChat chat = prueba.Campo<frmChat>("VentanaChat");
-            Assert.Equal(2, chat.comEmailChoferChat.Items.Count);
+            Assert.Equal(new object[] { "juan@example.com", "maria@example.com" }, chat.comEmailChoferChat.Items.Cast<object>());
 
-            chat.comChoferChat.SelectedIndex = 0;
-            chat.txtMensajeChofer.Text = "Hola Ana";
+            // The e-mail follows the chosen name.
+            chat.comChoferChat.SelectedIndex = 1;
+            chat.txtMensajeChofer.Text = "Hola Maria";
             chat.cmdSendMessageChofer.PerformClick();
 
             MenuDePrueba.Esperar(() => Recibidos(prueba, "MCH|").Length == 1);
-            Assert.Equal("MCH|demo|demo2024|ana@example.com|Hola Ana|", Recibidos(prueba, "MCH|")[0]);
+            Assert.Equal("MCH|demo|demo2024|maria@example.com|Hola Maria|", Recibidos(prueba, "MCH|")[0]);
             Assert.Equal("", chat.txtMensajeChofer.Text);
             DataGridView bitacora = prueba.Campo<DataGridView>("dgGridViewCommands");
-            Assert.Contains("Ana Ruiz: Hola Ana", bitacora["Command_", bitacora.RowCount - 1].Value.ToString());
+            Assert.Contains("Maria Lopez: Hola Maria", bitacora["Command_", bitacora.RowCount - 1].Value.ToString());
         }
     }
 }

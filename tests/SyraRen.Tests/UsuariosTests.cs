@@ -394,8 +394,6 @@ namespace SyraRen.Tests
             string servidor = GlobalClass.NombreServidor;
             using (MenuDePrueba prueba = Abrir())
             {
-                prueba.Llamar("EnviarRDR");
-                MenuDePrueba.Esperar(() => prueba.Menu.dgGridViewVehicles.RowCount == 3);
                 // The requests are for the administrator of the server the window names.
                 GlobalClass.NombreServidor = "GCC";
                 List<string> choferes = null;
@@ -406,7 +404,8 @@ namespace SyraRen.Tests
                     AlAbrir<frmAdministrarChoferes>(c =>
                     {
                         DataGridView lista = c.dgGridViewChoferes;
-                        choferes = Enumerable.Range(0, lista.RowCount).Select(i => lista["IDChofer", i].Value + " " + lista["Nombre", i].Value).ToList();
+                        choferes = Enumerable.Range(0, lista.RowCount).Select(i => lista["IDChofer", i].Value + " " + lista["Nombre", i].Value + " "
+                            + lista["Telefono", i].Value + " " + lista["EmailChofer", i].Value + " " + lista["FotoChofer", i].Value).ToList();
                         cuenta = c.lblNoUsuarios.Text;
                         int maria = Fila(lista, "Nombre", "Maria Lopez");
                         lista.Rows[maria].Selected = true;
@@ -430,20 +429,22 @@ namespace SyraRen.Tests
                         c.Close();
                     });
                     prueba.Click("mnuChoferes_Click");
+                    // The drivers come from the fleet server before the window opens.
+                    MenuDePrueba.Esperar(() => detalle != null);
                 }
                 finally
                 {
                     GlobalClass.NombreServidor = servidor;
                 }
 
-                Assert.Equal(new[] { "1 Juan Perez", "2 Maria Lopez" }, choferes);
+                Assert.Equal(new[] { "7 Juan Perez 8180000010 juan@example.com juan-perez.jpg", "12 Maria Lopez 8180000012 maria@example.com maria-lopez.jpg" }, choferes);
                 Assert.Equal(SyraRen.NET.Recursos.TextosApp.Format("ADMINISTRARCHOFERES_DRIVERS", 2), cuenta);
                 Assert.Equal("Solicitudes Pendiente", estatus);
                 Assert.Equal("1 Entrega en planta Pendiente []", detalle);
                 lock (prueba.Servidor.Servidor.Datos.Bloqueo)
                 {
                     Newtonsoft.Json.Linq.JObject solicitud = prueba.Servidor.Servidor.Datos.SolicitudesChofer.Single();
-                    Assert.Equal(2, (int)solicitud["idChofer"]);
+                    Assert.Equal(12, (int)solicitud["idChofer"]);
                     Assert.Equal("Maria Lopez", (string)solicitud["nombreChofer"]);
                     Assert.Equal("demo", (string)solicitud["usuarioSolicita"]);
                 }
@@ -523,6 +524,10 @@ namespace SyraRen.Tests
                 DataGridView vehiculos = prueba.Menu.dgGridViewVehicles;
                 Assert.Equal("Pedro Ruiz", vehiculos["NombreChofer", Fila(vehiculos, "Vehicle_ID", "103")].Value);
                 Assert.Equal("Juan Perez", vehiculos["NombreChofer", Fila(vehiculos, "Vehicle_ID", "101")].Value);
+                // The server keeps it, so the next refresh brings it back.
+                DatosFlota datos = prueba.Servidor.Servidor.Datos;
+                MenuDePrueba.Esperar(() => { lock (datos.Bloqueo) return datos.Unidad("103").Chofer == "Pedro Ruiz"; });
+                lock (datos.Bloqueo) Assert.Equal("Juan Perez", datos.Unidad("101").Chofer);
             }
         }
 
@@ -729,6 +734,8 @@ namespace SyraRen.Tests
         {
             using (MenuDePrueba prueba = Abrir())
             {
+                prueba.Llamar("EnviarRDR");
+                MenuDePrueba.Esperar(() => prueba.Menu.dgGridViewVehicles.RowCount == 3);
                 prueba.Click("cmdAgregarTicket_Click");
                 frmTickets tickets = Application.OpenForms.OfType<frmTickets>().Single();
                 try
@@ -737,14 +744,18 @@ namespace SyraRen.Tests
                     MenuDePrueba.Esperar(() => lista.RowCount == 1);
                     Assert.Equal("T-1001 101 ECO-101", lista["NoTicket", 0].Value + " " + lista["UnitID", 0].Value + " " + lista["NoEconomico", 0].Value);
 
+                    object[] unidades = null;
                     AlAbrir<frmAgregarTicket>(a =>
                     {
+                        unidades = Control<ComboBox>(a, "comUnidad").Items.Cast<object>().ToArray();
                         Control<ComboBox>(a, "comUnidad").Text = "102";
                         Control<TextBox>(a, "txtNoTicket").Text = "T-2002";
                         Control<Button>(a, "cmdOK").PerformClick();
                     });
                     tickets.cmdNuevoTicket.PerformClick();
                     MenuDePrueba.Esperar(() => lista.RowCount == 2);
+                    // The dialog lists the units of the main window, without opening the trips first.
+                    Assert.Equal(new object[] { "101", "102", "103" }, unidades);
                     int nuevo = Fila(lista, "NoTicket", "T-2002");
                     Assert.Equal("102 ECO-102", lista["UnitID", nuevo].Value + " " + lista["NoEconomico", nuevo].Value);
 

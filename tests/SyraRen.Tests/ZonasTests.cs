@@ -814,6 +814,12 @@ namespace SyraRen.Tests
                     grupos.Rows[Fila(grupos, "NombreGrupo", "Clientes")].Selected = true;
                     Control<Button>(d, "cmdEliminarGrupo").PerformClick();
                     MenuDePrueba.Esperar(() => datos.Zona("Cliente Centro").GrupoGeoCercas == "", 20000);
+                    // The server's answers to AGG and GGE reach the log as no raw record.
+                    DateTime respuestas = DateTime.Now.AddMilliseconds(500);
+                    MenuDePrueba.Esperar(() => DateTime.Now > respuestas);
+                    DataGridView bitacora = Control<DataGridView>(d, "dgGridViewCommands");
+                    Assert.Equal(new[] { "Conectando, por favor espere...", "Conectado!!!", "Grupo agregado", "Grupo editado", "Grupo eliminado" },
+                        Enumerable.Range(0, bitacora.RowCount).Select(i => bitacora["Command_", i].Value.ToString()));
                     Control<Button>(d, "cmdCancelar").PerformClick();
                 }))
                 {
