@@ -13,6 +13,46 @@ namespace SyraRen.NET
     {
 
         /// <summary>
+        /// Live monitoring is paused while the modal password dialog is open and resumed at the end
+        /// whether or not a command was sent.
+        /// </summary>
+        private void mnuCambiarPassword_Click(object sender, EventArgs e)
+        {
+            DetenerMonitoreoVivo();
+            frmCambiarPassword frmCambiarPassword = new frmCambiarPassword();
+            // GlobalVariable1 is the only channel back from the dialog, so it is cleared first; a
+            // non-empty value after ShowDialog means the dialog built a command to send.
+            GlobalClass.GlobalVariable1 = "";
+            frmCambiarPassword.txtUsuario.Text = Usuario.UserID;
+            frmCambiarPassword.txtPassword.Text = Usuario.Password;
+            frmCambiarPassword.ShowDialog();
+            if (GlobalClass.GlobalVariable1 != "")
+            {
+                // A timestamped row is logged in the command grid before sending, in the language
+                // chosen in GlobalClass.Idioma.
+                dgGridViewCommands.Rows.Add();
+                dgGridViewCommands["Time_", dgGridViewCommands.RowCount - 1].Value = DateTime.Now.ToLongTimeString();
+                if (GlobalClass.Idioma == "Spanish")
+                    dgGridViewCommands["Command_", dgGridViewCommands.RowCount - 1].Value = "Solicitando cambio de contraseña...";
+                else
+                    dgGridViewCommands["Command_", dgGridViewCommands.RowCount - 1].Value = "Changing password...";
+                // Scrolling can throw when the grid is not showing rows, so failures are ignored;
+                // the log row stays added either way.
+                try { dgGridViewCommands.FirstDisplayedScrollingRowIndex = dgGridViewCommands.Rows.Count - 1; }
+                catch (Exception) { }
+                strComando = GlobalClass.GlobalVariable1;
+                // In the MSWinsock control a CtlState of 7 means connected. When not connected the
+                // command is silently dropped, but the log row has already been added.
+                if (objWinsock.CtlState == 7)
+                {
+                    objWinsock.SendData(strComando);
+                }
+            }
+            IniciarMonitoreoVivo();
+
+        }
+
+        /// <summary>
         /// This follows the alarm selection on the map when the alarm list's "centre map" box is
         /// checked. It also refreshes an open details window. Any failure is swallowed, including a
         /// selection change that leaves no selected row.

@@ -1616,6 +1616,11 @@ namespace SyraRen.NET
                 stwConfig.WriteLine(Configuracion.MostrarUnidadesAccidente.ToString());
                 stwConfig.WriteLine(Configuracion.CampoFiltroViajes);
                 stwConfig.Close();
+
+                // settings.json, que lee frmLogin, con los mismos valores y su servidor web
+                Clases.ArchivoConfiguracion configuracion = Clases.ArchivoConfiguracion.DesdeGlobales();
+                configuracion.ServidorWeb = Clases.ArchivoConfiguracion.Cargar().ServidorWeb;
+                configuracion.Guardar();
             }
             catch
             {

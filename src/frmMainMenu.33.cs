@@ -115,7 +115,7 @@ namespace SyraRen.NET {
       //Escribir texto al GridView
       dgGridViewCommands.Rows.Add();
       dgGridViewCommands["Time_", (dgGridViewCommands.RowCount - 1)].Value = DateTime.Now.ToLongTimeString();
-      dgGridViewCommands["Command_", (dgGridViewCommands.RowCount - 1)].Value = TextosApp.Format("CMD_ACTIVATING_FATIGUE_MONITORING", comVehiculosComandos.Text);
+      dgGridViewCommands["Command_", (dgGridViewCommands.RowCount - 1)].Value = TextosApp.Format("CMD_DEACTIVATING_AUTO_OFF", comVehiculosComandos.Text);
 
       try {
         dgGridViewCommands.FirstDisplayedScrollingRowIndex = (dgGridViewCommands.Rows.Count - 1);

@@ -111,13 +111,12 @@ namespace SyraRen.NET
         }
 
         /// <summary>
-        /// Same rule as the unit-list window: the context menu is attached only for a right-click
-        /// on the first two columns of a data row. That row alone is selected, and its ID is kept
-        /// in strUnidadSeleccionada for the menu items.
+        /// The context menu is attached for a right-click on any cell of a data row. That row
+        /// alone is selected, and its ID is kept in strUnidadSeleccionada for the menu items.
         /// </summary>
         private void dgGridViewVehicles_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
         {
-            if (e.Button == MouseButtons.Right && e.RowIndex != -1 && (e.ColumnIndex == 0 || e.ColumnIndex == 1))
+            if (e.Button == MouseButtons.Right && e.RowIndex != -1)
             {
                 dgGridViewVehicles.ContextMenuStrip = ContextMenuStrip1;
                 dgGridViewVehicles.ClearSelection();

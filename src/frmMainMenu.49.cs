@@ -202,15 +202,17 @@ namespace SyraRen.NET
         }
 
         /// <summary>
-        /// Event logs of two outside services, shown only to user administrators. Neither their
-        /// source nor their format appears anywhere in the client, so both items do nothing.
+        /// Event logs of two outside services, shown only to user administrators: dashboard pages
+        /// of the server.
         /// </summary>
         private void mnuRegistroSkyAngel_Click(object sender, EventArgs e)
         {
+            MostrarPaginaWeb(mnuRegistroSkyAngel.Text, RutaDashboard("registroskyangel"));
         }
 
         private void mnuRegistroWidetech_Click(object sender, EventArgs e)
         {
+            MostrarPaginaWeb(mnuRegistroWidetech.Text, RutaDashboard("registrowidetech"));
         }
 
         /// <summary>

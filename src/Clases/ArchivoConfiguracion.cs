@@ -157,6 +157,9 @@ namespace SyraRen.NET.Clases
         public bool MostrarUnidadesAccidente { get; set; }
         [JsonProperty("campoFiltroViajes")]
         public string CampoFiltroViajes { get; set; } = "ViajeID";
+        // Servidor web (host:puerto) que lee frmLogin; no pasa por los campos estáticos.
+        [JsonProperty("servidorWeb")]
+        public string ServidorWeb { get; set; }
         #endregion
         #region Acceso directo
 

@@ -7,8 +7,8 @@
  * [Ruta("METHOD", "name")] in any part of this partial class (the Api.*.cs files, one per area);
  * they run under the data lock and return the object to send, or throw NoAutorizado (401) when
  * the credentials are wrong. Text files of the same web server (/<folder>/<file>, such as the help
- * texts) come from a route named "/<folder>" that returns the text. Uses System.Net.HttpListener
- * on 127.0.0.1.
+ * texts) come from a route named "/<folder>" that returns the text, and so do its pages
+ * (/gpsdesktop/<page>/..., sent as HTML). Uses System.Net.HttpListener on 127.0.0.1.
  */
 using System;
 using System.Collections.Generic;
@@ -166,9 +166,9 @@ namespace ServidorFlota
             {
                 rutas.TryGetValue(solicitud.HttpMethod + " " + partes[2].ToLowerInvariant(), out manejador);
             }
-            // Any other path /<folder>/<file> is a text file of the web server, answered by the
-            // route named "/<folder>" with the file's text (null: no such file).
-            else if (partes.Length == 2)
+            // Any other path /<folder>/<file>[/segment...] is a text file or page of the web
+            // server, answered by the route named "/<folder>" with its text (null: no such file).
+            else if (partes.Length >= 2)
             {
                 archivo = rutas.TryGetValue(solicitud.HttpMethod + " /" + partes[0], out manejador);
             }
@@ -208,7 +208,7 @@ namespace ServidorFlota
             if (archivo && respuesta == null) codigo = 404;
             byte[] bytes = Encoding.UTF8.GetBytes(archivo ? respuesta as string ?? "" : JsonConvert.SerializeObject(respuesta, opciones));
             contexto.Response.StatusCode = codigo;
-            contexto.Response.ContentType = archivo ? "text/plain; charset=utf-8" : "application/json; charset=utf-8";
+            contexto.Response.ContentType = archivo ? (partes[0] == "gpsdesktop" ? "text/html; charset=utf-8" : "text/plain; charset=utf-8") : "application/json; charset=utf-8";
             contexto.Response.ContentLength64 = bytes.Length;
             contexto.Response.OutputStream.Write(bytes, 0, bytes.Length);
             contexto.Response.Close();

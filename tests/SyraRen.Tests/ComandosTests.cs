@@ -41,12 +41,13 @@ namespace SyraRen.Tests
             return prueba;
         }
 
-        /// <summary>A right click on the unit's row, which opens its context menu.</summary>
+        /// <summary>A right click on the unit's number, which opens its context menu.</summary>
         private static void MenuDeLaUnidad(MenuDePrueba prueba, string unidad)
         {
             DataGridView grid = prueba.Menu.dgGridViewVehicles;
             int fila = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Vehicle_ID"].Value.ToString() == unidad).Index;
-            prueba.Llamar("dgGridViewVehicles_CellMouseDown", grid, new DataGridViewCellMouseEventArgs(0, fila, 0, 0, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0)));
+            prueba.Llamar("dgGridViewVehicles_CellMouseDown", grid, new DataGridViewCellMouseEventArgs(grid.Columns["Vehicle_ID"].Index, fila, 0, 0, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0)));
+            Assert.Same(prueba.Campo<ContextMenuStrip>("ContextMenuStrip1"), grid.ContextMenuStrip);
         }
 
         /// <summary>The prefixes of the commands to units.</summary>
@@ -259,6 +260,12 @@ namespace SyraRen.Tests
                     "MDG|101|>SSSU010<|demo|demo2024|PC-PRUEBA|"
                 }, EsperarRecibidos(prueba, antes, 2));
                 EsperarRespuesta(prueba, "101: Command MDG >SSSU010< Sent");
+                Assert.Contains("101: Activando auto-apagado...", Bitacora(prueba));
+                Assert.Contains("101: Desactivando auto-apagado...", Bitacora(prueba));
+
+                GlobalClass.Idioma = "English";
+                prueba.Click("cmdDesactivarAutoApagado_Click");
+                Assert.Contains("101: Deactivating Auto-Off...", Bitacora(prueba));
             }
         }
 

@@ -78,7 +78,7 @@ namespace SyraRen.Tests
         /// <summary>The settings files beside the program and the user's window layout.</summary>
         private static Respaldo RespaldoConfiguracion()
         {
-            return new Respaldo(Archivo("settings.cfg"), Archivo("mapsettings.cfg"), Archivo("eventviewer.cfg"),
+            return new Respaldo(Archivo("settings.cfg"), Archivo("settings.json"), Archivo("mapsettings.cfg"), Archivo("eventviewer.cfg"),
                 Path.Combine(DistribucionVentanas.Carpeta, "distribucion-demo.json"));
         }
 
@@ -186,6 +186,10 @@ namespace SyraRen.Tests
         {
             using (RespaldoConfiguracion())
             {
+                // A second server in the settings file the main window reads (line 13).
+                string[] lineas = File.ReadAllLines(Archivo("settings.cfg"));
+                lineas[12] = "127.0.0.2";
+                File.WriteAllLines(Archivo("settings.cfg"), lineas);
                 using (MenuDePrueba prueba = new MenuDePrueba())
                 {
                     Configurar(prueba, d =>
@@ -202,10 +206,18 @@ namespace SyraRen.Tests
                     Assert.True(cierre.Cancel);
                 }
                 Assert.StartsWith("NumeroEconomico|", File.ReadLines(Archivo("settings.cfg")).First());
+                JObject json = JObject.Parse(File.ReadAllText(Archivo("settings.json")));
+                Assert.Equal("English", (string)json["idioma"]);
+                Assert.Equal("127.0.0.1:5400", (string)json["servidorWeb"]);
 
-                // The next start (its login lists the server of the settings) reads them back.
+                // The next start (its login lists the servers of the settings) reads them back.
                 using (MenuDePrueba prueba = new MenuDePrueba())
                 {
+                    using (frmLogin login = new frmLogin())
+                    {
+                        login.Show();
+                        Assert.Equal(new[] { "127.0.0.1", "127.0.0.2" }, Control<ComboBox>(login, "comServidor").Items.Cast<string>());
+                    }
                     Assert.Equal("127.0.0.1", GlobalClass.IPServidor);
                     Assert.Equal("NumeroEconomico", GlobalClass.IDUtilizado);
                     Assert.Equal("English", GlobalClass.Idioma);
@@ -480,7 +492,7 @@ namespace SyraRen.Tests
         {
             JObject json = JObject.Parse(File.ReadAllText(ArchivoConfiguracion.RutaJson));
             json.Remove("servidorWeb");
-            JObject cfg = JObject.Parse(JsonConvert.SerializeObject(ArchivoConfiguracion.LeerCfg(ArchivoConfiguracion.RutaCfg)));
+            JObject cfg = JObject.Parse(JsonConvert.SerializeObject(ArchivoConfiguracion.LeerCfg(ArchivoConfiguracion.RutaCfg), new JsonSerializerSettings { NullValueHandling = NullValueHandling.Ignore }));
             Assert.True(JToken.DeepEquals(json, cfg), cfg.ToString());
         }
 

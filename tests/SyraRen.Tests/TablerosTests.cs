@@ -6,10 +6,10 @@
  * A), the tyres, the heat map (service trips, events, order demand from a CSV), measuring,
  * traffic and weather layers, locating a position, directions from map clicks, route
  * optimisation with the stand-in's directions service, the Google Earth files, Street View, the
- * car simulator, the units tour and the help link; then the rules they rest on (CAN bus values by
- * brand, haversine distance, heat-map point lists, the fuel price's error paths). The main window
- * comes from MenuDePrueba; the map page is played through the WebView2 stand-in, and modal
- * dialogs are driven from inside their own message loop.
+ * car simulator, the units tour, the Tools menu's event logs and the help link; then the rules
+ * they rest on (CAN bus values by brand, haversine distance, heat-map point lists, the fuel
+ * price's error paths). The main window comes from MenuDePrueba; the map page is played through
+ * the WebView2 stand-in, and modal dialogs are driven from inside their own message loop.
  */
 using System;
 using System.Linq;
@@ -664,6 +664,27 @@ namespace SyraRen.Tests
                 Assert.False(reloj.Enabled);
                 Assert.Equal(SyraRen.NET.Recursos.TextosApp.Get("TOUR_STOPPED"), tour.lblTourStatus.Text);
                 tour.Close();
+            }
+        }
+
+        [Fact]
+        public void Registros_de_eventos_de_SkyAngel_y_Widetech_abren_su_pagina_del_servidor()
+        {
+            using (MenuDePrueba prueba = new MenuDePrueba())
+            {
+                // The login points the dashboards at the settings' web server; the stand-in listens
+                // on its own port here.
+                GlobalClass.MT_Dashboard_URL = "http://127.0.0.1:" + prueba.Servidor.Servidor.PuertoHttp + "/";
+                foreach (string[] registro in new[] { new[] { "SkyAngel", "ECO-101 [101]", "ECO-102" }, new[] { "Widetech", "ECO-102 [102]", "ECO-101" } })
+                {
+                    prueba.Click("mnuRegistro" + registro[0] + "_Click");
+                    frmWebView2 ventana = Application.OpenForms.OfType<frmWebView2>().Last();
+                    Assert.StartsWith(GlobalClass.MT_Dashboard_URL + "gpsdesktop/registro" + registro[0].ToLowerInvariant() + "/", ventana.url);
+                    string pagina = new System.Net.WebClient().DownloadString(ventana.url);
+                    Assert.Contains(registro[1], pagina);
+                    Assert.DoesNotContain(registro[2], pagina);
+                    ventana.Close();
+                }
             }
         }
 
