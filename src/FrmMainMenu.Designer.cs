@@ -277,7 +277,7 @@ public partial class frmMainMenu : Form
 		//
 		this.toolbarPrincipal.BackColor = System.Drawing.Color.White;
 		this.toolbarPrincipal.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
-		this.toolbarPrincipal.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.cmdLive, this.toolStripSeparator2, this.mnuReportes, this.toolStripSeparator4, this.cmdListadoUnidades, this.mnuDashboardWeb, this.cmdLiveDashboardMultiple, this.cmdDashboardCementeras, this.cmdCartaPorte, this.cmdSurfsight, this.mnuAdministrarChoferes, this.cmdUsuariosGrupos, this.cmdAdministrarGeoCercas, this.cmdMantenimiento, this.cmdViajes, this.cmdUrbanos, this.mnuAlarmas, this.cmdAgregarTicket, this.mnuHerramientas, this.toolStripSeparator7, this.cmdConfiguracion, this.toolStripSeparator5, this.cmdPrintMap, this.cmdTelefonosEmergencia, this.cmdAyuda, this.cmdExit });
+		this.toolbarPrincipal.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.cmdLive, this.toolStripSeparator2, this.mnuReportes, this.toolStripSeparator4, this.cmdListadoUnidades, this.mnuDashboardWeb, this.cmdLiveDashboardMultiple, this.cmdDashboardCementeras, this.cmdCartaPorte, this.cmdDashboardViajesServicio, this.cmdSurfsight, this.mnuAdministrarChoferes, this.cmdUsuariosGrupos, this.cmdAdministrarGeoCercas, this.cmdMantenimiento, this.cmdViajes, this.cmdTaxis, this.cmdUrbanos, this.mnuAlarmas, this.cmdAgregarTicket, this.mnuHerramientas, this.toolStripSeparator7, this.cmdConfiguracion, this.toolStripSeparator5, this.cmdPrintMap, this.cmdTelefonosEmergencia, this.cmdAyuda, this.cmdExit });
 		this.toolbarPrincipal.LayoutStyle = System.Windows.Forms.ToolStripLayoutStyle.HorizontalStackWithOverflow;
 		this.toolbarPrincipal.Location = new System.Drawing.Point(0, 0);
 		this.toolbarPrincipal.Name = "toolbarPrincipal";
@@ -372,6 +372,17 @@ public partial class frmMainMenu : Form
 		this.cmdCartaPorte.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
 		this.cmdCartaPorte.Visible = false;
 		this.cmdCartaPorte.Click += new System.EventHandler(this.cmdCartaPorte_Click);
+		//
+		// cmdDashboardViajesServicio
+		//
+		this.cmdDashboardViajesServicio.Image = global::SyraRen.NET.Properties.Resources.map_marker_path_color_24x24;
+		this.cmdDashboardViajesServicio.ImageTransparentColor = System.Drawing.Color.Magenta;
+		this.cmdDashboardViajesServicio.Name = "cmdDashboardViajesServicio";
+		this.cmdDashboardViajesServicio.Size = new System.Drawing.Size(41, 35);
+		this.cmdDashboardViajesServicio.Text = "Viajes";
+		this.cmdDashboardViajesServicio.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+		this.cmdDashboardViajesServicio.Visible = false;
+		this.cmdDashboardViajesServicio.Click += new System.EventHandler(this.cmdDashboardViajesServicio_Click);
 		//
 		// cmdSurfsight
 		//
@@ -521,6 +532,31 @@ public partial class frmMainMenu : Form
 		this.cmdViajes.Text = "Trips";
 		this.cmdViajes.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
 		this.cmdViajes.Click += new System.EventHandler(this.cmdViajes_Click);
+		//
+		// cmdTaxis
+		//
+		this.cmdTaxis.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.mnuSolicitudesTaxis, this.mnuConfiguracionTaxis });
+		this.cmdTaxis.Image = global::SyraRen.NET.Properties.Resources.taxi_16x16;
+		this.cmdTaxis.ImageTransparentColor = System.Drawing.Color.Magenta;
+		this.cmdTaxis.Name = "cmdTaxis";
+		this.cmdTaxis.Size = new System.Drawing.Size(48, 35);
+		this.cmdTaxis.Text = "Taxis";
+		this.cmdTaxis.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+		//
+		// mnuSolicitudesTaxis
+		//
+		this.mnuSolicitudesTaxis.Name = "mnuSolicitudesTaxis";
+		this.mnuSolicitudesTaxis.Size = new System.Drawing.Size(207, 22);
+		this.mnuSolicitudesTaxis.Text = "Solicitudes de Taxi";
+		this.mnuSolicitudesTaxis.Click += new System.EventHandler(this.mnuSolicitudesTaxis_Click);
+		//
+		// mnuConfiguracionTaxis
+		//
+		this.mnuConfiguracionTaxis.Name = "mnuConfiguracionTaxis";
+		this.mnuConfiguracionTaxis.Size = new System.Drawing.Size(207, 22);
+		this.mnuConfiguracionTaxis.Text = "Configuracion de Precios";
+		this.mnuConfiguracionTaxis.Visible = false;
+		this.mnuConfiguracionTaxis.Click += new System.EventHandler(this.mnuConfiguracionTaxis_Click);
 		//
 		// cmdUrbanos
 		//

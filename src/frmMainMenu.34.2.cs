@@ -37,6 +37,8 @@ namespace SyraRen.NET
             VentanaDashboardCementera.lblEstatusMonitoreo.Text = "En Vivo";
             GlobalClass.DashboardViajesVivo = true;
             VentanaDashboardCementera.groupBoxHistorial.Visible = false;
+            // The units grid lists only the days of the new request.
+            VentanaDashboardCementera.dgGridViewEstadisticasUnidades.Rows.Clear();
             strComando = "EDU|";
             strComando = strComando + Usuario.UserID.Trim() + "|";
             strComando = strComando + Usuario.Password.Trim() + "|";
@@ -56,6 +58,7 @@ namespace SyraRen.NET
         private void VentanaDashboardCementera_cmdConsultarHistorial_Click(object sender, EventArgs e)
         {
             Thread.Sleep(3500);
+            VentanaDashboardCementera.dgGridViewEstadisticasUnidades.Rows.Clear();
             strComando = "EDU|";
             strComando = strComando + Usuario.UserID.Trim() + "|";
             strComando = strComando + Usuario.Password.Trim() + "|";

@@ -336,7 +336,6 @@ namespace SyraRen.NET
             this.cmdLiveDashboardMultiple,
             this.cmdDashboardCementeras,
             this.cmdCartaPorte,
-            this.cmdDashboardViajesServicio,
             this.cmdSurfsight,
             this.mnuAdministrarChoferes,
             this.cmdUsuariosGrupos,
@@ -344,7 +343,6 @@ namespace SyraRen.NET
             this.cmdMantenimiento,
             this.cmdViajesCementera,
             this.cmdViajes,
-            this.cmdTaxis,
             this.cmdUrbanos,
             this.mnuAlarmas,
             this.cmdAgregarTicket,
@@ -450,17 +448,6 @@ namespace SyraRen.NET
             this.cmdCartaPorte.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.cmdCartaPorte.Visible = false;
             this.cmdCartaPorte.Click += new System.EventHandler(this.cmdCartaPorte_Click);
-            // 
-            // cmdDashboardViajesServicio
-            // 
-            this.cmdDashboardViajesServicio.Image = global::SyraRen.NET.Properties.Resources.map_marker_path_color_24x24;
-            this.cmdDashboardViajesServicio.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.cmdDashboardViajesServicio.Name = "cmdDashboardViajesServicio";
-            this.cmdDashboardViajesServicio.Size = new System.Drawing.Size(41, 35);
-            this.cmdDashboardViajesServicio.Text = "Viajes";
-            this.cmdDashboardViajesServicio.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.cmdDashboardViajesServicio.Visible = false;
-            this.cmdDashboardViajesServicio.Click += new System.EventHandler(this.cmdDashboardViajesServicio_Click);
             // 
             // cmdSurfsight
             // 
@@ -634,33 +621,6 @@ namespace SyraRen.NET
             this.cmdViajes.Text = "Trips";
             this.cmdViajes.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.cmdViajes.Click += new System.EventHandler(this.cmdViajes_Click);
-            // 
-            // cmdTaxis
-            // 
-            this.cmdTaxis.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.mnuSolicitudesTaxis,
-            this.mnuConfiguracionTaxis});
-            this.cmdTaxis.Image = global::SyraRen.NET.Properties.Resources.taxi_16x16;
-            this.cmdTaxis.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.cmdTaxis.Name = "cmdTaxis";
-            this.cmdTaxis.Size = new System.Drawing.Size(48, 35);
-            this.cmdTaxis.Text = "Taxis";
-            this.cmdTaxis.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            // 
-            // mnuSolicitudesTaxis
-            // 
-            this.mnuSolicitudesTaxis.Name = "mnuSolicitudesTaxis";
-            this.mnuSolicitudesTaxis.Size = new System.Drawing.Size(207, 22);
-            this.mnuSolicitudesTaxis.Text = "Solicitudes de Taxi";
-            this.mnuSolicitudesTaxis.Click += new System.EventHandler(this.mnuSolicitudesTaxis_Click);
-            // 
-            // mnuConfiguracionTaxis
-            // 
-            this.mnuConfiguracionTaxis.Name = "mnuConfiguracionTaxis";
-            this.mnuConfiguracionTaxis.Size = new System.Drawing.Size(207, 22);
-            this.mnuConfiguracionTaxis.Text = "Configuracion de Precios";
-            this.mnuConfiguracionTaxis.Visible = false;
-            this.mnuConfiguracionTaxis.Click += new System.EventHandler(this.mnuConfiguracionTaxis_Click);
             // 
             // cmdUrbanos
             // 

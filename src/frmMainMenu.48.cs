@@ -262,8 +262,9 @@ namespace SyraRen.NET
 
         /// <summary>
         /// Opens the unit filter window once and wires its controls to the filter handlers. The
-        /// group list gets "Sin Asignar", the base zones and the unit groups, all ticked, since
-        /// FiltrarVehiculos hides every row whose ZonaBase matches no ticked group.
+        /// group list gets "Sin Asignar", the base zones and the unit groups, each once and all
+        /// ticked, since FiltrarVehiculos hides every row whose ZonaBase matches no ticked group.
+        /// The base list gets the bases the grid already holds; RZB| adds later ones.
         /// </summary>
         private void cmdFiltroUnidades_Click(object sender, EventArgs e)
         {
@@ -277,7 +278,8 @@ namespace SyraRen.NET
                 VentanaFiltroUnidades.dgGridViewGrupos.Rows.Add(true, "Sin Asignar");
                 for (int i = 0; i <= dgGridViewZonas.RowCount - 1; i++)
                 {
-                    if (dgGridViewZonas["TipoZona", i].Value.ToString() == "BAS")
+                    // ProcesarRGF also makes each base zone a unit group, listed below.
+                    if (dgGridViewZonas["TipoZona", i].Value.ToString() == "BAS" && !GlobalClass.Grupos.Exists(g => g.Nombre == dgGridViewZonas["Zona", i].Value.ToString()))
                     {
                         VentanaFiltroUnidades.dgGridViewGrupos.Rows.Add(true, dgGridViewZonas["Zona", i].Value.ToString());
                     }
@@ -287,6 +289,14 @@ namespace SyraRen.NET
                     foreach (Grupo grupo in GlobalClass.Grupos)
                     {
                         VentanaFiltroUnidades.dgGridViewGrupos.Rows.Add(true, grupo.Nombre);
+                    }
+                }
+                for (int i = 0; i <= dgGridViewVehicles.RowCount - 1; i++)
+                {
+                    string Base = Convert.ToString(dgGridViewVehicles["Base", i].Value).Trim();
+                    if (Base != "" && !VentanaFiltroUnidades.comFiltroBase.Items.Contains(Base))
+                    {
+                        VentanaFiltroUnidades.comFiltroBase.Items.Add(Base);
                     }
                 }
             }

@@ -16,7 +16,6 @@ namespace SyraRen.NET
             cmdLiveDashboardMultiple = new System.Windows.Forms.ToolStripButton();
             cmdDashboardCementeras = new System.Windows.Forms.ToolStripButton();
             cmdCartaPorte = new System.Windows.Forms.ToolStripButton();
-            cmdDashboardViajesServicio = new System.Windows.Forms.ToolStripButton();
             cmdSurfsight = new System.Windows.Forms.ToolStripButton();
             mnuAdministrarChoferes = new System.Windows.Forms.ToolStripDropDownButton();
             mnuChoferes = new System.Windows.Forms.ToolStripMenuItem();
@@ -37,9 +36,6 @@ namespace SyraRen.NET
             cmdMantenimiento = new System.Windows.Forms.ToolStripButton();
             cmdViajesCementera = new System.Windows.Forms.ToolStripButton();
             cmdViajes = new System.Windows.Forms.ToolStripButton();
-            cmdTaxis = new System.Windows.Forms.ToolStripSplitButton();
-            mnuSolicitudesTaxis = new System.Windows.Forms.ToolStripMenuItem();
-            mnuConfiguracionTaxis = new System.Windows.Forms.ToolStripMenuItem();
             cmdUrbanos = new System.Windows.Forms.ToolStripSplitButton();
             cmdConfiguracionPreciosUrbanos = new System.Windows.Forms.ToolStripMenuItem();
             mnuAdministrarHorariosRutasUrbanos = new System.Windows.Forms.ToolStripMenuItem();

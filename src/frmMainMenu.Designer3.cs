@@ -200,7 +200,6 @@ namespace SyraRen.NET
             this.picBuscarUnidad.Size = new System.Drawing.Size(24, 24);
             this.picBuscarUnidad.TabIndex = 5;
             this.picBuscarUnidad.TabStop = false;
-            this.picBuscarUnidad.DoubleClick += new System.EventHandler(this.picBuscarUnidad_DoubleClick);
             //
             // txtBuscarUnidad
             //
@@ -213,7 +212,6 @@ namespace SyraRen.NET
             this.txtBuscarUnidad.Name = "txtBuscarUnidad";
             this.txtBuscarUnidad.Size = new System.Drawing.Size(246, 16);
             this.txtBuscarUnidad.TabIndex = 0;
-            this.txtBuscarUnidad.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtBuscarUnidad_KeyPress);
             // 
             // dgGridViewVehicles
             // 

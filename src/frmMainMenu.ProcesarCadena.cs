@@ -361,6 +361,7 @@ namespace SyraRen.NET
                 Celda("SensorD1Cerrado", "");
                 Celda("SensorD2Cerrado", "");
                 Celda("SensorD3Cerrado", "");
+                Celda("Protocolo", "");
                 Celda("RST", DateTime.MinValue.ToString());
                 Celda("UltimoOdometro", Odometro);
                 Celda("UltimoOdometroB", Odometro);
@@ -1029,8 +1030,9 @@ namespace SyraRen.NET
         /// <summary>
         /// EDU|unit|economic number|highest speed|MM/dd/yyyy HH:mm:ss of it|average speed|times
         /// over the limit| : a unit's speed figures of the days the cement dashboard asked for
-        /// (its live and history buttons send EDU|), into the dashboard's units grid. Like the
-        /// plants grid, a unit already listed is updated and a new one is added.
+        /// (its live and history buttons send EDU|), into the dashboard's units grid, which those
+        /// buttons empty first. Like the plants grid, a unit already listed is updated and a new
+        /// one is added.
         /// </summary>
         private void ProcesarEDU(string strCadena)
         {

@@ -22,6 +22,7 @@ namespace SyraRen.NET
             this.cmdLiveDashboardMultiple = new System.Windows.Forms.ToolStripButton();
             this.cmdDashboardCementeras = new System.Windows.Forms.ToolStripButton();
             this.cmdCartaPorte = new System.Windows.Forms.ToolStripButton();
+            this.cmdDashboardViajesServicio = new System.Windows.Forms.ToolStripButton();
             this.cmdSurfsight = new System.Windows.Forms.ToolStripButton();
             this.mnuAdministrarChoferes = new System.Windows.Forms.ToolStripDropDownButton();
             this.mnuChoferes = new System.Windows.Forms.ToolStripMenuItem();
@@ -41,6 +42,9 @@ namespace SyraRen.NET
             this.mnuAsignarRutasReparto = new System.Windows.Forms.ToolStripMenuItem();
             this.cmdMantenimiento = new System.Windows.Forms.ToolStripButton();
             this.cmdViajes = new System.Windows.Forms.ToolStripButton();
+            this.cmdTaxis = new System.Windows.Forms.ToolStripSplitButton();
+            this.mnuSolicitudesTaxis = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuConfiguracionTaxis = new System.Windows.Forms.ToolStripMenuItem();
             this.cmdUrbanos = new System.Windows.Forms.ToolStripSplitButton();
             this.cmdConfiguracionPreciosUrbanos = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuAdministrarHorariosRutasUrbanos = new System.Windows.Forms.ToolStripMenuItem();

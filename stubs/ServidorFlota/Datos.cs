@@ -139,6 +139,10 @@ namespace ServidorFlota
         public string SensorD1 { get; set; }
         public string SensorD2 { get; set; }
         public string SensorD3 { get; set; }
+        public string SensorD0Cerrado { get; set; } = "";
+        public string SensorD1Cerrado { get; set; } = "";
+        public string SensorD2Cerrado { get; set; } = "";
+        public string SensorD3Cerrado { get; set; } = "";
         public string Adicional { get; set; }
         public string Kms_Lt { get; set; }
         public string Icono { get; set; }

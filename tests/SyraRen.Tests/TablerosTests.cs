@@ -173,7 +173,7 @@ namespace SyraRen.Tests
                 Servidor servidor = prueba.Servidor.Servidor;
                 DataGridView unidades = prueba.Menu.dgGridViewVehicles;
 
-                prueba.Click("cmdDashboardViajesServicio_Click");
+                prueba.Campo<ToolStrip>("toolbarPrincipal").Items["cmdDashboardViajesServicio"].PerformClick();
                 frmDashboardCementera tablero = prueba.Campo<frmDashboardCementera>("VentanaDashboardCementera");
                 // Its own connection asks for today's plants as soon as it is up.
                 MenuDePrueba.Esperar(() => servidor.ComandosRecibidos.Contains("EVC|demo|" + Hoy() + "|" + Hoy() + "|"));
@@ -220,11 +220,17 @@ namespace SyraRen.Tests
                 Fallo();
                 Assert.Equal(new[] { "101", "102" }, filtradas);
 
-                // Back to live: today's figures again, on both connections.
+                // Back to live: today's figures again, on both connections; only 102 has some.
+                lock (servidor.Datos.Bloqueo)
+                {
+                    servidor.Datos.VelocidadesDia.Add(new VelocidadesDia { UnitID = 102, Fecha = DateTime.Today, VelocidadMaxima = 88, FechaVelocidadMaxima = DateTime.Today, VelocidadPromedio = 40 });
+                }
                 tablero.cmdMonitoreoVivo.PerformClick();
                 Assert.Equal("En Vivo", tablero.lblEstatusMonitoreo.Text);
                 MenuDePrueba.Esperar(() => servidor.ComandosRecibidos.Count(c => c == "EDU|demo|demo2024|" + Hoy() + "|" + Hoy() + "|") == 2
                     && servidor.ComandosRecibidos.Count(c => c == "EVC|demo|" + Hoy() + "|" + Hoy() + "|") == 2);
+                MenuDePrueba.Esperar(() => Celda(velocidades, "MaxSpeedDay", 0) == "88" && (tablero.objGraficaMaxOverSpeed.GraphPane.XAxis.Scale.TextLabels ?? new string[0]).Length == 1);
+                Assert.Equal(1, velocidades.RowCount);
                 tablero.Close();
             }
         }

@@ -537,7 +537,7 @@ namespace SyraRen.Tests
             {
                 prueba.Llamar("EnviarRDR");
                 MenuDePrueba.Esperar(() => prueba.Menu.dgGridViewVehicles.RowCount == 3);
-                prueba.Click("mnuSolicitudesTaxis_Click");
+                ((ToolStripSplitButton)prueba.Campo<ToolStrip>("toolbarPrincipal").Items["cmdTaxis"]).DropDownItems["mnuSolicitudesTaxis"].PerformClick();
                 frmSolicitudesTaxi taxis = Application.OpenForms.OfType<frmSolicitudesTaxi>().Single();
                 try
                 {
@@ -656,7 +656,7 @@ namespace SyraRen.Tests
         {
             using (MenuDePrueba prueba = Abrir())
             {
-                prueba.Click("mnuConfiguracionTaxis_Click");
+                ((ToolStripSplitButton)prueba.Campo<ToolStrip>("toolbarPrincipal").Items["cmdTaxis"]).DropDownItems["mnuConfiguracionTaxis"].PerformClick();
                 frmConfiguracionTaxis tarifas = Application.OpenForms.OfType<frmConfiguracionTaxis>().Single();
                 try
                 {

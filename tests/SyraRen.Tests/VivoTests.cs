@@ -3,10 +3,10 @@
  * server stand-in (MenuDePrueba, Entorno.cs: the window as Program creates it, logged in, its
  * socket connected, the licence check left behind): the live button and the polling timer ask for
  * RDR, the units reach the grid, the map stand-in and the unit list window, a moved unit moves,
- * selecting fills the panel, following centres the map, the search and the unit filter narrow the
- * list, stopping pauses the polling, and the zone list arrives with a zone made by RZC. The
- * decoder's framing branches run with the socket moved to a plain listener that writes the bytes
- * exactly as the test chooses.
+ * selecting fills the panel, following centres the map, the search selects a unit and its
+ * magnifier resets it, the unit filter narrows the list by state or base, stopping pauses the
+ * polling, and the zone list arrives with a zone made by RZC. The decoder's framing branches run
+ * with the socket moved to a plain listener that writes the bytes exactly as the test chooses.
  */
 using System;
 using System.Collections.Generic;
@@ -31,6 +31,8 @@ namespace SyraRen.Tests
         {
             // What settings.json names (nothing in the program copies it to GlobalClass yet).
             GlobalClass.IDUtilizado = "Vehicle_ID";
+            // The login points MT_API_URL at the settings' web server; the stand-in listens on its own port here.
+            GlobalClass.MT_API_URL = "http://127.0.0.1:" + prueba.Servidor.Servidor.PuertoHttp + "/api/v1/";
             prueba.Campo<WebView2>("webViewMap").SimularMensajePagina("\"MAPACARGADO\"");
         }
 
@@ -145,6 +147,9 @@ namespace SyraRen.Tests
         public void Seleccionar_una_unidad_llena_el_panel_de_detalle()
         {
             Monitorear();
+            // The vehicle records the start-up loads from the API (getvehiclesinformation).
+            MenuDePrueba.Esperar(() => Unidades.Rows.Cast<DataGridViewRow>().All(r => r.Cells["IMEI"].Value != null));
+            Scripts.Clear();
 
             Unidades.Rows[Fila("102")].Selected = true;
             Bombear(300);
@@ -158,6 +163,9 @@ namespace SyraRen.Tests
             // The readings panel (ActualizarPanelControl) down to its last lines.
             Assert.StartsWith("180 ", prueba.Campo<Label>("lblHeading_Panel").Text);
             Assert.Equal("510 mts", prueba.Campo<Label>("lblAltitud_Panel").Text);
+            // The selection handler down to its last lines.
+            Assert.Equal(SyraRen.NET.Recursos.TextosApp.Get("UI_CONEXION_CONECTADO"), prueba.Campo<Label>("lblEstatusConexionTCP").Text);
+            Assert.Contains(Scripts, s => s.StartsWith("deleteAllHistoryLivePuntos("));
         }
 
         [Fact]
@@ -185,20 +193,45 @@ namespace SyraRen.Tests
         }
 
         [Fact]
-        public void Buscar_selecciona_la_unidad_por_numero_o_por_chofer()
+        public void Buscar_selecciona_la_unidad_por_numero_o_por_chofer_y_la_lupa_la_reinicia()
         {
             Monitorear();
             TextBox txtBuscarUnidad = prueba.Campo<TextBox>("txtBuscarUnidad");
+            System.Reflection.BindingFlags protegido = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            // Enter in the box, as the keyboard raises it; the units it leaves selected (under Mono
+            // selecting a row by code does not unselect the one before, so none is selected first).
+            Func<string[]> enter = () =>
+            {
+                Unidades.ClearSelection();
+                typeof(Control).GetMethod("OnKeyPress", protegido).Invoke(txtBuscarUnidad, new object[] { new KeyPressEventArgs((char)13) });
+                Bombear(300);
+                return Unidades.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Cells["Vehicle_ID"].Value.ToString()).ToArray();
+            };
 
             txtBuscarUnidad.Text = "103";
-            prueba.Llamar("txtBuscarUnidad_KeyPress", txtBuscarUnidad, new KeyPressEventArgs((char)13));
-            Bombear(300);
-            Assert.Equal("103", Unidades.SelectedRows[0].Cells["Vehicle_ID"].Value);
+            Assert.Equal(new[] { "103" }, enter());
 
-            txtBuscarUnidad.Text = "maria";
-            prueba.Llamar("txtBuscarUnidad_KeyPress", txtBuscarUnidad, new KeyPressEventArgs((char)13));
-            Bombear(300);
-            Assert.Equal("102", Unidades.SelectedRows[0].Cells["Vehicle_ID"].Value);
+            // "a" is in two drivers' names: each Enter goes to the next one.
+            txtBuscarUnidad.Text = "a";
+            Assert.Equal(new[] { "101" }, enter());
+            Assert.Equal(new[] { "102" }, enter());
+
+            // A double-click on the magnifier asks once and resets the selected unit.
+            int preguntas = 0;
+            using (Timer respuestas = new Timer { Interval = 50 })
+            {
+                respuestas.Tick += (s, e) =>
+                {
+                    Form caja = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible && f.DialogResult == DialogResult.None);
+                    if (caja == null) return;
+                    preguntas++;
+                    caja.DialogResult = DialogResult.Yes;
+                };
+                respuestas.Start();
+                typeof(Control).GetMethod("OnDoubleClick", protegido).Invoke(prueba.Campo<PictureBox>("picBuscarUnidad"), new object[] { EventArgs.Empty });
+            }
+            Assert.Equal(1, preguntas);
+            MenuDePrueba.Esperar(() => Servidor.ComandosRecibidos.Contains("RST" + "102".PadLeft(6)));
         }
 
         [Fact]
@@ -213,9 +246,14 @@ namespace SyraRen.Tests
             Enviar("ZBD" + "demo".PadLeft(10) + "demo2024".PadLeft(10));
             MenuDePrueba.Esperar(() => Unidades.Rows.Cast<DataGridViewRow>().All(r => r.Cells["ZonaBase"].Value != null));
             Assert.Equal("Norte", Unidades["ZonaBase", Fila("101")].Value);
+            // The units' bases, before the filter window opens.
+            Enviar("RZB|demo|demo2024");
+            MenuDePrueba.Esperar(() => Unidades.Rows.Cast<DataGridViewRow>().All(r => r.Cells["Base"].Value != null));
 
             prueba.Click("cmdFiltroUnidades_Click");
             frmFiltrarUnidades filtro = prueba.Campo<frmFiltrarUnidades>("VentanaFiltroUnidades");
+            Assert.Equal(new[] { "Sin Asignar", "Norte" }, filtro.dgGridViewGrupos.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Grupo"].Value));
+            Assert.Equal(new[] { "All", "Norte" }, filtro.comFiltroBase.Items.Cast<string>());
             // Only "engine off" stays ticked.
             filtro.dgGridViewEstatus["Seleccionado", 0].Value = false;
             filtro.dgGridViewEstatus["Seleccionado", 1].Value = false;
@@ -224,6 +262,14 @@ namespace SyraRen.Tests
 
             Assert.True(Unidades.Rows[Fila("102")].Visible);
             Assert.False(Unidades.Rows[Fila("101")].Visible);
+            Assert.False(Unidades.Rows[Fila("103")].Visible);
+
+            // With every state ticked, a base leaves only its units.
+            filtro.dgGridViewEstatus["Seleccionado", 0].Value = true;
+            filtro.dgGridViewEstatus["Seleccionado", 1].Value = true;
+            filtro.dgGridViewEstatus["Seleccionado", 3].Value = true;
+            filtro.comFiltroBase.SelectedItem = "Norte";
+            Assert.True(Unidades.Rows[Fila("101")].Visible);
             Assert.False(Unidades.Rows[Fila("103")].Visible);
 
             filtro.chkHabilitarFiltroVehiculos.Checked = false;
