@@ -229,8 +229,7 @@ namespace SyraRen.Tests
                 Assert.Equal("En Vivo", tablero.lblEstatusMonitoreo.Text);
                 MenuDePrueba.Esperar(() => servidor.ComandosRecibidos.Count(c => c == "EDU|demo|demo2024|" + Hoy() + "|" + Hoy() + "|") == 2
                     && servidor.ComandosRecibidos.Count(c => c == "EVC|demo|" + Hoy() + "|" + Hoy() + "|") == 2);
-                MenuDePrueba.Esperar(() => Celda(velocidades, "MaxSpeedDay", 0) == "88" && (tablero.objGraficaMaxOverSpeed.GraphPane.XAxis.Scale.TextLabels ?? new string[0]).Length == 1);
-                Assert.Equal(1, velocidades.RowCount);
+                MenuDePrueba.Esperar(() => velocidades.RowCount == 1 && Celda(velocidades, "MaxSpeedDay", 0) == "88" && (tablero.objGraficaMaxOverSpeed.GraphPane.XAxis.Scale.TextLabels ?? new string[0]).Length == 1);
                 tablero.Close();
             }
         }
