@@ -74,6 +74,58 @@ namespace SyraRen.NET
         }
 
         /// <summary>
+        /// Fills the alert lists from the vehicle grid after each live batch. A unit is late when
+        /// its last report is 3 or more minutes old (the unit list's Elapsed rule), in a risk zone
+        /// when a zone RGI| last gave for it has risk level 1 to 3 (low, medium, high) in the zone
+        /// list, and has low tyres when its PresionBajaLlantas is "1". No record the program
+        /// receives tells of an accident, so the accident list is left as it is.
+        /// </summary>
+        private void ActualizarListasAlertas()
+        {
+            dgGridViewUnidadesRetrasadas.Rows.Clear();
+            dgGridViewUnidadesDentroZonaRiesgo.Rows.Clear();
+            dgGridViewUnidadesLlantas.Rows.Clear();
+            for (int i = 0; i <= dgGridViewVehicles.RowCount - 1; i++)
+            {
+                string unidad = dgGridViewVehicles["Vehicle_ID", i].Value.ToString();
+                string nombre = dgGridViewVehicles["NumeroEconomico", i].Value.ToString();
+                DateTime reporte;
+                if (DateTime.TryParseExact(dgGridViewVehicles["Fecha", i].Value + " " + dgGridViewVehicles["Hora", i].Value, "MM/dd/yyyy HH:mm:ss",
+                    System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out reporte) && DateTime.Now.Subtract(reporte).TotalMinutes >= 3)
+                {
+                    TimeSpan transcurrido = DateTime.Now.Subtract(reporte);
+                    dgGridViewUnidadesRetrasadas.Rows.Add(null, unidad, nombre + Environment.NewLine + Function.MinutesToString(transcurrido.TotalMinutes), (int)transcurrido.TotalSeconds);
+                }
+
+                string zonasRiesgo = "";
+                foreach (string zona in dgGridViewVehicles["GeoCercas", i].Value.ToString().Split(new[] { "<BR>" }, StringSplitOptions.RemoveEmptyEntries))
+                {
+                    for (int z = 0; z <= dgGridViewZonas.RowCount - 1; z++)
+                    {
+                        int nivel;
+                        if (dgGridViewZonas["Zona", z].Value.ToString() == zona && int.TryParse(dgGridViewZonas["NivelRiesgo", z].Value.ToString(), out nivel) && nivel >= 1 && nivel <= 3)
+                        {
+                            zonasRiesgo += Environment.NewLine + zona;
+                            break;
+                        }
+                    }
+                }
+                if (zonasRiesgo != "")
+                {
+                    dgGridViewUnidadesDentroZonaRiesgo.Rows.Add(unidad, nombre + zonasRiesgo);
+                }
+
+                if (dgGridViewVehicles["PresionBajaLlantas", i].Value.ToString() == "1")
+                {
+                    dgGridViewUnidadesLlantas.Rows.Add(unidad, nombre);
+                }
+            }
+            lblUnidadesRetraso.Text = TextosApp.Format("MAINMENU_UNITS_DELAYED", dgGridViewUnidadesRetrasadas.RowCount);
+            lblUnidadesDentroZonaRiesgo.Text = TextosApp.Format("MAINMENU_UNITS_IN_RISK_ZONE", dgGridViewUnidadesDentroZonaRiesgo.RowCount);
+            lblUnidadesLlantas.Text = TextosApp.Format("MAINMENU_UNITS_LOW_TYRES", dgGridViewUnidadesLlantas.RowCount);
+        }
+
+        /// <summary>
         /// The UnidadVisible tick shows or hides the unit on the map; the animation tick draws only
         /// ticked rows, so it runs once at once as after a filter. The "Asignar" button of the
         /// services view opens the unit's status menu.

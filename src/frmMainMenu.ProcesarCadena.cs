@@ -251,6 +251,7 @@ namespace SyraRen.NET
                     {
                         UnidadesRecibidas = false;
                         lblNoVehiculos.Text = dgGridViewVehicles.RowCount.ToString();
+                        ActualizarListasAlertas();
                         if (ModoActual == ModoApp.MonitoreoVivo)
                         {
                             timerAnimation_Tick(null, null);

@@ -6,8 +6,8 @@
  * opens) answers with the units' live records, whose daily figures that dashboard shows. Those
  * daily figures of the live record (first ignition on, last ignition off, minutes idle and
  * moving) come from the unit's history of the day of its last report, and its tyres (pressure per
- * position, "position:psi;position:psi", and how many are fitted) from the tyres kept per unit;
- * DatosTableros gives them to the RDR record (Comandos.Vivo.cs).
+ * position, "position:psi;position:psi", how many are fitted and the device's low-pressure alert)
+ * from the tyres kept per unit; DatosTableros gives them to the RDR record (Comandos.Vivo.cs).
  */
 using System;
 using System.Collections.Generic;
@@ -37,13 +37,15 @@ namespace ServidorFlota
     }
 
     /// <summary>
-    /// The tyres of a unit: how many are fitted and the last pressure (PSI) reported per position.
+    /// The tyres of a unit: how many are fitted, the last pressure (PSI) reported per position and
+    /// whether the device reports low pressure.
     /// </summary>
     public class LlantasUnidad
     {
         public int UnitID { get; set; }
         public int LlantasConfiguradas { get; set; }
         public Dictionary<int, double> Presiones { get; set; } = new Dictionary<int, double>();
+        public bool PresionBaja { get; set; }
     }
 
     public partial class ServidorTcp
@@ -124,6 +126,7 @@ namespace ServidorFlota
                 valores.Add("InformacionLlantas", string.Join(";", llantas.Presiones.OrderBy(p => p.Key)
                     .Select(p => p.Key + ":" + p.Value.ToString(CultureInfo.InvariantCulture))));
                 valores.Add("LlantasConfiguradas", llantas.LlantasConfiguradas.ToString(CultureInfo.InvariantCulture));
+                valores.Add("PresionBajaLlantas", llantas.PresionBaja ? "1" : "0");
             }
             return valores;
         }

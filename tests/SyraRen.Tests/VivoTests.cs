@@ -4,7 +4,8 @@
  * socket connected, the licence check left behind): the live button and the polling timer ask for
  * RDR, the units reach the grid, the map stand-in and the unit list window, a moved unit moves,
  * selecting fills the panel, following centres the map, the search and the unit filter narrow the
- * list, stopping pauses the polling, and the zone list arrives with a zone made by RZC. The
+ * list, stopping pauses the polling, the zone list arrives with a zone made by RZC, and the alert
+ * lists beside the map show the late units, those in a risk zone and those with low tyres. The
  * decoder's framing branches run with the socket moved to a plain listener that writes the bytes
  * exactly as the test chooses.
  */
@@ -277,6 +278,60 @@ namespace SyraRen.Tests
             MenuDePrueba.Esperar(() => Servidor.ComandosRecibidos.Count(c => c.StartsWith("RGF")) == 2);
             Bombear(500);
             Assert.Equal(4, zonas.RowCount);
+        }
+
+        [Fact]
+        public void Las_listas_de_alertas_muestran_las_unidades_retrasadas_en_zona_de_riesgo_o_con_llantas_bajas()
+        {
+            // 101 reports now, 102 and 103 last reported in 2024; 102 stands in Planta Norte, here
+            // a zone of high risk, and its device reports low tyre pressure.
+            lock (Servidor.Datos.Bloqueo)
+            {
+                Servidor.Datos.Unidad("101").Posicion.Fecha = DateTime.Now;
+                Servidor.Datos.Zona("Planta Norte").Segmentos[0].NivelRiesgo = "3";
+                Servidor.Datos.LlantasUnidades.Single(l => l.UnitID == 102).PresionBaja = true;
+            }
+            Monitorear();
+            Enviar("RGF" + "demo".PadLeft(10) + "demo2024".PadLeft(10));
+            MenuDePrueba.Esperar(() => prueba.Campo<DataGridView>("dgGridViewZonas").RowCount == 3);
+            // The zones of the unit, as the panel's geofence link asks for them.
+            Enviar("RGI|102|demo|demo2024|");
+            MenuDePrueba.Esperar(() => Unidades["GeoCercas", Fila("102")].Value.ToString() == "Planta Norte");
+
+            prueba.Llamar("timerRequestData_Tick", null, EventArgs.Empty);
+
+            DataGridView retrasadas = prueba.Campo<DataGridView>("dgGridViewUnidadesRetrasadas");
+            DataGridView riesgo = prueba.Campo<DataGridView>("dgGridViewUnidadesDentroZonaRiesgo");
+            DataGridView llantas = prueba.Campo<DataGridView>("dgGridViewUnidadesLlantas");
+            MenuDePrueba.Esperar(() => riesgo.RowCount == 1);
+            Assert.Equal(new[] { "102", "103" }, retrasadas.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["UnitID_Retrasada"].Value.ToString()));
+            Assert.StartsWith("ECO-103" + Environment.NewLine, retrasadas["Transcurrido_Retrasada", 1].Value.ToString());
+            Assert.True((int)retrasadas["TranscurridoSegundos_Retrasada", 1].Value > 180);
+            Assert.Equal("ECO-102" + Environment.NewLine + "Planta Norte", riesgo["Decripcion_DentroZonaRiesgo", 0].Value);
+            Assert.Equal("102", llantas["UnitID_Llantas", 0].Value);
+            Assert.Equal(new[] { "2 Con Retraso", "1 En Zona de riesgo", "1 Neumaticos Bajos" },
+                new[] { "lblUnidadesRetraso", "lblUnidadesDentroZonaRiesgo", "lblUnidadesLlantas" }.Select(l => prueba.Campo<Label>(l).Text));
+
+            // A click on a listed unit selects it.
+            prueba.Llamar("dgGridViewUnidadesDentroZonaRiesgo_CellMouseClick", riesgo, new DataGridViewCellMouseEventArgs(1, 0, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+            Assert.Equal("102", Unidades.SelectedRows[0].Cells["Vehicle_ID"].Value);
+
+            // 102 reports again, out of the zone, its tyres mended: it leaves the three lists.
+            lock (Servidor.Datos.Bloqueo)
+            {
+                Servidor.Datos.Unidad("102").Posicion.Fecha = DateTime.Now;
+                Servidor.Datos.Unidad("102").Posicion.Latitud = "25.7000";
+                Servidor.Datos.LlantasUnidades.Single(l => l.UnitID == 102).PresionBaja = false;
+            }
+            Enviar("RGI|102|demo|demo2024|");
+            MenuDePrueba.Esperar(() => Unidades["GeoCercas", Fila("102")].Value.ToString() == "");
+            prueba.Llamar("timerRequestData_Tick", null, EventArgs.Empty);
+
+            MenuDePrueba.Esperar(() => retrasadas.RowCount == 1);
+            Assert.Equal("103", retrasadas["UnitID_Retrasada", 0].Value);
+            Assert.Equal(0, riesgo.RowCount);
+            Assert.Equal(0, llantas.RowCount);
+            Assert.Equal("0 En Zona de riesgo", prueba.Campo<Label>("lblUnidadesDentroZonaRiesgo").Text);
         }
     }
 
