@@ -91,9 +91,9 @@ namespace SyraRen.NET.Clases
 
                 StreamReader reader;
                 new GlobalClass();
-                strURL = "https://us1.locationiq.com/v1/matrix/driving/";
-                // LocationIQ's matrix expects lon,lat order, with the origin first and the
-                // destination second.
+                strURL = "http://" + Servidor + ":5400/api/v1/matrix/driving/";
+                // The in-house matrix, in LocationIQ's layout, expects lon,lat order, with the
+                // origin first and the destination second.
                 strURL = strURL + LonOrigen.ToString() + "," + LatOrigen.ToString() + ";";
                 strURL = strURL + LonDestino.ToString() + "," + LatDestino.ToString() + "?";
                 strURL = strURL + "annotations=distance,duration&";
@@ -519,7 +519,8 @@ namespace SyraRen.NET.Clases
             return respuesta; 
         }
         /// <summary>
-        /// Always uses LocationIQ; httpClient is not used.
+        /// Always asks the in-house driving matrix (on Servidor, like the directions service)
+        /// through DistanciaTiempo_LocationIQ; httpClient is not used.
         /// </summary>
         public string DistanciaTiempo(HttpClient httpClient, double LatOrigen, double LonOrigen, double LatDestino, double LonDestino)
         {

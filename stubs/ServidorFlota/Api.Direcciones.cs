@@ -2,9 +2,11 @@
  * Stand-in of the fleet server (a server that commands GPS devices), for running and testing the
  * client on this machine: the directions service the client asks for an optimised route
  * (Geocoding.GetDirectionsGoogle, frmOptimizarRuta), answered in the layout of Google Directions
- * that the client reads. The route is worked out plainly from the points: the stops are visited
- * nearest first from the start, each leg is the straight-line (haversine) distance between its
- * ends, driven at 40 km/h, and each end is named after the nearest known place.
+ * that the client reads, and the driving matrix it asks for a new trip's distance and time
+ * (Geocoding.DistanciaTiempo, frmCreacionViajes), in LocationIQ's layout. The route is worked out
+ * plainly from the points: the stops are visited nearest first from the start, each leg is the
+ * straight-line (haversine) distance between its ends, driven at 40 km/h, and each end is named
+ * after the nearest known place.
  */
 using System;
 using System.Collections.Generic;
@@ -63,6 +65,28 @@ namespace ServidorFlota
                 };
             }).ToList();
             return new { status = "OK", routes = new[] { new { waypoint_order = orden, legs = tramos } } };
+        }
+
+        /// <summary>
+        /// GET matrix/driving/lon,lat;lon,lat;...: {code, distances, durations}, row i column j
+        /// from point i to point j in metres and seconds, worked out as a leg of the route; fewer
+        /// than two points, or one that is not "lon,lat", give code InvalidQuery.
+        /// </summary>
+        [Ruta("GET", "matrix")]
+        private object Matriz(Peticion p)
+        {
+            List<double[]> puntos = (p.Segmentos.Length > 1 ? p.Segmentos[1] : "").Split(';')
+                .Select(x => x.Split(',')).Select(c => c.Length == 2 ? Punto(c[1] + "," + c[0]) : null).ToList();
+            if (puntos.Count < 2 || puntos.Contains(null))
+            {
+                return new { code = "InvalidQuery" };
+            }
+            return new
+            {
+                code = "Ok",
+                distances = puntos.Select(a => puntos.Select(b => Math.Round(Kilometros(a, b) * 1000, 1))),
+                durations = puntos.Select(a => puntos.Select(b => Math.Round(Kilometros(a, b) / VelocidadRuta * 3600)))
+            };
         }
 
         /// <summary>

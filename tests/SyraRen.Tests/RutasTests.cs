@@ -169,6 +169,26 @@ namespace SyraRen.Tests
             }
         }
 
+        /// <summary>
+        /// Sends the driving matrix's fixed port (5400) to the stand-in of the test.
+        /// </summary>
+        private sealed class MatrizLocal : System.Net.IWebRequestCreate
+        {
+            private static int puerto;
+            private static bool registrado;
+
+            public static void Registrar(int puertoHttp)
+            {
+                puerto = puertoHttp;
+                if (!registrado) registrado = System.Net.WebRequest.RegisterPrefix("http://127.0.0.1:5400/api/v1/matrix", new MatrizLocal());
+            }
+
+            public System.Net.WebRequest Create(Uri uri)
+            {
+                return System.Net.WebRequest.CreateDefault(new UriBuilder(uri) { Port = puerto }.Uri);
+            }
+        }
+
         #endregion
 
         #region Routes
@@ -825,29 +845,27 @@ namespace SyraRen.Tests
                 try
                 {
                     frmMonitoreoViajes monitor = AbrirMonitor(prueba, DateTime.Today, 0);
+                    MatrizLocal.Registrar(prueba.Servidor.Servidor.PuertoHttp);
                     using (AlAbrir<frmCreacionViajes>(d =>
                     {
                         d.comVehicle.SelectedItem = "102";
                         d.txtDescripcionViaje.Text = "Viaje de prueba";
-                        // The destination before the origin: with an origin the window asks the
-                        // distance service for the estimate, which this test writes itself.
-                        d.comDestino.SelectedItem = "Cliente Centro";
-                        d.comOrigen.SelectedItem = "Norte";
                         d.txtHoraSalidaOrigen.Value = DateTime.Today.AddHours(8);
-                        d.txtFechaLlegadaDestino.Value = DateTime.Today;
-                        d.txtHoraLlegadaDestino.Value = DateTime.Today.AddHours(9).AddMinutes(30);
-                        d.txtDistanciaAproximadaTotal.Text = "42";
-                        d.txtTiempoAproximadoMinutos.Text = "90";
+                        // With an origin (any zone, not only bases and clients), the destination
+                        // asks the stand-in's driving matrix for the estimate: 6.3 km, 571 s at
+                        // its 40 km/h.
+                        Control<CheckBox>(d, "chkMostrarTodosOrigen").Checked = true;
+                        d.comOrigen.SelectedItem = "Planta Norte";
+                        d.comDestino.SelectedItem = "Cliente Centro";
                         d.txtNoRemolque.Text = "R-20";
                         d.txtNoViaje.Text = "V-90";
                         Control<TabControl>(d, "tabControl1").SelectedIndex = 1;
                         // Every zone, not only the checkpoint zones (CHP).
                         Control<CheckBox>(d, "chkMostrarTodosCheckPointAdd").Checked = true;
-                        d.comCheckPointAdd.SelectedItem = "Planta Norte";
+                        d.comCheckPointAdd.SelectedItem = "Norte";
                         d.txtFechaLlegadaCheckPointAdd.Value = DateTime.Today;
-                        d.txtHoraLlegadaCheckPointAdd.Value = DateTime.Today.AddHours(8).AddMinutes(45);
+                        d.txtHoraLlegadaCheckPointAdd.Value = DateTime.Today.AddHours(8).AddMinutes(5);
                         Control<Button>(d, "cmdAgregarCheckPointProgramado").PerformClick();
-                        d.cmdOK.Enabled = true;
                         d.cmdOK.PerformClick();
                     }))
                     {
@@ -862,21 +880,21 @@ namespace SyraRen.Tests
                     Assert.Equal("   102", rtc.Substring(3, 6));
                     Assert.StartsWith("102" + DateTime.Today.ToString("MMddyyyy"), viajeID);
                     Assert.Equal("Viaje de prueba", rtc.Substring(54, 50).Trim());
-                    Assert.Equal("Norte", rtc.Substring(104, 50).Trim());
+                    Assert.Equal("Planta Norte", rtc.Substring(104, 50).Trim());
                     Assert.Equal(hoy + "08:00:00", rtc.Substring(154, 18));
                     Assert.Equal("Cliente Centro", rtc.Substring(312, 50).Trim());
-                    Assert.Equal(hoy + "09:30:00", rtc.Substring(362, 18));
-                    Assert.Equal("    42    90", rtc.Substring(398, 12));
+                    Assert.Equal(hoy + "08:09:00", rtc.Substring(362, 18));
+                    Assert.Equal("     6    10", rtc.Substring(398, 12));
                     Assert.Equal(1366, rtc.IndexOf('|'));
                     Assert.Equal("|R-20|||0||||||V-90||", rtc.Substring(1366).Replace("MT_" + Application.ProductVersion + GlobalClass.strBeta, ""));
-                    Assert.Contains("ACV|102|" + viajeID + "|Planta Norte|" + hoy + "|08:45:00|", prueba.Servidor.Servidor.ComandosRecibidos);
+                    Assert.Contains("ACV|102|" + viajeID + "|Norte|" + hoy + "|08:05:00|", prueba.Servidor.Servidor.ComandosRecibidos);
                     // What the monitor shows of it, as the stand-in stored it.
                     DataGridView viajes = monitor.dgGridViewViajes;
                     Assert.Equal(viajeID, viajes["ViajeID", 0].Value);
                     Assert.Equal("ECO-102", viajes["NumeroEconomico", 0].Value);
-                    Assert.Equal("0 Kms de 42 Kms", viajes["DistanciaTotal", 0].Value);
+                    Assert.Equal("0 Kms de 6 Kms", viajes["DistanciaTotal", 0].Value);
                     Assert.Equal("V-90", viajes["NoViaje", 0].Value);
-                    Assert.Equal("Planta Norte", ViajeEnDatos(prueba, viajeID).CheckPoints.Single().Nombre);
+                    Assert.Equal("Norte", ViajeEnDatos(prueba, viajeID).CheckPoints.Single().Nombre);
                 }
                 finally
                 {
