@@ -29,8 +29,8 @@ namespace SyraRen.NET
                 ZonaAnterior = "";
                 for (int i = dgGridViewNuevaZona.RowCount - 1, loopTo = 0; i >= loopTo; i -= 1)
                 {
-                    executeScript("DeleteShape", new[] { dgGridViewNuevaZona["ZoneID", 0].Value.ToString() });
-                    dgGridViewNuevaZona.Rows.Remove(dgGridViewNuevaZona.Rows[0]);
+                    executeScript("DeleteShape", new[] { dgGridViewNuevaZona["ZoneID", i].Value.ToString() });
+                    dgGridViewNuevaZona.Rows.Remove(dgGridViewNuevaZona.Rows[i]);
                 }
 
                 executeScript("DeselectShape", new[] { "" });

@@ -601,6 +601,8 @@ namespace SyraRen.Tests
         {
             using (MenuDePrueba prueba = Abrir())
             {
+                prueba.Campo<TabControl>("tabControlPrincipal").Enabled = true;
+                prueba.Campo<TabControl>("tabControlPrincipal").SelectedTab = prueba.Campo<TabPage>("tabPageGeocercas");
                 prueba.Click("cmdAgregarGeoCerca_Click");
                 prueba.Campo<ComboBox>("comTipo").SelectedItem = "ROU";
                 // Only a route offers the line shape.
@@ -632,6 +634,9 @@ namespace SyraRen.Tests
                 Seleccionar(nueva, 1);
                 prueba.Click("cmdDeleteZone_Click");
                 Assert.Equal(1, nueva.RowCount);
+                ClicMapa(prueba, "25.76", "-100.29");
+                ClicMapa(prueba, "25.78", "-100.27");
+                Assert.Equal(3, nueva.RowCount);
 
                 using (Responder(DialogResult.Yes))
                 {
