@@ -75,7 +75,7 @@ namespace SyraRen.NET
                 GlobalClass.Ayuda_URL = CambiarServidor(GlobalClass.Ayuda_URL, servidorWeb);
                 // The ticket pages add their own port to this address.
                 GlobalClass.Tickets_URL = "http://" + servidorWeb.Split(':')[0];
-                Geocoding.Servidor = servidorWeb.Split(':')[0];
+                Geocoding.Servidor = servidorWeb;
             }
         }
 

@@ -170,12 +170,11 @@ namespace SyraRen.NET
 					VentanaDetallesHistorial.dgGridViewHistorial["Stop", VentanaDetallesHistorial.dgGridViewHistorial.RowCount-1].Value = DateTime.Parse(FechaTerminoRDH).ToLongTimeString();
 					if (GlobalClass.Idioma == "English") {
 						// The odometer difference is divided by 1.609344 to give miles. For
-						// example, 16.09344 km becomes 10 miles. The metric branch shows the raw
-						// difference without rounding.
+						// example, 16.09344 km becomes 10 miles. Both branches round to 2 places.
 						VentanaDetallesHistorial.dgGridViewHistorial["Distancia", VentanaDetallesHistorial.dgGridViewHistorial.RowCount-1].Value = Math.Round((double.Parse(OdometroTerminoRDH) - double.Parse(OdometroInicialRDH))/1.609344, 2) +" miles";
 					}
 					else {
-						VentanaDetallesHistorial.dgGridViewHistorial["Distancia", VentanaDetallesHistorial.dgGridViewHistorial.RowCount-1].Value = (double.Parse(OdometroTerminoRDH) - double.Parse(OdometroInicialRDH)) +" Km";
+						VentanaDetallesHistorial.dgGridViewHistorial["Distancia", VentanaDetallesHistorial.dgGridViewHistorial.RowCount-1].Value = Math.Round(double.Parse(OdometroTerminoRDH) - double.Parse(OdometroInicialRDH), 2) +" Km";
 					}
 					VentanaDetallesHistorial.dgGridViewHistorial["Tiempo", VentanaDetallesHistorial.dgGridViewHistorial.RowCount-1].Value = TiempoRDH.ToString();
 					VentanaDetallesHistorial.dgGridViewHistorial["Inicio", VentanaDetallesHistorial.dgGridViewHistorial.RowCount-1].Value = IndexInicioRDH;
@@ -250,6 +249,9 @@ namespace SyraRen.NET
 					else {
 						VentanaDetallesHistorial.lblVelocidadAlta.Text = Math.Round(VelocidadAltaRDH, 2) +" Km/h";
 					}
+					// Cleared once the summary has run, so later replies that end in "@" (ZBD, RZB, RLI,
+					// RCM) do not add the last stretch and its time again.
+					FechaTerminoRDH = "";
 				}
 			
 

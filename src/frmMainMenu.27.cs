@@ -183,8 +183,8 @@ namespace SyraRen.NET
                     this.VentanaDashboardHistorial.lblOdometroInicio.Text = this.VentanaDetallesHistorial.dgGridViewDetallado["Odometer", 0].Value.ToString() + " Km";
                     this.VentanaDashboardHistorial.lblOdometroFin.Text = this.VentanaDetallesHistorial.dgGridViewDetallado["Odometer", this.VentanaDetallesHistorial.dgGridViewDetallado.RowCount - 1].Value.ToString() + " Km";
                     // Distance is last odometer minus first. For example, 1200.5 − 1000 = 200.5
-                    // km, which shows as 124.58 miles in English (200.5 / 1.609344, rounded to 2
-                    // places) and unrounded in kilometers otherwise.
+                    // km, which shows as 124.58 miles in English (200.5 / 1.609344) and as 200.5
+                    // Km otherwise, both rounded to 2 places.
                     DistanciaTotalRDH = double.Parse(this.VentanaDetallesHistorial.dgGridViewDetallado["Odometer", this.VentanaDetallesHistorial.dgGridViewDetallado.RowCount - 1].Value.ToString()) - double.Parse(this.VentanaDetallesHistorial.dgGridViewDetallado["Odometer", 0].Value.ToString());
                     // ConsumoCombustibleTotal is read as a running total, so fuel used is the last
                     // value minus the first.
@@ -192,7 +192,7 @@ namespace SyraRen.NET
                     if (GlobalClass.Idioma == "English")
                         this.VentanaDashboardHistorial.lblRecorrido.Text = Math.Round((DistanciaTotalRDH / 1.609344), 2).ToString() + " miles";
                     else
-                        this.VentanaDashboardHistorial.lblRecorrido.Text = DistanciaTotalRDH.ToString() + " Km";
+                        this.VentanaDashboardHistorial.lblRecorrido.Text = Math.Round(DistanciaTotalRDH, 2).ToString() + " Km";
                     // These two labels live on the details window rather than the dashboard and
                     // are always metric.
                     this.VentanaDetallesHistorial.lblConsumoCombustibleTotal.Text = Math.Round(CombustibleTotalRDH, 2).ToString() + " Lts";
@@ -348,7 +348,8 @@ namespace SyraRen.NET
         }
 
         /// <summary>
-        /// Geocodes history rows from first to last. Because the method is async void, callers
+        /// Geocodes history rows from first to last on its own thread; the grid and button updates
+        /// run on the form's thread through HiloUI.EnUI. Because the method is async void, callers
         /// cannot await it, and errors end the loop silently.
         /// </summary>
         private async void DescargarGeoCodingHistorialLocal()
@@ -363,7 +364,7 @@ namespace SyraRen.NET
                     if (this.VentanaDetallesHistorial.dgGridViewDetallado["Localizacion", I].Value == null || this.VentanaDetallesHistorial.dgGridViewDetallado["Localizacion", I].Value.ToString() == "")
                     {
                         strUbicacion = await objGeocoding.ReverseGeocoding(httpClient, this.VentanaDetallesHistorial.dgGridViewDetallado["Latitude", I].Value.ToString(), this.VentanaDetallesHistorial.dgGridViewDetallado["Longitude", I].Value.ToString());
-                        ResultadoReverseGeocoding(this.VentanaDetallesHistorial.dgGridViewDetallado["Latitude", I].Value.ToString(), this.VentanaDetallesHistorial.dgGridViewDetallado["Longitude", I].Value.ToString(), strUbicacion);
+                        Clases.HiloUI.EnUI(this, () => ResultadoReverseGeocoding(this.VentanaDetallesHistorial.dgGridViewDetallado["Latitude", I].Value.ToString(), this.VentanaDetallesHistorial.dgGridViewDetallado["Longitude", I].Value.ToString(), strUbicacion));
                         // A blocking 1.3-second pause follows each lookup, so the run takes at
                         // least 1.3 s for every row still empty when reached.
                         System.Threading.Thread.Sleep(1300);
@@ -371,7 +372,7 @@ namespace SyraRen.NET
                 }
                 // Restores the button caption, which ResultadoReverseGeocoding overwrote with a
                 // percentage while the loop ran.
-                this.VentanaDetallesHistorial.cmdCargarUbicaciones.Text = SyraRen.NET.Recursos.TextosApp.Get("HIST_LOCATIONS");
+                Clases.HiloUI.EnUI(this, () => this.VentanaDetallesHistorial.cmdCargarUbicaciones.Text = SyraRen.NET.Recursos.TextosApp.Get("HIST_LOCATIONS"));
             }
             catch { }
         }
@@ -389,11 +390,11 @@ namespace SyraRen.NET
                     if (this.VentanaDetallesHistorial.dgGridViewDetallado["Localizacion", I].Value == null || this.VentanaDetallesHistorial.dgGridViewDetallado["Localizacion", I].Value.ToString() == "")
                     {
                         strUbicacion2 = await objGeocoding.ReverseGeocoding(httpClient, this.VentanaDetallesHistorial.dgGridViewDetallado["Latitude", I].Value.ToString(), this.VentanaDetallesHistorial.dgGridViewDetallado["Longitude", I].Value.ToString());
-                        ResultadoReverseGeocoding2(this.VentanaDetallesHistorial.dgGridViewDetallado["Latitude", I].Value.ToString(), this.VentanaDetallesHistorial.dgGridViewDetallado["Longitude", I].Value.ToString(), strUbicacion2);
+                        Clases.HiloUI.EnUI(this, () => ResultadoReverseGeocoding2(this.VentanaDetallesHistorial.dgGridViewDetallado["Latitude", I].Value.ToString(), this.VentanaDetallesHistorial.dgGridViewDetallado["Longitude", I].Value.ToString(), strUbicacion2));
                         System.Threading.Thread.Sleep(1300);
                     }
                 }
-                this.VentanaDetallesHistorial.cmdCargarUbicaciones.Text = SyraRen.NET.Recursos.TextosApp.Get("HIST_LOCATIONS");
+                Clases.HiloUI.EnUI(this, () => this.VentanaDetallesHistorial.cmdCargarUbicaciones.Text = SyraRen.NET.Recursos.TextosApp.Get("HIST_LOCATIONS"));
             }
             catch { }
         }

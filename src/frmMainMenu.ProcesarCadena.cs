@@ -744,7 +744,7 @@ namespace SyraRen.NET
                 }
                 else
                 {
-                    Historial["Distancia", Tramo].Value = (double.Parse(strHistorialArchivo[5].Trim()) - double.Parse(OdometroInicialRDH)) + " Km";
+                    Historial["Distancia", Tramo].Value = Math.Round(double.Parse(strHistorialArchivo[5].Trim()) - double.Parse(OdometroInicialRDH), 2) + " Km";
                 }
                 Historial["Tiempo", Tramo].Value = TiempoRDH.ToString();
                 Historial["Inicio", Tramo].Value = IndexInicioRDH;

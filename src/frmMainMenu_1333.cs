@@ -444,9 +444,8 @@ namespace SyraRen.NET
             strHistorialOverSpeedLon = "";
             try
             {
-                // The last index is inclusive, so rows 0 to RowCount − 2 are drawn and the final
-                // grid row never is. For example, with 12 rows, rows 0 to 10 are drawn.
-                var maximo = VentanaDetallesHistorial.dgGridViewDetallado.RowCount - 2;
+                // The last index is inclusive, so every row is drawn: with 12 rows, rows 0 to 11.
+                var maximo = VentanaDetallesHistorial.dgGridViewDetallado.RowCount - 1;
                 // The indeterminate check state draws only up to the selected row. With no row
                 // selected, the method returns before drawing anything.
                 if (VentanaDetallesHistorial.chkMostrarLinea.CheckState == CheckState.Indeterminate)
@@ -594,9 +593,9 @@ namespace SyraRen.NET
                         IconoUnidad = "startroute.gif";
                         executeScript("AddPuntoHistorial_02", new object[] { InfoWindow, double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["Latitude", i].Value.ToString()), double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["Longitude", i].Value.ToString()), strDescripcion, Cluster, IconoUnidad, VentanaDetallesHistorial.dgGridViewDetallado["HeadingHistorial", i].Value.ToString(), PuntoHeading });
                     }
-                    // The end marker goes only on row RowCount − 2. When drawing stops earlier at
-                    // a selected row, no end marker is drawn.
-                    if (i == VentanaDetallesHistorial.dgGridViewDetallado.RowCount - 2)
+                    // The end marker goes only on the last row. When drawing stops earlier at a
+                    // selected row, no end marker is drawn.
+                    if (i == VentanaDetallesHistorial.dgGridViewDetallado.RowCount - 1)
                     {
                         InfoWindow = "<h4>Punto de Termino</h4>";
                         IconoUnidad = "endroute.gif";

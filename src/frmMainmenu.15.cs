@@ -1,9 +1,10 @@
 /*
  * Fills in the empty location columns of the detailed history grid one row at a time, pairing a
  * reverse-geocoded address with a list of nearby towns fetched from a web service. Both methods
- * run on the UI thread and update a progress bar and percentage label as they go. Each stops early
- * when the wait panel is hidden. Consecutive rows whose coordinates match to three decimals reuse
- * the previous row's text through fields that both methods share.
+ * run on worker threads at the same time and update the grid, a progress bar and percentage label
+ * on the form's thread (HiloUI.EnUI) as they go. Each stops early when the wait panel is hidden.
+ * Consecutive rows whose coordinates match to three decimals reuse the previous row's text, which
+ * each method keeps in its own locals.
  * ActualizarUbicacionHistorialDetallado walks top to bottom and, when it finishes, restores the UI
  * and builds and opens the HTML report, while ActualizarUbicacionHistorialDetallado1 walks bottom
  * to top and only fills the grid.
@@ -33,18 +34,23 @@ namespace SyraRen.NET
 	{
         /// <summary>
         /// Runs as async void, so callers cannot await it, and any failure in the loop lands in the
-        /// outer catch. That catch restores the UI without building the report. Awaits resume on
-        /// the form's UI context, so grid and control updates after an await stay on the UI thread.
+        /// outer catch. That catch restores the UI without building the report. It runs on a worker
+        /// thread (awaits resume on the thread pool), so grid and control updates go through EnUI.
         /// </summary>
         private async void ActualizarUbicacionHistorialDetallado()
         {
+            // The row's position, its looked-up place, the three-decimal cache and the nearby-place
+            // fields are this walk's own: the other walk runs at the same time.
+            string strLatitud, strLongitud, strUbicacionAnteriorBasica = "", strLatLonAnterior = "", strUbicacionAnterior = "", strLinea, Valor, strLugarCercano, strCiudad, strEstado, strPais, strDistanciaKM, strHeading;
+            string[] Campo;
+            int Inicio;
             try
             {
                 // Progress counts every row visited, including rows skipped because they already
                 // have a location, so the bar tracks position in the grid rather than lookups
                 // made.
                 ValorProgreso = 0;
-                progressBarCreandoZonas.Maximum = VentanaDetallesHistorial.dgGridViewDetallado.RowCount;
+                Clases.HiloUI.EnUI(this, () => progressBarCreandoZonas.Maximum = VentanaDetallesHistorial.dgGridViewDetallado.RowCount);
                 // Reads Instance only for its side effect; the value is discarded.
                 _ = Clases.Geocoding.Instance;
                 for (int X = 0; X <= VentanaDetallesHistorial.dgGridViewDetallado.RowCount - 1; X++)
@@ -60,13 +66,13 @@ namespace SyraRen.NET
                     // bar's range and the last row leaves it one short of Maximum. Integer
                     // division floors the percentage: 50 of 200 rows gives 50*100/200 = 25 %. With
                     // no rows the loop never runs, so no division happens.
-                    if (ValorProgreso < progressBarCreandoZonas.Maximum)
+                    if (ValorProgreso < progressBarCreandoZonas.Maximum) Clases.HiloUI.EnUI(this, () =>
                     {
                         progressBarCreandoZonas.Value = ValorProgreso;
                         PorcentajeCreacionZonas = progressBarCreandoZonas.Value * 100 / progressBarCreandoZonas.Maximum;
                         lblPorcentajeCreandoZonas.Text = PorcentajeCreacionZonas.ToString() + " %";
                         picProgreso.Refresh();
-                    }
+                    });
                     // Coordinates are read as text and later parsed with double.Parse under the
                     // current culture. A null or non-numeric cell throws outside the inner try and
                     // ends the whole run through the outer catch.
@@ -80,11 +86,11 @@ namespace SyraRen.NET
                         // and concatenated: 19.43261 and -99.13321 give "19.433-99.133". A row
                         // matching the previous key, with cached text present, copies the previous
                         // row's detailed text and makes no web calls and no pause.
-                        if (strLatLonAnterior == (Math.Round(double.Parse(strLatitud), 3).ToString() + Math.Round(double.Parse(strLongitud), 3).ToString()).ToString() && strUbicacionAnterior != "")
+                        if (strLatLonAnterior == (Math.Round(double.Parse(strLatitud), 3).ToString() + Math.Round(double.Parse(strLongitud), 3).ToString()).ToString() && strUbicacionAnterior != "") Clases.HiloUI.EnUI(this, () =>
                         {
                             VentanaDetallesHistorial.dgGridViewDetallado["UbicacionDetalladaHistorial", X].Value = strUbicacionAnterior;
                             VentanaDetallesHistorial.dgGridViewDetallado["UbicacionBasicaHistorial", X].Value = strUbicacionAnteriorBasica + "|||";
-                        }
+                        });
                         else
                         {
                             // The key is stored before the lookups so the next row compares
@@ -97,17 +103,16 @@ namespace SyraRen.NET
                                 // existing basic value is kept and used in the detailed text.
                                 if (VentanaDetallesHistorial.dgGridViewDetallado["UbicacionBasicaHistorial", X].Value == null || VentanaDetallesHistorial.dgGridViewDetallado["UbicacionBasicaHistorial", X].Value.ToString() == "")
                                 {
-                                    strUbicacionAnteriorBasica = "";
-                                    strUbicacion = await objGeocoding.ReverseGeocoding(httpClient, strLatitud, strLongitud);
-                                    VentanaDetallesHistorial.dgGridViewDetallado["UbicacionBasicaHistorial", X].Value = strUbicacionAnteriorBasica + "|||";
+                                    strUbicacionAnteriorBasica = await objGeocoding.ReverseGeocoding(httpClient, strLatitud, strLongitud);
+                                    Clases.HiloUI.EnUI(this, () => VentanaDetallesHistorial.dgGridViewDetallado["UbicacionBasicaHistorial", X].Value = strUbicacionAnteriorBasica + "|||");
                                 }
                                 VentanaDetallesHistorial.dgGridViewDetallado["UbicacionBasicaHistorial", X].Value.ToString().Split(Separador);
                                 // The detailed text is built up in the cell: "Ubicacion: ", then
                                 // "|" plus the basic text, then "|Pueblos y Ciudades: ", then one
                                 // "|-" entry per nearby place.
-                                VentanaDetallesHistorial.dgGridViewDetallado["UbicacionDetalladaHistorial", X].Value = "Ubicacion: ";
-                                VentanaDetallesHistorial.dgGridViewDetallado["UbicacionDetalladaHistorial", X].Value = VentanaDetallesHistorial.dgGridViewDetallado["UbicacionDetalladaHistorial", X].Value?.ToString() + "|" + VentanaDetallesHistorial.dgGridViewDetallado["UbicacionBasicaHistorial", X].Value.ToString();
-                                VentanaDetallesHistorial.dgGridViewDetallado["UbicacionDetalladaHistorial", X].Value = VentanaDetallesHistorial.dgGridViewDetallado["UbicacionDetalladaHistorial", X].Value?.ToString() + "|Pueblos y Ciudades: ";
+                                Clases.HiloUI.EnUI(this, () => VentanaDetallesHistorial.dgGridViewDetallado["UbicacionDetalladaHistorial", X].Value = "Ubicacion: ");
+                                Clases.HiloUI.EnUI(this, () => VentanaDetallesHistorial.dgGridViewDetallado["UbicacionDetalladaHistorial", X].Value = VentanaDetallesHistorial.dgGridViewDetallado["UbicacionDetalladaHistorial", X].Value?.ToString() + "|" + VentanaDetallesHistorial.dgGridViewDetallado["UbicacionBasicaHistorial", X].Value.ToString());
+                                Clases.HiloUI.EnUI(this, () => VentanaDetallesHistorial.dgGridViewDetallado["UbicacionDetalladaHistorial", X].Value = VentanaDetallesHistorial.dgGridViewDetallado["UbicacionDetalladaHistorial", X].Value?.ToString() + "|Pueblos y Ciudades: ");
                                 // Sends a synchronous request for nearby places using the row's
                                 // raw coordinate text. Only the first line of the response is
                                 // read, and an empty body adds no places.
@@ -195,7 +200,7 @@ namespace SyraRen.NET
                                         // text ends at "Km". Missing parts leave empty slots
                                         // between the commas.
                                         strLugarCercano = ((!(strHeading.Trim().ToUpper() == "NULL") && !(strHeading.Trim() == "")) ? (strCiudad + ", " + strEstado + ", " + strPais + " a " + strDistanciaKM + " Km al " + strHeading) : (strCiudad + ", " + strEstado + ", " + strPais + " a " + strDistanciaKM + " Km"));
-                                        VentanaDetallesHistorial.dgGridViewDetallado["UbicacionDetalladaHistorial", X].Value = VentanaDetallesHistorial.dgGridViewDetallado["UbicacionDetalladaHistorial", X].Value?.ToString() + "|-" + strLugarCercano;
+                                        Clases.HiloUI.EnUI(this, () => VentanaDetallesHistorial.dgGridViewDetallado["UbicacionDetalladaHistorial", X].Value = VentanaDetallesHistorial.dgGridViewDetallado["UbicacionDetalladaHistorial", X].Value?.ToString() + "|-" + strLugarCercano);
                                         // The cached text is refreshed after each place, so it
                                         // ends up as this row's full detailed text, ready for the
                                         // next matching row.
@@ -210,11 +215,11 @@ namespace SyraRen.NET
                                 // already built, so a row that failed before any text was written
                                 // holds just "|".
                                 strLatLonAnterior = "";
-                                VentanaDetallesHistorial.dgGridViewDetallado["UbicacionDetalladaHistorial", X].Value = VentanaDetallesHistorial.dgGridViewDetallado["UbicacionDetalladaHistorial", X].Value?.ToString() + "|";
+                                Clases.HiloUI.EnUI(this, () => VentanaDetallesHistorial.dgGridViewDetallado["UbicacionDetalladaHistorial", X].Value = VentanaDetallesHistorial.dgGridViewDetallado["UbicacionDetalladaHistorial", X].Value?.ToString() + "|");
                             }
                             // A 600 ms pause follows every row that reached the web services,
-                            // whether it succeeded or failed. Thread.Sleep holds the UI thread for
-                            // that time.
+                            // whether it succeeded or failed. Thread.Sleep holds this walk's thread
+                            // for that time.
                             Thread.Sleep(600);
                         }
                     }
@@ -222,10 +227,13 @@ namespace SyraRen.NET
                 // On normal completion, cmdLive is re-enabled, the wait panel, progress bar and
                 // percentage label are hidden, and GenerandoReporteLocalizacion is cleared before
                 // the report is built.
-                cmdLive.Enabled = true;
-                panelMensajeEspera.Visible = false;
-                progressBarCreandoZonas.Visible = false;
-                lblPorcentajeCreandoZonas.Visible = false;
+                Clases.HiloUI.EnUI(this, () =>
+                {
+                    cmdLive.Enabled = true;
+                    panelMensajeEspera.Visible = false;
+                    progressBarCreandoZonas.Visible = false;
+                    lblPorcentajeCreandoZonas.Visible = false;
+                });
                 GenerandoReporteLocalizacion = false;
                 GenerarReporteHistorialDetalladoHTML();
                 // The report is opened from the executable's folder through the shell, so it shows
@@ -237,10 +245,13 @@ namespace SyraRen.NET
             {
                 // Performs the same UI reset as normal completion, but no report is built or
                 // opened.
-                cmdLive.Enabled = true;
-                panelMensajeEspera.Visible = false;
-                progressBarCreandoZonas.Visible = false;
-                lblPorcentajeCreandoZonas.Visible = false;
+                Clases.HiloUI.EnUI(this, () =>
+                {
+                    cmdLive.Enabled = true;
+                    panelMensajeEspera.Visible = false;
+                    progressBarCreandoZonas.Visible = false;
+                    lblPorcentajeCreandoZonas.Visible = false;
+                });
                 GenerandoReporteLocalizacion = false;
             }
         }
@@ -254,6 +265,11 @@ namespace SyraRen.NET
         /// </summary>
         private async void ActualizarUbicacionHistorialDetallado1()
         {
+            // The row's position, its looked-up place, the three-decimal cache and the nearby-place
+            // fields are this walk's own: the other walk runs at the same time.
+            string strLatitud, strLongitud, strUbicacionAnteriorBasica = "", strLatLonAnterior = "", strUbicacionAnterior = "", strLinea, Valor, strLugarCercano, strCiudad, strEstado, strPais, strDistanciaKM, strHeading;
+            string[] Campo;
+            int Inicio;
             try
             {
                 ValorProgreso = 0;
@@ -267,25 +283,24 @@ namespace SyraRen.NET
                         return;
                     }
                     ValorProgreso++;
-                    if (ValorProgreso < progressBarCreandoZonas.Maximum)
+                    if (ValorProgreso < progressBarCreandoZonas.Maximum) Clases.HiloUI.EnUI(this, () =>
                     {
                         progressBarCreandoZonas.Value = ValorProgreso;
                         PorcentajeCreacionZonas = progressBarCreandoZonas.Value * 100 / progressBarCreandoZonas.Maximum;
                         lblPorcentajeCreandoZonas.Text = PorcentajeCreacionZonas.ToString() + " %";
                         picProgreso.Refresh();
-                    }
+                    });
                     strLatitud = VentanaDetallesHistorial.dgGridViewDetallado["Latitude", X].Value.ToString();
                     strLongitud = VentanaDetallesHistorial.dgGridViewDetallado["Longitude", X].Value.ToString();
                     if (VentanaDetallesHistorial.dgGridViewDetallado["UbicacionDetalladaHistorial", X].Value == null || VentanaDetallesHistorial.dgGridViewDetallado["UbicacionDetalladaHistorial", X].Value.ToString() == "")
                     {
-                        // Uses the same three-decimal key as the top-to-bottom method. Because
-                        // both methods share the cache fields, the last row of one run can match
-                        // the first row of the next.
-                        if (strLatLonAnterior == (Math.Round(double.Parse(strLatitud), 3).ToString() + Math.Round(double.Parse(strLongitud), 3).ToString()).ToString() && strUbicacionAnterior != "")
+                        // Uses the same three-decimal key as the top-to-bottom method, kept in
+                        // this walk's own locals.
+                        if (strLatLonAnterior == (Math.Round(double.Parse(strLatitud), 3).ToString() + Math.Round(double.Parse(strLongitud), 3).ToString()).ToString() && strUbicacionAnterior != "") Clases.HiloUI.EnUI(this, () =>
                         {
                             VentanaDetallesHistorial.dgGridViewDetallado["UbicacionDetalladaHistorial", X].Value = strUbicacionAnterior;
                             VentanaDetallesHistorial.dgGridViewDetallado["UbicacionBasicaHistorial", X].Value = strUbicacionAnteriorBasica + "|||";
-                        }
+                        });
                         else
                         {
                             strLatLonAnterior = Math.Round(double.Parse(strLatitud), 3).ToString() + Math.Round(double.Parse(strLongitud), 3).ToString();
@@ -297,12 +312,12 @@ namespace SyraRen.NET
                                     // strUbicacionAnteriorBasica, so cache-hit rows get that basic
                                     // text followed by "|||".
                                     strUbicacionAnteriorBasica = await objGeocoding.ReverseGeocoding(httpClient, strLatitud, strLongitud);
-                                    VentanaDetallesHistorial.dgGridViewDetallado["UbicacionBasicaHistorial", X].Value = strUbicacionAnteriorBasica + "|||";
+                                    Clases.HiloUI.EnUI(this, () => VentanaDetallesHistorial.dgGridViewDetallado["UbicacionBasicaHistorial", X].Value = strUbicacionAnteriorBasica + "|||");
                                 }
                                 VentanaDetallesHistorial.dgGridViewDetallado["UbicacionBasicaHistorial", X].Value.ToString().Split(Separador);
-                                VentanaDetallesHistorial.dgGridViewDetallado["UbicacionDetalladaHistorial", X].Value = "Ubicacion: ";
-                                VentanaDetallesHistorial.dgGridViewDetallado["UbicacionDetalladaHistorial", X].Value = VentanaDetallesHistorial.dgGridViewDetallado["UbicacionDetalladaHistorial", X].Value?.ToString() + "|" + VentanaDetallesHistorial.dgGridViewDetallado["UbicacionBasicaHistorial", X].Value.ToString();
-                                VentanaDetallesHistorial.dgGridViewDetallado["UbicacionDetalladaHistorial", X].Value = VentanaDetallesHistorial.dgGridViewDetallado["UbicacionDetalladaHistorial", X].Value?.ToString() + "|Pueblos y Ciudades: ";
+                                Clases.HiloUI.EnUI(this, () => VentanaDetallesHistorial.dgGridViewDetallado["UbicacionDetalladaHistorial", X].Value = "Ubicacion: ");
+                                Clases.HiloUI.EnUI(this, () => VentanaDetallesHistorial.dgGridViewDetallado["UbicacionDetalladaHistorial", X].Value = VentanaDetallesHistorial.dgGridViewDetallado["UbicacionDetalladaHistorial", X].Value?.ToString() + "|" + VentanaDetallesHistorial.dgGridViewDetallado["UbicacionBasicaHistorial", X].Value.ToString());
+                                Clases.HiloUI.EnUI(this, () => VentanaDetallesHistorial.dgGridViewDetallado["UbicacionDetalladaHistorial", X].Value = VentanaDetallesHistorial.dgGridViewDetallado["UbicacionDetalladaHistorial", X].Value?.ToString() + "|Pueblos y Ciudades: ");
                                 StreamReader sreLector = new StreamReader(WebRequest.Create("http://www.geoplugin.net/extras/nearby.gp?lat=" + VentanaDetallesHistorial.dgGridViewDetallado["Latitude", X].Value.ToString() + "&long=" + VentanaDetallesHistorial.dgGridViewDetallado["Longitude", X].Value.ToString() + "&format=json").GetResponse().GetResponseStream());
                                 strLinea = sreLector.ReadLine();
                                 if (strLinea == null)
@@ -358,7 +373,7 @@ namespace SyraRen.NET
                                             }
                                         }
                                         strLugarCercano = ((!(strHeading.Trim().ToUpper() == "NULL") && !(strHeading.Trim() == "")) ? (strCiudad + ", " + strEstado + ", " + strPais + " a " + strDistanciaKM + " Km al " + strHeading) : (strCiudad + ", " + strEstado + ", " + strPais + " a " + strDistanciaKM + " Km"));
-                                        VentanaDetallesHistorial.dgGridViewDetallado["UbicacionDetalladaHistorial", X].Value = VentanaDetallesHistorial.dgGridViewDetallado["UbicacionDetalladaHistorial", X].Value?.ToString() + "|-" + strLugarCercano;
+                                        Clases.HiloUI.EnUI(this, () => VentanaDetallesHistorial.dgGridViewDetallado["UbicacionDetalladaHistorial", X].Value = VentanaDetallesHistorial.dgGridViewDetallado["UbicacionDetalladaHistorial", X].Value?.ToString() + "|-" + strLugarCercano);
                                         strUbicacionAnterior = VentanaDetallesHistorial.dgGridViewDetallado["UbicacionDetalladaHistorial", X].Value.ToString();
                                     }
                                 }
@@ -368,7 +383,7 @@ namespace SyraRen.NET
                                 // Clears the key and appends "|" to the partial text, exactly as
                                 // in the top-to-bottom method.
                                 strLatLonAnterior = "";
-                                VentanaDetallesHistorial.dgGridViewDetallado["UbicacionDetalladaHistorial", X].Value = VentanaDetallesHistorial.dgGridViewDetallado["UbicacionDetalladaHistorial", X].Value?.ToString() + "|";
+                                Clases.HiloUI.EnUI(this, () => VentanaDetallesHistorial.dgGridViewDetallado["UbicacionDetalladaHistorial", X].Value = VentanaDetallesHistorial.dgGridViewDetallado["UbicacionDetalladaHistorial", X].Value?.ToString() + "|");
                             }
                             // Applies the same 600 ms pause after each row that reached the web
                             // services.

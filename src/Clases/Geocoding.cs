@@ -20,10 +20,10 @@ namespace SyraRen.NET.Clases
         private byte[] sendBytes;
         // Contadores globales de cuantas veces se ha llamado a cada servicio.
         /// <summary>
-        /// Host of the in-house reverse geocoder and directions service (port 5400) and of the UDP
-        /// geocode sink (port 6995); frmLogin moves it with the "servidorWeb" setting.
+        /// Host and port of the in-house reverse geocoder and directions service ("host:port"); its
+        /// host is the UDP geocode sink's (port 6995). frmLogin moves it with the "servidorWeb" setting.
         /// </summary>
-        public static string Servidor = "203.0.113.10";
+        public static string Servidor = "203.0.113.10:5400";
         public static int CantidadGeocodingGoogle, CantidadDistanceMatrixGoogle, CantidadDistanceMatrixLocationIQ, CantidadGeocodingLocationIQ, CantidadGeocodingBing, CantidadGeocodingPritaRio, CantidadInsertarGeocoding, CantidadDirectionsGoogle, CantidadForwardGeocodingGoogle;
 
         private Geocoding()
@@ -217,7 +217,7 @@ namespace SyraRen.NET.Clases
             // The same address as the last insert is not sent again.
             if(GlobalClass.UltimaUbicacionInsertada == direccion) return;
 
-            udpClient = new UdpClient(Servidor, 6995);
+            udpClient = new UdpClient(Servidor.Split(':')[0], 6995);
             try
             {
                 // Accented vowels are replaced because the command is encoded as ASCII, which
@@ -336,7 +336,7 @@ namespace SyraRen.NET.Clases
             try
             {
                 CantidadGeocodingPritaRio = CantidadGeocodingPritaRio + 1;
-                string strURL = "http://" + Servidor + ":5400/api/v1/reversegeocoding?lat=" + Lat + "&lon=" + Lon;
+                string strURL = "http://" + Servidor + "/api/v1/reversegeocoding?lat=" + Lat + "&lon=" + Lon;
 
                 HttpResponseMessage response = await httpClient.GetAsync(strURL);
                 if (response.IsSuccessStatusCode)
@@ -454,7 +454,7 @@ namespace SyraRen.NET.Clases
         }
 
         /// <summary>
-        /// Asks the directions service of the in-house server (Servidor, port 5400, like the
+        /// Asks the directions service of the in-house server (Servidor: host and port, like the
         /// reverse geocoder) for a driving route from the start point to the end point through
         /// every stop, letting it choose the order of the stops (optimize:true); the reply, in
         /// Google Directions' layout, gives that order in waypoint_order. Any failure gives an
@@ -472,7 +472,7 @@ namespace SyraRen.NET.Clases
                 // The Directions API takes lat,lon pairs; the stops go in one waypoints parameter,
                 // separated by '|'. The distance matrix key is the Maps key this class has for
                 // routing.
-                string strURL = "http://" + Servidor + ":5400/api/v1/directions?";
+                string strURL = "http://" + Servidor + "/api/v1/directions?";
                 strURL = strURL + "origin=" + LatInicio + "," + LonInicio + "&";
                 strURL = strURL + "destination=" + LatDestino + "," + LonDestino + "&";
                 if (Lats.Length > 0)

@@ -517,7 +517,7 @@ namespace SyraRen.Tests
         }
 
         /// <summary>
-        /// The reverse geocoder's fixed port (5400) goes to the stand-in's HTTP port; any other
+        /// settings.json's web server (127.0.0.1:5400) goes to the stand-in's HTTP port; any other
         /// address (the paid fallback) is refused, so no outside service is called.
         /// </summary>
         private sealed class SoloServidorLocal : System.Net.Http.HttpClientHandler
@@ -667,35 +667,14 @@ namespace SyraRen.Tests
             }
         }
 
-        /// <summary>
-        /// Sends the directions service's fixed port (5400) to the stand-in of the test.
-        /// </summary>
-        private sealed class DireccionesLocales : System.Net.IWebRequestCreate
-        {
-            public static int Puerto;
-            private static bool registrado;
-
-            public static void Registrar(int puerto)
-            {
-                Puerto = puerto;
-                if (!registrado) registrado = System.Net.WebRequest.RegisterPrefix("http://127.0.0.1:5400/api/v1/directions", new DireccionesLocales());
-            }
-
-            public System.Net.WebRequest Create(Uri uri)
-            {
-                return System.Net.WebRequest.CreateDefault(new UriBuilder(uri) { Port = Puerto }.Uri);
-            }
-        }
-
         [Fact]
         public void Optimizar_ruta_ordena_las_paradas_con_el_servicio_de_direcciones_del_servidor()
         {
             using (ServidorDePrueba servidor = new ServidorDePrueba())
             using (frmOptimizarRuta ventana = new frmOptimizarRuta())
             {
-                // What the login leaves (servidorWeb 127.0.0.1).
-                SyraRen.NET.Clases.Geocoding.Servidor = "127.0.0.1";
-                DireccionesLocales.Registrar(servidor.Servidor.PuertoHttp);
+                // What the login leaves when settings.json's servidorWeb names the stand-in's web server.
+                SyraRen.NET.Clases.Geocoding.Servidor = "127.0.0.1:" + servidor.Servidor.PuertoHttp;
                 // Start, end and stops as the zone search dialog leaves them.
                 Privado<Label>(ventana, "lblLatitudInicio").Text = "25.7210";
                 Privado<Label>(ventana, "lblLongitudInicio").Text = "-100.2650";
