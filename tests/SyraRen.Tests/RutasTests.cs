@@ -169,26 +169,6 @@ namespace SyraRen.Tests
             }
         }
 
-        /// <summary>
-        /// Sends the driving matrix's fixed port (5400) to the stand-in of the test.
-        /// </summary>
-        private sealed class MatrizLocal : System.Net.IWebRequestCreate
-        {
-            private static int puerto;
-            private static bool registrado;
-
-            public static void Registrar(int puertoHttp)
-            {
-                puerto = puertoHttp;
-                if (!registrado) registrado = System.Net.WebRequest.RegisterPrefix("http://127.0.0.1:5400/api/v1/matrix", new MatrizLocal());
-            }
-
-            public System.Net.WebRequest Create(Uri uri)
-            {
-                return System.Net.WebRequest.CreateDefault(new UriBuilder(uri) { Port = puerto }.Uri);
-            }
-        }
-
         #endregion
 
         #region Routes
@@ -845,7 +825,8 @@ namespace SyraRen.Tests
                 try
                 {
                     frmMonitoreoViajes monitor = AbrirMonitor(prueba, DateTime.Today, 0);
-                    MatrizLocal.Registrar(prueba.Servidor.Servidor.PuertoHttp);
+                    // What the login leaves when settings.json's servidorWeb names the stand-in's web server.
+                    SyraRen.NET.Clases.Geocoding.Servidor = "127.0.0.1:" + prueba.Servidor.Servidor.PuertoHttp;
                     using (AlAbrir<frmCreacionViajes>(d =>
                     {
                         d.comVehicle.SelectedItem = "102";
