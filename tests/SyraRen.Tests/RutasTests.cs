@@ -74,9 +74,9 @@ namespace SyraRen.Tests
         /// Opens the trip monitor from the toolbar's Trips button, with the units and zones the
         /// main window has: the first click asks for the units' base zones (ZBD), the second
         /// opens the window. The monitor asks for the trips of the given day when its own socket
-        /// connects.
+        /// connects; with fin, the days from dia to fin.
         /// </summary>
-        private static frmMonitoreoViajes AbrirMonitor(MenuDePrueba prueba, DateTime dia, int viajes)
+        private static frmMonitoreoViajes AbrirMonitor(MenuDePrueba prueba, DateTime dia, int viajes, DateTime? fin = null)
         {
             Monitorear(prueba);
             CargarZonas(prueba);
@@ -86,7 +86,7 @@ namespace SyraRen.Tests
             prueba.Click("cmdViajes_Click");
             frmMonitoreoViajes monitor = prueba.Campo<frmMonitoreoViajes>("VentanaMonitoreoViajes");
             Control<DateTimePicker>(monitor, "txtFechaMonitoreo").Value = dia;
-            Control<DateTimePicker>(monitor, "txtFechaFin").Value = dia;
+            Control<DateTimePicker>(monitor, "txtFechaFin").Value = fin ?? dia;
             MenuDePrueba.Esperar(() => monitor.dgGridViewViajes.RowCount == viajes);
             return monitor;
         }
@@ -954,7 +954,9 @@ namespace SyraRen.Tests
                     detenido.Detenido = true;
                     AgregarViaje(prueba, "CANCELADO", 101, ahora.AddMinutes(-30), ahora.AddMinutes(60)).Cancelado = true;
                     AgregarViaje(prueba, "SININICIAR", 101, ahora.AddMinutes(30), ahora.AddMinutes(90));
-                    frmMonitoreoViajes monitor = AbrirMonitor(prueba, DateTime.Today, 6);
+                    // The trips span from two hours before to an hour and a half after now, which
+                    // may be on three days.
+                    frmMonitoreoViajes monitor = AbrirMonitor(prueba, ahora.AddMinutes(-120).Date, 6, ahora.AddMinutes(90).Date);
                     DataGridView viajes = monitor.dgGridViewViajes;
                     Func<string, string> estatus = id => viajes["Status", Fila(viajes, id)].Value.ToString();
 
