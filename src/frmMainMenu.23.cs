@@ -869,7 +869,7 @@ namespace SyraRen.NET
         {
             // Needs more than one row and a selected row. The four coordinates are parsed with the
             // current culture.
-            if (VentanaComplementoZonas.dgGridViewZonasComplemento.RowCount > 1)
+            if (VentanaComplementoZonas.dgGridViewZonasComplemento.RowCount > 1 && VentanaComplementoZonas.dgGridViewZonasComplemento.SelectedRows.Count > 0)
             {
                 // Removes the earlier highlight before drawing the new segment from (Latitud1,
                 // Longitud1) to (Latitud2, Longitud2).

@@ -371,6 +371,10 @@ namespace SyraRen.Tests
                 ventana.chkAislarZona.Checked = true;
                 Assert.Equal(3, Scripts(prueba).Count(s => s.StartsWith("AddPolylineZona(")));
                 Assert.Empty(ZonasDibujadas(prueba));
+
+                // Closing it clears its selection, which shows no error.
+                ventana.Close();
+                Assert.Empty(MenuDePrueba.Errores);
             }
         }
 
