@@ -289,18 +289,26 @@ namespace SyraRen.NET
         {
             if (objWinsock.CtlState != 7) return;
 
-            GlobalClass.PasswordComandoRemoto = "";
-            frmPasswordComandoRemoto formulario = new frmPasswordComandoRemoto();
-            formulario.ShowDialog();
+            // The dialog and the commands grid belong to the window's thread; only the wait
+            // below stays on this one.
+            SyraRen.NET.Clases.HiloUI.EnUI(this, () =>
+            {
+                GlobalClass.PasswordComandoRemoto = "";
+                frmPasswordComandoRemoto formulario = new frmPasswordComandoRemoto();
+                formulario.ShowDialog();
+            });
 
             if (GlobalClass.PasswordComandoRemoto != "")
             {
-                dgGridViewCommands.Rows.Add();
-                dgGridViewCommands["Time_", dgGridViewCommands.RowCount - 1].Value = System.DateTime.Now.ToLongTimeString();
-                dgGridViewCommands["Command_", dgGridViewCommands.RowCount - 1].Value =
-                    SyraRen.NET.Recursos.TextosApp.Format("CMD_REQUESTING_DOOR_OPENING_UNIT", new object[] { strUnidadSeleccionada });
+                SyraRen.NET.Clases.HiloUI.EnUI(this, () =>
+                {
+                    dgGridViewCommands.Rows.Add();
+                    dgGridViewCommands["Time_", dgGridViewCommands.RowCount - 1].Value = System.DateTime.Now.ToLongTimeString();
+                    dgGridViewCommands["Command_", dgGridViewCommands.RowCount - 1].Value =
+                        SyraRen.NET.Recursos.TextosApp.Format("CMD_REQUESTING_DOOR_OPENING_UNIT", new object[] { strUnidadSeleccionada });
 
-                try { dgGridViewCommands.FirstDisplayedScrollingRowIndex = dgGridViewCommands.Rows.Count - 1; } catch { }
+                    try { dgGridViewCommands.FirstDisplayedScrollingRowIndex = dgGridViewCommands.Rows.Count - 1; } catch { }
+                });
 
                 GlobalClass.PasswordComandoRemotoEncriptado = Function.EncryptV1(GlobalClass.PasswordComandoRemoto);
 

@@ -93,7 +93,7 @@ namespace SyraRen.Tests
 
         /// <summary>
         /// Runs accion on the next shown window that cual picks, on that window's own thread (a
-        /// modal dialog runs its own message loop; the door pulse shows its dialog on a thread).
+        /// modal dialog runs its own message loop).
         /// </summary>
         private static void AlAbrir(Func<Form, bool> cual, Action<Form> accion)
         {
@@ -115,6 +115,9 @@ namespace SyraRen.Tests
             AlAbrir(f => f.GetType().Name == "MessageBoxForm", f => f.DialogResult = si ? DialogResult.Yes : DialogResult.No);
         }
 
+        /// <summary>The thread the last password dialog ran on.</summary>
+        private static System.Threading.Thread hiloDeLaClave;
+
         /// <summary>
         /// Types the command password in the next frmPasswordComandoRemoto and presses OK, with
         /// the cut-off speed ticked when one is given; a null password presses Cancel.
@@ -123,6 +126,7 @@ namespace SyraRen.Tests
         {
             AlAbrir(f => f is frmPasswordComandoRemoto, f =>
             {
+                hiloDeLaClave = System.Threading.Thread.CurrentThread;
                 if (clave == null)
                 {
                     ((Button)f.Controls.Find("cmdCancel", true)[0]).PerformClick();
@@ -469,6 +473,9 @@ namespace SyraRen.Tests
                 // The unit is turned back off four seconds later.
                 Assert.Equal("ION   101" + Cuenta + "    clave1" + "     " + PC, EsperarRecibidos(prueba, antes, 3, 8000)[2]);
                 Assert.Contains("101: Solicitando apertura de puerta...", Bitacora(prueba));
+                // Its dialog ran on the window's thread (under Mono a dialog on the pulse's own
+                // thread corrupted the native heap).
+                Assert.Same(System.Threading.Thread.CurrentThread, hiloDeLaClave);
             }
         }
 
