@@ -991,7 +991,7 @@ namespace SyraRen.Tests
                     DateTime ahora = DateTime.Now;
                     AgregarViaje(prueba, "MENOR", 102, ahora.AddMinutes(-120), ahora.AddMinutes(-10)).SalidaReal = ahora.AddMinutes(-110);
                     AgregarViaje(prueba, "MAYOR", 103, ahora.AddMinutes(-200), ahora.AddMinutes(-90)).SalidaReal = ahora.AddMinutes(-190);
-                    frmMonitoreoViajes monitor = AbrirMonitor(prueba, DateTime.Today, 2);
+                    frmMonitoreoViajes monitor = AbrirMonitor(prueba, ahora.AddMinutes(-200).Date, 2, ahora.Date);
                     DataGridView viajes = monitor.dgGridViewViajes;
                     Func<string[]> visibles = () => Enumerable.Range(0, viajes.RowCount).Where(i => viajes.Rows[i].Visible).Select(i => viajes["ViajeID", i].Value.ToString()).OrderBy(s => s).ToArray();
 
