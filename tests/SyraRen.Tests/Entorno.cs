@@ -122,6 +122,11 @@ namespace SyraRen.Tests
             }
             Servidor.Dispose();
             foreach (var campo in estado) campo.Key.SetValue(null, campo.Value);
+            // The fonts and images the test's windows left are freed here, while this thread
+            // waits: libgdiplus frees them on the finalizer thread, and one freed while the next
+            // test made fonts crashed the process (double free in GdipDeleteFont).
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
         }
 
         /// <summary>
