@@ -164,11 +164,11 @@ namespace SyraRen.NET {
 								VentanaDetallesHistorial.dgGridViewHistorial["Stop", VentanaDetallesHistorial.dgGridViewHistorial.RowCount-1].Value = strHistorialArchivo[8].Trim();
                                 if(GlobalClass.Idioma == "English") {
 									// The odometer difference in km is divided by 1.609344 to get
-									// miles. For example, 16.09344 km becomes 10 miles. The Km
-									// branch shows the raw difference without rounding.
+									// miles. For example, 16.09344 km becomes 10 miles. Both
+									// branches round to 2 places.
 									VentanaDetallesHistorial.dgGridViewHistorial["Distancia", VentanaDetallesHistorial.dgGridViewHistorial.RowCount-1].Value = Math.Round((Double.Parse(strHistorialArchivo[5].Trim()) - Double.Parse(OdometroInicialRDH))/1.609344,2).ToString() + " miles";
 								}else{
-									VentanaDetallesHistorial.dgGridViewHistorial["Distancia", VentanaDetallesHistorial.dgGridViewHistorial.RowCount-1].Value = (Double.Parse(strHistorialArchivo[5].Trim()) - Double.Parse(OdometroInicialRDH)) + " Km";
+									VentanaDetallesHistorial.dgGridViewHistorial["Distancia", VentanaDetallesHistorial.dgGridViewHistorial.RowCount-1].Value = Math.Round(Double.Parse(strHistorialArchivo[5].Trim()) - Double.Parse(OdometroInicialRDH),2) + " Km";
 								}
 								VentanaDetallesHistorial.dgGridViewHistorial["Tiempo", VentanaDetallesHistorial.dgGridViewHistorial.RowCount-1].Value = TiempoRDH.ToString();
 								// Inicio and Termino are detail-grid row indexes, so a stretch
@@ -291,7 +291,7 @@ namespace SyraRen.NET {
 					if(GlobalClass.Idioma == "English") {
 						VentanaDetallesHistorial.dgGridViewHistorial["Distancia", VentanaDetallesHistorial.dgGridViewHistorial.RowCount-1].Value = Math.Round((Double.Parse(OdometroTerminoRDH) - Double.Parse(OdometroInicialRDH))/1.609344,2).ToString() + " miles";
 					}else{
-						VentanaDetallesHistorial.dgGridViewHistorial["Distancia", VentanaDetallesHistorial.dgGridViewHistorial.RowCount-1].Value = (Double.Parse(OdometroTerminoRDH) - Double.Parse(OdometroInicialRDH)) + " Km";
+						VentanaDetallesHistorial.dgGridViewHistorial["Distancia", VentanaDetallesHistorial.dgGridViewHistorial.RowCount-1].Value = Math.Round(Double.Parse(OdometroTerminoRDH) - Double.Parse(OdometroInicialRDH),2) + " Km";
 					}
 					VentanaDetallesHistorial.dgGridViewHistorial["Tiempo", VentanaDetallesHistorial.dgGridViewHistorial.RowCount-1].Value = TiempoRDH.ToString();
 					VentanaDetallesHistorial.dgGridViewHistorial["Inicio", VentanaDetallesHistorial.dgGridViewHistorial.RowCount-1].Value = IndexInicioRDH;
@@ -344,6 +344,9 @@ namespace SyraRen.NET {
 					}else{
 						VentanaDetallesHistorial.lblVelocidadAlta.Text = Math.Round(VelocidadAltaRDH, 2) + " Km/h";
 					}
+					// Cleared once the file's summary has run, so later replies that end in "@"
+					// do not add the last stretch again (frmMainMenu.14.cs).
+					FechaTerminoRDH = "";
 				}
 	
 					
