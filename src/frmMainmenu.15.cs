@@ -79,8 +79,15 @@ namespace SyraRen.NET
                     strLatitud = VentanaDetallesHistorial.dgGridViewDetallado["Latitude", X].Value.ToString();
                     strLongitud = VentanaDetallesHistorial.dgGridViewDetallado["Longitude", X].Value.ToString();
                     // Rows that already have a detailed location are left untouched, so running
-                    // again only fills the gaps.
-                    if (VentanaDetallesHistorial.dgGridViewDetallado["UbicacionDetalladaHistorial", X].Value == null || VentanaDetallesHistorial.dgGridViewDetallado["UbicacionDetalladaHistorial", X].Value.ToString() == "")
+                    // again only fills the gaps. The check marks the row as taken (its Tag) in the
+                    // same step on the window's thread, so a row is written by one walk only.
+                    if (Clases.HiloUI.EnUI(this, () =>
+                    {
+                        DataGridViewCell celda = VentanaDetallesHistorial.dgGridViewDetallado["UbicacionDetalladaHistorial", X];
+                        bool libre = (celda.Value == null || celda.Value.ToString() == "") && celda.Tag == null;
+                        celda.Tag = "";
+                        return libre;
+                    }))
                     {
                         // The cache key is latitude and longitude, each rounded to three decimals
                         // and concatenated: 19.43261 and -99.13321 give "19.433-99.133". A row
@@ -292,7 +299,13 @@ namespace SyraRen.NET
                     });
                     strLatitud = VentanaDetallesHistorial.dgGridViewDetallado["Latitude", X].Value.ToString();
                     strLongitud = VentanaDetallesHistorial.dgGridViewDetallado["Longitude", X].Value.ToString();
-                    if (VentanaDetallesHistorial.dgGridViewDetallado["UbicacionDetalladaHistorial", X].Value == null || VentanaDetallesHistorial.dgGridViewDetallado["UbicacionDetalladaHistorial", X].Value.ToString() == "")
+                    if (Clases.HiloUI.EnUI(this, () =>
+                    {
+                        DataGridViewCell celda = VentanaDetallesHistorial.dgGridViewDetallado["UbicacionDetalladaHistorial", X];
+                        bool libre = (celda.Value == null || celda.Value.ToString() == "") && celda.Tag == null;
+                        celda.Tag = "";
+                        return libre;
+                    }))
                     {
                         // Uses the same three-decimal key as the top-to-bottom method, kept in
                         // this walk's own locals.
