@@ -233,8 +233,8 @@ namespace SyraRen.NET
                             dgGridViewEstadisticas["PromedioRegresoPlanta", i].Value = Math.Round(double.Parse(strResultado[9].Trim()) / double.Parse(strResultado[2].Trim()), 2);
                         }
                     }
-                    // A plant not yet in the grid is appended at the end; rows are never removed,
-                    // so a plant missing from a later batch keeps its old figures.
+                    // A plant not yet in the grid is appended at the end; the grid is emptied
+                    // before each live or history request (frmMainMenu.34.2.cs).
                     if (!Encontrado)
                     {
                         dgGridViewEstadisticas.Rows.Add();

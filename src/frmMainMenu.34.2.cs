@@ -37,7 +37,8 @@ namespace SyraRen.NET
             VentanaDashboardCementera.lblEstatusMonitoreo.Text = "En Vivo";
             GlobalClass.DashboardViajesVivo = true;
             VentanaDashboardCementera.groupBoxHistorial.Visible = false;
-            // The units grid lists only the days of the new request.
+            // The plants and units grids list only the days of the new request.
+            VentanaDashboardCementera.dgGridViewEstadisticas.Rows.Clear();
             VentanaDashboardCementera.dgGridViewEstadisticasUnidades.Rows.Clear();
             strComando = "EDU|";
             strComando = strComando + Usuario.UserID.Trim() + "|";
@@ -58,6 +59,7 @@ namespace SyraRen.NET
         private void VentanaDashboardCementera_cmdConsultarHistorial_Click(object sender, EventArgs e)
         {
             Thread.Sleep(3500);
+            VentanaDashboardCementera.dgGridViewEstadisticas.Rows.Clear();
             VentanaDashboardCementera.dgGridViewEstadisticasUnidades.Rows.Clear();
             strComando = "EDU|";
             strComando = strComando + Usuario.UserID.Trim() + "|";
