@@ -5,7 +5,8 @@
  * WinSock stand-in), each command written with one SendData and no terminator; the answer is
  * records each followed by '$', and the batch ends with '@' (Lote). Commands written back to back
  * can arrive in one read, so a read is cut into commands by the fixed length a handler declares,
- * and a variable-length command ends where the next "XXX|" command of a known prefix begins.
+ * and a variable-length command ends where the next "XXX|" command of a known prefix begins, or
+ * where a fixed-length one begins right after a '|'.
  * Handlers are the methods marked [Comando("PREFIX")] in any part of this partial class (the
  * Comandos.*.cs files, one per area); they run under the data lock, return the reply text (or null
  * for no reply) and call datos.Guardar() when they change something. Every command received is
@@ -181,7 +182,8 @@ namespace ServidorFlota
                 {
                     for (int p = inicio + 4; p + 4 <= texto.Length; p++)
                     {
-                        if (texto[p + 3] == '|' && manejadores.Any(m => m.Prefijo.Length == 4 && string.CompareOrdinal(texto, p, m.Prefijo, 0, 4) == 0))
+                        if (texto[p + 3] == '|' && manejadores.Any(m => m.Prefijo.Length == 4 && string.CompareOrdinal(texto, p, m.Prefijo, 0, 4) == 0)
+                            || texto[p - 1] == '|' && manejadores.Any(m => m.Longitud > 0 && p + m.Longitud <= texto.Length && string.CompareOrdinal(texto, p, m.Prefijo, 0, m.Prefijo.Length) == 0))
                         {
                             fin = p;
                             break;

@@ -220,16 +220,19 @@ namespace SyraRen.Tests
                 Fallo();
                 Assert.Equal(new[] { "101", "102" }, filtradas);
 
-                // Back to live: today's figures again, on both connections; only 102 has some.
+                // Back to live: today's figures again, on both connections; only 102 has some, and
+                // only plant Sur: the history day's Norte leaves the grid and the chart.
                 lock (servidor.Datos.Bloqueo)
                 {
                     servidor.Datos.VelocidadesDia.Add(new VelocidadesDia { UnitID = 102, Fecha = DateTime.Today, VelocidadMaxima = 88, FechaVelocidadMaxima = DateTime.Today, VelocidadPromedio = 40 });
+                    servidor.Datos.ViajesCementera.Add(new ViajeCementera { Base = "Sur", UnitID = 103, Fecha = DateTime.Today, Kilometros = 10, MinutosCiclo = 90 });
                 }
                 tablero.cmdMonitoreoVivo.PerformClick();
                 Assert.Equal("En Vivo", tablero.lblEstatusMonitoreo.Text);
                 MenuDePrueba.Esperar(() => servidor.ComandosRecibidos.Count(c => c == "EDU|demo|demo2024|" + Hoy() + "|" + Hoy() + "|") == 2
                     && servidor.ComandosRecibidos.Count(c => c == "EVC|demo|" + Hoy() + "|" + Hoy() + "|") == 2);
                 MenuDePrueba.Esperar(() => velocidades.RowCount == 1 && Celda(velocidades, "MaxSpeedDay", 0) == "88" && (tablero.objGraficaMaxOverSpeed.GraphPane.XAxis.Scale.TextLabels ?? new string[0]).Length == 1);
+                MenuDePrueba.Esperar(() => plantas.RowCount == 1 && Celda(plantas, "Base", 0) == "Sur" && tablero.objGraficaCantidadViajes.GraphPane.CurveList[0].Points.Count == 1);
                 tablero.Close();
             }
         }
