@@ -10,9 +10,11 @@ namespace SyraRen.NET.Clases
         {
             try
             {
-                TcpClient client = new TcpClient(server, puerto);
+                using (TcpClient client = new TcpClient(server, puerto))
+                {
                 Byte[] data = System.Text.Encoding.ASCII.GetBytes(message);
-                NetworkStream stream = client.GetStream();
+                using (NetworkStream stream = client.GetStream())
+                {
                 stream.Write(data, 0, data.Length);
                 data = new Byte[256];
                 Int32 bytes = stream.Read(data, 0, data.Length);
@@ -20,13 +22,17 @@ namespace SyraRen.NET.Clases
                 stream.Close();
                 client.Close();
                 return respuesta;
+                }
+                }
             }
-            catch (ArgumentNullException)
+            catch (ArgumentNullException ex)
             {
+                System.Diagnostics.Trace.TraceError(ex.ToString());
                 return "ArgumentNullException: " + "";
             }
-            catch (SocketException)
+            catch (SocketException ex)
             {
+                System.Diagnostics.Trace.TraceError(ex.ToString());
                 return "SocketException: " + "";
             }
 
