@@ -13,17 +13,19 @@ namespace SyraRen.NET.Clases
         {
             try
             {
-                TcpClient client = new TcpClient(server, puerto);
-                byte[] data = Encoding.ASCII.GetBytes(message);
-                NetworkStream stream = client.GetStream();
-                stream.Write(data, 0, data.Length);
+                using (TcpClient client = new TcpClient(server, puerto))
+                using (NetworkStream stream = client.GetStream())
+                {
+                    byte[] data = Encoding.ASCII.GetBytes(message);
+                    stream.Write(data, 0, data.Length);
 
-                data = new byte[256];
-                int bytes = stream.Read(data, 0, data.Length);
-                String recibido = Encoding.ASCII.GetString(data, 0, bytes);
-                stream.Close();
-                client.Close();
-                return recibido;
+                    data = new byte[256];
+                    int bytes = stream.Read(data, 0, data.Length);
+                    String recibido = Encoding.ASCII.GetString(data, 0, bytes);
+                    stream.Close();
+                    client.Close();
+                    return recibido;
+                }
             }
             catch (ArgumentNullException e)
             {
