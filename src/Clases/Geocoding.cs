@@ -1,6 +1,7 @@
 namespace SyraRen.NET.Clases
 {
     using System;
+    using System.Globalization;
     using System.IO;
     using System.Net;
     using System.Net.Http;
@@ -94,8 +95,8 @@ namespace SyraRen.NET.Clases
                 strURL = "http://" + Servidor + "/api/v1/matrix/driving/";
                 // The in-house matrix, in LocationIQ's layout, expects lon,lat order, with the
                 // origin first and the destination second.
-                strURL = strURL + LonOrigen.ToString() + "," + LatOrigen.ToString() + ";";
-                strURL = strURL + LonDestino.ToString() + "," + LatDestino.ToString() + "?";
+                strURL = strURL + LonOrigen.ToString(CultureInfo.InvariantCulture) + "," + LatOrigen.ToString(CultureInfo.InvariantCulture) + ";";
+                strURL = strURL + LonDestino.ToString(CultureInfo.InvariantCulture) + "," + LatDestino.ToString(CultureInfo.InvariantCulture) + "?";
                 strURL = strURL + "annotations=distance,duration&";
                 strURL = strURL + "key=" + GlobalClass.LocationIQ_Distancia_Key;
 
@@ -159,8 +160,8 @@ namespace SyraRen.NET.Clases
             {
                 #region URL
                 string strURL = "https://maps.googleapis.com/maps/api/distancematrix/json?";
-                strURL = strURL + "origins=" + LatOrigen.ToString() + "," + LonOrigen.ToString() + "&";
-                strURL = strURL + "destinations=" + LatDestino.ToString() + "," + LonDestino.ToString() + "&";
+                strURL = strURL + "origins=" + LatOrigen.ToString(CultureInfo.InvariantCulture) + "," + LonOrigen.ToString(CultureInfo.InvariantCulture) + "&";
+                strURL = strURL + "destinations=" + LatDestino.ToString(CultureInfo.InvariantCulture) + "," + LonDestino.ToString(CultureInfo.InvariantCulture) + "&";
                 strURL = strURL + "mode=driving&";
                 strURL = strURL + "key=" + GlobalClass.GOOGLE_MAPS_DISTANCE_MATRIX_API_KEY;
                 #endregion URL
@@ -189,15 +190,15 @@ namespace SyraRen.NET.Clases
             {
                 #region URL
                 string strURL = "https://maps.googleapis.com/maps/api/distancematrix/json?";
-                strURL = strURL + "origins=" + LatOrigen.ToString() + "," + LonOrigen.ToString() + "&";
-                strURL = strURL + "destinations=" + LatDestino.ToString() + "," + LonDestino.ToString() + "&";
+                strURL = strURL + "origins=" + LatOrigen.ToString(CultureInfo.InvariantCulture) + "," + LonOrigen.ToString(CultureInfo.InvariantCulture) + "&";
+                strURL = strURL + "destinations=" + LatDestino.ToString(CultureInfo.InvariantCulture) + "," + LonDestino.ToString(CultureInfo.InvariantCulture) + "&";
                 strURL = strURL + "mode=driving&";
                 strURL = strURL + "key=" + GlobalClass.GOOGLE_MAPS_DISTANCE_MATRIX_API_KEY;
                 #endregion URL
-                HttpClient HT = new HttpClient();
-                HttpRequestMessage Req = new HttpRequestMessage(HttpMethod.Get, strURL);
+                HttpClient HT = httpClient;
+                using HttpRequestMessage Req = new HttpRequestMessage(HttpMethod.Get, strURL);
 
-                var response = await HT.SendAsync(Req);
+                using var response = await HT.SendAsync(Req);
                 response.EnsureSuccessStatusCode();
 
                 DistanceMatrixResponse raiz = JsonSerializer.Deserialize<DistanceMatrixResponse>(await response.Content.ReadAsStringAsync());
@@ -244,11 +245,14 @@ namespace SyraRen.NET.Clases
                 // after a send that did not throw.
                 udpClient.Send(sendBytes, sendBytes.Length);
 
-                udpClient.Close();
                 CantidadInsertarGeocoding = CantidadInsertarGeocoding + 1;
             }
             catch
             {
+            }
+            finally
+            {
+                udpClient.Close();
             }
         }
 
