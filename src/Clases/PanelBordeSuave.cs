@@ -30,7 +30,7 @@ namespace SyraRen.NET.Clases
                     e.Graphics.DrawLine(lapiz, 0, Height - 1, Width - 1, Height - 1);
                     if (Top == 0)
                         e.Graphics.DrawLine(lapiz, 0, 0, Width - 1, 0);
-                    if (Parent != null && Parent.Left == 0)
+                    if (Left == 0)
                         e.Graphics.DrawLine(lapiz, 0, 0, 0, Height - 1);
                 }
                 else
