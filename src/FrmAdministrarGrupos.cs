@@ -850,6 +850,15 @@ public class frmAdministrarGrupos : Form
 		Habilitar();
 	}
 
+	protected override void OnFormClosing(FormClosingEventArgs e)
+	{
+		if (MyThread != null && MyThread.IsAlive)
+		{
+			MyThread.Abort();
+		}
+		base.OnFormClosing(e);
+	}
+
 	protected override void Dispose(bool disposing)
 	{
 		if (disposing && components != null)
