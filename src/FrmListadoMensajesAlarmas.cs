@@ -32,7 +32,7 @@ namespace SyraRen.NET
         private void frmListadoMensajesAlarmas_Load(object sender, EventArgs e)
         {
             
-            this.Icon = new Icon("App.ico");
+            this.Icon = new Icon( Path.Combine( Path.GetDirectoryName( Application.ExecutablePath ), "App.ico" ) );
 
             // Builds the path from the executable's folder plus the sounds subfolder. SoundPlayer
             // reads the file only when it plays, so a missing file shows up as an error caught in
