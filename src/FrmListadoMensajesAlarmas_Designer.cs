@@ -200,6 +200,7 @@ namespace SyraRen.NET
             //
             this.NivelRiesgoTexto.HeaderText = "Riesgo";
             this.NivelRiesgoTexto.Name = "NivelRiesgoTexto";
+            this.NivelRiesgoTexto.ReadOnly = true;
             this.NivelRiesgoTexto.Width = 70;
             //
             // cmdEnterado
