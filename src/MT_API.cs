@@ -931,14 +931,14 @@ namespace SyraRen.NET
         }
 
         /// <summary>
-        /// Places id, nombre and scs into the URL path unchanged, separated by slashes, and sends
+        /// Places id, nombre and scs into the URL path, each escaped, separated by slashes, and sends
         /// DELETE. A non-success status gives the same Value "Error" reply as AgregarRangoAlarma.
         /// This method has no try, so transport or JSON errors reach the caller as exceptions, and
         /// a JSON null body is returned as null.
         /// </summary>
         public async Task<RespuestaAPI> EliminarRangoAlarma(string id, string nombre, string scs)
         {
-            var response = await Cliente.DeleteAsync(GlobalClass.MT_API_URL + "eliminarrangoalarma" + "/"+ id + "/" + nombre + "/" + scs );
+            var response = await Cliente.DeleteAsync(GlobalClass.MT_API_URL + "eliminarrangoalarma" + "/"+ Uri.EscapeDataString(id) + "/" + Uri.EscapeDataString(nombre) + "/" + Uri.EscapeDataString(scs) );
 
             if (response.IsSuccessStatusCode)
             {
