@@ -18,9 +18,9 @@ namespace SyraRen.NET
             {
                 Application.Run(new frmMainMenu());
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.ToString());
             }
 
         }
