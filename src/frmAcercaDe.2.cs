@@ -78,6 +78,10 @@ namespace SyraRen.NET
 				// error, shows this placeholder instead.
 				txtAcercaDe.AppendText(".....");
 			}
+			finally
+			{
+				webClient.Dispose();
+			}
 		}
 
 		private void CargarLogo()
@@ -117,17 +121,35 @@ namespace SyraRen.NET
 
 					// If the response gave no stream, the bitmap is still null and the logo stays
 					// blank.
-					picLogo.Image = bitmap;
+					MostrarLogo(bitmap);
 				}
 				catch
 				{
 					// A bad address, network error or undecodable image falls back to logo.png.
-					picLogo.Image = Image.FromFile("logo.png");
+					MostrarLogo(Image.FromFile("logo.png"));
 				}
 			}
 			else
 			{
-				picLogo.Image = Image.FromFile("logo.png");
+				MostrarLogo(Image.FromFile("logo.png"));
+			}
+		}
+
+		private void MostrarLogo(Image imagen)
+		{
+			if (picLogo.InvokeRequired)
+			{
+				try
+				{
+					picLogo.BeginInvoke(new Action<Image>(MostrarLogo), imagen);
+				}
+				catch (InvalidOperationException)
+				{
+				}
+			}
+			else
+			{
+				picLogo.Image = imagen;
 			}
 		}
 
