@@ -74,6 +74,10 @@ namespace SyraRen.NET
                 // Any exception, including one from a null Usuario.NombreAplicacion, ends here.
                 txtAcercaDe.AppendText(".....");
             }
+            finally
+            {
+                objWebClient.Dispose();
+            }
         }
 
         private void CargarLogo() {
@@ -110,16 +114,28 @@ namespace SyraRen.NET
                             response.Close();
                     }
 
-                    picLogo.Image = bitmap;
+                    MostrarLogo(bitmap);
                 }
                 catch
                 {
                     // logo.png is resolved against the process's current directory.
-                    picLogo.Image = Image.FromFile("logo.png");
+                    MostrarLogo(Image.FromFile("logo.png"));
                 }
             } else
             {
-                picLogo.Image = Image.FromFile("logo.png");
+                MostrarLogo(Image.FromFile("logo.png"));
+            }
+        }
+
+        private void MostrarLogo(Image imagen)
+        {
+            try
+            {
+                picLogo.BeginInvoke((MethodInvoker)delegate { picLogo.Image = imagen; });
+            }
+            catch (InvalidOperationException)
+            {
+                // The form was closed before the logo finished loading.
             }
         }
 
