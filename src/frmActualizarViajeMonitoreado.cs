@@ -34,6 +34,9 @@ namespace SyraRen.NET
 
     private void frmActualizarViajeMonitoreado_Load(object sender, System.EventArgs e)
     {
+      // Starts with the flag cleared so that a dialog closed without OK is not read as accepted.
+      GlobalClass.GlobalVariable2 = "";
+
       // Loads the icon from the working directory, so the file App.ico has to be there.
       Icon = new System.Drawing.Icon("App.ico");
 
