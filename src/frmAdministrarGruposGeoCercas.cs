@@ -287,7 +287,7 @@ namespace SyraRen.NET
 				}
 				if (dgGridViewCommands.RowCount > 200)
 				{
-					dgGridViewCommands.Rows.Clear();
+					Invoke((MethodInvoker)delegate { if (dgGridViewCommands.RowCount > 200) dgGridViewCommands.Rows.Clear(); });
 				}
 				if (GlobalClass.Idioma == "Spanish")
 				{
@@ -367,7 +367,7 @@ namespace SyraRen.NET
 				}
 				if (dgGridViewCommands.RowCount > 200)
 				{
-					dgGridViewCommands.Rows.Clear();
+					Invoke((MethodInvoker)delegate { if (dgGridViewCommands.RowCount > 200) dgGridViewCommands.Rows.Clear(); });
 				}
 				if (GlobalClass.Idioma == "Spanish")
 				{
@@ -526,7 +526,7 @@ namespace SyraRen.NET
 				}
 				if (dgGridViewCommands.RowCount > 200)
 				{
-					dgGridViewCommands.Rows.Clear();
+					Invoke((MethodInvoker)delegate { if (dgGridViewCommands.RowCount > 200) dgGridViewCommands.Rows.Clear(); });
 				}
 				if (GlobalClass.Idioma == "Spanish")
 				{
@@ -551,6 +551,15 @@ namespace SyraRen.NET
 			dgGridViewCommands.FirstDisplayedScrollingRowIndex = dgGridViewCommands.Rows.Count - 1;
 			dgGridViewCommands.Rows[dgGridViewCommands.Rows.Count - 1].Selected = true;
 			Habilitar();
+		}
+
+		protected override void OnFormClosing(FormClosingEventArgs e)
+		{
+			if ((MyThread != null) && (MyThread.IsAlive))
+			{
+				MyThread.Abort();
+			}
+			base.OnFormClosing(e);
 		}
 
 		/// <summary>
