@@ -15,6 +15,8 @@ namespace SyraRen.NET
 
         string RestoCadena="";
 
+        string strIdRutaEliminar = "";
+
         frmAgregarRutaReparto VentanaAgregarRuta;
 
         frmAsignarGeoCercasRutasReparto VentanaAsignarGeoCercasRutas;
@@ -97,6 +99,13 @@ namespace SyraRen.NET
                         }
                         dgGridViewCommands["Command_", dgGridViewCommands.RowCount - 1].Style.ForeColor = Color.Green;
                         dgGridViewCommands.FirstDisplayedScrollingRowIndex = dgGridViewCommands.Rows.Count - 1;
+                        for (int i = dgGridViewRutasReparto.RowCount - 1; i >= 0; i--)
+                        {
+                            if (dgGridViewRutasReparto["IdRuta", i].Value.ToString().Trim() == strIdRutaEliminar)
+                            {
+                                dgGridViewRutasReparto.Rows.RemoveAt(i);
+                            }
+                        }
                     }
                     break;
                 case "RRC":
@@ -209,6 +218,11 @@ namespace SyraRen.NET
                         }
                         dgGridViewCommands["Command_", dgGridViewCommands.RowCount - 1].Style.ForeColor = Color.Green;
                         dgGridViewCommands.FirstDisplayedScrollingRowIndex = dgGridViewCommands.Rows.Count - 1;
+                        if (VentanaAsignarGeoCercasRutas.dgGridViewGeoCercasAsignadas.SelectedRows.Count > 0)
+                        {
+                            VentanaAsignarGeoCercasRutas.dgGridViewGeoCercasAsignadas.Rows.RemoveAt(VentanaAsignarGeoCercasRutas.dgGridViewGeoCercasAsignadas.SelectedRows[0].Index);
+                        }
+                        VentanaAsignarGeoCercasRutas.lblNoRegistrosAsignados.Text = VentanaAsignarGeoCercasRutas.dgGridViewGeoCercasAsignadas.RowCount.ToString() + " registros";
                     }
                     Habilitar2();
                     break;
@@ -386,11 +400,11 @@ namespace SyraRen.NET
                     Deshabilitar();
                     strComando = "RRD|";
                     strComando += dgGridViewRutasReparto["IdRuta", dgGridViewRutasReparto.SelectedRows[0].Index].Value.ToString().Trim();
+                    strIdRutaEliminar = strComando.Substring(4);
                     if (objWinsock.CtlState == 7)
                     {
                         objWinsock.SendData(strComando);
                     }
-                    dgGridViewRutasReparto.Rows.RemoveAt(dgGridViewRutasReparto.SelectedRows[0].Index);
                     Habilitar();
                 }
             }
@@ -474,15 +488,16 @@ namespace SyraRen.NET
 
         private void cmdRemoverGeoCerca_Click(object sender, EventArgs e)
         {
+            if (VentanaAsignarGeoCercasRutas.dgGridViewGeoCercasAsignadas.SelectedRows.Count == 0)
+            {
+                return;
+            }
             strComando = "GRD|";
             strComando += VentanaAsignarGeoCercasRutas.dgGridViewGeoCercasAsignadas["IdRegistro", VentanaAsignarGeoCercasRutas.dgGridViewGeoCercasAsignadas.SelectedRows[0].Index].Value.ToString() + "|";
             if (objWinsock.CtlState == 7)
             {
                 objWinsock.SendData(strComando);
             }
-
-            VentanaAsignarGeoCercasRutas.dgGridViewGeoCercasAsignadas.Rows.RemoveAt(VentanaAsignarGeoCercasRutas.dgGridViewGeoCercasAsignadas.SelectedRows[0].Index);
-            VentanaAsignarGeoCercasRutas.lblNoRegistrosAsignados.Text = VentanaAsignarGeoCercasRutas.dgGridViewGeoCercasAsignadas.RowCount.ToString() + " registros";
 
             Deshabilitar2();
         }
