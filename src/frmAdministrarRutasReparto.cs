@@ -39,6 +39,7 @@ namespace SyraRen.NET
 		private DataGridViewTextBoxColumn LonGeoCerca;
 		public Label lblTipoRuta;
 		String RestoCadena = "";
+		String strIdRutaEliminar = "";
 
 		public frmAdministrarRutasReparto()
 		{
@@ -112,6 +113,14 @@ namespace SyraRen.NET
 							dgGridViewCommands[Command_.Index, dgGridViewCommands.RowCount - 1].Value = TextosApp.Get("ADMINISTRARRUTASREPARTO_ROUTE_DELETED_SUCCESSFULLY");
 							dgGridViewCommands[Command_.Index, dgGridViewCommands.RowCount - 1].Style.ForeColor = Color.Green;
 							dgGridViewCommands.FirstDisplayedScrollingRowIndex = dgGridViewCommands.Rows.Count - 1;
+
+							for (var i = dgGridViewRutasReparto.RowCount - 1; i >= 0; i--)
+							{
+								if (dgGridViewRutasReparto[IdRuta.Index, i].Value.ToString().Trim() == strIdRutaEliminar)
+									dgGridViewRutasReparto.Rows.RemoveAt(i);
+							}
+
+							lblNoRegistros.Text = dgGridViewRutasReparto.RowCount.ToString() + " registros";
 						}
 
 						break;
@@ -223,6 +232,11 @@ namespace SyraRen.NET
 							dgGridViewCommands[Command_.Index, dgGridViewCommands.RowCount - 1].Value = TextosApp.Get("ADMINISTRARRUTASREPARTO_GEO_FENCE_REMOVED_SUCCESSFULLY");
 							dgGridViewCommands[Command_.Index, dgGridViewCommands.RowCount - 1].Style.ForeColor = Color.Green;
 							dgGridViewCommands.FirstDisplayedScrollingRowIndex = dgGridViewCommands.Rows.Count - 1;
+
+							if (VentanaAsignarGeoCercasRutas.dgGridViewGeoCercasAsignadas.SelectedRows.Count > 0)
+								VentanaAsignarGeoCercasRutas.dgGridViewGeoCercasAsignadas.Rows.RemoveAt(VentanaAsignarGeoCercasRutas.dgGridViewGeoCercasAsignadas.SelectedRows[0].Index);
+
+							VentanaAsignarGeoCercasRutas.lblNoRegistrosAsignados.Text = VentanaAsignarGeoCercasRutas.dgGridViewGeoCercasAsignadas.RowCount.ToString() + " registros";
 						}
 
 						Habilitar2();
@@ -378,13 +392,13 @@ namespace SyraRen.NET
 					Deshabilitar();
 					strComando = "RRD|";
 					strComando += dgGridViewRutasReparto[IdRuta.Index, dgGridViewRutasReparto.SelectedRows[0].Index].Value.ToString().Trim();
+					strIdRutaEliminar = strComando.Substring(4);
 
 					if (objConexion.CtlState == 7)
 					{
 						objConexion.SendData(strComando);
 					}
 
-					dgGridViewRutasReparto.Rows.RemoveAt(dgGridViewRutasReparto.SelectedRows[0].Index);
 					Habilitar();
 				}
 			}
@@ -404,6 +418,11 @@ namespace SyraRen.NET
 			if (dgGridViewRutasReparto.SelectedRows.Count == 0)
 			{
 				return;
+			}
+
+			if (VentanaAsignarGeoCercasRutas != null)
+			{
+				VentanaAsignarGeoCercasRutas.Dispose();
 			}
 
 			VentanaAsignarGeoCercasRutas = new frmAsignarGeoCercasRutasReparto();
@@ -430,9 +449,9 @@ namespace SyraRen.NET
 			if (objConexion.CtlState == 7)
 			{
 				objConexion.SendData(strComando);
+				Deshabilitar2();
 			}
 
-			Deshabilitar2();
 			VentanaAsignarGeoCercasRutas.ShowDialog();
 		}
 
@@ -445,13 +464,17 @@ namespace SyraRen.NET
 			if (objConexion.CtlState == 7)
 			{
 				objConexion.SendData(strComando);
+				Deshabilitar2();
 			}
-
-			Deshabilitar2();
 		}
 
 		private void cmdAsignarGeoCerca_Click(object sender, EventArgs e)
 		{
+			if (VentanaAsignarGeoCercasRutas.dgGridViewGeoCercas.SelectedRows.Count == 0)
+			{
+				return;
+			}
+
 			strComando = "GRC|";
 			strComando += VentanaAsignarGeoCercasRutas.txtIdRuta.Text + "|";
 			strComando += VentanaAsignarGeoCercasRutas.dgGridViewGeoCercas[VentanaAsignarGeoCercasRutas.GeoCerca.Index, VentanaAsignarGeoCercasRutas.dgGridViewGeoCercas.SelectedRows[0].Index].Value.ToString() + "|";
@@ -463,9 +486,8 @@ namespace SyraRen.NET
 			if (objConexion.CtlState == 7)
 			{
 				objConexion.SendData(strComando);
+				Deshabilitar2();
 			}
-
-			Deshabilitar2();
 		}
 
 		private void cmdRemoverGeoCerca_Click(object sender, EventArgs e)
@@ -481,11 +503,8 @@ namespace SyraRen.NET
 			if (objConexion.CtlState == 7)
 			{
 				objConexion.SendData(strComando);
+				Deshabilitar2();
 			}
-
-			VentanaAsignarGeoCercasRutas.dgGridViewGeoCercasAsignadas.Rows.RemoveAt(VentanaAsignarGeoCercasRutas.dgGridViewGeoCercasAsignadas.SelectedRows[0].Index);
-			VentanaAsignarGeoCercasRutas.lblNoRegistrosAsignados.Text = VentanaAsignarGeoCercasRutas.dgGridViewGeoCercasAsignadas.RowCount.ToString() + " registros";
-			Deshabilitar2();
 		}
 
 		private void Habilitar2()
