@@ -280,7 +280,7 @@ namespace SyraRen.NET
         /// </summary>
         private void dgGridViewGrupos_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.ColumnIndex == 0)
+            if (e.ColumnIndex == 0 && e.RowIndex >= 0)
             {
                 if (dgGridViewGrupos["Seleccionado", e.RowIndex].Value == null)
                     dgGridViewGrupos["Seleccionado", e.RowIndex].Value = true;
