@@ -80,7 +80,7 @@ namespace SyraRen.NET
                     // Earlier markers are removed so only one vertical line is shown at a time.
                     this.myPane.GraphObjList.Clear();
 
-                    this.LineaValorActual = new ZedGraph.LineObj(Color.Red, 30.0, Convert.ToDouble(myPane.YAxis.Scale.Min), 30.0, Convert.ToDouble(myPane.YAxis.Scale.Max));
+                    this.LineaValorActual = new ZedGraph.LineObj(Color.Red, x, Convert.ToDouble(myPane.YAxis.Scale.Min), x, Convert.ToDouble(myPane.YAxis.Scale.Max));
                     this.LineaValorActual.Line.Style = System.Drawing.Drawing2D.DashStyle.Dash;
                     this.LineaValorActual.Line.Width = Convert.ToSingle(1.0);
                     this.myPane.GraphObjList.Add(this.LineaValorActual);
@@ -286,6 +286,7 @@ namespace SyraRen.NET
         /// </summary>
         private void ProcesarCadena(string strCadena)
         {
+            int intRegistros = IndiceMedicion.Count;
             try
             {
                 if (strCadena.StartsWith("@") == true)
@@ -439,6 +440,30 @@ namespace SyraRen.NET
             }
             catch
             {
+                // A record that cannot be read whole is dropped from every list so they stay
+                // index-aligned, and it is still counted as received.
+                RecortarLista(IndiceMedicion, intRegistros);
+                RecortarLista(Medicion1, intRegistros);
+                RecortarLista(Medicion2, intRegistros);
+                RecortarLista(Medicion3, intRegistros);
+                RecortarLista(Medicion4, intRegistros);
+                RecortarLista(Medicion5, intRegistros);
+                RecortarLista(Medicion6, intRegistros);
+                RecortarLista(Medicion7, intRegistros);
+                RecortarLista(Medicion8, intRegistros);
+                RecortarLista(NombreColumnas, intRegistros);
+                if (strCadena.StartsWith("RCH") == true)
+                {
+                    this.Contador++;
+                }
+            }
+        }
+
+        private static void RecortarLista(System.Collections.IList lista, int cantidad)
+        {
+            while (lista.Count > cantidad)
+            {
+                lista.RemoveAt(lista.Count - 1);
             }
         }
 
