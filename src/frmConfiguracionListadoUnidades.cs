@@ -91,6 +91,10 @@ public class frmConfiguracionListadoUnidades : Form
 
 	private void cmdAceptar_Click(object sender, EventArgs e)
 	{
+		if (txtAnchoColumna.ContainsFocus)
+		{
+			txtAnchoColumna_Leave(sender, e);
+		}
 		GuardarConfiguracionGrid();
 		this.Close();
 	}
@@ -173,8 +177,12 @@ public class frmConfiguracionListadoUnidades : Form
 
 	private void lstColumnas_SelectedIndexChanged(object sender, EventArgs e)
 	{
-		// This assumes FocusedItem is non-null. The event also fires when the selection is
-		// cleared.
+		// The event also fires when the selection is cleared, so a missing FocusedItem is
+		// skipped.
+		if (lstColumnas.FocusedItem == null)
+		{
+			return;
+		}
 		txtAnchoColumna.Text = lstColumnas.FocusedItem.SubItems[2].Text;
 		txtAnchoColumna.ReadOnly = false;
 	}
@@ -185,8 +193,8 @@ public class frmConfiguracionListadoUnidades : Form
 		{
 			return;
 		}
-		// The width is committed only when the spinner loses focus, so edits apply to whichever
-		// row is focused at that moment.
+		// The width is committed when the spinner loses focus or when OK is accepted while it has
+		// focus, so edits apply to whichever row is focused at that moment.
 		lstColumnas.Items[lstColumnas.FocusedItem.Index].SubItems[2].Text = txtAnchoColumna.Text;
 	}
 
