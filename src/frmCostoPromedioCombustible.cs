@@ -58,7 +58,11 @@ public partial class frmCostoPromedioCombustible
         txtPrecioPromedioNoviembre.Text = "";
         txtPrecioPromedioDiciembre.Text = "";
 
-        CostoCombustible Costo = await objMT_API.GetCostoCombustible(Usuario.UserID, Usuario.Password, comYearPrecioPromedio.Text, Usuario.scs);
+        string YearBuscado = comYearPrecioPromedio.Text;
+        CostoCombustible Costo = await objMT_API.GetCostoCombustible(Usuario.UserID, Usuario.Password, YearBuscado, Usuario.scs);
+
+        // A load for a year that is no longer selected is discarded.
+        if (comYearPrecioPromedio.Text != YearBuscado) { return; }
 
         // An empty ErrorMsg means the load succeeded.
         if (Costo.ErrorMsg == "")
