@@ -145,8 +145,9 @@ namespace SyraRen.NET
                 objGeocoding = Clases.Geocoding.Instance;
 
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -561,8 +562,9 @@ namespace SyraRen.NET
                     ));
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
     }
