@@ -86,8 +86,8 @@ namespace SyraRen.NET
         {
             try
             {
-                // Any exception from here to the end of Load is caught and ignored, so a missing
-                // App.ico in the working directory skips every later setup step.
+                // Any exception from here to the end of Load is caught, shown and closes the form,
+                // so a missing App.ico in the working directory skips every later setup step.
                 CheckForIllegalCrossThreadCalls = false;
                 Icon = new Icon("App.ico");
 
@@ -239,10 +239,10 @@ namespace SyraRen.NET
                 objGeocoding = Geocoding.Instance;
 
             }
-            catch
-
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                Close();
             }
 
         }
