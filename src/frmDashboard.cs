@@ -92,9 +92,9 @@ namespace SyraRen.NET
         }
         private void frmDashboard_Load(object sender, EventArgs e)
         {
-            // The path is relative to the working directory, and the constructor throws if App.ico
-            // is not there.
-            Icon = new Icon("App.ico");
+            // The path is taken from the application's startup folder, and the constructor throws
+            // if App.ico is not there.
+            Icon = new Icon(System.IO.Path.Combine(Application.StartupPath, "App.ico"));
         }
         /// <summary>
         /// The curve indexes are fixed: 0 to 2 are tanks 1 to 3, 3 is speed and 4 is the odometer.
