@@ -26,10 +26,28 @@ namespace SyraRen.NET
         double[] ValoresY;
         string[] Categorias;
 
+        private class ComparadorNumericoDescendente : System.Collections.IComparer
+        {
+            private readonly string columna;
+
+            public ComparadorNumericoDescendente(string columna)
+            {
+                this.columna = columna;
+            }
+
+            public int Compare(object x, object y)
+            {
+                double a, b;
+                double.TryParse(Convert.ToString(((DataGridViewRow)x).Cells[columna].Value), out a);
+                double.TryParse(Convert.ToString(((DataGridViewRow)y).Cells[columna].Value), out b);
+                return b.CompareTo(a);
+            }
+        }
+
 
         private void frmDashboardCementera_Load(object sender, EventArgs e)
         {
-            this.Icon = new System.Drawing.Icon("App.ico");
+            this.Icon = new System.Drawing.Icon(System.IO.Path.Combine(Application.StartupPath, "App.ico"));
             // en-US culture makes double.Parse and ToString use '.' as the decimal point, which
             // matches how the grid values are written and read back. It also sets the culture
             // behind DateTime.Now.ToString in the status labels.
@@ -39,10 +57,10 @@ namespace SyraRen.NET
             Control.CheckForIllegalCrossThreadCalls = false;
             Separator = new char[1];
             Separator[0] = '$';
-            // The timer is enabled and then stopped so that ticks only begin once
-            // objWinsock_ConnectEvent calls Start.
+            // The timer is started here so that a failed first connect is retried on a later
+            // tick; objWinsock_ConnectEvent calls Start again once connected.
             timerEstadisticas.Enabled = true;
-            timerEstadisticas.Stop();
+            timerEstadisticas.Start();
             if (GlobalClass.Idioma == "Spanish")
             {
                 lblEstatus.Text = "Conectando, por favor espere...";
@@ -54,8 +72,8 @@ namespace SyraRen.NET
             // Connect is asynchronous; the first request is sent from objWinsock_ConnectEvent once
             // the connection is up.
             objWinsock.Connect(GlobalClass.IPServidor, GlobalClass.PuertoTCP);
-            // Both pickers default to today. The live timer reads txtFechaInicio for its request,
-            // so the live range follows whatever the start picker holds.
+            // Both pickers default to today. The live timer requests today's date, whatever the
+            // pickers hold.
             txtFechaInicio.Value = DateTime.Now.Date;
             txtFechaTermino.Value = DateTime.Now.Date;
         }
@@ -161,6 +179,8 @@ namespace SyraRen.NET
             if (strSplit[strSplit.Length - 1] == "@")
             {
                 RestoCadena = "";
+                picProgreso.Visible = false;
+                lblMensajeEspera.Visible = false;
 
                 GraficarCantidadViajes();
                 GraficarKmPlanta();
@@ -267,11 +287,11 @@ namespace SyraRen.NET
         /// <summary>
         /// Runs every 180000 ms (3 minutes) as set in the designer. In live mode it re-requests the
         /// figures; when the socket reports state 8 or 9 it closes and reconnects. In history mode
-        /// it returns early, so no reconnect is attempted.
+        /// it returns early only while connected, so a lost connection is still reconnected.
         /// </summary>
         private void timerEstadisticas_Tick(object sender, EventArgs e)
         {
-            if (!GlobalClass.DashboardViajesVivo)
+            if (!GlobalClass.DashboardViajesVivo && objWinsock.CtlState == 7)
             {
                 return;
             }
@@ -279,13 +299,13 @@ namespace SyraRen.NET
             {
                 strComando = "EVC|";
                 strComando = strComando + Usuario.UserID + "|";
-                // Both dates come from txtFechaInicio, so the request covers a single day.
-                strComando = strComando + txtFechaInicio.Value.Month.ToString().PadLeft(2, '0') + "/";
-                strComando = strComando + txtFechaInicio.Value.Day.ToString().PadLeft(2, '0') + "/";
-                strComando = strComando + txtFechaInicio.Value.Year.ToString() + "|";
-                strComando = strComando + txtFechaInicio.Value.Month.ToString().PadLeft(2, '0') + "/";
-                strComando = strComando + txtFechaInicio.Value.Day.ToString().PadLeft(2, '0') + "/";
-                strComando = strComando + txtFechaInicio.Value.Year.ToString() + "|";
+                // Both dates are today's date, so the request covers a single day.
+                strComando = strComando + DateTime.Now.Month.ToString().PadLeft(2, '0') + "/";
+                strComando = strComando + DateTime.Now.Day.ToString().PadLeft(2, '0') + "/";
+                strComando = strComando + DateTime.Now.Year.ToString() + "|";
+                strComando = strComando + DateTime.Now.Month.ToString().PadLeft(2, '0') + "/";
+                strComando = strComando + DateTime.Now.Day.ToString().PadLeft(2, '0') + "/";
+                strComando = strComando + DateTime.Now.Year.ToString() + "|";
                 if (objWinsock.CtlState == 7)
                 {
                     objWinsock.SendData(strComando);
@@ -762,9 +782,9 @@ namespace SyraRen.NET
                 }
             }
 
-            // The cells hold strings, so the DataGridView sort compares them as text: "9" ranks
-            // above "12". Top-ten selection relies on this order.
-            dgGridViewEstadisticasUnidades2.Sort(this.dgGridViewEstadisticasUnidades2.Columns["OverSpeedQtyDay2"], ListSortDirection.Descending);
+            // The cells hold strings, so the sort parses them as numbers: "12" ranks above "9".
+            // Top-ten selection relies on this order.
+            dgGridViewEstadisticasUnidades2.Sort(new ComparadorNumericoDescendente("OverSpeedQtyDay2"));
 
             // Here the top-N cap is taken from the filtered scratch grid, so units with zero
             // events never fill a slot.
@@ -824,7 +844,7 @@ namespace SyraRen.NET
 
         /// <summary>
         /// Shows the ten highest maximum speeds. All units are copied unfiltered into the scratch
-        /// grid and sorted by MaxSpeedDay2 as text, so "95" can rank above "120".
+        /// grid and sorted by MaxSpeedDay2 as a number, so "120" ranks above "95".
         /// </summary>
         public void GraficarMaxOverSpeed()
         {
@@ -858,7 +878,7 @@ namespace SyraRen.NET
                 dgGridViewEstadisticasUnidades2["OverSpeedQtyDay2", dgGridViewEstadisticasUnidades2.RowCount - 1].Value = this.dgGridViewEstadisticasUnidades["OverSpeedQtyDay", i].Value;
             }
 
-            dgGridViewEstadisticasUnidades2.Sort(this.dgGridViewEstadisticasUnidades2.Columns["MaxSpeedDay2"], ListSortDirection.Descending);
+            dgGridViewEstadisticasUnidades2.Sort(new ComparadorNumericoDescendente("MaxSpeedDay2"));
             
             // The cap is counted on the source grid, which matches the scratch grid here only
             // because this method copies every row.
@@ -928,14 +948,22 @@ namespace SyraRen.NET
             dgGridViewEstadisticas.SelectAll();
             // The second argument keeps the copied data on the clipboard after the application
             // exits.
-            Clipboard.SetDataObject(dgGridViewEstadisticas.GetClipboardContent(), true);
+            DataObject objContenido = dgGridViewEstadisticas.GetClipboardContent();
+            if (objContenido != null)
+            {
+                Clipboard.SetDataObject(objContenido, true);
+            }
             dgGridViewEstadisticas.ClearSelection();
         }
 
         private void cmdCopiarInformacionUnidades_Click(object sender, EventArgs e)
         {
             this.dgGridViewEstadisticasUnidades.SelectAll();
-            Clipboard.SetDataObject(this.dgGridViewEstadisticasUnidades.GetClipboardContent(), true);
+            DataObject objContenido = this.dgGridViewEstadisticasUnidades.GetClipboardContent();
+            if (objContenido != null)
+            {
+                Clipboard.SetDataObject(objContenido, true);
+            }
             this.dgGridViewEstadisticasUnidades.ClearSelection();
         }
 
@@ -970,8 +998,8 @@ namespace SyraRen.NET
         }
 
         /// <summary>
-        /// Sends the chosen date range. The wait indicator is shown here and is never hidden in the
-        /// code shown, even after the reply arrives.
+        /// Sends the chosen date range. The wait indicator is shown here and is hidden when the
+        /// reply batch ends, or at once when the send is skipped.
         /// </summary>
         private void cmdConsultarHistorial_Click(object sender, EventArgs e)
         {
@@ -993,11 +1021,16 @@ namespace SyraRen.NET
             {
                 objWinsock.SendData(strComando);
             }
+            else
+            {
+                picProgreso.Visible = false;
+                lblMensajeEspera.Visible = false;
+            }
         }
 
         /// <summary>
         /// Returning to live mode sends today's request at once, without waiting for the next timer
-        /// tick; later ticks use txtFechaInicio's date instead.
+        /// tick; later ticks also request today's date.
         /// </summary>
         private void cmdMonitoreoVivo_Click(object sender, EventArgs e)
         {
