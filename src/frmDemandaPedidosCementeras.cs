@@ -31,8 +31,8 @@ namespace SyraRen.NET
             {
                 rutaArchivo = c.FileName;
                 nombreArchivo = Path.GetExtension(rutaArchivo);
-                // The comparison is case sensitive, so ".CSV" is rejected.
-                if (nombreArchivo.CompareTo(".csv") == 0)
+                // The comparison ignores case, so ".CSV" is accepted.
+                if (string.Equals(nombreArchivo, ".csv", StringComparison.OrdinalIgnoreCase))
                 {
                     try
                     {
@@ -79,7 +79,7 @@ namespace SyraRen.NET
                         strValores = strLinea.Split(SeparadorComa);
 
                         // The first line is taken as the header and skipped.
-                        if (intNoLinea != 1)
+                        if (intNoLinea != 1 && strValores.Length >= 5)
                         {
                             // Columns are read by position: 0 customer name, 1 customer number, 2
                             // site name, 3 site number, 4 quadrant. The split is on every comma,
@@ -111,6 +111,13 @@ namespace SyraRen.NET
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
+                if (stReader != null)
+                {
+                    stReader.Close();
+                }
             }
         }
 
@@ -167,7 +174,7 @@ namespace SyraRen.NET
 
         private void frmDemandaPedidosCementeras_Load(object sender, EventArgs e)
         {
-            Icon = new Icon("App.ico");
+            Icon = new Icon(System.IO.Path.Combine(Application.StartupPath, "App.ico"));
             // Click handling calls objMT_API, so it relies on this Load step having run first.
             objMT_API = MT_API.Instance;
             // The lists live in GlobalClass, so reopening the window shows the last loaded file.
