@@ -189,9 +189,9 @@ namespace SyraRen.NET
 
 		private void frmDetallesHistorial_Load(System.Object sender, System.EventArgs e)
 		{
-			// "App.ico" is resolved against the current working directory. If the file is missing
+			// "App.ico" is taken from the application's startup folder. If the file is missing
 			// there, the form fails to load.
-			Icon = new Icon("App.ico");
+			Icon = new Icon(System.IO.Path.Combine(Application.StartupPath, "App.ico"));
 			if (GlobalClass.NombrePC == "DEVPC02" || GlobalClass.NombrePC == "DEVPC03xx") {
 				cmdCrearRutaHistorial.Visible = true;
 			}
@@ -267,7 +267,7 @@ namespace SyraRen.NET
 				try {
 					// ".kml" is appended to whatever name the dialog returns, so a name typed with
 					// the extension ends in ".kml.kml".
-					StreamWriter googleearth = new StreamWriter(dlgGuardarArchivo.FileName + ".kml");
+					using (StreamWriter googleearth = new StreamWriter(dlgGuardarArchivo.FileName + ".kml")) {
 					googleearth.WriteLine("<?xml version='1.0' encoding='UTF-8'?>");
 					googleearth.WriteLine("<kml xmlns='http://earth.google.com/kml/2.2'>");
 					googleearth.WriteLine("<Document>");
@@ -440,6 +440,7 @@ namespace SyraRen.NET
 					// Close flushes the buffered writer. Until this line runs, the file on disk
 					// may be incomplete.
 					googleearth.Close();
+					}
 				} catch (Exception ex) {
 					// Dialog, parse and index errors all end here. The user sees only the message,
 					// and the export stops at the row that failed.
@@ -497,22 +498,26 @@ namespace SyraRen.NET
 				case "Group View":
 					dgGridViewDetallado.SelectAll();
 					// Passing true keeps the data on the clipboard after the application exits.
-					Clipboard.SetDataObject(dgGridViewDetallado.GetClipboardContent(), true);
+					if (dgGridViewDetallado.RowCount > 0)
+						Clipboard.SetDataObject(dgGridViewDetallado.GetClipboardContent(), true);
 					dgGridViewDetallado.ClearSelection();
 					break;
 				case "Agrupar":
 					dgGridViewDetallado.SelectAll();
-					Clipboard.SetDataObject(dgGridViewDetallado.GetClipboardContent(), true);
+					if (dgGridViewDetallado.RowCount > 0)
+						Clipboard.SetDataObject(dgGridViewDetallado.GetClipboardContent(), true);
 					dgGridViewDetallado.ClearSelection();
 					break;
 				case "Detailed View":
 					dgGridViewHistorial.SelectAll();
-					Clipboard.SetDataObject(dgGridViewHistorial.GetClipboardContent(), true);
+					if (dgGridViewHistorial.RowCount > 0)
+						Clipboard.SetDataObject(dgGridViewHistorial.GetClipboardContent(), true);
 					dgGridViewHistorial.ClearSelection();
 					break;
 				case "Detalles":
 					dgGridViewHistorial.SelectAll();
-					Clipboard.SetDataObject(dgGridViewHistorial.GetClipboardContent(), true);
+					if (dgGridViewHistorial.RowCount > 0)
+						Clipboard.SetDataObject(dgGridViewHistorial.GetClipboardContent(), true);
 					dgGridViewHistorial.ClearSelection();
 					break;
 			}
@@ -534,7 +539,7 @@ namespace SyraRen.NET
 			if ((dlgGuardarRespaldo.ShowDialog()) == DialogResult.OK) {
 				try {
 					// ".bak" is appended to the chosen name in the same way as the KML export.
-					StreamWriter hwd = new StreamWriter(dlgGuardarRespaldo.FileName + ".bak");
+					using (StreamWriter hwd = new StreamWriter(dlgGuardarRespaldo.FileName + ".bak")) {
 					string Linea = "";
 					for (int i = 0; i <= dgGridViewDetallado.RowCount - 1; i++) {
 						// Each line is "RHB" followed by pipe-separated fields with no trailing
@@ -578,6 +583,7 @@ namespace SyraRen.NET
 						hwd.WriteLine(Linea);
 					}
 					hwd.Close();
+					}
 				} catch (Exception error) {
 					MessageBox.Show(error.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				}
@@ -591,7 +597,7 @@ namespace SyraRen.NET
 			// The report base folder is RutaReportes with "indexreports.asp" removed. The query
 			// values come from the hidden labels, which must already hold the unit, dates and
 			// hours of the loaded history.
-			Eventos.url = GlobalClass.RutaReportes.Replace("indexreports.asp", "") + "uik_detallesincidentesmanejo.aspx?user=" + Usuario.UserID + "&type=" + Usuario.TipoUsuario + "&unitid=" + GlobalClass.IDUtilizado + "&p=" + Usuario.PasswordEncriptado + "&logo=" + Usuario.RutaLogo + "&db=" + GlobalClass.DBUtilizada.ToString() + "&lang=" + GlobalClass.Idioma + "&uid=" + lblUnitID.Text + "&ude=" + lblUnidad.Text + "&sdt=" + lblFechaInicio.Text + "&edt=" + lblFechaTermino.Text + "&sti=" + lblHoraInicio.Text + "&eti=" + lblHoraTermino.Text;
+			Eventos.url = GlobalClass.RutaReportes.Replace("indexreports.asp", "") + "uik_detallesincidentesmanejo.aspx?user=" + Usuario.UserID + "&type=" + Usuario.TipoUsuario + "&unitid=" + GlobalClass.IDUtilizado + "&p=" + Usuario.PasswordEncriptado + "&logo=" + Uri.EscapeDataString(Usuario.RutaLogo ?? "") + "&db=" + GlobalClass.DBUtilizada.ToString() + "&lang=" + GlobalClass.Idioma + "&uid=" + lblUnitID.Text + "&ude=" + Uri.EscapeDataString(lblUnidad.Text) + "&sdt=" + lblFechaInicio.Text + "&edt=" + lblFechaTermino.Text + "&sti=" + lblHoraInicio.Text + "&eti=" + lblHoraTermino.Text;
 			Eventos.Show();
 		}
 
@@ -601,7 +607,7 @@ namespace SyraRen.NET
 			Eventos.Text = "Ahorro Energetico en la Conduccion - " + lblUnitID.Text;
 			// This report sends lblNoEconomico as "ude" and adds the server parameter. The
 			// driving-pattern report sends lblUnidad instead.
-			Eventos.url = GlobalClass.RutaReportes.Replace("indexreports.asp", "") + "uik_rpmunidad.aspx?user=" + Usuario.UserID + "&type=" + Usuario.TipoUsuario + "&unitid=" + GlobalClass.IDUtilizado + "&lang=" + GlobalClass.Idioma + "&p=" + Usuario.PasswordEncriptado + "&logo=" + Usuario.RutaLogo + "&db=" + GlobalClass.DBUtilizada.ToString() + "&server=" + GlobalClass.ServidorEncriptado + "&uid=" + lblUnitID.Text + "&ude=" + lblNoEconomico.Text + "&sdt=" + lblFechaInicio.Text + "&edt=" + lblFechaTermino.Text + "&sti=" + lblHoraInicio.Text + "&eti=" + lblHoraTermino.Text;
+			Eventos.url = GlobalClass.RutaReportes.Replace("indexreports.asp", "") + "uik_rpmunidad.aspx?user=" + Usuario.UserID + "&type=" + Usuario.TipoUsuario + "&unitid=" + GlobalClass.IDUtilizado + "&lang=" + GlobalClass.Idioma + "&p=" + Usuario.PasswordEncriptado + "&logo=" + Uri.EscapeDataString(Usuario.RutaLogo ?? "") + "&db=" + GlobalClass.DBUtilizada.ToString() + "&server=" + GlobalClass.ServidorEncriptado + "&uid=" + lblUnitID.Text + "&ude=" + Uri.EscapeDataString(lblNoEconomico.Text) + "&sdt=" + lblFechaInicio.Text + "&edt=" + lblFechaTermino.Text + "&sti=" + lblHoraInicio.Text + "&eti=" + lblHoraTermino.Text;
 			Eventos.Show();
 		}
 
