@@ -105,6 +105,8 @@ namespace SyraRen.NET
             // The page is always written to Route.html beside the executable, replacing any
             // earlier copy, so the process needs write access to that folder.
             StreamWriter writer = new StreamWriter(Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath.ToString()).ToString() + @"\Route.html");
+            try
+            {
             writer.WriteLine("<!DOCTYPE html PUBLIC '-//W3C//DTD XHTML 1.0 Transitional//EN' 'http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd'>");
             writer.WriteLine("<html xmlns='http://www.w3.org/1999/xhtml'>");
             writer.WriteLine("<head>");
@@ -235,9 +237,13 @@ namespace SyraRen.NET
             }
             writer.WriteLine("</body>");
             writer.WriteLine("</html>");
+            }
+            finally
+            {
             // The writer must be closed before the file is opened so the page is flushed to disk;
-            // an exception before this line leaves the file open.
+            // it is also closed when an exception occurs while writing.
             writer.Close();
+            }
             // Process.Start opens the page with whatever program the shell associates with .html
             // files.
             System.Diagnostics.Process.Start(Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath.ToString()).ToString() + @"\Route.html");
