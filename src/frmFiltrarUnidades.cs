@@ -34,9 +34,9 @@ namespace SyraRen.NET
         
         private void frmFiltrarUnidades_Load(object sender, EventArgs e)
         {
-            // The icon path is relative, so it resolves against the process working directory, not
-            // the executable's folder.
-            Icon = new Icon("App.ico");
+            // The icon path is built from the executable's folder, so it does not depend on the
+            // process working directory.
+            Icon = new Icon(System.IO.Path.Combine(Application.StartupPath, "App.ico"));
             // Verifica version de idioma
             if (GlobalClass.Idioma == "Spanish") // Version en español
             {
