@@ -23,6 +23,7 @@ namespace SyraRen.NET
         /// do not restart the timer.
         /// </summary>
         private bool UbicacionInicial = true;
+        private bool CierreEnCurso = false;
         private IContainer components;
         private Label lblError;
         string BrowserURL;
@@ -43,7 +44,7 @@ namespace SyraRen.NET
 
         private void frmGoogleMapsStreetView_Load(object sender, EventArgs e)
         {
-            Icon = new Icon("App.ico");
+            Icon = new Icon(System.IO.Path.Combine(Application.StartupPath, "App.ico"));
             if (GlobalClass.Idioma == "Spanish")
             {
                 chkAnimacionContinua.Text = "Animacion Continua";
@@ -97,6 +98,10 @@ namespace SyraRen.NET
 
         private void webViewMapStreetView_CoreWebView2InitializationCompleted(object sender, CoreWebView2InitializationCompletedEventArgs e)
         {
+            if (!e.IsSuccess || webViewMapStreetView.CoreWebView2 == null)
+            {
+                return;
+            }
             webViewMapStreetView.CoreWebView2.Settings.AreBrowserAcceleratorKeysEnabled = false;
             webViewMapStreetView.CoreWebView2.Settings.IsStatusBarEnabled = false;
             // Sent here and again on NavigationCompleted because either may fire before the page
@@ -166,11 +171,19 @@ namespace SyraRen.NET
 
         private void frmGoogleMapsStreetView_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Posts another Close while this one is still in progress; when the queued call runs,
-            // closing repeats and this handler fires again.
+            // Posts one more Close while this one is still in progress; when the queued call runs,
+            // closing repeats once.
+            if (e.Cancel || CierreEnCurso)
+            {
+                return;
+            }
+            CierreEnCurso = true;
             this.BeginInvoke(new MethodInvoker(() =>
             {
-                this.Close();
+                if (!this.IsDisposed)
+                {
+                    this.Close();
+                }
             }));
         }
         protected override void Dispose(bool disposing)
