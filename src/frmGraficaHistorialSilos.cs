@@ -16,7 +16,7 @@ namespace SyraRen.NET
 
         private void frmGraficaHistorialSilos_Load(object sender, EventArgs e)
         {
-            this.Icon = new Icon("App.ico");
+            this.Icon = new Icon(System.IO.Path.Combine(Application.StartupPath, "App.ico"));
 
             // The designer holds the English texts, so only Spanish needs overriding here.
             if (GlobalClass.Idioma == "Spanish")
@@ -119,27 +119,27 @@ namespace SyraRen.NET
                 System.Windows.Forms.DataVisualization.Charting.ChartImageFormat format = System.Windows.Forms.DataVisualization.Charting.ChartImageFormat.Bmp;
                 // The format is chosen from the file name's ending. Any other ending keeps the Bmp
                 // default set above.
-                if (saveFileDialog1.FileName.EndsWith("bmp"))
+                if (saveFileDialog1.FileName.EndsWith("bmp", StringComparison.OrdinalIgnoreCase))
                 {
                     format = System.Windows.Forms.DataVisualization.Charting.ChartImageFormat.Bmp;
                 }
-                else if (saveFileDialog1.FileName.EndsWith("jpg"))
+                else if (saveFileDialog1.FileName.EndsWith("jpg", StringComparison.OrdinalIgnoreCase))
                 {
                     format = System.Windows.Forms.DataVisualization.Charting.ChartImageFormat.Jpeg;
                 }
-                else if (saveFileDialog1.FileName.EndsWith("emf"))
+                else if (saveFileDialog1.FileName.EndsWith("emf", StringComparison.OrdinalIgnoreCase))
                 {
                     format = System.Windows.Forms.DataVisualization.Charting.ChartImageFormat.Emf;
                 }
-                else if (saveFileDialog1.FileName.EndsWith("gif"))
+                else if (saveFileDialog1.FileName.EndsWith("gif", StringComparison.OrdinalIgnoreCase))
                 {
                     format = System.Windows.Forms.DataVisualization.Charting.ChartImageFormat.Gif;
                 }
-                else if (saveFileDialog1.FileName.EndsWith("png"))
+                else if (saveFileDialog1.FileName.EndsWith("png", StringComparison.OrdinalIgnoreCase))
                 {
                     format = System.Windows.Forms.DataVisualization.Charting.ChartImageFormat.Png;
                 }
-                else if (saveFileDialog1.FileName.EndsWith("tif"))
+                else if (saveFileDialog1.FileName.EndsWith("tif", StringComparison.OrdinalIgnoreCase))
                 {
                     format = System.Windows.Forms.DataVisualization.Charting.ChartImageFormat.Tiff;
                 }
@@ -170,6 +170,8 @@ namespace SyraRen.NET
             // The report is rewritten at the same fixed path beside the executable each time,
             // replacing the previous one.
             System.IO.StreamWriter Escritura = new System.IO.StreamWriter(System.IO.Path.GetDirectoryName(Application.ExecutablePath.ToString()) + "\\HistorialSilos.html");
+            try
+            {
             Escritura.WriteLine("<!DOCTYPE html PUBLIC '-//W3C//DTD XHTML 1.0 Transitional//EN' 'http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd'>");
             Escritura.WriteLine("<html xmlns='http://www.w3.org/1999/xhtml'>");
             Escritura.WriteLine("<head>");
@@ -261,9 +263,8 @@ namespace SyraRen.NET
             this.objGrafica.Size = new Size(730,400);
            
 
-            // This relative path resolves against the process's current directory, not the
-            // executable's folder.
-            this.objGrafica.SaveImage("silo.png", FormatoGrafica);
+            // The image is written beside the executable, next to the report that references it.
+            this.objGrafica.SaveImage(System.IO.Path.GetDirectoryName(Application.ExecutablePath.ToString()) + "\\silo.png", FormatoGrafica);
 
             // Docking is restored so the on-screen chart fills its panel again.
             this.objGrafica.Dock = DockStyle.Fill;
@@ -321,7 +322,11 @@ namespace SyraRen.NET
 
             Escritura.WriteLine("</body>");
             Escritura.WriteLine("</html>");
+            }
+            finally
+            {
             Escritura.Close();
+            }
 
             // The report opens in whatever program the shell associates with .html.
             System.Diagnostics.Process.Start(System.IO.Path.GetDirectoryName(Application.ExecutablePath.ToString()) + "\\HistorialSilos.html");
