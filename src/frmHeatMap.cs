@@ -35,7 +35,7 @@ namespace SyraRen.NET
             comTipoHeatMap.SelectedIndex = 0;
             txtFechaInicio.Value = DateTime.Today.AddDays(-7);
             txtFechaTermino.Value = DateTime.Today;
-            Icon = new Icon("App.ico");
+            Icon = new Icon(System.IO.Path.Combine(Application.StartupPath, "App.ico"));
         }
 
         private void cmdAcepar_Click(object sender, EventArgs e)
@@ -91,6 +91,7 @@ namespace SyraRen.NET
                 frmDemandaPedidosCementeras frmDemanda = new frmDemandaPedidosCementeras();
                 frmDemanda.ShowDialog();
                 DialogResult Resultado = frmDemanda.DialogResult;
+                frmDemanda.Dispose();
 
             }            
         }
