@@ -30,7 +30,7 @@ namespace SyraRen.NET
 
         private void frmIconosPlacemark_Load(object sender, EventArgs e)
         {
-            Icon = new System.Drawing.Icon("App.ico");
+            Icon = new System.Drawing.Icon(System.IO.Path.Combine(Application.StartupPath, "App.ico"));
             if (GlobalClass.Idioma == "Spanish")
             {
                 cmdAceptar.Text = "Aceptar";
@@ -58,12 +58,19 @@ namespace SyraRen.NET
                 {
                     try
                     {
-                        img = Image.FromFile(withBlock[i]);
-                        imageList1.Images.Add(img);
-                        // The item's image index is the last image added, not the loop counter, so
-                        // skipped files leave no gap. For example, if the second of three files
-                        // fails, the third file gets index 1.
-                        lstIconos.Items.Add(withBlock[i], "", imageList1.Images.Count - 1);
+                        using (Image archivo = Image.FromFile(withBlock[i]))
+                        {
+                            img = new Bitmap(archivo);
+                        }
+                        string ruta = withBlock[i];
+                        Invoke((MethodInvoker)delegate
+                        {
+                            imageList1.Images.Add(img);
+                            // The item's image index is the last image added, not the loop counter, so
+                            // skipped files leave no gap. For example, if the second of three files
+                            // fails, the third file gets index 1.
+                            lstIconos.Items.Add(ruta, "", imageList1.Images.Count - 1);
+                        });
                     }
                     catch (Exception _ex)
                     {
