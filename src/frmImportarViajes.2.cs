@@ -99,6 +99,18 @@ namespace SyraRen.NET
                     }
                 }
             }
+            else
+            {
+                for (int i = 0; i <= dgGridViewViajes.RowCount - 1; i++)
+                {
+                    if (dgGridViewViajes["EstatusRegistro", i].Value.ToString() == "Guardando...")
+                    {
+                        dgGridViewViajes["EstatusRegistro", i].Value = "ERROR";
+                        dgGridViewViajes["EstatusRegistro", i].Style.ForeColor = Color.Red;
+                        break;
+                    }
+                }
+            }
             timerCrearViajes.Start();
         }
 
@@ -332,11 +344,11 @@ namespace SyraRen.NET
                         else
                             strErrores += ", Kilometros facturados invalido";
 
-                        strChofer = Viaje[11].Trim();
+                        strChofer = Viaje.Length > 11 ? Viaje[11].Trim() : "";
                         if (strChofer.Trim().Length > 100)
                             strChofer = strChofer.Trim().Substring(0, 100);
 
-                        strTelefonoChofer = Viaje[12].Trim();
+                        strTelefonoChofer = Viaje.Length > 12 ? Viaje[12].Trim() : "";
                         if (strTelefonoChofer.Trim().Length > 50)
                             strTelefonoChofer = strTelefonoChofer.Trim().Substring(0, 50);
 
