@@ -137,7 +137,7 @@ namespace SyraRen.NET
         /// </summary>
         private void frmImportarViajes_Load(object sender, EventArgs e)
         {
-            this.Icon = new System.Drawing.Icon("App.ico");
+            this.Icon = new System.Drawing.Icon(System.IO.Path.Combine(Application.StartupPath, "App.ico"));
             timerCrearViajes.Stop();
             objGlobal = new GlobalClass();
             Separador = new char[] { '|' };
@@ -173,11 +173,11 @@ namespace SyraRen.NET
         }
 
         /// <summary>
-        /// Advances the send loop. Every reply restarts the timer, whatever it says. Only a reply
-        /// whose first piece contains "RTCOK" updates a row: the TripID in piece 1 is compared with
-        /// the trimmed grid TripID. A different reply leaves that row at "Guardando...", and since
-        /// that text is not empty the row is never resent. The UI thread then sleeps 1500 ms before
-        /// the timer starts, so rows are at least about three seconds apart.
+        /// Advances the send loop. Every reply restarts the timer, whatever it says. A reply whose
+        /// first piece contains "RTCOK" updates a row: the TripID in piece 1 is compared with the
+        /// trimmed grid TripID. A different reply marks the row at "Guardando..." as "ERROR", and
+        /// since that text is not empty the row is never resent. The UI thread then sleeps 1500 ms
+        /// before the timer starts, so rows are at least about three seconds apart.
         /// </summary>
         private void objConexion_DataArrival(object sender, SyraRen.NET.Clases.ConexionServidor.DatosRecibidosEventArgs e)
         {
@@ -191,6 +191,18 @@ namespace SyraRen.NET
                         dgGridViewViajes["EstatusRegistro", c].Value = "AGREGADO";
                         dgGridViewViajes["EstatusRegistro", c].Style.ForeColor = System.Drawing.Color.Green;
                         System.Threading.Thread.Sleep(1500);
+                        break;
+                    }
+                }
+            }
+            else
+            {
+                for (int c = 0; c <= dgGridViewViajes.RowCount - 1; c++)
+                {
+                    if (dgGridViewViajes["EstatusRegistro", c].Value.ToString() == "Guardando...")
+                    {
+                        dgGridViewViajes["EstatusRegistro", c].Value = "ERROR";
+                        dgGridViewViajes["EstatusRegistro", c].Style.ForeColor = System.Drawing.Color.Red;
                         break;
                     }
                 }
@@ -353,11 +365,11 @@ namespace SyraRen.NET
             {
                 if (!Viajes[c].ToUpper().Contains("NO. ECONOMICO") && !Viajes[c].ToUpper().Contains("DESCRIPCION VIAJE") && !Viajes[c].ToUpper().Contains("DISTANCIA APROXIMADA"))
                 {
-                    // A line with k tabs becomes k+7 pieces, so the length test admits lines with
-                    // at least four tabs. A blank line becomes seven empty pieces and is dropped.
-                    Viajes[c] = Viajes[c] + "\t\t\t\t\t\t";
+                    // A line with k tabs becomes k+9 pieces, so the length test admits lines with
+                    // at least four tabs. A blank line becomes nine empty pieces and is dropped.
+                    Viajes[c] = Viajes[c] + "\t\t\t\t\t\t\t\t";
                     Viaje = Viajes[c].Split(new string[] { "\t" }, StringSplitOptions.None);
-                    if (Viaje.Length > 10)
+                    if (Viaje.Length > 12)
                     {
                         // The per-row fields are reset because they are shared instance fields.
                         // Without this, a failed lookup would keep the previous row's UnitID.
