@@ -173,7 +173,11 @@ namespace SyraRen.NET
             // GetClipboardContent only returns selected cells, so MultiSelect is switched on and
             // every row selected first; passing true keeps the data on the clipboard after the
             // application exits.
-            Clipboard.SetDataObject(this.dgGridViewAlarmas.GetClipboardContent(), true);
+            DataObject objContenido = this.dgGridViewAlarmas.GetClipboardContent();
+            if (objContenido != null)
+            {
+                Clipboard.SetDataObject(objContenido, true);
+            }
             dgGridViewAlarmas.ClearSelection();
             // Restores single selection so delete and street view keep acting on exactly one row.
             dgGridViewAlarmas.MultiSelect = false;
