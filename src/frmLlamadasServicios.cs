@@ -41,6 +41,7 @@ namespace SyraRen.NET
 			// ShowDialog blocks until the dialog closes, so the globals read next hold whatever it
 			// saved, even after a cancel.
 			c.ShowDialog();
+			c.Dispose();
 			txtCiudad.Text = GlobalClass.Ciudad;
 			txtEstado.Text = GlobalClass.Estado;
 		}
