@@ -432,9 +432,9 @@ namespace SyraRen.NET
                         lblDate.Text = dgGridViewVehicles["Fecha", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString() + " " + dgGridViewVehicles["Hora", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString();
                         lblFecha_Panel.Text = dgGridViewVehicles["Fecha", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString() + " " + dgGridViewVehicles["Hora", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString();
                         // The timestamp is parsed from the label text with the current culture's
-                        // date format. A parse failure skips the rest of this block, so the
-                        // colours, the elapsed text and the coordinates keep their previous
-                        // values.
+                        // date format. A parse failure skips the rest of this block, and the
+                        // catch shows the elapsed text as "N/A" in neutral colours with the
+                        // current coordinates.
                         startTime = DateTime.Parse(lblDate.Text);
                         endTime = DateTime.Now;
                         span = endTime.Subtract(startTime);
@@ -466,6 +466,12 @@ namespace SyraRen.NET
                     }
                     catch
                     {
+                        lblTranscurrido2.ForeColor = System.Drawing.Color.Gray;
+                        lblTranscurrido_Panel.ForeColor = System.Drawing.Color.Gray;
+                        panelTranscurrido_Panel.BackColor = System.Drawing.Color.White;
+                        lblTranscurrido2.Text = "N/A";
+                        lblTranscurrido_Panel.Text = "N/A";
+                        cmdCoordenadasUltimaTransmision.Text = strDatosArray[1] + ", " + strDatosArray[0];
                     }
 
                     // Velocidad
@@ -749,7 +755,8 @@ namespace SyraRen.NET
                         panelDoorOpen_Panel.BackColor = SyraRen.NET.Clases.Colores.bg_danger;
                         lblSensorD1_Panel.ForeColor = SyraRen.NET.Clases.Colores.text_danger;
                         panelSensorD1_Panel.BackColor = SyraRen.NET.Clases.Colores.bg_danger;
-                        if (dgGridViewVehicles["SensorD1Cerrado", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString() == "1")
+                        if (dgGridViewVehicles["SensorD1Cerrado", dgGridViewVehicles.SelectedRows[0].Index].Value != null &&
+                            dgGridViewVehicles["SensorD1Cerrado", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString() == "1")
                         {
                             objResourceImage = SyraRen.NET.Properties.Resources.ResourceManager.GetObject("electric-switch_24x24");
                         }
@@ -1170,6 +1177,7 @@ namespace SyraRen.NET
                     // Heading
                     lblHeading_Panel.Text = dgGridViewVehicles["Heading", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString() + " " + "N/A";
                     int i = int.Parse(dgGridViewVehicles["Heading", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString());
+                    System.Drawing.Image imgHeadingAnterior = picHeading_Panel.Image;
                     // A Heading of -1 means no heading. The label shows "N/A" and the north-facing
                     // icon is used.
                     if (i == -1)
@@ -1184,6 +1192,10 @@ namespace SyraRen.NET
                         lblHeading_Panel.Text = ConvertirDireccion(i);
                         lblHeading_Panel.Text = dgGridViewVehicles["Heading", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString() + " " + lblHeading_Panel.Text;
                         picHeading_Panel.Image = System.Drawing.Image.FromFile("iconos_unidades\\" + ObtenerIconoHeading(float.Parse(dgGridViewVehicles["Heading", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString()), strEstatus));
+                    }
+                    if (imgHeadingAnterior != null && imgHeadingAnterior != picHeading_Panel.Image)
+                    {
+                        imgHeadingAnterior.Dispose();
                     }
 
                     // Señal GSM
