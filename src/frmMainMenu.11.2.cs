@@ -22,6 +22,7 @@ namespace SyraRen.NET
     {
         private MT_API objMT_API;
         private bool Encontrado;
+        private static readonly object bloqueoVehicleDatos = new object();
 
         /// <summary>
         /// Index of the history row where playback begins.
@@ -44,13 +45,17 @@ namespace SyraRen.NET
             {
                 // The last argument is the server name with "SERVERCCVC" removed, followed by the
                 // database number: "SERVERCCVC12" with DBUtilizada 3 gives "123".
-                VehicleDatos objVehicle = await objMT_API.GetVehicleInformation(Usuario.UserID, Usuario.Password, int.Parse(dgGridViewVehicles["Vehicle_ID", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString()), GlobalClass.NombreServidor.Replace("SERVERCCVC", "") + GlobalClass.DBUtilizada.ToString());
+                int indiceSeleccionado = (int)this.Invoke((Func<int>)(() => dgGridViewVehicles.SelectedRows[0].Index));
+                string idSeleccionado = (string)this.Invoke((Func<string>)(() => dgGridViewVehicles["Vehicle_ID", indiceSeleccionado].Value.ToString()));
+                VehicleDatos objVehicle = await objMT_API.GetVehicleInformation(Usuario.UserID, Usuario.Password, int.Parse(idSeleccionado), GlobalClass.NombreServidor.Replace("SERVERCCVC", "") + GlobalClass.DBUtilizada.ToString());
                 // The flag is reset before every search so a match from an earlier call cannot
                 // suppress the add.
+                lock (bloqueoVehicleDatos)
+                {
                 Encontrado = false;
                 foreach (VehicleDatos item in GlobalClass.VehicleDatos)
                 {
-                    if (item.UnitID.ToString() == dgGridViewVehicles["Vehicle_ID", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString())
+                    if (item.UnitID.ToString() == idSeleccionado)
                     {
                         Encontrado = true;
                         break;
@@ -66,19 +71,21 @@ namespace SyraRen.NET
                         return x.UnitID.CompareTo(y.UnitID);
                     });
                 }
+                }
 
                 // This method runs through Task.Run, off the UI thread, so the grid update is
                 // marshalled back with Invoke.
                 this.Invoke((MethodInvoker)(() =>
                 {
-                    // SelectedRows is read again here, so if the selection changed during the
-                    // request, the new row gets this vehicle's data.
-                    ActualizarGridUnidades(objVehicle, dgGridViewVehicles.SelectedRows[0].Index);
+                    // The row index captured before the request is used, so the data goes to the
+                    // row it was fetched for.
+                    ActualizarGridUnidades(objVehicle, indiceSeleccionado);
                 }));
             }
-            catch
+            catch (Exception ex)
             {
-
+                if (!this.IsDisposed && this.IsHandleCreated)
+                    this.BeginInvoke((MethodInvoker)(() => MessageBox.Show(ex.Message)));
             }
         }
         private async void dgGridViewVehicles_SelectionChanged(object sender, EventArgs e)
@@ -174,7 +181,7 @@ namespace SyraRen.NET
             {
                 // Searches upward from the last row for the last visible one. Playback stops only
                 // once such a row is found.
-                for (int iii = VentanaDetallesHistorial.dgGridViewDetallado.RowCount - 1; iii > 0; iii--)
+                for (int iii = VentanaDetallesHistorial.dgGridViewDetallado.RowCount - 1; iii >= 0; iii--)
                 {
                     if (VentanaDetallesHistorial.dgGridViewDetallado.Rows[iii].Visible)
                     {
@@ -196,7 +203,7 @@ namespace SyraRen.NET
         {
             if (VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows.Count > 0)
             {
-                for (int iii = VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index - 1; iii > 0; iii--)
+                for (int iii = VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index - 1; iii >= 0; iii--)
                 {
                     if (VentanaDetallesHistorial.dgGridViewDetallado.Rows[iii].Visible)
                     {
