@@ -463,7 +463,7 @@ namespace SyraRen.NET
                     // The percentage is actual × 100 ÷ max, rounded. For example, 50 of 200 gives
                     // " [25%]". This sits outside the inner try: a bad max value or a result that
                     // does not fit Convert.ToInt32 ends the whole update through the outer catch.
-                    if (lblCombustible1_Panel.Text != "N/A")
+                    if (lblCombustible1_Panel.Text != "N/A" && double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["MaxGasHistorial", VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index].Value.ToString()) != 0)
                     {
                         dblTempValor = Math.Round((double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["ActualGasHistorial", VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index].Value.ToString()) * 100 / double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["MaxGasHistorial", VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index].Value.ToString())), 0);
                         lblCombustible1_Panel.Text = lblCombustible1_Panel.Text + " [" + dblTempValor.ToString() + "%]";
@@ -704,7 +704,7 @@ namespace SyraRen.NET
                     {
 
                     }
-                    if (lblCombustible2_Panel.Text != "N/A")
+                    if (lblCombustible2_Panel.Text != "N/A" && double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["MaxGasHistorial2", VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index].Value.ToString()) != 0)
                     {
                         dblTempValor = Math.Round((double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["ActualGasHistorial2", VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index].Value.ToString()) * 100 / double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["MaxGasHistorial2", VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index].Value.ToString())), 0);
                         lblCombustible2_Panel.Text = lblCombustible2_Panel.Text + " [" + dblTempValor.ToString() + "%]";
@@ -761,7 +761,7 @@ namespace SyraRen.NET
                     {
 
                     }
-                    if (lblCombustible3_Panel.Text != "N/A")
+                    if (lblCombustible3_Panel.Text != "N/A" && double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["MaxGasHistorial3", VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index].Value.ToString()) != 0)
                     {
                         dblTempValor = Math.Round((double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["ActualGasHistorial3", VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index].Value.ToString()) * 100 / double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["MaxGasHistorial3", VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index].Value.ToString())), 0);
                         lblCombustible3_Panel.Text = lblCombustible3_Panel.Text + " [" + dblTempValor.ToString() + "%]";
@@ -1182,7 +1182,7 @@ namespace SyraRen.NET
                     }
                     // The heading icon is loaded from a path relative to the working directory. A
                     // missing file throws and ends the update through the outer catch.
-                    picHeading_Panel.Image = System.Drawing.Image.FromFile(@"iconos_unidades\2_off_0.png");
+                    AsignarImagenHeadingPanel(@"iconos_unidades\2_off_0.png");
                     lblHeading_Panel.Text = "N/A";
                     if (VentanaDetallesHistorial.dgGridViewDetallado["HeadingHistorial", VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index].Value != null)
                     {
@@ -1193,8 +1193,8 @@ namespace SyraRen.NET
                         if (intHeading == -1)
                         {
                             lblHeading_Panel.Text = "N/A";
-                            picHeading_Panel.Image = System.Drawing.Image.FromFile(@"iconos_unidades\2_off_0.png");
-                            picHeading_Panel.Image = System.Drawing.Image.FromFile(@"iconos_unidades\" + ObtenerIconoHeading(0, strEstatus));
+                            AsignarImagenHeadingPanel(@"iconos_unidades\2_off_0.png");
+                            AsignarImagenHeadingPanel(@"iconos_unidades\" + ObtenerIconoHeading(0, strEstatus));
                         }
                         else
                         {
@@ -1202,7 +1202,7 @@ namespace SyraRen.NET
                             // is chosen from the same angle and status.
                             lblHeading_Panel.Text = ConvertirDireccion(intHeading);
                             lblHeading_Panel.Text = VentanaDetallesHistorial.dgGridViewDetallado["HeadingHistorial", VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index].Value.ToString() + " " + lblHeading_Panel.Text;
-                            picHeading_Panel.Image = System.Drawing.Image.FromFile(@"iconos_unidades\" + ObtenerIconoHeading(float.Parse(VentanaDetallesHistorial.dgGridViewDetallado["HeadingHistorial", VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index].Value.ToString()), strEstatus));
+                            AsignarImagenHeadingPanel(@"iconos_unidades\" + ObtenerIconoHeading(float.Parse(VentanaDetallesHistorial.dgGridViewDetallado["HeadingHistorial", VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index].Value.ToString()), strEstatus));
                         }
                     }
                     lblAntiRobo_Panel.ForeColor = System.Drawing.Color.Gray;
@@ -1385,6 +1385,13 @@ namespace SyraRen.NET
                 }
             }
             catch { }
+        }
+
+        private void AsignarImagenHeadingPanel(string ruta)
+        {
+            System.Drawing.Image imagenAnterior = picHeading_Panel.Image;
+            picHeading_Panel.Image = System.Drawing.Image.FromFile(ruta);
+            imagenAnterior?.Dispose();
         }
     }
 }
