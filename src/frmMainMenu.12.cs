@@ -83,6 +83,22 @@ namespace SyraRen.NET
         {
             try
             {
+                if (objWinsock.CtlState != 7)
+                {
+                    Invoke(new MethodInvoker(() =>
+                    {
+                        EscribeEvento(dgGridViewCommands, Texto.NONE, TextosApp.Get("UI_NOT_CONNECTED"), Color.Red);
+                        timerAnimation.Start();
+                        timerRequestData.Start();
+                        timerChecarMensajes.Start();
+                        timerChecarMensajesChofer.Start();
+                        panelMensajeEspera.Visible = false;
+                        progressBarCreandoZonas.Visible = false;
+                        lblPorcentajeCreandoZonas.Visible = false;
+                        Cursor.Current = Cursors.Default;
+                    }));
+                    return;
+                }
                 for (int i = 0, loopTo = dgGridViewNuevaZona.RowCount - 1; i <= loopTo; i++)
                 {
                     // enviar comando de zona
@@ -241,6 +257,17 @@ namespace SyraRen.NET
             catch (Exception e)
             {
                 EscribeEvento(dgGridViewCommands, Texto.NONE, e.ToString(), Color.Red);
+                Invoke(new MethodInvoker(timerAnimation.Start));
+                Invoke(new MethodInvoker(timerRequestData.Start));
+                Invoke(new MethodInvoker(timerChecarMensajes.Start));
+                Invoke(new MethodInvoker(timerChecarMensajesChofer.Start));
+                Invoke(new MethodInvoker(() =>
+                {
+                    panelMensajeEspera.Visible = false;
+                    progressBarCreandoZonas.Visible = false;
+                    lblPorcentajeCreandoZonas.Visible = false;
+                    Cursor.Current = Cursors.Default;
+                }));
             }
         }
 
@@ -424,7 +451,7 @@ namespace SyraRen.NET
 
             while (lblNoVehiculos.Text != "0")
             {
-                if (dgGridViewVehicles.RowCount == VehiculoTour)
+                if (dgGridViewVehicles.RowCount <= VehiculoTour)
                 {
                     VehiculoTour = 0;
                 }
