@@ -130,6 +130,19 @@ namespace SyraRen.NET
         {
             try
             {
+                if (objWinsock.CtlState != (short)MSWinsockLib.StateConstants.sckConnected)
+                {
+                    EscribeEvento(dgGridViewCommands, Texto.NONE, GlobalClass.Idioma == "Spanish" ? "Sin conexion: la Geo-Cerca no fue creada" : "Not connected: the Geo-Fence was not created", System.Drawing.Color.Red);
+                    this.Invoke(new MethodInvoker(timerAnimation.Start));
+                    this.Invoke(new MethodInvoker(timerRequestData.Start));
+                    this.Invoke(new MethodInvoker(timerChecarMensajes.Start));
+                    this.Invoke(new MethodInvoker(timerChecarMensajesChofer.Start));
+                    panelMensajeEspera.Visible = false;
+                    progressBarCreandoZonas.Visible = false;
+                    lblPorcentajeCreandoZonas.Visible = false;
+                    Cursor.Current = Cursors.Default;
+                    return;
+                }
                 for (int i = 0; i <= dgGridViewNuevaZona.RowCount - 1; i++)
                 {
                     strComando = "RZC" + Usuario.UserID.PadLeft(10, ' ');
@@ -398,7 +411,7 @@ namespace SyraRen.NET
         private void trackBarSpeedHistory_ValueChanged(object sender, System.EventArgs e)
         {
             timerAnimation.Interval = VentanaDetallesHistorial.trackBarSpeedHistory.Value;
-            lblIntervaloAnimacion.Text = (timerAnimation.Interval / 1000) + "s";
+            lblIntervaloAnimacion.Text = (timerAnimation.Interval / 1000.0) + "s";
         }
 
 
