@@ -374,11 +374,11 @@ if (!Usuario.NombreAplicacion.ToUpper().Contains("MASTER") && !Usuario.NombreApl
 				//Campo3
 				C3 = Convert.ToInt32(Usuario.TipoUsuario.Substring(3, 1), 16);
 				//Campo4
-				C4 = Convert.ToInt32(Usuario.TipoUsuario.Substring(4, 1), 16);
+				C4 = Convert.ToInt32(Usuario.TipoUsuario.PadRight(7, '0').Substring(4, 1), 16);
 				//Campo5
-				C5 = Convert.ToInt32(Usuario.TipoUsuario.Substring(5, 1), 16);
+				C5 = Convert.ToInt32(Usuario.TipoUsuario.PadRight(7, '0').Substring(5, 1), 16);
 				//Campo6
-				C6 = Convert.ToInt32(Usuario.TipoUsuario.Substring(6, 1), 16);
+				C6 = Convert.ToInt32(Usuario.TipoUsuario.PadRight(7, '0').Substring(6, 1), 16);
 
 				strCadenaBin3 = Convert.ToString(C3, 2);
 				strCadenaBin4 = Convert.ToString(C4, 2);
