@@ -395,7 +395,7 @@ namespace SyraRen.NET
                 }
             }
 
-            if (Usuario.TipoUsuario.Length > 3)
+            if (Usuario.TipoUsuario.Length > 6)
             {
                 C3 = System.Convert.ToInt32(Usuario.TipoUsuario.Substring(3, 1), 16);
                 C4 = System.Convert.ToInt32(Usuario.TipoUsuario.Substring(4, 1), 16);
