@@ -146,6 +146,9 @@ namespace SyraRen.NET
             // mode, a chunk ending on a marker only clears the residue.
             if(ModoActual == ModoApp.Historial && VentanaDetallesHistorial != null) { 
 			GraficarHistorial();
+				// The animation timer is started only from this history branch, before the
+				// summary, so a failing summary does not leave it stopped.
+				timerAnimation.Start();
           
 				// The RDH start, end, odometer and engine fields are filled outside this method.
 				// An empty end date means no segment is closed, so no row is added.
@@ -253,10 +256,6 @@ namespace SyraRen.NET
 					// RCM) do not add the last stretch and its time again.
 					FechaTerminoRDH = "";
 				}
-			
-
-				// The animation timer is started only from this history branch.
-				timerAnimation.Start();
 
                 }
             }
@@ -275,7 +274,7 @@ namespace SyraRen.NET
 
             // The report always goes to HistoryReport.html beside the executable, and this writer
             // replaces any earlier file.
-            StreamWriter sw = new StreamWriter(Path.GetDirectoryName(Application.ExecutablePath.ToString()).ToString() + "\\HistoryReport.html");
+            using StreamWriter sw = new StreamWriter(Path.GetDirectoryName(Application.ExecutablePath.ToString()).ToString() + "\\HistoryReport.html");
 
 			sw.WriteLine("<!DOCTYPE html PUBLIC '-//W3C//DTD XHTML 1.0 Transitional//EN' 'http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd'>");
 			sw.WriteLine("<html xmlns='http://www.w3.org/1999/xhtml'>");
@@ -571,7 +570,7 @@ namespace SyraRen.NET
         public void GenerarHistorialAgrupadoHTML()
         {
             string rutaReporte = System.IO.Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath) + "\\HistoryGroupedReport.html";
-            System.IO.StreamWriter sw = new System.IO.StreamWriter(rutaReporte);
+            using System.IO.StreamWriter sw = new System.IO.StreamWriter(rutaReporte);
 
             void EscribirFila(string etiqueta, string valor)
             {
@@ -702,11 +701,10 @@ namespace SyraRen.NET
         public void GenerarReporteLocalizacionHTML()
         {
             // Crear el reporte
-            System.IO.StreamWriter local_StreamWriter = new System.IO.StreamWriter(Path.GetDirectoryName(Application.ExecutablePath.ToString()).ToString() + @"\LocationReport.html");
+            using System.IO.StreamWriter local_StreamWriter = new System.IO.StreamWriter(Path.GetDirectoryName(Application.ExecutablePath.ToString()).ToString() + @"\LocationReport.html");
             // The summary report is rewritten in full on every call: the StreamWriter opened above
             // overwrites LocationReport.html beside the executable, and the file is only complete
-            // once Close runs at the end, so an exception on any row leaves a truncated file and
-            // the handle open.
+            // once Close runs at the end, so an exception on any row leaves a truncated file.
             local_StreamWriter.WriteLine("<!DOCTYPE html PUBLIC '-//W3C//DTD XHTML 1.0 Transitional//EN' 'http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd'>");
             local_StreamWriter.WriteLine("<html xmlns='http://www.w3.org/1999/xhtml'>");
             local_StreamWriter.WriteLine("<head>");
