@@ -134,6 +134,7 @@ namespace SyraRen.NET
                     if (lblActualActions.Text == "History Review" || lblActualActions.Text == "Consultando el Historial")
                     {
                         GraficarHistorial();
+                        timerAnimation.Start();
 
                         // An empty FechaTerminoRDH means no period is open, so no summary row is
                         // added.
@@ -179,7 +180,7 @@ namespace SyraRen.NET
 
                             // Totals are the last detail row minus the first, so they assume the
                             // odometer and fuel counters are cumulative and the rows are in time
-                            // order; an empty detail grid throws here and the outer catch drops
+                            // order; an empty detail grid throws here and the outer catch reports
                             // it.
                             DistanciaTotalRDH = (double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["Odometer", VentanaDetallesHistorial.dgGridViewDetallado.RowCount - 1].Value.ToString()) - double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["Odometer", 0].Value.ToString()));
                             CombustibleTotalRDH = (double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["ConsumoCombustibleTotal", VentanaDetallesHistorial.dgGridViewDetallado.RowCount - 1].Value.ToString()) - double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["ConsumoCombustibleTotal", 0].Value.ToString()));
@@ -268,7 +269,10 @@ namespace SyraRen.NET
                 }
 
             }
-            catch { }
+            catch (Exception err)
+            {
+                System.Diagnostics.Trace.WriteLine(err.ToString());
+            }
         }
 
     }
