@@ -19,10 +19,12 @@ namespace SyraRen.NET
         { 
 
             System.IO.StreamWriter myFile = null;
-            // StreamWriter replaces any earlier report at this path. The writer is closed only at
-            // the end of the method, so an exception from any parse or null Value below leaves the
-            // file open and partly written.
+            // StreamWriter replaces any earlier report at this path. The writer is closed in the
+            // finally block at the end of the method, so an exception from any parse or null Value
+            // below still releases the file, though it may be left partly written.
             myFile = new System.IO.StreamWriter(System.IO.Path.GetDirectoryName(Application.ExecutablePath.ToString()).ToString() + "\\HistoryReport.html");
+            try
+            {
             myFile.Write("<!DOCTYPE html PUBLIC '-//W3C//DTD XHTML 1.0 Transitional//EN' 'http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd'>");
             myFile.Write(System.Environment.NewLine);
             myFile.Write("<html xmlns='http://www.w3.org/1999/xhtml'>");
@@ -744,9 +746,13 @@ namespace SyraRen.NET
             myFile.Write(System.Environment.NewLine); 
             myFile.Write("</html>");
             myFile.Write(System.Environment.NewLine); 
+            }
+            finally
+            {
             // Close flushes the buffered text to disk. Until this call the file on disk may be
             // incomplete.
             myFile.Close();
+            }
         }
         
     }
