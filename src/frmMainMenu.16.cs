@@ -263,6 +263,10 @@ namespace SyraRen.NET
 
 			if (strFiltroTourZonas == "All")
 			{
+				if (ZonaTour >= dgGridViewZonas.RowCount)
+				{ZonaTour = 0;}
+				if (dgGridViewZonas.RowCount == 0)
+				{return;}
 				
 				chkCenterVehicle.Checked = false;
 				if (!chkCentrarZona.Checked)
@@ -679,6 +683,9 @@ namespace SyraRen.NET
 						VentanaSegmentoZonas.Show();
 						dgGridViewSegmentosZonasVentana_SelectionChanged(null, null);
 					}
+					VentanaSegmentoZonas.cmdAceptar.Click -= cmdAceptarEliminarSegmento_Click;
+					VentanaSegmentoZonas.cmdAceptar.Click += cmdAceptarEliminarSegmento_Click;
+					VentanaSegmentoZonas.cmdAceptar.Visible = true;
 					VentanaSegmentoZonas.dgGridViewSegmentosZonas.Rows.Clear();
 
 					string SegmentoIDAnterior = "";
