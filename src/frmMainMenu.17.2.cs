@@ -72,12 +72,13 @@ namespace SyraRen.NET
                             // clear it again in the catch. Otherwise the next matching row would
                             // copy an incomplete result.
                             strLatLonAnterior = Math.Round(double.Parse(strLatitud), 3).ToString() + Math.Round(double.Parse(strLongitud), 3).ToString();
+                            strUbicacionAnterior = "";
                             try
                             {
                                 if ((VentanaDetallesHistorial.dgGridViewDetallado["UbicacionBasicaHistorial", X].Value == null) || (VentanaDetallesHistorial.dgGridViewDetallado["UbicacionBasicaHistorial", X].Value.ToString() == ""))
                                 {
                                     strUbicacionAnteriorBasica = "";
-                                    strUbicacion = await objGeocoding.ReverseGeocoding(httpClient, strLatitud, strLongitud);
+                                    strUbicacionAnteriorBasica = await objGeocoding.ReverseGeocoding(httpClient, strLatitud, strLongitud);
                                     // The basic cell always ends in "|||", which keeps later
                                     // splits on the separator at a fixed number of parts.
                                     VentanaDetallesHistorial.dgGridViewDetallado["UbicacionBasicaHistorial", X].Value = strUbicacionAnteriorBasica + "|||";
@@ -89,8 +90,10 @@ namespace SyraRen.NET
                                 VentanaDetallesHistorial.dgGridViewDetallado["UbicacionDetalladaHistorial", X].Value = VentanaDetallesHistorial.dgGridViewDetallado["UbicacionDetalladaHistorial", X].Value?.ToString() + "|" + VentanaDetallesHistorial.dgGridViewDetallado["UbicacionBasicaHistorial", X].Value.ToString();
                                 VentanaDetallesHistorial.dgGridViewDetallado["UbicacionDetalladaHistorial", X].Value = VentanaDetallesHistorial.dgGridViewDetallado["UbicacionDetalladaHistorial", X].Value?.ToString() + "|Pueblos y Ciudades: ";
 
-                                System.IO.StreamReader sr = new System.IO.StreamReader(System.Net.WebRequest.Create("http://www.geoplugin.net/extras/nearby.gp?lat=" + VentanaDetallesHistorial.dgGridViewDetallado["Latitude", X].Value.ToString() + "&long=" + VentanaDetallesHistorial.dgGridViewDetallado["Longitude", X].Value.ToString() + "&format=json").GetResponse().GetResponseStream());
-                                strLinea = sr.ReadLine();
+                                using (System.IO.StreamReader sr = new System.IO.StreamReader(System.Net.WebRequest.Create("http://www.geoplugin.net/extras/nearby.gp?lat=" + VentanaDetallesHistorial.dgGridViewDetallado["Latitude", X].Value.ToString() + "&long=" + VentanaDetallesHistorial.dgGridViewDetallado["Longitude", X].Value.ToString() + "&format=json").GetResponse().GetResponseStream()))
+                                {
+                                    strLinea = sr.ReadLine();
+                                }
                                 if (strLinea == null)
                                 {
                                     strLinea = "Ubicacion no disponible";
@@ -285,8 +288,10 @@ namespace SyraRen.NET
                                 // Opens a separate request per row. Only the first line of the
                                 // response is read, so a reply spread over several lines loses
                                 // every place after that line.
-                                System.IO.StreamReader sr = new System.IO.StreamReader(System.Net.WebRequest.Create("http://www.geoplugin.net/extras/nearby.gp?lat=" + VentanaDetallesHistorial.dgGridViewDetallado["Latitude", X].Value.ToString() + "&long=" + VentanaDetallesHistorial.dgGridViewDetallado["Longitude", X].Value.ToString() + "&format=json").GetResponse().GetResponseStream());
-                                strLinea = sr.ReadLine();
+                                using (System.IO.StreamReader sr = new System.IO.StreamReader(System.Net.WebRequest.Create("http://www.geoplugin.net/extras/nearby.gp?lat=" + VentanaDetallesHistorial.dgGridViewDetallado["Latitude", X].Value.ToString() + "&long=" + VentanaDetallesHistorial.dgGridViewDetallado["Longitude", X].Value.ToString() + "&format=json").GetResponse().GetResponseStream()))
+                                {
+                                    strLinea = sr.ReadLine();
+                                }
                                 // An empty response leaves the cell as just the header text, with
                                 // no places listed, and does not update the reuse cache.
                                 if (strLinea == null)
