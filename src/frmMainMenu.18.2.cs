@@ -239,8 +239,12 @@ namespace SyraRen.NET
                             lblTourZonas.Text = "Zone: " + dgGridViewZonas["Zona", dgGridViewZonas.SelectedRows[0].Index].Value.ToString();
                         }
                         ZonaTour++;
-                        // Returning here skips the wrap-around check below, so the row after a
-                        // match is examined on the next tick.
+                        if (ZonaTour >= dgGridViewZonas.RowCount)
+                        {
+                            ZonaTour = 0;
+                        }
+                        // The position wraps here before returning, so the row after a match
+                        // is examined on the next tick.
                         return;
                     }
                     ZonaTour++;
@@ -689,8 +693,8 @@ namespace SyraRen.NET
                 // window, whose cmdAceptar is wired to the segment-deletion handler.
                 if (blnTieneSegmentos)
                 {
-                    // If the window was already open in browse mode, it is reused without the
-                    // accept handler being attached.
+                    // If the window was already open in browse mode, it is reused with the
+                    // accept handler attached and the accept button shown.
                     if (VentanaSegmentoZonas == null || VentanaSegmentoZonas.IsDisposed)
                     {
                         VentanaSegmentoZonas = new frmSegmentosZonas();
@@ -700,6 +704,12 @@ namespace SyraRen.NET
                         VentanaSegmentoZonas.Location = new Point(240, 235);
                         VentanaSegmentoZonas.Show();
                         dgGridViewSegmentosZonasVentana_SelectionChanged(null, null);
+                    }
+                    else
+                    {
+                        VentanaSegmentoZonas.cmdAceptar.Click -= new EventHandler(cmdAceptarEliminarSegmento_Click);
+                        VentanaSegmentoZonas.cmdAceptar.Click += new EventHandler(cmdAceptarEliminarSegmento_Click);
+                        VentanaSegmentoZonas.cmdAceptar.Visible = true;
                     }
 
                     VentanaSegmentoZonas.dgGridViewSegmentosZonas.Rows.Clear();
