@@ -337,7 +337,7 @@ namespace SyraRen.NET
                                     Respuesta = false;
                                 }
                             }
-                            if (VentanaFiltroUnidades.dgGridViewGrupos["Grupo", w].Value.ToString() == dgGridViewVehicles["ZonaBase", q].Value.ToString().Trim())
+                            if (VentanaFiltroUnidades.dgGridViewGrupos["Grupo", w].Value.ToString() == dgGridViewVehicles["ZonaBase", q].Value?.ToString().Trim())
                             {
                                 Respuesta = false;
                             }
@@ -432,8 +432,16 @@ namespace SyraRen.NET
                         }
                     }
                 }
-                // One row can fail several tests, and each failed test subtracts one from the
-                // count.
+                // One row can fail several tests, so the shown count is taken from the rows left
+                // visible.
+                NoRegistros = 0;
+                for (int q = 0; q <= dgGridViewVehicles.RowCount - 1; q++)
+                {
+                    if (dgGridViewVehicles.Rows[q].Visible)
+                    {
+                        NoRegistros += 1;
+                    }
+                }
                 lblNoVehiculos.Text = NoRegistros.ToString();                
             }
             // The map animation is refreshed at once, but only when its interval is above 9 ms.
