@@ -140,16 +140,15 @@ namespace SyraRen.NET
         /// <summary>
         /// Copies one vehicle's details into the grid row at Indice and into the open unit windows.
         /// When that vehicle is the selected row, it also refreshes the detail panel. Any exception
-        /// stops the remaining steps and is discarded, for example when there is no selected row or
-        /// a cell holds null.
+        /// stops the remaining steps and is discarded, for example when a cell holds null.
         /// </summary>
         private void ActualizarGridUnidades(VehicleDatos vehiculo, int Indice)
         {
             try
             {
-                // SelectedRows[0] throws when nothing is selected. The empty catch then skips the
-                // row and window updates further down as well, not only the panel.
-                if (dgGridViewVehicles["Vehicle_ID", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString() == vehiculo.UnitID.ToString())
+                // The panel is refreshed only when a row is selected. The row and window updates
+                // further down run either way.
+                if (dgGridViewVehicles.SelectedRows.Count > 0 && dgGridViewVehicles["Vehicle_ID", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString() == vehiculo.UnitID.ToString())
                 {
                     GlobalClass.UnitID = vehiculo.UnitID.ToString();
                     label27.Visible = true;
