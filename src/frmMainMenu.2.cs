@@ -134,9 +134,9 @@ namespace SyraRen.NET
             cmdDetallesViaje.ForeColor = SyraRen.NET.Clases.Colores.text_secondary;
 
             RefrescoMemoria = System.DateTime.Now;
-            // The icon path is relative, so it resolves against the current working directory,
-            // while the configuration files below are located through the executable's folder.
-            this.Icon = new Icon("App.ico");
+            // The icon, like the configuration files below, is located through the executable's
+            // folder.
+            this.Icon = new Icon(Path.GetDirectoryName(Application.ExecutablePath.ToString()).ToString() + @"\App.ico");
             // From here on, number and date parsing and formatting on this thread use the en-US
             // culture, so values such as -101.00 or a plain integer read from the files below
             // parse with a dot separator whatever the machine's regional settings are.
@@ -744,6 +744,10 @@ namespace SyraRen.NET
                 }
                 catch
                 {
+                    if (stReader != null)
+                    {
+                        stReader.Close();
+                    }
                     // The outer catch covers a missing line, an unparsable height and a read
                     // error. It checks seven filters, while chkROU and chkDOS keep whatever state
                     // they had when the exception happened.
@@ -876,6 +880,10 @@ namespace SyraRen.NET
                 }
                 catch
                 {
+                    if (stReader != null)
+                    {
+                        stReader.Close();
+                    }
                     // Running out of lines ends in this catch, which zeroes all four timers,
                     // including any already read. A file with only three lines therefore still
                     // leaves every timer at 0.
