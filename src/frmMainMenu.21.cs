@@ -190,7 +190,10 @@ namespace SyraRen.NET
                             strDatosArray2 = dgGridViewVehicles["Datos", UnidadCercana].Value.ToString().Split(Separador);
                             // The line label is the distance text already shown in the grid's
                             // "Distancia" cell, so it is not worked out again here.
-                            executeScript("AddPolylineLinea", new object[] { Double.Parse(strDatosArray[1]), Double.Parse(strDatosArray[0]), Double.Parse(strDatosArray2[1]), Double.Parse(strDatosArray2[0]), VentanaUnidadesCercanas.dgGridViewUnidadesCercanas["Distancia", VentanaUnidadesCercanas.dgGridViewUnidadesCercanas.SelectedRows[0].Index].Value.ToString() });
+                            if (Function.IsNumeric(strDatosArray[1]) == true && Function.IsNumeric(strDatosArray[0]) == true && Function.IsNumeric(strDatosArray2[1]) == true && Function.IsNumeric(strDatosArray2[0]) == true)
+                            {
+                                executeScript("AddPolylineLinea", new object[] { Double.Parse(strDatosArray[1]), Double.Parse(strDatosArray[0]), Double.Parse(strDatosArray2[1]), Double.Parse(strDatosArray2[0]), VentanaUnidadesCercanas.dgGridViewUnidadesCercanas["Distancia", VentanaUnidadesCercanas.dgGridViewUnidadesCercanas.SelectedRows[0].Index].Value.ToString() });
+                            }
                             // Any earlier route is removed before a new one may be requested, so
                             // at most one route is on the map.
                             executeScript("DeleteRoute");
@@ -242,7 +245,10 @@ namespace SyraRen.NET
                             // overwritten, while strDatosArray2 keeps whatever the last
                             // vehicle-mode pass left in it.
                             strDatosArray = dgGridViewVehicles["Datos", UnidadCercana].Value.ToString().Split(Separador);
-                            executeScript("AddPolylineLinea", new object[] { double.Parse(VentanaUnidadesCercanas.lblLatitud.Text), double.Parse(VentanaUnidadesCercanas.lblLongitud.Text), double.Parse(strDatosArray[1]), double.Parse(strDatosArray[0]), VentanaUnidadesCercanas.dgGridViewUnidadesCercanas["Distancia", VentanaUnidadesCercanas.dgGridViewUnidadesCercanas.SelectedRows[0].Index].Value.ToString() });
+                            if (Function.IsNumeric(VentanaUnidadesCercanas.lblLatitud.Text) == true && Function.IsNumeric(VentanaUnidadesCercanas.lblLongitud.Text) == true && Function.IsNumeric(strDatosArray[1]) == true && Function.IsNumeric(strDatosArray[0]) == true)
+                            {
+                                executeScript("AddPolylineLinea", new object[] { double.Parse(VentanaUnidadesCercanas.lblLatitud.Text), double.Parse(VentanaUnidadesCercanas.lblLongitud.Text), double.Parse(strDatosArray[1]), double.Parse(strDatosArray[0]), VentanaUnidadesCercanas.dgGridViewUnidadesCercanas["Distancia", VentanaUnidadesCercanas.dgGridViewUnidadesCercanas.SelectedRows[0].Index].Value.ToString() });
+                            }
                             executeScript("DeleteRoute");
                             if (Function.IsNumeric(VentanaUnidadesCercanas.lblLatitud.Text) == true)
                             {
@@ -682,7 +688,7 @@ namespace SyraRen.NET
             {
                 // The NumeroEconomico, LatitudeInicio and LongitudeInicio cells are converted to
                 // strings here, and the last argument is always "0".
-                AislarUnidad(dgGridViewVehicles["Vehicle_ID", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString(), dgGridViewVehicles["NumeroEconomico", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString(), dgGridViewVehicles["LatitudeInicio", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString(), dgGridViewVehicles["LongitudeInicio", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString(), "0");
+                AislarUnidad(dgGridViewVehicles["Vehicle_ID", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString(), Convert.ToString(dgGridViewVehicles["NumeroEconomico", dgGridViewVehicles.SelectedRows[0].Index].Value), dgGridViewVehicles["LatitudeInicio", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString(), dgGridViewVehicles["LongitudeInicio", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString(), "0");
             }
         }
         #endregion
