@@ -598,19 +598,19 @@ namespace SyraRen.NET {
 		#region Reverse Geocoding
 		public async void ReverseGeocodePoints()
 		{
-			String[] strDatosArrayTemp = dgGridViewVehicles["Datos", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString().Split(Separador);
+			Int32 strSelRenSeleccionado = dgGridViewVehicles.SelectedRows[0].Index;
+			String[] strDatosArrayTemp = dgGridViewVehicles["Datos", strSelRenSeleccionado].Value.ToString().Split(Separador);
 			strUbicacion = await objGeocoding.ReverseGeocoding(httpClient, strDatosArrayTemp[1], strDatosArrayTemp[0]);
 
 			VentanaUbicacionDetallada.lblFecha.Text = lblDate.Text;
 			VentanaUbicacionDetallada.cmdCoordenadas.Text = strDatosArrayTemp[1] + ", " + strDatosArrayTemp[0];
 			VentanaUbicacionDetallada.lblUbicacion.Text = cmdLastLocation.Text;
 
-            Int32 strSelRenSeleccionado = dgGridViewVehicles.SelectedRows[0].Index;
-
 			try
 			{
 				//---------------Lugares Cercanos---------------
-				StreamReader objStreamReader = new StreamReader(WebRequest.Create("http://www.geoplugin.net/extras/nearby.gp?lat=" + strDatosArrayTemp[1] + "&long=" + strDatosArrayTemp[0] + "&format=json").GetResponse().GetResponseStream());
+				using WebResponse objRespuesta = WebRequest.Create("http://www.geoplugin.net/extras/nearby.gp?lat=" + strDatosArrayTemp[1] + "&long=" + strDatosArrayTemp[0] + "&format=json").GetResponse();
+				using StreamReader objStreamReader = new StreamReader(objRespuesta.GetResponseStream());
 				strLinea = objStreamReader.ReadLine();
 
 				if (strLinea == null)
@@ -638,7 +638,7 @@ namespace SyraRen.NET {
 							{
 								Inicio = Campo[cp].IndexOf(":");
 
-                                Valor = Campo[cp].Substring(Inicio).Replace(":", "").Replace("\"", "").Replace("}", "").Replace("]", "").Replace("\\", "");
+                                Valor = Campo[cp].Substring(Inicio + 1).Replace(":", "").Replace("\"", "").Replace("}", "").Replace("]", "").Replace("\\", "");
                                 Valor = Valor.Replace("u00c1", "A").Replace("u00e1", "a").Replace("u00c9", "E").Replace("u00e9", "e");
                                 Valor = Valor.Replace("u00cd", "I").Replace("u00ed", "i").Replace("u00d3", "O").Replace("u00f3", "o");
                                 Valor = Valor.Replace("u00da", "U").Replace("u00fa", "u").Replace("u00f1", "ñ").Replace("Ã±", "ñ");
@@ -696,9 +696,9 @@ namespace SyraRen.NET {
 				VentanaUbicacionDetallada.txtUbicacionDetallada.AppendText("\nLocation not found!!!");
 			}
 
-			dgGridViewVehicles["GeoCercas", dgGridViewVehicles.SelectedRows[0].Index].Value = "";
+			dgGridViewVehicles["GeoCercas", strSelRenSeleccionado].Value = "";
             strComando = "RGI|";
-            strComando = strComando + dgGridViewVehicles["Vehicle_ID", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString().Trim() + "|";
+            strComando = strComando + dgGridViewVehicles["Vehicle_ID", strSelRenSeleccionado].Value.ToString().Trim() + "|";
             strComando = strComando + Usuario.UserID.Trim() + "|";
             strComando = strComando + Usuario.Password.Trim() + "|";
 
