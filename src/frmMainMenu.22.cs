@@ -409,7 +409,6 @@ namespace SyraRen.NET
                 // unit id, apply the shut-off permission, then apply the risk label. Every later
                 // case repeats this order for its own slot.
                 case 1:
-                    VentanaMapa1 = new frmMapa();
                     // IniciarCentrado, LatInicial and LonInicial are set before Show, so they are
                     // already in place when the form first loads. The same coordinates are also
                     // sent by script after Show.
@@ -516,7 +515,6 @@ namespace SyraRen.NET
                 // Slot 2 follows the same build order as slot 1, but uses its own field and its
                 // own numbered geofence handler.
                 case 2:
-                    VentanaMapa2 = new frmMapa();
                     VentanaMapa2 = new frmMapa(); VentanaMapa2.IniciarCentrado = true;
                     VentanaMapa2.LatInicial = LatUnidadAislada; VentanaMapa2.LonInicial = LonUnidadAislada;
                     // Handler 2 is tied to window 2. Attaching a different number would make
@@ -585,7 +583,6 @@ namespace SyraRen.NET
                     break;
                 // Slot 3 is built with its own geofence handler, number 3.
                 case 3:
-                    VentanaMapa3 = new frmMapa();
                     VentanaMapa3 = new frmMapa(); VentanaMapa3.IniciarCentrado = true;
                     VentanaMapa3.LatInicial = LatUnidadAislada; VentanaMapa3.LonInicial = LonUnidadAislada;
                     VentanaMapa3.cmdMostrarGeoCercas.CheckedChanged += chkMostrarGeoCercasVentanaAislada3_CheckedChanged;
@@ -649,7 +646,6 @@ namespace SyraRen.NET
                 // Slot 4 is built with the same event wiring: geofence handler 4, plus the shared
                 // shut-off and driver-link handlers.
                 case 4:
-                    VentanaMapa4 = new frmMapa();
                     VentanaMapa4 = new frmMapa(); VentanaMapa4.IniciarCentrado = true;
                     VentanaMapa4.LatInicial = LatUnidadAislada; VentanaMapa4.LonInicial = LonUnidadAislada;
                     VentanaMapa4.cmdMostrarGeoCercas.CheckedChanged += chkMostrarGeoCercasVentanaAislada4_CheckedChanged;
@@ -712,7 +708,6 @@ namespace SyraRen.NET
                     break;
                 // Slot 5 is built with geofence handler 5.
                 case 5:
-                    VentanaMapa5 = new frmMapa();
                     VentanaMapa5 = new frmMapa(); VentanaMapa5.IniciarCentrado = true;
                     VentanaMapa5.LatInicial = LatUnidadAislada; VentanaMapa5.LonInicial = LonUnidadAislada;
                     VentanaMapa5.cmdMostrarGeoCercas.CheckedChanged += chkMostrarGeoCercasVentanaAislada5_CheckedChanged;
@@ -776,7 +771,6 @@ namespace SyraRen.NET
                     break;
                 // Slot 6 is built with geofence handler 6.
                 case 6:
-                    VentanaMapa6 = new frmMapa();
                     VentanaMapa6 = new frmMapa(); VentanaMapa6.IniciarCentrado = true;
                     VentanaMapa6.LatInicial = LatUnidadAislada; VentanaMapa6.LonInicial = LonUnidadAislada;
                     VentanaMapa6.cmdMostrarGeoCercas.CheckedChanged += chkMostrarGeoCercasVentanaAislada6_CheckedChanged;
@@ -837,7 +831,6 @@ namespace SyraRen.NET
                     break;
                 // Slot 7 is built with geofence handler 7.
                 case 7:
-                    VentanaMapa7 = new frmMapa();
                     VentanaMapa7 = new frmMapa(); VentanaMapa7.IniciarCentrado = true;
                     VentanaMapa7.LatInicial = LatUnidadAislada; VentanaMapa7.LonInicial = LonUnidadAislada;
                     VentanaMapa7.cmdMostrarGeoCercas.CheckedChanged += chkMostrarGeoCercasVentanaAislada7_CheckedChanged;
@@ -898,7 +891,6 @@ namespace SyraRen.NET
                     break;
                 // Slot 8 is built with geofence handler 8.
                 case 8:
-                    VentanaMapa8 = new frmMapa();
                     VentanaMapa8 = new frmMapa(); VentanaMapa8.IniciarCentrado = true;
                     VentanaMapa8.LatInicial = LatUnidadAislada; VentanaMapa8.LonInicial = LonUnidadAislada;
                     VentanaMapa8.cmdMostrarGeoCercas.CheckedChanged += chkMostrarGeoCercasVentanaAislada8_CheckedChanged;
@@ -959,7 +951,6 @@ namespace SyraRen.NET
                     break;
                 // Slot 9 is built with geofence handler 9.
                 case 9:
-                    VentanaMapa9 = new frmMapa();
                     VentanaMapa9 = new frmMapa(); VentanaMapa9.IniciarCentrado = true;
                     VentanaMapa9.LatInicial = LatUnidadAislada; VentanaMapa9.LonInicial = LonUnidadAislada;
                     VentanaMapa9.cmdMostrarGeoCercas.CheckedChanged += chkMostrarGeoCercasVentanaAislada9_CheckedChanged;
@@ -1020,7 +1011,6 @@ namespace SyraRen.NET
                 // Slot 10 is built with geofence handler 10. This is the highest slot whose
                 // creation does not depend on slots 11 to 20 being busy.
                 case 10:
-                    VentanaMapa10 = new frmMapa();
                     VentanaMapa10 = new frmMapa(); VentanaMapa10.IniciarCentrado = true;
                     VentanaMapa10.LatInicial = LatUnidadAislada; VentanaMapa10.LonInicial = LonUnidadAislada;
                     VentanaMapa10.cmdMostrarGeoCercas.CheckedChanged += chkMostrarGeoCercasVentanaAislada10_CheckedChanged;
@@ -1082,7 +1072,6 @@ namespace SyraRen.NET
                     break;
                 // Slot 11 is built with geofence handler 11.
                 case 11:
-                    VentanaMapa11 = new frmMapa();
                     VentanaMapa11 = new frmMapa(); VentanaMapa11.IniciarCentrado = true;
                     VentanaMapa11.LatInicial = LatUnidadAislada; VentanaMapa11.LonInicial = LonUnidadAislada;
                     VentanaMapa11.cmdMostrarGeoCercas.CheckedChanged += chkMostrarGeoCercasVentanaAislada11_CheckedChanged;
