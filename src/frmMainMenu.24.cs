@@ -222,7 +222,7 @@ namespace SyraRen.NET
                                 dgGridViewVehicles.Rows[i].Visible = true;
                                 dgGridViewVehicles.Rows[i].Selected = true;
                                 dgGridViewVehicles.FirstDisplayedScrollingRowIndex = i;
-                                AislarUnidad(dgGridViewVehicles["Vehicle_ID", i].Value.ToString(), dgGridViewVehicles["NumeroEconomico", i].Value.ToString(),
+                                AislarUnidad(dgGridViewVehicles["Vehicle_ID", i].Value.ToString(), Convert.ToString(dgGridViewVehicles["NumeroEconomico", i].Value),
                                     dgGridViewVehicles["LatitudeInicio", i].Value.ToString(), dgGridViewVehicles["LongitudeInicio", i].Value.ToString(),
                                     VentanaListadoMensajesAlarmas.dgGridViewAlarmas["NivelRiesgo", VentanaListadoMensajesAlarmas.dgGridViewAlarmas.SelectedRows[0].Index].Value.ToString());
                                 return;
@@ -473,7 +473,7 @@ namespace SyraRen.NET
                     {
                         // A specific-date row gives MM/dd/yyyy here, for example month 3 and day 7
                         // give 03/07/ followed by the four-digit year.
-                        fecha = DateTime.Parse(VentanaAsignarRuta.dgGridViewRutas["Fecha", VentanaAsignarRuta.dgGridViewRutas.SelectedRows[0].Index].Value.ToString());
+                        fecha = DateTime.Parse(VentanaAsignarRuta.dgGridViewRutas["Fecha", VentanaAsignarRuta.dgGridViewRutas.SelectedRows[0].Index].Value.ToString(), System.Globalization.CultureInfo.InvariantCulture);
                         strComando += fecha.Month.ToString().PadLeft(2, '0') + "/" + fecha.Day.ToString().PadLeft(2, '0') + "/" + fecha.Year.ToString().PadLeft(4, '0');
                     }
                     catch
@@ -511,9 +511,12 @@ namespace SyraRen.NET
         private void cmdCargarRutas_Click(object sender, System.EventArgs e)
         {
             VentanaAsignarRuta.dgGridViewRutas.Rows.Clear();
+            if (VentanaAsignarRuta.dgGridViewUnidades.SelectedRows.Count == 0)
+            {
+                return;
+            }
 
             strComando = "RAR";
-            // Reads SelectedRows[0] without a check, so this needs a selected unit row.
             strComando += VentanaAsignarRuta.dgGridViewUnidades["UnitID", VentanaAsignarRuta.dgGridViewUnidades.SelectedRows[0].Index].Value.ToString().PadLeft(6, ' ');
 
             if (objWinsock.CtlState == 7)
@@ -529,6 +532,10 @@ namespace SyraRen.NET
         /// </summary>
         private void cmdSalvarAsignacionRuta_Click(object sender, EventArgs e)
         {
+            if (VentanaAsignarRuta.dgGridViewUnidades.SelectedRows.Count == 0)
+            {
+                return;
+            }
             strComando = "ARU";
             strComando += VentanaAsignarRuta.dgGridViewUnidades["UnitID", VentanaAsignarRuta.dgGridViewUnidades.SelectedRows[0].Index].Value.ToString().PadLeft(6, ' ');
             if (VentanaAsignarRuta.chkEspecificarDia.Checked)
@@ -805,7 +812,7 @@ namespace SyraRen.NET
                         }
                         catch
                         {
-                            ud.NoEconomico = dgGridViewVehicles["NumeroEconomico", i].Value.ToString();
+                            ud.NoEconomico = "";
                         }
                         try
                         {
@@ -816,7 +823,10 @@ namespace SyraRen.NET
                                 // than five elements throws, and the catch leaves the plates
                                 // unset.
                                 string[] FVIs = dgGridViewVehicles["FVI", i].Value.ToString().Split(Separador);
-                                lblPlacasUnidad.Text = FVIs[4];
+                                if (dgGridViewVehicles.Rows[i].Selected)
+                                {
+                                    lblPlacasUnidad.Text = FVIs[4];
+                                }
                                 ud.Placas =FVIs[4];
                             }
                         }
