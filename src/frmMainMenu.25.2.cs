@@ -188,14 +188,15 @@ namespace SyraRen.NET
                 progressBarCreandoZonas.Minimum = 0;
                 // The bar's Maximum equals the number of commands, so Value = i + 1 reaches
                 // Maximum exactly on the last command.
-                progressBarCreandoZonas.Maximum = GlobalClass.ArrayGlobal1.Length;
+                var comandos = GlobalClass.ArrayGlobal1;
+                progressBarCreandoZonas.Maximum = comandos.Length;
                 progressBarCreandoZonas.Value = 0;
                 panelMensajeEspera.Visible = true;
                 cmdCancelarEspera.Visible = false;
                 progressBarCreandoZonas.Width = 271;
                 progressBarCreandoZonas.Visible = true;
                 lblPorcentajeCreandoZonas.Visible = true;
-                for (int i = 0; i < GlobalClass.ArrayGlobal1.Length; i++)
+                for (int i = 0; i < comandos.Length; i++)
                 {
                     try
                     {
@@ -205,14 +206,14 @@ namespace SyraRen.NET
                             // A command is skipped without notice when CtlState is not 7, but the
                             // bar and the percent still advance, so reaching 100 % does not mean
                             // every command went out.
-                            objWinsock.SendData(GlobalClass.ArrayGlobal1[i]);
+                            objWinsock.SendData(comandos[i]);
                         }
                         //<Fin - Ejecutar el comando
                         progressBarCreandoZonas.Value = i + 1;
                         // Integer percent of commands sent so far. For example, with 7 commands,
                         // after the third one (3 * 100) / 7 = 42, and the last one gives exactly
                         // 100.
-                        int Porcentaje = (((i + 1) * 100) / GlobalClass.ArrayGlobal1.Length);
+                        int Porcentaje = (((i + 1) * 100) / comandos.Length);
                         lblPorcentajeCreandoZonas.Text = Porcentaje.ToString() + " %";
                         picProgreso.Refresh();
                     }
@@ -571,13 +572,13 @@ namespace SyraRen.NET
                             // Places the Street View window 425 pixels from the right edge of this
                             // form and 100 pixels below its top. It falls back to the screen
                             // origin when either coordinate would be negative.
-                            if (this.Width - 425 < 0 || this.Location.Y + 100 < 0)
+                            if (this.Location.X + this.Width - 425 < 0 || this.Location.Y + 100 < 0)
                             {
                                 VentanaStreetView.Location = new Point(0, 0);
                             }
                             else
                             {
-                                VentanaStreetView.Location = new Point(this.Width - 425, this.Location.Y + 100);
+                                VentanaStreetView.Location = new Point(this.Location.X + this.Width - 425, this.Location.Y + 100);
                             }
                             
                             VentanaStreetView.Show();
@@ -707,10 +708,10 @@ namespace SyraRen.NET
                 {
                     // This request uses "|" separators, unlike the padded fixed-width commands
                     // elsewhere.
-                    strComando = "RZB|" + Usuario.UserID + "|" + Usuario.Password;
+                    string comandoRZB = "RZB|" + Usuario.UserID + "|" + Usuario.Password;
                     if (objWinsock.CtlState == 7)
                     {
-                        objWinsock.SendData(strComando);
+                        objWinsock.SendData(comandoRZB);
                     }
                     Thread.Sleep(10000);
                 }
@@ -794,7 +795,7 @@ namespace SyraRen.NET
             {
                 dgGridViewVehicles.Rows[i].Visible = true;
             }
-            if (chkMostrarUnidadSeleccionada.Checked == true)
+            if (chkMostrarUnidadSeleccionada.Checked == true && dgGridViewVehicles.SelectedRows.Count > 0)
             {
                 for (int i = 0; i <= dgGridViewVehicles.RowCount- 1; i++)
                 {
