@@ -35,6 +35,8 @@ namespace SyraRen.NET
 {
     public partial class frmMainMenu : Form
     {
+        private bool EjecutandoPasoAlarma;
+
         /// <summary>
         /// Runs one step of the zoom sequence on each tick for the alarm kind in TipoAlarma,
         /// "Llamada" or "Patrulla". Steps 1, 2, 4 and 5 only recenter and zoom, to levels 7, 11, 14
@@ -47,7 +49,7 @@ namespace SyraRen.NET
         {
             // Returning here also skips the NivelZoom increment, so a paused sequence resumes at
             // the same step once PausarSolicitudes is false again.
-            if (GlobalClass.PausarSolicitudes == true) { return; }
+            if (GlobalClass.PausarSolicitudes == true || EjecutandoPasoAlarma) { return; }
 
             // For a call, the map center is the latitude and longitude label text of the calls
             // window, passed to the map script unchanged.
@@ -114,7 +116,16 @@ namespace SyraRen.NET
                             // address is not shown while reverse geocoding is pending. The rest of
                             // this step runs only after the address comes back.
                             VentanaDetallesLlamada.lblUbicacion.Text = "";
-                            string ubicacion = await objGeocoding.ReverseGeocoding(httpClient, VentanaDetallesLlamada.lblLatitud.Text, VentanaDetallesLlamada.lblLongitud.Text);
+                            string ubicacion;
+                            EjecutandoPasoAlarma = true;
+                            try
+                            {
+                                ubicacion = await objGeocoding.ReverseGeocoding(httpClient, VentanaDetallesLlamada.lblLatitud.Text, VentanaDetallesLlamada.lblLongitud.Text);
+                            }
+                            finally
+                            {
+                                EjecutandoPasoAlarma = false;
+                            }
                             VentanaDetallesLlamada.lblUbicacion.Text = ubicacion;
 
                             // Every row of dgGridViewVehicles becomes a row here with its
@@ -227,7 +238,16 @@ namespace SyraRen.NET
                             VentanaGeocercasCercanas.lblUbicacion.Text = "";
                             // Blanks the address first, as above, then fills it after a second
                             // reverse geocoding request for the same point.
-                            string ubicacionVentana = await objGeocoding.ReverseGeocoding(httpClient, VentanaGeocercasCercanas.lblLatitud.Text, VentanaGeocercasCercanas.lblLongitud.Text);
+                            string ubicacionVentana;
+                            EjecutandoPasoAlarma = true;
+                            try
+                            {
+                                ubicacionVentana = await objGeocoding.ReverseGeocoding(httpClient, VentanaGeocercasCercanas.lblLatitud.Text, VentanaGeocercasCercanas.lblLongitud.Text);
+                            }
+                            finally
+                            {
+                                EjecutandoPasoAlarma = false;
+                            }
                             VentanaGeocercasCercanas.lblUbicacion.Text = ubicacionVentana;
 
                             // Only zones whose TipoZona is exactly "BAS" are listed, each placed
@@ -297,7 +317,7 @@ namespace SyraRen.NET
                         VentanaDetallesLlamada.lblTipo.Text = "Zonas";
                         // The origin shows the vehicle as "NumeroEconomico [Vehicle_ID]", for
                         // example "P-12 [4471]". lblUnitID keeps the bare Vehicle_ID.
-                        VentanaDetallesLlamada.lblOrigenLlamada.Text = dgGridViewVehicles["NumeroEconomico", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString() + " [" + dgGridViewVehicles["Vehicle_ID", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString() + "]";
+                        VentanaDetallesLlamada.lblOrigenLlamada.Text = dgGridViewVehicles["NumeroEconomico", dgGridViewVehicles.SelectedRows[0].Index].Value?.ToString() + " [" + dgGridViewVehicles["Vehicle_ID", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString() + "]";
                         VentanaDetallesLlamada.dgGridViewUnidadesCercanas.Rows.Clear();
                         VentanaDetallesLlamada.lblUnitID.Text = dgGridViewVehicles["Vehicle_ID", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString();
                         if (GlobalClass.IDUtilizado == "Vehicle_ID")
@@ -316,7 +336,16 @@ namespace SyraRen.NET
                         VentanaDetallesLlamada.lblLatitud.Text = strDatosArray[1];
                         VentanaDetallesLlamada.lblLongitud.Text = strDatosArray[0];
                         VentanaDetallesLlamada.lblUbicacion.Text = "";
-                        string ubicacion = await objGeocoding.ReverseGeocoding(httpClient, VentanaDetallesLlamada.lblLatitud.Text, VentanaDetallesLlamada.lblLongitud.Text);
+                        string ubicacion;
+                        EjecutandoPasoAlarma = true;
+                        try
+                        {
+                            ubicacion = await objGeocoding.ReverseGeocoding(httpClient, VentanaDetallesLlamada.lblLatitud.Text, VentanaDetallesLlamada.lblLongitud.Text);
+                        }
+                        finally
+                        {
+                            EjecutandoPasoAlarma = false;
+                        }
                         VentanaDetallesLlamada.lblUbicacion.Text = ubicacion;
 
                         for (int x = 0; x <= (dgGridViewVehicles.RowCount - 1); x++)
@@ -643,13 +672,12 @@ namespace SyraRen.NET
         /// </summary>
         private static string UppercaseFirst(string Texto)
         {
-            string Resultado = Texto;
+            string Resultado = "";
             string[] PalabrasArreglo = Texto.Split(' ');
             for (int x = 0; x <= (PalabrasArreglo.Length - 1); x++)
             {
-                // The first word replaces the whole result, and later words are appended after a
-                // space. If the first word is empty, Resultado keeps the original text and later
-                // words are appended to it.
+                // The first word starts the result, and later words are appended after a
+                // space. If the first word is empty, the next non-empty word starts the result.
                 if (x == 0)
                 {
                     if (!string.IsNullOrEmpty(PalabrasArreglo[x]))
@@ -665,7 +693,7 @@ namespace SyraRen.NET
                     {
                         char[] Letras = PalabrasArreglo[x].ToCharArray();
                         Letras[0] = char.ToUpper(Letras[0]);
-                        Resultado = Resultado + " " + new string(Letras);
+                        Resultado = Resultado.Length == 0 ? new string(Letras) : Resultado + " " + new string(Letras);
                     }
                 }
             }
