@@ -413,7 +413,7 @@ namespace SyraRen.NET
                     strComando = strComando + VentanaAsignarRuta.dgGridViewUnidades["UnitID", VentanaAsignarRuta.dgGridViewUnidades.SelectedRows[0].Index].Value.ToString().PadLeft(6, ' ');
                     try
                     {
-                        fecha = System.DateTime.Parse(VentanaAsignarRuta.dgGridViewRutas["Fecha", VentanaAsignarRuta.dgGridViewRutas.SelectedRows[0].Index].Value.ToString());
+                        fecha = System.DateTime.Parse(VentanaAsignarRuta.dgGridViewRutas["Fecha", VentanaAsignarRuta.dgGridViewRutas.SelectedRows[0].Index].Value.ToString(), System.Globalization.CultureInfo.InvariantCulture);
                         strComando = strComando + fecha.Month.ToString().PadLeft(2, '0') + "/" + fecha.Day.ToString().PadLeft(2, '0') + "/" + fecha.Year.ToString().PadLeft(4, '0');
                     }
                     catch
