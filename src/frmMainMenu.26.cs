@@ -50,10 +50,10 @@ namespace SyraRen.NET
                 if (dgGridViewVehicles["ExpiroUnidad", i].Value.ToString() == "1")
                 {
                     VentanaProgramarHorarioGeoCercas.comUnitID.Items.Add(dgGridViewVehicles["Vehicle_ID", i].Value.ToString());
-                    VentanaProgramarHorarioGeoCercas.comNoEconomicos.Items.Add(dgGridViewVehicles["NumeroEconomico", i].Value.ToString());
+                    VentanaProgramarHorarioGeoCercas.comNoEconomicos.Items.Add(Convert.ToString(dgGridViewVehicles["NumeroEconomico", i].Value));
 
                     VentanaProgramarHorarioGeoCercas.comUnitID2.Items.Add(dgGridViewVehicles["Vehicle_ID", i].Value.ToString());
-                    VentanaProgramarHorarioGeoCercas.comNoEconomicos2.Items.Add(dgGridViewVehicles["NumeroEconomico", i].Value.ToString());
+                    VentanaProgramarHorarioGeoCercas.comNoEconomicos2.Items.Add(Convert.ToString(dgGridViewVehicles["NumeroEconomico", i].Value));
                 }
             }
 
@@ -62,6 +62,7 @@ namespace SyraRen.NET
             if (VentanaProgramarHorarioGeoCercas.comUnitID.Items.Count == 0)
             {
                 Recursos.Mensajes.Mostrar("SIN_UNIDADES_DISPONIBLES", MessageBoxIcon.Error);
+                IniciarMonitoreoVivo();
                 return;
             }
 
@@ -79,6 +80,7 @@ namespace SyraRen.NET
             if (VentanaProgramarHorarioGeoCercas.comZonas.Items.Count == 0)
             {
                 Recursos.Mensajes.Mostrar("SIN_GEOCERCAS_DISPONIBLES", MessageBoxIcon.Error);
+                IniciarMonitoreoVivo();
                 return;
             }
             VentanaProgramarHorarioGeoCercas.comZonas.SelectedIndex = 0;
@@ -167,13 +169,13 @@ namespace SyraRen.NET
                     // therefore always addresses the row just added.
                     VentanaAsignarRuta.dgGridViewUnidades.Rows.Add();
                     VentanaAsignarRuta.dgGridViewUnidades["UnitID", VentanaAsignarRuta.dgGridViewUnidades.RowCount - 1].Value = (dgGridViewVehicles["Vehicle_ID", i].Value.ToString());
-                    VentanaAsignarRuta.dgGridViewUnidades["NoEconomico", VentanaAsignarRuta.dgGridViewUnidades.RowCount - 1].Value = (dgGridViewVehicles["NumeroEconomico", i].Value.ToString());
+                    VentanaAsignarRuta.dgGridViewUnidades["NoEconomico", VentanaAsignarRuta.dgGridViewUnidades.RowCount - 1].Value = (Convert.ToString(dgGridViewVehicles["NumeroEconomico", i].Value));
                 }
             }
             if (VentanaAsignarRuta.dgGridViewUnidades.RowCount == 0)
             {
                 Recursos.Mensajes.Mostrar("SIN_UNIDADES_DISPONIBLES", MessageBoxIcon.Error);
-
+                IniciarMonitoreoVivo();
                 return;
             }
 
@@ -190,6 +192,7 @@ namespace SyraRen.NET
             if (VentanaAsignarRuta.comRutas.Items.Count == 0)
             {
                 Recursos.Mensajes.Mostrar("SIN_RUTAS_DISPONIBLES", MessageBoxIcon.Error);
+                IniciarMonitoreoVivo();
                 return;
             }
             VentanaAsignarRuta.cmdOK.Click += new EventHandler(cmdSalvarAsignacionRuta_Click);
@@ -287,7 +290,7 @@ namespace SyraRen.NET
             }
             else if (dgGridViewVehicles["ExpiroUnidad", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString() == "1")
             {
-                VentanaAlarmasGeoCerca.comNumeroEconomico.Text = dgGridViewVehicles["NumeroEconomico", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString();
+                VentanaAlarmasGeoCerca.comNumeroEconomico.Text = Convert.ToString(dgGridViewVehicles["NumeroEconomico", dgGridViewVehicles.SelectedRows[0].Index].Value);
                 VentanaAlarmasGeoCerca.comVehicle.Text = dgGridViewVehicles["Vehicle_ID", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString();
 
             }
@@ -541,7 +544,7 @@ namespace SyraRen.NET
                         objWinsock.SendData(strComando);
                         // After RemoveAt(i), the next row moves into index i. Decrementing i makes
                         // the loop examine that row instead of skipping it.
-                        VentanaAdministrarAlarmasGeoCercas.dgGridViewAlarmas.Rows.RemoveAt(i);
+                        this.Invoke((MethodInvoker)(() => VentanaAdministrarAlarmasGeoCercas.dgGridViewAlarmas.Rows.RemoveAt(i)));
                         i -= 1;
                     }
                 }
@@ -559,10 +562,10 @@ namespace SyraRen.NET
                 if (objWinsock.CtlState == 7)
                 {
                     objWinsock.SendData(strComando);
-                    VentanaAdministrarAlarmasGeoCercas.dgGridViewAlarmas.Rows.RemoveAt(VentanaAdministrarAlarmasGeoCercas.dgGridViewAlarmas.SelectedRows[0].Index);
+                    this.Invoke((MethodInvoker)(() => VentanaAdministrarAlarmasGeoCercas.dgGridViewAlarmas.Rows.RemoveAt(VentanaAdministrarAlarmasGeoCercas.dgGridViewAlarmas.SelectedRows[0].Index)));
                 }
             }
-            VentanaAdministrarAlarmasGeoCercas.panelMensajeEspera.Visible = false;
+            this.Invoke((MethodInvoker)(() => VentanaAdministrarAlarmasGeoCercas.panelMensajeEspera.Visible = false));
             // The timers are started through Invoke so that Start runs on the form's UI thread
             // rather than on this worker thread.
             this.Invoke((MethodInvoker)timerRequestData.Start);
