@@ -22,6 +22,8 @@ namespace SyraRen.NET
 {
 	public partial class frmMainMenu : Form
 	{
+		private bool blnEsperandoUbicacion;
+
 		/// <summary>
 		/// Each tick advances the map one step towards the target: NivelZoom 1 to 5 maps to zoom 7,
 		/// 11, 13, 14 and 17, and the nearby lists are built only at step 3. Once NivelZoom is past
@@ -32,7 +34,7 @@ namespace SyraRen.NET
 		{
 			// While requests are paused the tick returns before NivelZoom is incremented, so the
 			// zoom sequence resumes at the same step afterwards.
-			if (GlobalClass.PausarSolicitudes)
+			if (GlobalClass.PausarSolicitudes || this.blnEsperandoUbicacion)
 			{
 				return;
 			}
@@ -95,7 +97,9 @@ namespace SyraRen.NET
 								// The address label is emptied before the await so an address from
 								// an earlier target is not shown while the lookup runs.
 								this.VentanaDetallesLlamada.lblUbicacion.Text = "";
+								this.blnEsperandoUbicacion = true;
 								string strUbicacionLlamada = await objGeocoding.ReverseGeocoding(httpClient, VentanaDetallesLlamada.lblLatitud.Text, VentanaDetallesLlamada.lblLongitud.Text);
+								this.blnEsperandoUbicacion = false;
 								this.VentanaDetallesLlamada.lblUbicacion.Text = strUbicacionLlamada;
 								// Every vehicle row is listed, including the first one. Datos is
 								// split by Separador, with index 1 used as latitude and index 0 as
@@ -192,7 +196,9 @@ namespace SyraRen.NET
 								this.VentanaGeocercasCercanas.lblUbicacion.Text = "";
 								// A second lookup for the same point is done here, since this
 								// window may exist without the details window.
+								this.blnEsperandoUbicacion = true;
 								string strUbicacionLlamada = await objGeocoding.ReverseGeocoding(httpClient, VentanaGeocercasCercanas.lblLatitud.Text, VentanaGeocercasCercanas.lblLongitud.Text);
+								this.blnEsperandoUbicacion = false;
 
 								this.VentanaGeocercasCercanas.lblUbicacion.Text = strUbicacionLlamada;
 								for (int intFilaZona = 0; intFilaZona <= this.dgGridViewZonas.RowCount - 1; intFilaZona++)
@@ -248,7 +254,7 @@ namespace SyraRen.NET
 							this.VentanaDetallesLlamada.lblTipo.Text = "Zonas";
 							// The origin is shown as "economic number [Vehicle_ID]". For example,
 							// with 12 and 4501 it reads "12 [4501]".
-							this.VentanaDetallesLlamada.lblOrigenLlamada.Text = this.dgGridViewVehicles["NumeroEconomico", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString() + " [" + this.dgGridViewVehicles["Vehicle_ID", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString() + "]";
+							this.VentanaDetallesLlamada.lblOrigenLlamada.Text = this.dgGridViewVehicles["NumeroEconomico", dgGridViewVehicles.SelectedRows[0].Index].Value?.ToString() + " [" + this.dgGridViewVehicles["Vehicle_ID", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString() + "]";
 							this.VentanaDetallesLlamada.dgGridViewUnidadesCercanas.Rows.Clear();
 							this.VentanaDetallesLlamada.lblUnitID.Text = this.dgGridViewVehicles["Vehicle_ID", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString();
 							if (GlobalClass.IDUtilizado == "Vehicle_ID")
@@ -268,7 +274,9 @@ namespace SyraRen.NET
 							this.VentanaDetallesLlamada.lblLongitud.Text = this.strDatosArray[0];
 							this.VentanaDetallesLlamada.lblUbicacion.Text = "";
 
+							this.blnEsperandoUbicacion = true;
 							string strUbicacionLlamada = await objGeocoding.ReverseGeocoding(httpClient, this.VentanaDetallesLlamada.lblLatitud.Text, this.VentanaDetallesLlamada.lblLongitud.Text);
+							this.blnEsperandoUbicacion = false;
 
 							this.VentanaDetallesLlamada.lblUbicacion.Text = strUbicacionLlamada;
 							for (int intFilaUnidad = 0; intFilaUnidad <= dgGridViewVehicles.RowCount - 1; intFilaUnidad++)
@@ -508,11 +516,11 @@ namespace SyraRen.NET
 		/// </summary>
 		private static string UppercaseFirst(string Texto)
 		{
-			string strPalabra = Texto;
+			string strPalabra = "";
 			char[] tmpLetra;
 			// The text is split on single spaces, and empty pieces are not re-added. For example,
 			// "a  b" with two spaces comes back as "A B".
-			string[] tmpStrings = strPalabra.Split(' ');
+			string[] tmpStrings = Texto.Split(' ');
 			for (int j = 0; j <= tmpStrings.Length - 1; j++)
 			{
 				if (j == 0)
@@ -530,7 +538,7 @@ namespace SyraRen.NET
 					var tmpaaa = tmpStrings[j];
 					tmpLetra = tmpaaa.ToCharArray();
 					tmpLetra[0] = char.ToUpper(tmpLetra[0]);
-					strPalabra = strPalabra + " " + new string(tmpLetra);
+					strPalabra = (strPalabra.Length > 0 ? strPalabra + " " : "") + new string(tmpLetra);
 				}
 			}
 			return strPalabra;
