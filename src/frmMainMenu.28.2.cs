@@ -15,7 +15,7 @@ namespace SyraRen.NET
         private void cmdEditarGeoCerca_Click(object eventSender, EventArgs eventArgs)
         {
             EditarSegmentoID = false;
-            if (dgGridViewZonas.RowCount > 0)
+            if (dgGridViewZonas.RowCount > 0 && dgGridViewZonas.SelectedRows.Count > 0)
             {
                 chkCenterVehicle.Checked = false;
                 chkCentrarZona.Checked = false;
@@ -242,7 +242,7 @@ namespace SyraRen.NET
                                      ].Value.ToString()
                                      .Trim() + "|";
                         strComando = strComando +
-                                     VentanaEditarSegmento.txtNombre.Text.Replace('\'', ' ').Replace('"', ' ').Trim() +
+                                     VentanaEditarSegmento.txtNombre.Text.Replace('\'', ' ').Replace('"', ' ').Replace('|', ' ').Trim() +
                                      "|";
                         strComando = strComando + VentanaEditarSegmento.txtLimiteVelocidad.Value.ToString() + "|";
                         strComando = strComando + VentanaEditarSegmento.txtTiempoLimite.Value.ToString() + "|";
@@ -253,8 +253,8 @@ namespace SyraRen.NET
                                      .Trim() + "|";
                         strComando = strComando +
                                      VentanaEditarSegmento.txtTipoCarretera.Text.Replace('\'', ' ').Replace('"', ' ')
-                                         .Trim() + "|";
-                        NuevoNombreZona = VentanaEditarSegmento.txtNombre.Text.Replace('\'', ' ').Replace('"', ' ')
+                                         .Replace('|', ' ').Trim() + "|";
+                        NuevoNombreZona = VentanaEditarSegmento.txtNombre.Text.Replace('\'', ' ').Replace('"', ' ').Replace('|', ' ')
                             .Trim();
                         NuevoVeloLimi = VentanaEditarSegmento.txtLimiteVelocidad.Value.ToString();
                         NuevoLimiTimeIN = VentanaEditarSegmento.txtTiempoLimite.Value.ToString();
@@ -408,7 +408,7 @@ namespace SyraRen.NET
                                          "SegmentoIDZona", dgGridViewZonas.SelectedRows[0].Index
                                      ].Value.ToString()
                                      .Trim() + "|";
-                    strComando = strComando + frmGeocerca.txtNombre.Text.Replace('\'', ' ').Replace('"', ' ').Trim() +
+                    strComando = strComando + frmGeocerca.txtNombre.Text.Replace('\'', ' ').Replace('"', ' ').Replace('|', ' ').Trim() +
                                  "|";
                     strComando = strComando + frmGeocerca.txtLimiteVelocidad.Value.ToString() + "|";
                     strComando = strComando + frmGeocerca.txtTiempoLimite.Value.ToString() + "|";
@@ -416,8 +416,9 @@ namespace SyraRen.NET
                     strComando = strComando + dgGridViewZonas["TipoZona", dgGridViewZonas.SelectedRows[0].Index].Value
                                      .ToString()
                                      .Trim() + "|";
-                    strComando = strComando + frmGeocerca.txtTipoCarretera.Text + "|";
-                    NuevoNombreZona = frmGeocerca.txtNombre.Text.Replace('\'', ' ').Replace('"', ' ').Trim();
+                    strComando = strComando + frmGeocerca.txtTipoCarretera.Text.Replace('\'', ' ').Replace('"', ' ')
+                                     .Replace('|', ' ').Trim() + "|";
+                    NuevoNombreZona = frmGeocerca.txtNombre.Text.Replace('\'', ' ').Replace('"', ' ').Replace('|', ' ').Trim();
                     NuevoVeloLimi = frmGeocerca.txtLimiteVelocidad.Value.ToString();
                     NuevoLimiTimeIN = frmGeocerca.txtTiempoLimite.Value.ToString();
                     NuevoTipoCarretera = frmGeocerca.txtTipoCarretera.Text;
@@ -426,6 +427,8 @@ namespace SyraRen.NET
                         objWinsock.SendData(strComando);
                     }
                 }
+
+                frmGeocerca.Dispose();
             }
         }
 
@@ -543,7 +546,8 @@ namespace SyraRen.NET
                         frmUsuarios.dgGridViewUnidades[
                                 "NoEconomico", frmUsuarios.dgGridViewUnidades.RowCount - 1
                             ]
-                            .Value = dgGridViewVehicles["NumeroEconomico", Registro].Value.ToString();
+                            .Value = (dgGridViewVehicles["NumeroEconomico", Registro].Value ??
+                                      dgGridViewVehicles["Vehicle_ID", Registro].Value).ToString();
                         frmUsuarios.dgGridViewUnidades[
                                 "ZonaBase", frmUsuarios.dgGridViewUnidades.RowCount - 1
                             ]
@@ -569,12 +573,14 @@ namespace SyraRen.NET
                     frmUsuarios.ShowDialog();
                 }
 
+                frmUsuarios.Dispose();
                 IniciarMonitoreoVivo();
             }
         }
 
         private void mnuGrupos_Click(object eventSender, EventArgs eventArgs)
         {
+            bool bMonitoreoDetenido = false;
             try
             {
                 bool bUnidadSinZonaBase = false;
@@ -597,6 +603,7 @@ namespace SyraRen.NET
                 else
                 {
                     DetenerMonitoreoVivo();
+                    bMonitoreoDetenido = true;
                     VentanaAdministrarGrupos = new frmAdministrarGrupos();
 
                     for (int Registro = 0, loopTo1 = dgGridViewVehicles.RowCount - 1; Registro <= loopTo1; Registro++)
@@ -695,6 +702,10 @@ namespace SyraRen.NET
             catch (Exception ex)
             {
                 MessageBox.Show(GlobalClass.LineaError + "\n" + ex.ToString());
+                if (bMonitoreoDetenido)
+                {
+                    IniciarMonitoreoVivo();
+                }
             }
         }
 
