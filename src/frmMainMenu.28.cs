@@ -216,14 +216,15 @@ namespace SyraRen.NET
 				{
 					VentanaAsignarRutaReparto.dgGridViewUnidades.Rows.Add();
 					VentanaAsignarRutaReparto.dgGridViewUnidades["UnitID", VentanaAsignarRutaReparto.dgGridViewUnidades.RowCount - 1].Value = dgGridViewVehicles["Vehicle_ID", i].Value.ToString();
-					VentanaAsignarRutaReparto.dgGridViewUnidades["NoEconomico", VentanaAsignarRutaReparto.dgGridViewUnidades.RowCount - 1].Value = dgGridViewVehicles["NumeroEconomico", i].Value.ToString();
+					VentanaAsignarRutaReparto.dgGridViewUnidades["NoEconomico", VentanaAsignarRutaReparto.dgGridViewUnidades.RowCount - 1].Value = Convert.ToString(dgGridViewVehicles["NumeroEconomico", i].Value);
 				}
 			}
-			// With no listed vehicles a message is shown and the handler returns before the dialog
-			// opens and before IniciarMonitoreoVivo is called.
+			// With no listed vehicles a message is shown, monitoring is restarted and the handler
+			// returns before the dialog opens.
 			if (VentanaAsignarRutaReparto.dgGridViewUnidades.RowCount == 0)
 			{
 				Mensajes.Mostrar("SIN_UNIDADES_DISPONIBLES", MessageBoxIcon.Hand);
+				IniciarMonitoreoVivo();
 				return;
 			}
 			
@@ -246,11 +247,10 @@ namespace SyraRen.NET
 				objWinsock.SendData(strComando);
 			}
 			// Logs the request in the event log with the current time and scrolls so the new row
-			// is visible. Exceptions from the second scroll attempt are ignored.
+			// is visible. Exceptions from the scroll are ignored.
 			dgGridViewCommands.Rows.Add();
 			dgGridViewCommands["Time_", dgGridViewCommands.RowCount - 1].Value = (DateTime.Now).ToLongTimeString();
 			dgGridViewCommands["Command_", dgGridViewCommands.RowCount - 1].Value = TextosApp.Get("CMD_DOWNLOADING_DELIVERY_ROUTES");
-			dgGridViewCommands.FirstDisplayedScrollingRowIndex = dgGridViewCommands.Rows.Count - 1;
 			try
 			{
 				dgGridViewCommands.FirstDisplayedScrollingRowIndex = dgGridViewCommands.Rows.Count - 1;
@@ -266,7 +266,7 @@ namespace SyraRen.NET
 		/// <summary>
 		/// Deletes the selected assignment only when the grid has rows, one is selected and the
 		/// user confirms. It sends RUE with the row's IdRegistro and removes the row locally
-		/// whether or not the command was sent.
+		/// once the command is sent.
 		/// </summary>
 		private void cmdEliminarAsignacionRutaReparto_Click(object sender, EventArgs e)
 		{
@@ -284,9 +284,8 @@ namespace SyraRen.NET
 				if (objWinsock.CtlState == 7)
 				{
 					objWinsock.SendData(strComando);
+					VentanaAsignarRutaReparto.dgGridViewRutas.Rows.RemoveAt(VentanaAsignarRutaReparto.dgGridViewRutas.SelectedRows[0].Index);
 				}
-				
-				VentanaAsignarRutaReparto.dgGridViewRutas.Rows.RemoveAt(VentanaAsignarRutaReparto.dgGridViewRutas.SelectedRows[0].Index);
 			}
 			
 		}
@@ -298,6 +297,10 @@ namespace SyraRen.NET
 		private void cmdCargarRutasAsignadas_Click(object sender, EventArgs e)
 		{
 			VentanaAsignarRutaReparto.dgGridViewRutas.Rows.Clear();
+			if (VentanaAsignarRutaReparto.dgGridViewUnidades.SelectedRows.Count == 0)
+			{
+				return;
+			}
 			strComando = "RRU|";
 			strComando += VentanaAsignarRutaReparto.dgGridViewUnidades["UnitID", VentanaAsignarRutaReparto.dgGridViewUnidades.SelectedRows[0].Index].Value.ToString().Trim();
 			if (objWinsock.CtlState == 7)
@@ -366,9 +369,9 @@ namespace SyraRen.NET
 					break;
             }
 
-			// Requires a day, a selected route and at least one unit row. The unit read is the
+			// Requires a day, a selected route and a selected unit. The unit read is the
 			// first selected one.
-			if (CBDiaN != "" && VentanaAsignarRutaReparto.dgGridViewRutasReparto.SelectedRows.Count != 0 && VentanaAsignarRutaReparto.dgGridViewUnidades.RowCount != 0)
+			if (CBDiaN != "" && VentanaAsignarRutaReparto.dgGridViewRutasReparto.SelectedRows.Count != 0 && VentanaAsignarRutaReparto.dgGridViewUnidades.SelectedRows.Count != 0)
 			{
 				// Built as CRU|IdRuta|UnitID|Day| with a trailing pipe, so route 12, unit 3456 and
 				// Monday give CRU|12|3456|Lunes|.
@@ -597,7 +600,7 @@ namespace SyraRen.NET
 			// the user.
 			try
 			{
-				StreamWriter streamW = new StreamWriter(System.IO.Path.GetDirectoryName(Application.ExecutablePath.ToString()).ToString() + "\\EventViewer.html");
+				using StreamWriter streamW = new StreamWriter(System.IO.Path.GetDirectoryName(Application.ExecutablePath.ToString()).ToString() + "\\EventViewer.html");
 				streamW.WriteLine("<!DOCTYPE html PUBLIC '-//W3C//DTD XHTML 1.0 Transitional//EN' 'http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd'>");
 				streamW.WriteLine("<html xmlns='http://www.w3.org/1999/xhtml'>");
 				streamW.WriteLine("<head>");
