@@ -30,7 +30,7 @@ namespace SyraRen.NET
         private void mnuHorariosGeoCercas_Click(object sender, EventArgs e)
         {
             // Live monitoring is paused while the modal dialog is open and resumed after
-            // ShowDialog returns. The early returns for an empty list skip the resume step.
+            // ShowDialog returns. The early returns for an empty list resume it before returning.
             DetenerMonitoreoVivo();
             VentanaProgramarHorarioGeoCercas = new frmProgramarHorarioGeoCerca();
 
@@ -57,6 +57,7 @@ namespace SyraRen.NET
                 {
                     MessageBox.Show("Unable to find any unit.", "Stop", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
+                IniciarMonitoreoVivo();
                 return;
             }
             #endregion
@@ -81,6 +82,7 @@ namespace SyraRen.NET
                 {
                     MessageBox.Show("Unable to find any Geo-Fence.", "Stop", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
+                IniciarMonitoreoVivo();
                 return;
             }
             VentanaProgramarHorarioGeoCercas.comZonas.SelectedIndex = 0;
@@ -145,7 +147,7 @@ namespace SyraRen.NET
         #region Geocercas / Asignar Rutas
         private void mnuAsignarRutas_Click(object sender, EventArgs e)
         {
-            // As with schedules, monitoring resumes only when the dialog closes normally, not on
+            // As with schedules, monitoring resumes when the dialog closes and also on
             // the early returns.
             DetenerMonitoreoVivo();
             VentanaAsignarRuta = new frmAsignarRuta();
@@ -170,6 +172,7 @@ namespace SyraRen.NET
                 {
                     MessageBox.Show("Unable to find any unit.", "Stop", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
+                IniciarMonitoreoVivo();
                 return;
             }
             #endregion
@@ -193,6 +196,7 @@ namespace SyraRen.NET
                 {
                     MessageBox.Show("Unable to find any route.", "Stop", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
+                IniciarMonitoreoVivo();
                 return;
             }
             #endregion
@@ -286,7 +290,8 @@ namespace SyraRen.NET
             {
                 if (dgGridViewVehicles["ExpiroUnidad", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString() == "1")
                 {
-                    VentanaAlarmasGeoCerca.comNumeroEconomico.Text = dgGridViewVehicles["NumeroEconomico", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString();
+                    if (dgGridViewVehicles["NumeroEconomico", dgGridViewVehicles.SelectedRows[0].Index].Value != null)
+                        VentanaAlarmasGeoCerca.comNumeroEconomico.Text = dgGridViewVehicles["NumeroEconomico", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString();
                     VentanaAlarmasGeoCerca.comVehicle.Text = dgGridViewVehicles["Vehicle_ID", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString();
                 }
                 else
@@ -499,8 +504,12 @@ namespace SyraRen.NET
         private void EliminarAlarmasGeoCercas()
         {
             bool selectedRows = false;
-            for (int i = 0; i <= (VentanaAdministrarAlarmasGeoCercas.dgGridViewAlarmas.RowCount - 1); i++)
+            bool enviar = false;
+            for (int i = 0; i <= (FilasAlarmas() - 1); i++)
             {
+                Invoke((MethodInvoker)delegate
+                {
+                enviar = false;
                 if (VentanaAdministrarAlarmasGeoCercas.dgGridViewAlarmas["Seleccionado", i].Value != null && bool.Parse(VentanaAdministrarAlarmasGeoCercas.dgGridViewAlarmas["Seleccionado", i].Value.ToString()))
                 {
                     selectedRows = true;
@@ -515,23 +524,30 @@ namespace SyraRen.NET
                     // Here the e-mail field is left-padded, while the create path right-pads it.
                     // The field stays 700 wide either way; only the side of the padding differs.
                     strComando += VentanaAdministrarAlarmasGeoCercas.dgGridViewAlarmas["Email", i].Value.ToString().PadLeft(700, ' ');
-                    if (objWinsock.CtlState == 7)
+                    enviar = objWinsock.CtlState == 7;
+                }
+                });
+                if (enviar)
+                {
+                    // Sends are spaced 2.5 seconds apart, so deleting N checked alarms blocks
+                    // this worker thread for about 2.5·N seconds; for example 4 alarms take
+                    // about 10 seconds.
+                    Thread.Sleep(2500);
+                    Invoke((MethodInvoker)delegate
                     {
-                        // Sends are spaced 2.5 seconds apart, so deleting N checked alarms blocks
-                        // this worker thread for about 2.5·N seconds; for example 4 alarms take
-                        // about 10 seconds.
-                        Thread.Sleep(2500);
                         objWinsock.SendData(strComando);
                         // Removing row i shifts the later rows up by one, so i is stepped back to
                         // revisit the same index. Rows are removed only when the socket is in
                         // state 7; otherwise a checked row stays in the grid.
                         VentanaAdministrarAlarmasGeoCercas.dgGridViewAlarmas.Rows.RemoveAt(i);
-                        i--;
-                    }
+                    });
+                    i--;
                 }
             }
             // If no row is checked, the alarm on the first highlighted row is deleted. This relies
             // on the caller having confirmed that SelectedRows is not empty.
+            Invoke((MethodInvoker)delegate
+            {
             if (!selectedRows)
             {
                 strComando = "RAD";
@@ -547,11 +563,19 @@ namespace SyraRen.NET
                 }
             }
             VentanaAdministrarAlarmasGeoCercas.panelMensajeEspera.Visible = false;
+            });
             // The timers are started through Invoke so that Start runs on the UI thread that owns
             // them. This is the counterpart of DetenerMonitoreoVivo in the click handler.
             Invoke((MethodInvoker)timerRequestData.Start);
             Invoke((MethodInvoker)timerChecarMensajes.Start);
             Invoke((MethodInvoker)timerChecarMensajesChofer.Start);
+        }
+
+        private int FilasAlarmas()
+        {
+            int filas = 0;
+            Invoke((MethodInvoker)delegate { filas = VentanaAdministrarAlarmasGeoCercas.dgGridViewAlarmas.RowCount; });
+            return filas;
         }
         #endregion
         #endregion
