@@ -212,7 +212,14 @@ namespace SyraRen.NET
             // "App.ico" and "iconos" are resolved against the current working directory. The .cfg
             // files below are resolved against the executable's folder. The two are only the same
             // folder when the program is started from its own directory.
-            this.Icon = new Icon("App.ico");
+            try
+            {
+                this.Icon = new Icon("App.ico");
+            }
+            catch
+            {
+
+            }
 
             // From here on, parsing and formatting on the UI thread use en-US rules. That means
             // '.' as the decimal mark, which matches the coordinate strings such as "-101.00"
@@ -781,12 +788,13 @@ namespace SyraRen.NET
                         }
                     }
 
-                    // The reader is closed only on success. After an exception it is not closed
-                    // here.
+                    // The reader is closed here on success. After an exception it is closed in the
+                    // catch below.
                     stReader.Close();
                 }
                 catch
                 {
+                    stReader?.Close();
                     //Toma los valores de default.
                     this.chkBAS.Checked = true;
                     this.chkCLI.Checked = true;
@@ -891,6 +899,7 @@ namespace SyraRen.NET
                 }
                 catch
                 {
+                    stReader?.Close();
                     //Toma los valores de default.
                     txtSegundosSalida2.Value = 0;
                     txtSegundosSalida3.Value = 0;
