@@ -379,6 +379,9 @@ namespace SyraRen.NET
 			}
 			catch { return "?"; }
 		}
+		// Holds the first history geocoding thread, which MyThread no longer refers to.
+		private Thread MyThreadHistorial1;
+
 		/// <summary>
 		/// Starts the history geocoding downloads. The counter is reset first because both worker
 		/// methods run against it from zero.
@@ -390,8 +393,10 @@ namespace SyraRen.NET
 			// other.
 			MyThread = new Thread(DescargarGeoCodingHistorialLocal);
 			MyThread.Start();
-			// MyThread is overwritten, so afterwards it refers only to this second thread. That is
-			// the thread VentanaDetallesHistorial_FormClosing checks and aborts.
+			MyThreadHistorial1 = MyThread;
+			// MyThread is overwritten, so afterwards it refers only to this second thread. The
+			// first is kept in MyThreadHistorial1, and VentanaDetallesHistorial_FormClosing checks
+			// and aborts both.
 			MyThread = new Thread(DescargarGeoCodingHistorialLocal2);
 			MyThread.Start();
 		}
@@ -490,15 +495,20 @@ namespace SyraRen.NET
 		}
 
 		/// <summary>
-		/// Closing the history window saves its settings, stops the geocoding thread if it still
-		/// runs, and returns the main form to live monitoring.
+		/// Closing the history window saves its settings, stops the geocoding threads if they still
+		/// run, and returns the main form to live monitoring.
 		/// </summary>
 		private void VentanaDetallesHistorial_FormClosing(object sender, FormClosingEventArgs e)
 		{
 			// A failure while saving is swallowed, so the window always closes and live mode
 			// always resumes.
 			try { GuardarConfiguracionHistorial(); } catch { }
-			// Only the thread that MyThread holds last is checked and aborted.
+			// Both the first geocoding thread and the one MyThread holds last are checked and
+			// aborted.
+			if (MyThreadHistorial1 != null && MyThreadHistorial1.IsAlive)
+			{
+				try { MyThreadHistorial1.Abort(); } catch { }
+			}
 			if (MyThread != null && MyThread.IsAlive)
 			{
 				try { MyThread.Abort(); } catch { }
