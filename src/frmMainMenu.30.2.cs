@@ -5,6 +5,7 @@ using System.Net.Http;
 using System.Net.Mail;
 using System.Runtime.InteropServices;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Timers;
 using System.Windows.Forms;
 using System.Xml.Serialization;
@@ -343,11 +344,11 @@ public partial class frmMainMenu : Form
                     strUbicacion = await objGeocoding.ReverseGeocoding(httpClient, VentanaDetallesHistorial.dgGridViewDetallado["Latitude", i].Value.ToString(), VentanaDetallesHistorial.dgGridViewDetallado["Longitude", i].Value.ToString());
                     ResultadoReverseGeocoding(VentanaDetallesHistorial.dgGridViewDetallado["Latitude", i].Value.ToString(), VentanaDetallesHistorial.dgGridViewDetallado["Longitude", i].Value.ToString(), strUbicacion);
                     // Requests are spaced about 1.3 seconds apart.
-                    Thread.Sleep(1300);
+                    await Task.Delay(1300);
                 }
             }
-            // The button caption is restored only after the loop completes. On an exception the
-            // catch leaves it unchanged.
+            // The button caption is restored after the loop completes. On an exception the
+            // catch restores it as well.
             if (GlobalClass.Idioma == "Spanish")
             {
                 VentanaDetallesHistorial.cmdCargarUbicaciones.Text = "Ubicaciones";
@@ -359,6 +360,14 @@ public partial class frmMainMenu : Form
         }
         catch
         {
+            if (GlobalClass.Idioma == "Spanish")
+            {
+                VentanaDetallesHistorial.cmdCargarUbicaciones.Text = "Ubicaciones";
+            }
+            else
+            {
+                VentanaDetallesHistorial.cmdCargarUbicaciones.Text = "Locations";
+            }
         }
     }
 
@@ -376,7 +385,7 @@ public partial class frmMainMenu : Form
                 {
                     strUbicacion2 = await objGeocoding.ReverseGeocoding(httpClient, VentanaDetallesHistorial.dgGridViewDetallado["Latitude", fila].Value.ToString(), VentanaDetallesHistorial.dgGridViewDetallado["Longitude", fila].Value.ToString());
                     ResultadoReverseGeocoding2(VentanaDetallesHistorial.dgGridViewDetallado["Latitude", fila].Value.ToString(), VentanaDetallesHistorial.dgGridViewDetallado["Longitude", fila].Value.ToString(), strUbicacion2);
-                    Thread.Sleep(1300);
+                    await Task.Delay(1300);
                 }
             }
             if (GlobalClass.Idioma == "Spanish")
@@ -390,6 +399,14 @@ public partial class frmMainMenu : Form
         }
         catch
         {
+            if (GlobalClass.Idioma == "Spanish")
+            {
+                VentanaDetallesHistorial.cmdCargarUbicaciones.Text = "Ubicaciones";
+            }
+            else
+            {
+                VentanaDetallesHistorial.cmdCargarUbicaciones.Text = "Locations";
+            }
         }
     }
 
