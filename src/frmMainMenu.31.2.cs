@@ -102,11 +102,11 @@ namespace SyraRen.NET
                         CantidadHistorialGeocoding++;
                     }
                 }
-                // Whole-number percentage of rows already filled, divided by the row count minus
-                // one, with a floor of 1 so a grid of one row does not divide by zero. Example: 50
-                // filled rows out of 101 gives 5000 / 100 = 50%. Rows filled during this call are
+                // Whole-number percentage of rows already filled, divided by the row count, with a
+                // floor of 1 so an empty grid does not divide by zero. Example: 50
+                // filled rows out of 100 gives 5000 / 100 = 50%. Rows filled during this call are
                 // counted only on the next result.
-                VentanaDetallesHistorial.cmdCargarUbicaciones.Text = (((CantidadHistorialGeocoding * 100) / Math.Max(1, VentanaDetallesHistorial.dgGridViewDetallado.RowCount - 1))).ToString()+"%";
+                VentanaDetallesHistorial.cmdCargarUbicaciones.Text = (((CantidadHistorialGeocoding * 100) / Math.Max(1, VentanaDetallesHistorial.dgGridViewDetallado.RowCount))).ToString()+"%";
             }
         }
         /// <summary>
@@ -269,8 +269,8 @@ namespace SyraRen.NET
                     VentanaAsignarRutaReparto.dgGridViewUnidades["NoEconomico", VentanaAsignarRutaReparto.dgGridViewUnidades.RowCount - 1].Value = dgGridViewVehicles["NumeroEconomico", i].Value.ToString();
                 }
             }
-            // With no eligible vehicle the window is never shown, and the method returns before
-            // monitoring is restarted.
+            // With no eligible vehicle the window is never shown, and monitoring is restarted
+            // before the method returns.
             if (VentanaAsignarRutaReparto.dgGridViewUnidades.RowCount == 0)
             {
                 if (GlobalClass.Idioma == "Spanish")
@@ -281,6 +281,7 @@ namespace SyraRen.NET
                 {
                     System.Windows.Forms.MessageBox.Show("Unable to find any unit.", "Stop", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
+                IniciarMonitoreoVivo();
                 return;
             }
 
@@ -314,11 +315,11 @@ namespace SyraRen.NET
             {
                 dgGridViewCommands["Command_", dgGridViewCommands.RowCount - 1].Value = "Downloading delivery routes...";
             }
-            // The first scroll can throw when the grid cannot scroll to that row. The same
-            // assignment is repeated inside try so that a failure there does not end the handler.
-            dgGridViewCommands.FirstDisplayedScrollingRowIndex = dgGridViewCommands.Rows.Count - 1;
+            // The first scroll can throw when the grid cannot scroll to that row. Both
+            // assignments are made inside try so that a failure there does not end the handler.
             try
             {
+                dgGridViewCommands.FirstDisplayedScrollingRowIndex = dgGridViewCommands.Rows.Count - 1;
                 dgGridViewCommands.FirstDisplayedScrollingRowIndex = dgGridViewCommands.Rows.Count - 1;
             }
             catch { }
@@ -328,7 +329,7 @@ namespace SyraRen.NET
         }
         /// <summary>
         /// Sends "RUE|&lt;record id&gt;|" for the selected assignment and removes that row from the
-        /// grid once the user confirms.
+        /// grid once the user confirms and the request is sent.
         /// </summary>
         private void cmdEliminarAsignacionRutaReparto_Click(object sender, EventArgs e)
         {
@@ -347,16 +348,16 @@ namespace SyraRen.NET
                     if (objWinsock.CtlState == (short)MSWinsockLib.StateConstants.sckConnected)
                     {
                         objWinsock.SendData(strComando);
+                        VentanaAsignarRutaReparto.dgGridViewRutas.Rows.RemoveAt(VentanaAsignarRutaReparto.dgGridViewRutas.SelectedRows[0].Index);
                     }
-                    VentanaAsignarRutaReparto.dgGridViewRutas.Rows.RemoveAt(VentanaAsignarRutaReparto.dgGridViewRutas.SelectedRows[0].Index);
                 }
             }
 
         }
         /// <summary>
         /// Clears the assigned-routes grid and asks for the routes of the selected unit with
-        /// "RRU|&lt;unit id&gt;". The reply is expected to fill the grid again. A unit must be
-        /// selected or the index lookup fails.
+        /// "RRU|&lt;unit id&gt;". The reply is expected to fill the grid again. Without a
+        /// selected unit nothing is requested.
         /// </summary>
         private void cmdCargarRutasAsignadas_Click(object sender, EventArgs e)
         {
@@ -365,6 +366,10 @@ namespace SyraRen.NET
             VentanaAsignarRutaReparto.dgGridViewRutas.Rows.Clear();
             
             // Mandar la solicitad de descarga 
+            if (VentanaAsignarRutaReparto.dgGridViewUnidades.SelectedRows.Count == 0)
+            {
+                return;
+            }
             strComando = "RRU|";
             strComando += VentanaAsignarRutaReparto.dgGridViewUnidades["UnitID", VentanaAsignarRutaReparto.dgGridViewUnidades.SelectedRows[0].Index].Value.ToString().Trim();
             // Enviar datos con Winsock
@@ -400,9 +405,9 @@ namespace SyraRen.NET
                 case "Saturday":
                     Dia = "Sabado"; break;
             }
-            // A selected route and at least one unit are required. The unit index comes from
+            // A selected route and a selected unit are required. The unit index comes from
             // SelectedRows, so a unit row must also be selected.
-            if ((Dia != "") && (VentanaAsignarRutaReparto.dgGridViewRutasReparto.SelectedRows.Count != 0) && (VentanaAsignarRutaReparto.dgGridViewUnidades.RowCount != 0))
+            if ((Dia != "") && (VentanaAsignarRutaReparto.dgGridViewRutasReparto.SelectedRows.Count != 0) && (VentanaAsignarRutaReparto.dgGridViewUnidades.SelectedRows.Count != 0))
             {
                 // Solicitud para agruegar 
                 strComando = "CRU|";
@@ -628,7 +633,8 @@ namespace SyraRen.NET
         {
             try
             {
-                StreamWriter sw = new StreamWriter(Path.GetDirectoryName(Application.ExecutablePath.ToString()).ToString() + "\\EventViewer.html");
+                using (StreamWriter sw = new StreamWriter(Path.GetDirectoryName(Application.ExecutablePath.ToString()).ToString() + "\\EventViewer.html"))
+                {
                 sw.WriteLine("<!DOCTYPE html PUBLIC '-//W3C//DTD XHTML 1.0 Transitional//EN' 'http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd'>");
                 sw.WriteLine("<html xmlns='http://www.w3.org/1999/xhtml'>");
 
@@ -701,6 +707,7 @@ namespace SyraRen.NET
                 sw.WriteLine("</html>");
                 //cierra el fichero 
                 sw.Close();
+                }
                 // The file is closed before it is opened, so the whole page has been flushed when
                 // the viewer reads it.
                 System.Diagnostics.Process.Start(Path.GetDirectoryName(Application.ExecutablePath.ToString()).ToString() + "\\EventViewer.html");
