@@ -14,6 +14,7 @@ using System.IO;
 using System.IO.Compression;
 using System.Net.Http;
 using System.Net.Sockets;
+using System.Security;
 using System.Text.Json;
 using System.Text.Json.Serialization;
 using System.Threading;
@@ -249,8 +250,8 @@ namespace SyraRen.NET
                     timerTourZonas.Interval = trackBarTourZonasSpeed.Value;
 
                     dgGridViewZonas.FirstDisplayedScrollingRowIndex = 0;
-                    dgGridViewZonas.Rows[ZonaTour].Selected = true;
                     ZonaTour = 0;
+                    dgGridViewZonas.Rows[ZonaTour].Selected = true;
                     timerTourZonas.Start();
                 }
             }
@@ -339,6 +340,7 @@ namespace SyraRen.NET
             dgGridViewNuevoPlacemark.Rows.Clear();
             boolCreateZone = true;
 
+            lblAccion2.Visible = true;
             lblAccion2.Text = Recursos.TextosApp.Get("GEO_CREATING_PLACEMARK_CLICK_THE_POINT_WHERE_YOU");
 
             panelNuevoPlacemark.Visible = true;
@@ -366,6 +368,7 @@ namespace SyraRen.NET
                     // IconKML.
                     objImagen = Image.FromFile(Path.GetDirectoryName(Application.ExecutablePath.ToString()).ToString() + "/Images/" + GlobalClass.GlobalVariable1);
                     objBitmap = new Bitmap(objImagen, new Size(24, 24));
+                    objImagen.Dispose();
 
                     dgGridViewArchivosKML["KMLIcon", dgGridViewArchivosKML.SelectedRows[0].Index].Value = GlobalClass.GlobalVariable1;
                     dgGridViewArchivosKML["IconKML", dgGridViewArchivosKML.SelectedRows[0].Index].Value = objBitmap;
@@ -401,7 +404,7 @@ namespace SyraRen.NET
         /// Saves the points in dgGridViewNuevoPlacemark as a new KML file named after
         /// txtPlacemarkName in the Placemark folder beside the executable, lists the file in
         /// dgGridViewArchivosKML and closes the entry panel. Any exception, such as an empty cell
-        /// value or a missing folder, ends the method without a message.
+        /// value or a missing folder, ends the method with an error message.
         /// </summary>
         private void cmdEnviarPlacemark_Click(object sender, EventArgs e)
         {
@@ -428,21 +431,21 @@ namespace SyraRen.NET
                     }
 
                     // Writes a KML 2.2 document with one Folder that holds one Placemark per grid
-                    // row. Cell values are written as plain text, just as they appear in the grid.
-                    StreamWriter SW = new(Path.GetDirectoryName(Application.ExecutablePath.ToString()).ToString() + @"\Placemark\" + txtPlacemarkName.Text + ".kml");
+                    // row. Names and descriptions are escaped as XML text.
+                    using StreamWriter SW = new(Path.GetDirectoryName(Application.ExecutablePath.ToString()).ToString() + @"\Placemark\" + txtPlacemarkName.Text + ".kml");
                     SW.WriteLine("<?xml version=\"1.0\" encoding=\"UTF-8\"?>");
                     SW.WriteLine("<kml xmlns=\"http://www.opengis.net/kml/2.2\">");
                     SW.WriteLine("<Document>");
-                    SW.WriteLine("<name>" + txtPlacemarkName.Text + ".kml" + "</name>");
+                    SW.WriteLine("<name>" + SecurityElement.Escape(txtPlacemarkName.Text + ".kml") + "</name>");
                     SW.WriteLine("<Folder>");
-                    SW.WriteLine("<name>" + txtPlacemarkName.Text + "</name>");
+                    SW.WriteLine("<name>" + SecurityElement.Escape(txtPlacemarkName.Text) + "</name>");
                     SW.WriteLine("<open>1</open>");
                     for (int i = 0; i <= dgGridViewNuevoPlacemark.RowCount - 1; i++)
                     {
                         SW.WriteLine("<Placemark>");
-                        SW.WriteLine("<name>" + dgGridViewNuevoPlacemark["NombrePlacemark", i].Value.ToString() + "</name>");
+                        SW.WriteLine("<name>" + SecurityElement.Escape(dgGridViewNuevoPlacemark["NombrePlacemark", i].Value.ToString()) + "</name>");
                         SW.WriteLine("<visibility>1</visibility>");
-                        SW.WriteLine("<description>" + dgGridViewNuevoPlacemark["DescripcionPlacemark", i].Value.ToString() + "</description>");
+                        SW.WriteLine("<description>" + SecurityElement.Escape(dgGridViewNuevoPlacemark["DescripcionPlacemark", i].Value.ToString()) + "</description>");
                         SW.WriteLine("<LookAt>");
                         SW.WriteLine("<longitude>" + dgGridViewNuevoPlacemark["PlacemarkLon", i].Value.ToString() + "</longitude>");
                         SW.WriteLine("<latitude>" + dgGridViewNuevoPlacemark["PlacemarkLat", i].Value.ToString() + "</latitude>");
@@ -498,8 +501,10 @@ namespace SyraRen.NET
 
                 Cursor.Current = Cursors.Default;
             }
-            catch
+            catch (Exception ex)
             {
+                Cursor.Current = Cursors.Default;
+                MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -594,6 +599,12 @@ namespace SyraRen.NET
         private void EnviarOF4(string Comando, int Milisegundos)
         {
             Thread.Sleep(Milisegundos);
+
+            if (InvokeRequired)
+            {
+                Invoke(new Action(() => EnviarOF4(Comando, 0)));
+                return;
+            }
 
             dgGridViewCommands.Rows.Add();
             dgGridViewCommands["Time_", dgGridViewCommands.RowCount - 1].Value = DateTime.Now.ToLongTimeString();
@@ -704,6 +715,12 @@ namespace SyraRen.NET
         {
 
             Thread.Sleep(Milisegundos);
+
+            if (InvokeRequired)
+            {
+                Invoke(new Action(() => EnviarOF5(Comando, 0)));
+                return;
+            }
 
             dgGridViewCommands.Rows.Add();
             dgGridViewCommands["Time_", dgGridViewCommands.RowCount - 1].Value = DateTime.Now.ToLongTimeString();
