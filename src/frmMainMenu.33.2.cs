@@ -5,6 +5,7 @@ using System;
 using System.Resources;
 using System.Runtime.InteropServices;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using ZedGraph;
 
@@ -99,7 +100,7 @@ namespace SyraRen.NET
 			Cursor.Current = Cursors.Default;
 		}
 
-		private void AbrirPuertaLanlatix()
+		private async void AbrirPuertaLanlatix()
 		{
 			if (objWinsock.CtlState == 7)
 			{
@@ -119,7 +120,8 @@ namespace SyraRen.NET
 					{
 					}
 
-					strComando = "ION" + comVehiculosComandos.Text.PadLeft(6, ' ');
+					GlobalClass.PasswordComandoRemotoEncriptado = Function.EncryptV1(GlobalClass.PasswordComandoRemoto);
+					strComando = "ION" + strUnidadSeleccionada.PadLeft(6, ' ');
 					strComando += Usuario.UserID.PadLeft(10, ' ');
 					strComando += Usuario.Password.PadLeft(10, ' ');
 					strComando += GlobalClass.PasswordComandoRemotoEncriptado.PadLeft(10, ' ');
@@ -139,7 +141,7 @@ namespace SyraRen.NET
 					strComando += GlobalClass.NombrePC.PadLeft(20, ' ');
 					objWinsock.SendData(strComando);
 
-					Thread.Sleep(4000);
+					await Task.Delay(4000);
 
 					strComando = "ION";
 					strComando += strUnidadSeleccionada.PadLeft(6, ' ');
@@ -155,7 +157,7 @@ namespace SyraRen.NET
 
 		private void mnuAbrirPuerta_Click(object sender, EventArgs e)
 		{
-			MyThread = new Thread(new ThreadStart(AbrirPuertaLanlatix));
+			MyThread = new Thread(new ThreadStart(() => Invoke(new MethodInvoker(AbrirPuertaLanlatix))));
 			MyThread.Start();
 		}
 
@@ -225,9 +227,10 @@ namespace SyraRen.NET
 				{
 				}
 
+				string unidadDOF = comVehiculosComandos.Text;
 				MyThread = new Thread(new ThreadStart(() =>
 				{
-					EnviarDOF(comVehiculosComandos.Text, "0");
+					EnviarDOF(unidadDOF, "0");
 				}));
 				MyThread.Start();
 				try
@@ -285,9 +288,10 @@ namespace SyraRen.NET
 					dgGridViewCommands.Rows.Add();
 					dgGridViewCommands["Time_", dgGridViewCommands.RowCount - 1].Value = DateTime.Now.ToLongTimeString();
 					dgGridViewCommands["Command_", dgGridViewCommands.RowCount - 1].Value = "Solicitando apertura de puerta...";
+					string unidadDOF = comVehiculosComandos.Text;
 					MyThread = new Thread(new ThreadStart(() =>
 					{
-						EnviarDOF(comVehiculosComandos.Text, "1");
+						EnviarDOF(unidadDOF, "1");
 					}));
 					MyThread.Start();
 					try
