@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Net;
 using System.Windows.Forms;
@@ -151,7 +152,7 @@ namespace SyraRen.NET {
     private void cmdAlarmasHTML_Click(object sender, EventArgs e) {
       try {
         //Generar el HTML
-        StreamWriter objStream = new StreamWriter(Path.GetDirectoryName(Application.ExecutablePath.ToString()).ToString() + @"\visoralarmas.html");
+        using (StreamWriter objStream = new StreamWriter(Path.GetDirectoryName(Application.ExecutablePath.ToString()).ToString() + @"\visoralarmas.html")) {
         objStream.WriteLine("<!DOCTYPE html PUBLIC '-//W3C//DTD XHTML 1.0 Transitional//EN' 'http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd'>");
         objStream.WriteLine("<html xmlns='http://www.w3.org/1999/xhtml'>");
         objStream.WriteLine("<head>");
@@ -204,10 +205,13 @@ namespace SyraRen.NET {
         objStream.WriteLine("</body>");
         objStream.WriteLine("</html>");
         objStream.Close();
+        }
 
         //Abrir
         Process.Start(Path.GetDirectoryName(Application.ExecutablePath.ToString()).ToString() + @"\visoralarmas.html");
-      } catch { }
+      } catch (Exception ex) {
+        Clases.Notificacion.MostrarError(this, "cmdAlarmasHTML_Click", ex);
+      }
     }
 
     //cmdCopiarAlarmas: Copia el contenido de la tabla de alarmas
@@ -362,11 +366,11 @@ namespace SyraRen.NET {
           break;
 
         case "MAPPOSITIONCHANGE":
-          mapPositionChange(double.Parse(mensaje[1]), double.Parse(mensaje[2]), int.Parse(mensaje[3]), mensaje[4], mensaje[5]);
+          mapPositionChange(double.Parse(mensaje[1], CultureInfo.InvariantCulture), double.Parse(mensaje[2], CultureInfo.InvariantCulture), int.Parse(mensaje[3]), mensaje[4], mensaje[5]);
           break;
 
         case "MAPCLICKED":
-          mapClicked(double.Parse(mensaje[1]), double.Parse(mensaje[2]));
+          mapClicked(double.Parse(mensaje[1], CultureInfo.InvariantCulture), double.Parse(mensaje[2], CultureInfo.InvariantCulture));
           break;
 
         case "MAPACARGADO":
@@ -386,18 +390,18 @@ namespace SyraRen.NET {
           break;
 
         case "NUEVORADIOZONACIRCULO":
-          NuevoRadioZonaCirculo(int.Parse(mensaje[1]), double.Parse(mensaje[2]));
+          NuevoRadioZonaCirculo(int.Parse(mensaje[1]), double.Parse(mensaje[2], CultureInfo.InvariantCulture));
           break;
 
         case "NUEVOCENTROZONACIRCULO":
-          NuevoCentroZonaCirculo(int.Parse(mensaje[1]), double.Parse(mensaje[2]), double.Parse(mensaje[3]));
+          NuevoCentroZonaCirculo(int.Parse(mensaje[1]), double.Parse(mensaje[2], CultureInfo.InvariantCulture), double.Parse(mensaje[3], CultureInfo.InvariantCulture));
           break;
 
         case "MARKERPOSITIONCHANGE":
           break;
 
         case "OBTENERDISTANCIA":
-          ObtenerDistancia(double.Parse(mensaje[1]), mensaje[2]);
+          ObtenerDistancia(double.Parse(mensaje[1], CultureInfo.InvariantCulture), mensaje[2]);
           break;
 
         case "DETALLESRUTA":
@@ -581,10 +585,14 @@ namespace SyraRen.NET {
     }
 
     private void picBuscarUnidad_DoubleClick(object sender, EventArgs e) {
+      if (dgGridViewVehicles.SelectedRows.Count == 0) {
+        return;
+      }
       if (Mensajes.Confirmar("CONFIRMAR_RESET_EQUIPO", dgGridViewVehicles["Vehicle_ID", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString().Trim())) {
         if (objWinsock.CtlState == 7) {
           strComando = "RST" + dgGridViewVehicles["Vehicle_ID", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString().PadLeft(6, ' ');
-          TimeSpan diferencia = DateTime.Now.Subtract(DateTime.Parse(dgGridViewVehicles["RST", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString()));
+          DateTime ultimoReset;
+          TimeSpan diferencia = DateTime.TryParse(Convert.ToString(dgGridViewVehicles["RST", dgGridViewVehicles.SelectedRows[0].Index].Value), out ultimoReset) ? DateTime.Now.Subtract(ultimoReset) : TimeSpan.MaxValue;
 
           if (diferencia.TotalMinutes > 30.0) {
             objWinsock.SendData(strComando);
