@@ -108,6 +108,7 @@ namespace SyraRen.NET
                     }
 
                 VentanaUnidadesFiltradas.ShowDialog();
+                VentanaUnidadesFiltradas.Dispose();
             }
         }
 
@@ -188,6 +189,7 @@ namespace SyraRen.NET
 
             GlobalClass.GlobalVariable1 = "";
             ventanaBuscarUnidades.ShowDialog();
+            ventanaBuscarUnidades.Dispose();
             if (GlobalClass.GlobalVariable1 != "")
             {
                 strComando = "ATS|";
