@@ -151,7 +151,7 @@ namespace SyraRen.NET
                 }
 
                 String[] ArrCANbus = new String[] { "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "" };
-                if (dgGridViewVehicles.Rows[dgGridViewVehicles.SelectedRows[0].Index].Cells["ValoresCANbus"].Value != null)
+                if (dgGridViewVehicles.Rows[dgGridViewVehicles.SelectedRows[0].Index].Cells["ValoresCANbus"].Value != null && dgGridViewVehicles.Rows[dgGridViewVehicles.SelectedRows[0].Index].Cells["ValoresCANbus"].Value.ToString() != "")
                 {
                     Valores_CANbus = dgGridViewVehicles.Rows[dgGridViewVehicles.SelectedRows[0].Index].Cells["ValoresCANbus"].Value.ToString();
                     ArrCANbus = Valores_CANbus.Split(Separador);
@@ -200,8 +200,10 @@ namespace SyraRen.NET
                     VentanaCANbusDashboard.txtConsumoAcumulado.Text = ArrCANbus[4];
                     VentanaCANbusDashboard.txtRendimientoAcumuladoLtsHr.Text = (Math.Round(double.Parse(ArrCANbus[4]) / double.Parse(VentanaCANbusDashboard.txtHorometroAcumulado.Text), 2)).ToString();
                     VentanaCANbusDashboard.txtRendimientoAcumuladoKmLts.Text = (Math.Round(double.Parse(VentanaCANbusDashboard.txtOdometroAcumulado.Text) / double.Parse(ArrCANbus[4]), 2)).ToString();
-                    VentanaCANbusDashboard.txtTiempoOperacion.Text = TiempoOperacion.Hours.ToString() + " Hrs " + TiempoOperacion.Minutes.ToString() + " min";
-                    VentanaCANbusDashboard.txtTiempoMuerto.Text = TiempoMuerto.Hours.ToString() + " Hrs " + TiempoMuerto.Minutes.ToString() + " min";
+                    TiempoOperacion = new TimeSpan(0, int.Parse(dgGridViewVehicles.Rows[dgGridViewVehicles.SelectedRows[0].Index].Cells["TiempoON_Speed"].Value.ToString()), 0);
+                    TiempoMuerto = new TimeSpan(0, int.Parse(dgGridViewVehicles.Rows[dgGridViewVehicles.SelectedRows[0].Index].Cells["TiempoFueraOperacion"].Value.ToString()), 0);
+                    VentanaCANbusDashboard.txtTiempoOperacion.Text = TiempoOperacion.Days.ToString() + "d " + TiempoOperacion.Hours.ToString() + "h " + TiempoOperacion.Minutes.ToString() + "m";
+                    VentanaCANbusDashboard.txtTiempoMuerto.Text = TiempoMuerto.Days.ToString() + "d " + TiempoMuerto.Hours.ToString() + "h " + TiempoMuerto.Minutes.ToString() + "m";
                     GraficaTiempos(TiempoRalenti.TotalMinutes, TiempoOperacion.TotalMinutes, TiempoMuerto.TotalMinutes, TiempoRalentiBase.TotalMinutes);
                     if (ArrCANbus.Length > 7)
                     {
@@ -226,11 +228,11 @@ namespace SyraRen.NET
                             GraficaTiempos(TiempoRalenti.TotalMinutes, TiempoOperacion.TotalMinutes, TiempoMuerto.TotalMinutes, TiempoRalentiBase.TotalMinutes);
                         }
                     }
-                    if (ArrCANbus.Length < 15 || ArrCANbus[14] == "")
+                    if (ArrCANbus.Length >= 15 && ArrCANbus[14] == "")
                     {
                         ArrCANbus[14] = "0";
                     }
-                    else if (ArrCANbus[14].Trim() != "0")
+                    else if (ArrCANbus.Length >= 15 && ArrCANbus[14].Trim() != "0")
                     {
                         VentanaCANbusDashboard.txtComputerFuelLevel.Text = ArrCANbus[14];
                         ActualizarGauge1_DashboardCANbus(int.Parse(ArrCANbus[14]));
@@ -399,6 +401,7 @@ namespace SyraRen.NET
                 }
 
                 VentanaCANbusDashboard.txtRendimientoAcumuladoKmLts.Text = VentanaCANbusDashboard.txtRendimientoAcumuladoKmLts.Text.Replace("NaN", "0").Replace("Infinity", "0");
+                VentanaCANbusDashboard.txtRendimientoAcumuladoLtsHr.Text = VentanaCANbusDashboard.txtRendimientoAcumuladoLtsHr.Text.Replace("NaN", "0").Replace("Infinity", "0");
                 VentanaCANbusDashboard.txtRendimientoViajeALtsHr.Text = VentanaCANbusDashboard.txtRendimientoViajeALtsHr.Text.Replace("NaN", "0").Replace("Infinity", "0");
                 VentanaCANbusDashboard.txtRendimientoViajeAKmLts.Text = VentanaCANbusDashboard.txtRendimientoViajeAKmLts.Text.Replace("NaN", "0").Replace("Infinity", "0");
                 VentanaCANbusDashboard.txtRendimientoViajeBLtsHr.Text = VentanaCANbusDashboard.txtRendimientoViajeBLtsHr.Text.Replace("NaN", "0").Replace("Infinity", "0");
@@ -409,7 +412,10 @@ namespace SyraRen.NET
 
                 VentanaCANbusDashboard.BringToFront();
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
         }
     }
 }
