@@ -43,10 +43,10 @@ namespace SyraRen.NET
 					string[] array = dgGridViewVehicles["FVI", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString().Split(Separador);
 					strTripSummary = array[0] + " " + array[1] + " " + array[2] + " " + array[3];
 				}
-				strTripSummary = dgGridViewVehicles["NumeroEconomico", dgGridViewVehicles.SelectedCells[0].RowIndex].Value.ToString().Trim() + " - " + strTripSummary;
+				strTripSummary = Convert.ToString(dgGridViewVehicles["NumeroEconomico", dgGridViewVehicles.SelectedCells[0].RowIndex].Value).Trim() + " - " + strTripSummary;
 				frmWebView2 frmWebView2 = new frmWebView2();
 				frmWebView2.Text = "Detalles de Viaje - " + strTripSummary;
-				frmWebView2.url = GlobalClass.RutaReportes.Replace("indexreports.asp", "") + "uik_detallesviaje.aspx?id=" + dgGridViewVehicles["TripID", dgGridViewVehicles.SelectedCells[0].RowIndex].Value.ToString().Trim() + "&db=" + GlobalClass.DBUtilizada.ToString() + "&unit=" + strTripSummary + "&unitid=" + dgGridViewVehicles["Vehicle_ID", dgGridViewVehicles.SelectedCells[0].RowIndex].Value.ToString().Trim();
+				frmWebView2.url = GlobalClass.RutaReportes.Replace("indexreports.asp", "") + "uik_detallesviaje.aspx?id=" + dgGridViewVehicles["TripID", dgGridViewVehicles.SelectedCells[0].RowIndex].Value.ToString().Trim() + "&db=" + GlobalClass.DBUtilizada.ToString() + "&unit=" + Uri.EscapeDataString(strTripSummary) + "&unitid=" + dgGridViewVehicles["Vehicle_ID", dgGridViewVehicles.SelectedCells[0].RowIndex].Value.ToString().Trim();
 				frmWebView2.Size = new System.Drawing.Size(1600, 900);
 				frmWebView2.WindowState = FormWindowState.Normal;
 				Rectangle workingArea = Screen.FromControl(frmWebView2).WorkingArea;
@@ -146,7 +146,9 @@ namespace SyraRen.NET
 				frmHistoryReview.comVehicle.SelectedIndex = 0;
 			}
 			frmHistoryReview.ShowDialog();
-			if (frmHistoryReview.DialogResult == DialogResult.OK)
+			DialogResult resultadoHistorial = frmHistoryReview.DialogResult;
+			frmHistoryReview.Dispose();
+			if (resultadoHistorial == DialogResult.OK)
 			{
 				ConsultarHistorial();
 			}
@@ -472,9 +474,15 @@ namespace SyraRen.NET
 
 
 				cmdUbicacionLastIgnition.Text = "";
+				cmdCoordenadasUltimaIgnicion.Text = strLatitudUltimaIgnicion + ", " + strLongitudUltimaIgnicion;
 				if (!GenerandoReporteLocalizacion)
 				{
-					cmdUbicacionLastIgnition.Text = await objGeocoding.ReverseGeocoding(httpClient, strLatitudUltimaIgnicion, strLongitudUltimaIgnicion);
+					string strUbicacionUltimaIgnicion = await objGeocoding.ReverseGeocoding(httpClient, strLatitudUltimaIgnicion, strLongitudUltimaIgnicion);
+					if (cmdCoordenadasUltimaIgnicion.Text != strLatitudUltimaIgnicion + ", " + strLongitudUltimaIgnicion)
+					{
+						return;
+					}
+					cmdUbicacionLastIgnition.Text = strUbicacionUltimaIgnicion;
 				}
 			}
 			cmdCoordenadasUltimaIgnicion.Text = strLatitudUltimaIgnicion + ", " + strLongitudUltimaIgnicion;
@@ -486,6 +494,7 @@ namespace SyraRen.NET
 			}
 			catch
 			{
+				span = TimeSpan.Zero;
 			}
 			lblTiempoLastIgnition.Text = Function.MinutesToString(span.TotalMinutes);
 			double num;
@@ -654,13 +663,13 @@ namespace SyraRen.NET
 			if (VentanaStreetView == null || VentanaStreetView.IsDisposed)
 			{
 				VentanaStreetView = new frmGoogleMapsStreetView();
-				if (this.Width - 425 < 0 || this.Location.Y + 100 < 0)
+				if (this.Location.X + this.Width - 425 < 0 || this.Location.Y + 100 < 0)
 				{
 					VentanaStreetView.Location = new Point(0, 0);
 				}
 				else
 				{
-					VentanaStreetView.Location = new Point(this.Width - 425, this.Location.Y + 100);
+					VentanaStreetView.Location = new Point(this.Location.X + this.Width - 425, this.Location.Y + 100);
 				}
 				VentanaStreetView.Show();
 			}
@@ -921,6 +930,7 @@ namespace SyraRen.NET
 				frmHorario.comUnitID.SelectedIndex = 0;
 			}
 			frmHorario.ShowDialog();
+			frmHorario.Dispose();
 			System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
 		}
 
