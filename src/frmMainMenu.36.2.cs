@@ -361,7 +361,7 @@ namespace SyraRen.NET
                     }
 
                     //======================== Transmission Liquid Level ===========================//
-                    if (Valor[10].Trim() != "")
+                    if (EsNumerico(Valor[10]))
                     {
                         GaugeTransmissionLiquidLevel(double.Parse(Valor[10]),
                         Convert.ToInt32(double.Parse(Valor[10])),
@@ -586,25 +586,24 @@ namespace SyraRen.NET
                     }
 
                     //================================= Ambient Air Temperature ==========================//
-                    if (Valor[26].Trim() != "")
+                    if (EsNumerico(Valor[26]))
                     {
-                        // Fixed ambient bands: red above 38, orange 20 to 38, yellow 9 to 20, blue
-                        // under 9. The comparisons are strict, so exactly 9, 20 or 38 match no
-                        // band and keep the reset colors. Only emptiness is checked before
-                        // parsing.
+                        // Fixed ambient bands: red above 38, orange 20 to 38, yellow 9 up to 20, blue
+                        // under 9. Every reading falls in exactly one band. Non-numeric text is
+                        // skipped before parsing.
                         if (double.Parse(Valor[26]) > 38)
                         {
                             VentanaCANbusDashboard2.panelAmbientAirTemperature.BackColor = Color.FromArgb(192, 0, 0);
                             VentanaCANbusDashboard2.lblLabelAmbientAirTemperature.ForeColor = Color.White;
                             VentanaCANbusDashboard2.lblAmbientAirTemperature.ForeColor = Color.White;
                         }
-                        if (double.Parse(Valor[26]) > 20 && double.Parse(Valor[26]) < 38)
+                        if (double.Parse(Valor[26]) >= 20 && double.Parse(Valor[26]) <= 38)
                         {
                             VentanaCANbusDashboard2.panelAmbientAirTemperature.BackColor = Color.FromArgb(255, 128, 0);
                             VentanaCANbusDashboard2.lblLabelAmbientAirTemperature.ForeColor = Color.White;
                             VentanaCANbusDashboard2.lblAmbientAirTemperature.ForeColor = Color.White;
                         }
-                        if (double.Parse(Valor[26]) > 9 && double.Parse(Valor[26]) < 20)
+                        if (double.Parse(Valor[26]) >= 9 && double.Parse(Valor[26]) < 20)
                         {
                             VentanaCANbusDashboard2.panelAmbientAirTemperature.BackColor = Color.FromArgb(255, 255, 51);
                             VentanaCANbusDashboard2.lblLabelAmbientAirTemperature.ForeColor = Color.Black;
@@ -954,16 +953,16 @@ namespace SyraRen.NET
                     //========================= Engine Oil Pressure ===========================//
                     if (EsNumerico(Valor[15]))
                     {
-                        // This brand shows oil pressure in kPa, but it is compared with the same
-                        // alert value used for PSI by other brands.
+                        // This brand shows oil pressure in kPa; it is converted to PSI before being
+                        // compared with the alert value used by other brands.
                         VentanaCANbusDashboard2.lblEngineOilPressure.Text = Valor[15] + " kPa";
                         VentanaCANbusDashboard2.lblEngineOilPressure.ForeColor = Color.FromArgb(0, 192, 0);
                         VentanaCANbusDashboard2.panelEngineOilPressure.BackColor = Color.Black;
-                        if (double.Parse(Valor[15]) - 10 < double.Parse(VentanaCANbusDashboard2.txtAlertaPresionAceiteMotor.Text))
+                        if (double.Parse(Valor[15]) / 6.894757 - 10 < double.Parse(VentanaCANbusDashboard2.txtAlertaPresionAceiteMotor.Text))
                         {
                             VentanaCANbusDashboard2.lblEngineOilPressure.ForeColor = Color.FromArgb(255, 128, 0);
                         }
-                        if (double.Parse(Valor[15]) < double.Parse(VentanaCANbusDashboard2.txtAlertaPresionAceiteMotor.Text))
+                        if (double.Parse(Valor[15]) / 6.894757 < double.Parse(VentanaCANbusDashboard2.txtAlertaPresionAceiteMotor.Text))
                         {
                             VentanaCANbusDashboard2.lblEngineOilPressure.ForeColor = Color.White;
                             VentanaCANbusDashboard2.panelEngineOilPressure.BackColor = Color.FromArgb(192, 0, 0);
@@ -1079,7 +1078,7 @@ namespace SyraRen.NET
                     }
 
                     //=============================== Ambient Air Temperature ==================================//
-                    if (Valor[11].Trim() != "")
+                    if (EsNumerico(Valor[11]))
                     {
                         if (double.Parse(Valor[11]) > 38)
                         {
@@ -1087,13 +1086,13 @@ namespace SyraRen.NET
                             VentanaCANbusDashboard2.lblLabelAmbientAirTemperature.ForeColor = Color.White;
                             VentanaCANbusDashboard2.lblAmbientAirTemperature.ForeColor = Color.White;
                         }
-                        if (double.Parse(Valor[11]) > 20 && double.Parse(Valor[11]) < 38)
+                        if (double.Parse(Valor[11]) >= 20 && double.Parse(Valor[11]) <= 38)
                         {
                             VentanaCANbusDashboard2.panelAmbientAirTemperature.BackColor = Color.FromArgb(255, 128, 0);
                             VentanaCANbusDashboard2.lblLabelAmbientAirTemperature.ForeColor = Color.White;
                             VentanaCANbusDashboard2.lblAmbientAirTemperature.ForeColor = Color.White;
                         }
-                        if (double.Parse(Valor[11]) > 9 && double.Parse(Valor[11]) < 20)
+                        if (double.Parse(Valor[11]) >= 9 && double.Parse(Valor[11]) < 20)
                         {
                             VentanaCANbusDashboard2.panelAmbientAirTemperature.BackColor = Color.FromArgb(255, 255, 51);
                             VentanaCANbusDashboard2.lblLabelAmbientAirTemperature.ForeColor = Color.Black;
@@ -1121,10 +1120,9 @@ namespace SyraRen.NET
                         VentanaCANbusDashboard2.dgGridViewCANbus.Rows.Add();
                         VentanaCANbusDashboard2.dgGridViewCANbus["MedicionCANbus", i].Value = MedicionCANbus[i];
                     }
-                    // Empty fields are skipped. When a value lies past the named rows, a row
-                    // labelled "Unknown" is added; this keeps the index aligned only while every
-                    // earlier position already has a row, so a non-empty value after an empty
-                    // unnamed slot can land on a missing row and throw.
+                    // Empty fields are skipped. When a value lies past the named rows, rows are
+                    // added until its index exists and that row is labelled "Unknown", so a
+                    // non-empty value after an empty unnamed slot still lands on its own row.
                     for (int i = 0; i <= Valor.Length - 1; i++)
                     {
                         if (Valor[i] != "")
@@ -1135,7 +1133,10 @@ namespace SyraRen.NET
                             }
                             else
                             {
-                                VentanaCANbusDashboard2.dgGridViewCANbus.Rows.Add();
+                                while (VentanaCANbusDashboard2.dgGridViewCANbus.RowCount <= i)
+                                {
+                                    VentanaCANbusDashboard2.dgGridViewCANbus.Rows.Add();
+                                }
                                 VentanaCANbusDashboard2.dgGridViewCANbus["MedicionCANbus", i].Value = "Unknown";
                                 VentanaCANbusDashboard2.dgGridViewCANbus["ValorCANbus", i].Value = Valor[i];
                             }
