@@ -162,7 +162,7 @@ namespace SyraRen.NET
 
         private void cmdCentrarGeoCerca_Click(object sender, EventArgs e)
         {
-            if (dgGridViewZonas.RowCount > 0)
+            if (dgGridViewZonas.SelectedRows.Count > 0)
             {
                 chkCenterVehicle.Checked = false;
                 chkCentrarZona.Checked = false;
@@ -315,7 +315,7 @@ namespace SyraRen.NET
             {
                 if (dgGridViewVehicles["ExpiroUnidad", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString() == "1")
                 {
-                    VentanaConfigurarPreciosUrbanos.comNoEconomicosPrecioUrbano.Text = dgGridViewVehicles["NumeroEconomico", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString();
+                    VentanaConfigurarPreciosUrbanos.comNoEconomicosPrecioUrbano.Text = Convert.ToString(dgGridViewVehicles["NumeroEconomico", dgGridViewVehicles.SelectedRows[0].Index].Value);
                     VentanaConfigurarPreciosUrbanos.comUnitIDPrecioUrbano.Text = dgGridViewVehicles["Vehicle_ID", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString();
                 }
                 else
@@ -507,7 +507,7 @@ namespace SyraRen.NET
             {
                 if (dgGridViewVehicles["ExpiroUnidad", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString() == "1")
                 {
-                    VentanaConfigurarApagadoAutomatico.comNoEconomicosApagadoAutomatico.Text = dgGridViewVehicles["NumeroEconomico", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString();
+                    VentanaConfigurarApagadoAutomatico.comNoEconomicosApagadoAutomatico.Text = Convert.ToString(dgGridViewVehicles["NumeroEconomico", dgGridViewVehicles.SelectedRows[0].Index].Value);
                     VentanaConfigurarApagadoAutomatico.comUnitIDApagadoAutomatico.Text = dgGridViewVehicles["Vehicle_ID", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString();
                 }
                 else
