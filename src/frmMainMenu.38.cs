@@ -213,8 +213,8 @@ namespace SyraRen.NET
                     chkCenterVehicle.Checked = false;
                     timerTourZonas.Interval = trackBarTourZonasSpeed.Value;
                     dgGridViewZonas.FirstDisplayedScrollingRowIndex = 0;
-                    dgGridViewZonas.Rows[ZonaTour].Selected = true;
                     ZonaTour = 0;
+                    dgGridViewZonas.Rows[ZonaTour].Selected = true;
                     timerTourZonas.Start();
                 }
             }
@@ -360,20 +360,20 @@ namespace SyraRen.NET
                         return;
                     }
 
-                    StreamWriter objEscritura = new StreamWriter(System.IO.Path.GetDirectoryName(Application.ExecutablePath.ToString()).ToString() + "\\Placemark\\" + txtPlacemarkName.Text + ".kml");
+                    using StreamWriter objEscritura = new StreamWriter(System.IO.Path.GetDirectoryName(Application.ExecutablePath.ToString()).ToString() + "\\Placemark\\" + txtPlacemarkName.Text + ".kml");
                     objEscritura.WriteLine("<?xml version=\"1.0\" encoding=\"UTF-8\"?>");
                     objEscritura.WriteLine("<kml xmlns=\"http://www.opengis.net/kml/2.2\">");
                     objEscritura.WriteLine("<Document>");
-                    objEscritura.WriteLine("<name>" + txtPlacemarkName.Text + ".kml</name>");
+                    objEscritura.WriteLine("<name>" + System.Security.SecurityElement.Escape(txtPlacemarkName.Text) + ".kml</name>");
                     objEscritura.WriteLine("<Folder>");
-                    objEscritura.WriteLine("<name>" + txtPlacemarkName.Text + "</name>");
+                    objEscritura.WriteLine("<name>" + System.Security.SecurityElement.Escape(txtPlacemarkName.Text) + "</name>");
                     objEscritura.WriteLine("<open>1</open>");
                     for (int AV = 0; AV <= dgGridViewNuevoPlacemark.RowCount - 1; AV++)
                     {
                         objEscritura.WriteLine("<Placemark>");
-                        objEscritura.WriteLine("<name>" + dgGridViewNuevoPlacemark["NombrePlacemark", AV].Value.ToString() + "</name>");
+                        objEscritura.WriteLine("<name>" + System.Security.SecurityElement.Escape(dgGridViewNuevoPlacemark["NombrePlacemark", AV].Value.ToString()) + "</name>");
                         objEscritura.WriteLine("<visibility>1</visibility>");
-                        objEscritura.WriteLine("<description>" + dgGridViewNuevoPlacemark["DescripcionPlacemark", AV].Value.ToString() + "</description>");
+                        objEscritura.WriteLine("<description>" + System.Security.SecurityElement.Escape(dgGridViewNuevoPlacemark["DescripcionPlacemark", AV].Value.ToString()) + "</description>");
                         objEscritura.WriteLine("<LookAt>");
                         objEscritura.WriteLine("<longitude>" + dgGridViewNuevoPlacemark["PlacemarkLon", AV].Value.ToString() + "</longitude>");
                         objEscritura.WriteLine("<latitude>" + dgGridViewNuevoPlacemark["PlacemarkLat", AV].Value.ToString() + "</latitude>");
@@ -419,8 +419,10 @@ namespace SyraRen.NET
                 Cursor.Current = Cursors.Default;
 
             }
-            catch
+            catch (Exception ex)
             {
+                Cursor.Current = Cursors.Default;
+                MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -475,6 +477,11 @@ namespace SyraRen.NET
         private void EnviarOF4(string Comando, int Milisegundos)
         {
             Thread.Sleep(Milisegundos);
+            if (InvokeRequired)
+            {
+                BeginInvoke((MethodInvoker)(() => EnviarOF4(Comando, 0)));
+                return;
+            }
 
             dgGridViewCommands.Rows.Add();
             dgGridViewCommands["Time_", dgGridViewCommands.RowCount - 1].Value = System.DateTime.Now.ToLongTimeString();
@@ -549,6 +556,11 @@ namespace SyraRen.NET
         private void EnviarOF5(string Comando, int Milisegundos)
         {
             Thread.Sleep(Milisegundos);
+            if (InvokeRequired)
+            {
+                BeginInvoke((MethodInvoker)(() => EnviarOF5(Comando, 0)));
+                return;
+            }
 
             dgGridViewCommands.Rows.Add();
             dgGridViewCommands["Time_", dgGridViewCommands.RowCount - 1].Value = System.DateTime.Now.ToLongTimeString();
