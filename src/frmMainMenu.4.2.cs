@@ -9,6 +9,8 @@ namespace SyraRen.NET
 {
     public partial class frmMainMenu : Form
     {
+        private Thread MyThreadHistorial2;
+
         /// <summary>
         /// This shows the login dialog modally, then points every service URL at the chosen server.
         /// Only after that does it open the TCP connection, so anything triggered by the connection
@@ -365,10 +367,10 @@ namespace SyraRen.NET
             MyThread = new Thread(new ThreadStart(DescargarGeoCodingHistorialLocal));
             MyThread.Start();
 
-            // MyThread is overwritten here. Afterwards it refers only to the second thread, so the
-            // abort on closing reaches only that one.
-            MyThread = new Thread(new ThreadStart(DescargarGeoCodingHistorialLocal2));
-            MyThread.Start();
+            // The second thread is kept in its own field, so the abort on closing reaches both
+            // threads.
+            MyThreadHistorial2 = new Thread(new ThreadStart(DescargarGeoCodingHistorialLocal2));
+            MyThreadHistorial2.Start();
         }
 
         /// <summary>
@@ -478,6 +480,10 @@ namespace SyraRen.NET
                 // On .NET Framework, Abort raises ThreadAbortException inside the thread. Any
                 // failure of the call itself is ignored.
                 try { MyThread.Abort(); } catch { }
+            }
+            if (MyThreadHistorial2 != null && MyThreadHistorial2.IsAlive)
+            {
+                try { MyThreadHistorial2.Abort(); } catch { }
             }
             // Live mode is restored even when saving or aborting failed.
             CambiarModoLive();
