@@ -116,7 +116,7 @@ namespace SyraRen.NET
                     // neither drawn nor recorded.
                     GlobalClass.NombrePlacemark = "";
                     GlobalClass.DescripcionPlacemark = "";
-                    frmAgregarPlacemark VentanaAgregarPlacemark = new frmAgregarPlacemark();
+                    using frmAgregarPlacemark VentanaAgregarPlacemark = new frmAgregarPlacemark();
                     VentanaAgregarPlacemark.ShowDialog();
 
                     if (GlobalClass.NombrePlacemark != "")
@@ -641,8 +641,9 @@ namespace SyraRen.NET
                     }
 
                 }
-                catch
+                catch (Exception ex)
                 {
+                    System.Windows.Forms.MessageBox.Show(ex.Message);
                 }
 
                 // The wait panel and cursor are reset after the try, whether the workflow finished

@@ -49,11 +49,7 @@ namespace SyraRen.NET
         /// </summary>
         private bool Encontrado = false;
         private bool FirstHistory = false;
-        /// <summary>
-        /// This flag alone starts as true, so the first pass through code that checks it takes the
-        /// "on" branch before any user action.
-        /// </summary>
-        private bool UbicacionLlamada = true;
+        private bool UbicacionLlamada = false;
         /// <summary>
         /// Per-step latitude and longitude increments used by the animation. They start at zero, so
         /// an animation tick that runs before a step is computed leaves the marker where it is.
