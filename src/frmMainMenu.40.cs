@@ -31,7 +31,12 @@ namespace SyraRen.NET
                 // This clears the picture first, so a failed or skipped load leaves the box empty
                 // rather than showing the previous row's photo. Every exception is swallowed,
                 // including one from an empty SelectedRows.
+                Image oldImage = this.picFotoChoferNew.Image;
                 this.picFotoChoferNew.Image = null;
+                if (oldImage != null)
+                {
+                    oldImage.Dispose();
+                }
 
                 if (refresh)
                 {
@@ -71,7 +76,7 @@ namespace SyraRen.NET
                             // again.
                             Image img = Function.DownloadImage(GlobalClass.RutaChoferesHTTP + foto);
                             this.dgGridViewVehicles["FotoJPG_Chofer", index].Value = img;
-                            this.picFotoChoferNew.Image = img;
+                            this.picFotoChoferNew.Image = img == null ? null : new Bitmap(img);
                         }
                     }
                     else
@@ -120,7 +125,7 @@ namespace SyraRen.NET
                         Image img = Function.DownloadImage(GlobalClass.RutaFotosHTTP + this.dgGridViewVehicles["Vehicle_ID", index].Value.ToString() + ".jpg");
                         // The write goes to the row that is selected at this moment. That row
                         // equals index here only because the check above passed.
-                        this.dgGridViewVehicles["FotoJPG", this.dgGridViewVehicles.SelectedRows[0].Index].Value = img;
+                        this.dgGridViewVehicles["FotoJPG", index].Value = img;
                         this.picFotoUnidad.Image = img;
                     }
                     else
@@ -272,7 +277,7 @@ namespace SyraRen.NET
                 // The report page sits next to indexreports.asp on the same path. The dates use
                 // the current culture's short date format, so their text depends on the machine's
                 // locale settings.
-                winForm.url = GlobalClass.RutaReportes.Replace("indexreports.asp", "") + "uik_detallesincidentesmanejo.aspx?user=" + Usuario.UserID + "&type=" + Usuario.TipoUsuario + "&unitid=" + GlobalClass.IDUtilizado + "&p=" + Usuario.PasswordEncriptado + "&logo=" + Usuario.RutaLogo + "&db=" + GlobalClass.DBUtilizada.ToString() + "&lang=" + GlobalClass.Idioma + "&uid=" + this.dgGridViewVehicles["Vehicle_ID", this.dgGridViewVehicles.SelectedRows[0].Index].Value.ToString() + "&ude=" + Campo_1 + "&sdt=" + System.DateTime.Today.ToShortDateString() + "&edt=" + System.DateTime.Today.ToShortDateString();
+                winForm.url = GlobalClass.RutaReportes.Replace("indexreports.asp", "") + "uik_detallesincidentesmanejo.aspx?user=" + Usuario.UserID + "&type=" + Usuario.TipoUsuario + "&unitid=" + GlobalClass.IDUtilizado + "&p=" + Usuario.PasswordEncriptado + "&logo=" + Uri.EscapeDataString(Usuario.RutaLogo ?? "") + "&db=" + GlobalClass.DBUtilizada.ToString() + "&lang=" + GlobalClass.Idioma + "&uid=" + this.dgGridViewVehicles["Vehicle_ID", this.dgGridViewVehicles.SelectedRows[0].Index].Value.ToString() + "&ude=" + Uri.EscapeDataString(Campo_1) + "&sdt=" + System.DateTime.Today.ToShortDateString() + "&edt=" + System.DateTime.Today.ToShortDateString();
                 winForm.Size = new Size(1600, 900);
                 winForm.WindowState = FormWindowState.Normal;
 
@@ -295,17 +300,23 @@ namespace SyraRen.NET
 
         private void cmdRefrescarFotos_Click(object sender, EventArgs e)
         {
-            // Both photo loads run on background threads, so the three-second waits do not block
-            // the UI. MyThread ends up holding only the second thread.
+            // Both photo loads are started from background threads and run on the UI thread
+            // through Invoke. MyThread ends up holding only the second thread.
+            if (dgGridViewVehicles.SelectedRows.Count == 0)
+            {
+                return;
+            }
+            int index = dgGridViewVehicles.SelectedRows[0].Index;
+
             MyThread = new System.Threading.Thread(() =>
             {
-                LoadUnitPicture(dgGridViewVehicles.SelectedRows[0].Index, true);
+                this.Invoke((MethodInvoker)(() => LoadUnitPicture(index, true)));
             });
             MyThread.Start();
 
             MyThread = new System.Threading.Thread(() =>
             {
-                LoadDriverPicture(dgGridViewVehicles.SelectedRows[0].Index, true);
+                this.Invoke((MethodInvoker)(() => LoadDriverPicture(index, true)));
             });
             MyThread.Start();
 
