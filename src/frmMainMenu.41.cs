@@ -222,8 +222,10 @@ namespace SyraRen.NET
                     VentanaCANbusDashboard.txtConsumoAcumulado.Text = ValorCANbusArray[4];
                     VentanaCANbusDashboard.txtRendimientoAcumuladoLtsHr.Text = Math.Round(double.Parse(ValorCANbusArray[4]) / double.Parse(VentanaCANbusDashboard.txtHorometroAcumulado.Text), 2).ToString();
                     VentanaCANbusDashboard.txtRendimientoAcumuladoKmLts.Text = Math.Round(double.Parse(VentanaCANbusDashboard.txtOdometroAcumulado.Text) / double.Parse(ValorCANbusArray[4]), 2).ToString();
-                    VentanaCANbusDashboard.txtTiempoOperacion.Text = TiempoOperacion.Hours.ToString() + " Hrs " + TiempoOperacion.Minutes.ToString() + " min";
-                    VentanaCANbusDashboard.txtTiempoMuerto.Text = TiempoMuerto.Hours.ToString() + " Hrs " + TiempoMuerto.Minutes.ToString() + " min";
+                    TiempoOperacion = new TimeSpan(0, int.Parse(dgGridViewVehicles["TiempoON_Speed", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString()), 0);
+                    TiempoMuerto = new TimeSpan(0, int.Parse(dgGridViewVehicles["TiempoFueraOperacion", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString()), 0);
+                    VentanaCANbusDashboard.txtTiempoOperacion.Text = TiempoOperacion.Days.ToString() + "d " + TiempoOperacion.Hours.ToString() + "h " + TiempoOperacion.Minutes.ToString() + "m";
+                    VentanaCANbusDashboard.txtTiempoMuerto.Text = TiempoMuerto.Days.ToString() + "d " + TiempoMuerto.Hours.ToString() + "h " + TiempoMuerto.Minutes.ToString() + "m";
                     GraficaTiempos(TiempoRalenti.TotalMinutes, TiempoOperacion.TotalMinutes, TiempoMuerto.TotalMinutes, TiempoRalentiBase.TotalMinutes);
                     if (ValorCANbusArray.Length > 7 && ValorCANbusArray[7] != "" && ValorCANbusArray[7] != "0")
                     {
@@ -447,6 +449,7 @@ namespace SyraRen.NET
                 }
 
                 VentanaCANbusDashboard.txtRendimientoAcumuladoKmLts.Text = VentanaCANbusDashboard.txtRendimientoAcumuladoKmLts.Text.Replace("NaN", "0").Replace("Infinity", "0");
+                VentanaCANbusDashboard.txtRendimientoAcumuladoLtsHr.Text = VentanaCANbusDashboard.txtRendimientoAcumuladoLtsHr.Text.Replace("NaN", "0").Replace("Infinity", "0");
                 VentanaCANbusDashboard.txtRendimientoViajeALtsHr.Text = VentanaCANbusDashboard.txtRendimientoViajeALtsHr.Text.Replace("NaN", "0").Replace("Infinity", "0");
                 VentanaCANbusDashboard.txtRendimientoViajeAKmLts.Text = VentanaCANbusDashboard.txtRendimientoViajeAKmLts.Text.Replace("NaN", "0").Replace("Infinity", "0");
                 VentanaCANbusDashboard.txtRendimientoViajeBLtsHr.Text = VentanaCANbusDashboard.txtRendimientoViajeBLtsHr.Text.Replace("NaN", "0").Replace("Infinity", "0");
@@ -456,7 +459,10 @@ namespace SyraRen.NET
                 VentanaCANbusDashboard.lblFechaActualizacion.Text = DateTime.Now.ToString();
                 VentanaCANbusDashboard.BringToFront();
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
         }
     }
 }
