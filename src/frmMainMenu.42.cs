@@ -41,14 +41,14 @@ namespace SyraRen.NET
                     strUnidad = strFVI[0] + " " + strFVI[1] + " " + strFVI[2] + " " + strFVI[3];
                 }
 
-                strUnidad = dgGridViewVehicles["NumeroEconomico", dgGridViewVehicles.SelectedCells[0].RowIndex].Value.ToString().Trim() + " - " + strUnidad;
+                strUnidad = Convert.ToString(dgGridViewVehicles["NumeroEconomico", dgGridViewVehicles.SelectedCells[0].RowIndex].Value).Trim() + " - " + strUnidad;
 
                 var frmInternetExplorer = new frmWebView2();
                 frmInternetExplorer.Text = "Detalles de Viaje - " + strUnidad;
                 frmInternetExplorer.url = GlobalClass.RutaReportes.Replace("indexreports.asp", "") +
                                                "uik_detallesviaje.aspx?id=" +
                                                dgGridViewVehicles["TripID", dgGridViewVehicles.SelectedCells[0].RowIndex].Value.ToString().Trim() +
-                                               "&db=" + GlobalClass.DBUtilizada.ToString() + "&unit=" + strUnidad + "&unitid=" + dgGridViewVehicles["Vehicle_ID", dgGridViewVehicles.SelectedCells[0].RowIndex].Value.ToString().Trim();
+                                               "&db=" + GlobalClass.DBUtilizada.ToString() + "&unit=" + Uri.EscapeDataString(strUnidad) + "&unitid=" + dgGridViewVehicles["Vehicle_ID", dgGridViewVehicles.SelectedCells[0].RowIndex].Value.ToString().Trim();
 
                 frmInternetExplorer.Size = new System.Drawing.Size(1600, 900);
                 frmInternetExplorer.WindowState = System.Windows.Forms.FormWindowState.Normal;
@@ -382,6 +382,8 @@ namespace SyraRen.NET
                 IniciarMonitoreoVivo();
             }
 
+            frmInternetExplorer.Dispose();
+
             Cursor.Current = Cursors.Default;
         }
         private async void InformacionUltimaIgnicion(int indice, double odometroActual)
@@ -492,7 +494,7 @@ namespace SyraRen.NET
                 }
                 catch
                 {
-                    
+                    span = TimeSpan.Zero;
                 }
                     lblTiempoLastIgnition.Text = Function.MinutesToString(span.TotalMinutes);
 
