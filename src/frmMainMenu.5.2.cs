@@ -551,10 +551,11 @@ namespace SyraRen.NET
                         }
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
+                    MessageBox.Show(ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
-                // The wait panel is hidden even after a failure, because the catch above swallows
+                // The wait panel is hidden even after a failure, because the catch above handles
                 // every exception.
                 panelMensajeEspera.Visible = false;
                 Cursor.Current = Cursors.Default;
