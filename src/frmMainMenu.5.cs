@@ -24,7 +24,7 @@ public partial class frmMainMenu : Form
 {
 	private void dgGridViewPlacemarkCercanos_SelectionChanged(object sender, EventArgs e)
 	{
-		if (VentanaPlacemarkCercanos.chkCentrarPlacemark.Checked && VentanaPlacemarkCercanos.dgGridViewPlacemarkCercanos.SelectedRows.Count > 0)
+		if (VentanaPlacemarkCercanos.chkCentrarPlacemark.Checked && VentanaPlacemarkCercanos.dgGridViewPlacemarkCercanos.SelectedRows.Count > 0 && Function.IsNumeric(VentanaPlacemarkCercanos.dgGridViewPlacemarkCercanos["Latitud", VentanaPlacemarkCercanos.dgGridViewPlacemarkCercanos.SelectedRows[0].Index].Value.ToString()) && Function.IsNumeric(VentanaPlacemarkCercanos.dgGridViewPlacemarkCercanos["Longitud", VentanaPlacemarkCercanos.dgGridViewPlacemarkCercanos.SelectedRows[0].Index].Value.ToString()))
 		{
 			executeScript("setCenterAndZoom", double.Parse(VentanaPlacemarkCercanos.dgGridViewPlacemarkCercanos["Latitud", VentanaPlacemarkCercanos.dgGridViewPlacemarkCercanos.SelectedRows[0].Index].Value.ToString()), double.Parse(VentanaPlacemarkCercanos.dgGridViewPlacemarkCercanos["Longitud", VentanaPlacemarkCercanos.dgGridViewPlacemarkCercanos.SelectedRows[0].Index].Value.ToString()), 0);
 		}
@@ -170,6 +170,8 @@ public partial class frmMainMenu : Form
 		if (!PlacemarksCFGCreado && dgGridViewArchivosKML.RowCount > 0)
 		{
 			StreamWriter streamWriter = new StreamWriter(Path.GetDirectoryName(Application.ExecutablePath.ToString()) + "\\Placemarks.cfg");
+			try
+			{
 			for (int i = 0; i <= dgGridViewArchivosKML.RowCount - 1; i++)
 			{
 				strPlacemarkCercano = "False";
@@ -194,8 +196,15 @@ public partial class frmMainMenu : Form
 					streamWriter.WriteLine(dgGridViewArchivosKML["NombreKML", i].Value.ToString() + "|" + dgGridViewArchivosKML["VisibleKML", i].Value.ToString() + "|" + dgGridViewArchivosKML["KMLIcon", i].Value.ToString() + "|" + strPlacemarkCercano);
 				}
 			}
-			streamWriter.Close();
 			PlacemarksCFGCreado = true;
+			}
+			catch
+			{
+			}
+			finally
+			{
+				streamWriter.Close();
+			}
 		}
 		try
 		{
