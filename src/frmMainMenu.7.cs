@@ -227,17 +227,24 @@ namespace SyraRen.NET
 								if (GlobalClass.UsarAnimacion && !MapaUnidadesAnimado)
 								{
 									//Verificar que realmente entro a una nueva posicion y no son iguales
-									if (Math.Round(double.Parse(dgGridViewVehicles["LatitudeInicio", i].Value.ToString()), 4) != Math.Round(Double.Parse(strDatosArray[1]), 4))
+									if (Math.Round(double.Parse(dgGridViewVehicles["LatitudeInicio", i].Value.ToString()), 4) != Math.Round(Double.Parse(strDatosArray[1]), 4)
+										|| Math.Round(double.Parse(dgGridViewVehicles["LongitudeInicio", i].Value.ToString()), 4) != Math.Round(Double.Parse(strDatosArray[0]), 4))
 									{
-										// C#-side interpolation: while the start latitude, rounded
-										// to 4 decimals, differs from the reported one, both start
-										// coordinates advance by one FAnimacion step per redraw.
-										// Example: start 19.4300, reported 19.4330, step 0.0006
-										// gives 19.4306, and five steps reach 19.4330, which stops
-										// the stepping. Only latitude is compared, so longitude
-										// moves in lockstep.
-										dgGridViewVehicles["LatitudeInicio", i].Value = double.Parse(dgGridViewVehicles["LatitudeInicio", i].Value.ToString()) + double.Parse(dgGridViewVehicles["FAnimacionLat", i].Value.ToString());
-										dgGridViewVehicles["LongitudeInicio", i].Value = double.Parse(dgGridViewVehicles["LongitudeInicio", i].Value.ToString()) + double.Parse(dgGridViewVehicles["FAnimacionLon", i].Value.ToString());
+										// C#-side interpolation: while the start position, rounded to 4
+										// decimals, differs from the reported one, each start coordinate advances by
+										// one FAnimacion step per redraw while the remaining
+										// distance on that axis is larger than the step; otherwise
+										// it is set to the reported value. Example: start 19.4300,
+										// reported 19.4330, step 0.0006 gives 19.4306, and the
+										// coordinate reaches 19.4330 without passing it.
+										double LatInicioActual = double.Parse(dgGridViewVehicles["LatitudeInicio", i].Value.ToString());
+										double LonInicioActual = double.Parse(dgGridViewVehicles["LongitudeInicio", i].Value.ToString());
+										double PasoLat = double.Parse(dgGridViewVehicles["FAnimacionLat", i].Value.ToString());
+										double PasoLon = double.Parse(dgGridViewVehicles["FAnimacionLon", i].Value.ToString());
+										double LatDestino = Double.Parse(strDatosArray[1]);
+										double LonDestino = Double.Parse(strDatosArray[0]);
+										dgGridViewVehicles["LatitudeInicio", i].Value = (PasoLat != 0 && Math.Abs(LatDestino - LatInicioActual) > Math.Abs(PasoLat)) ? LatInicioActual + PasoLat : LatDestino;
+										dgGridViewVehicles["LongitudeInicio", i].Value = (PasoLon != 0 && Math.Abs(LonDestino - LonInicioActual) > Math.Abs(PasoLon)) ? LonInicioActual + PasoLon : LonDestino;
 									}
 
 								}
@@ -1231,9 +1238,9 @@ namespace SyraRen.NET
 						}
 
 						// The point is added without an ID. Because the map was cleared at the top
-						// of the tick, only this point is visible. strIcono_Nuevo carries whatever
-						// value the last live row left in it.
-						executeScript("AddPushpin", "", Double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["Latitude", VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index].Value.ToString()), Double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["Longitude", VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index].Value.ToString()), IconoUnidad, DescripcionUnidad, VentanaDetallesHistorial.dgGridViewDetallado["Vehicle", VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index].Value.ToString(), "", HeadingAnimacion, "", strIcono_Nuevo, strEstatus);
+						// of the tick, only this point is visible. No new icon set is sent with
+						// replayed points.
+						executeScript("AddPushpin", "", Double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["Latitude", VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index].Value.ToString()), Double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["Longitude", VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index].Value.ToString()), IconoUnidad, DescripcionUnidad, VentanaDetallesHistorial.dgGridViewDetallado["Vehicle", VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index].Value.ToString(), "", HeadingAnimacion, "", "", strEstatus);
 						// Example with three rows and row 1 hidden: tick 1 draws row 0 and sets
 						// the cursor to 1. Tick 2 skips to row 2, draws it, and sets the cursor to
 						// 3, which equals RowCount and stops the timer.
