@@ -218,19 +218,26 @@ namespace SyraRen.NET
         {
             // Scans the whole vehicle grid on every call, so each open window costs up to one full
             // pass per tick.
-            for (int i = 0; i <= dgGridViewVehicles.RowCount - 1; i++)
+            try
             {
-                // A null Vehicle_ID cell makes ToString throw. The exception reaches the tick's
-                // catch and ends the tick.
-                if (VentanaMapaTemp.lblUnitID.Text == dgGridViewVehicles["Vehicle_ID", i].Value.ToString())
+                for (int i = 0; i <= dgGridViewVehicles.RowCount - 1; i++)
                 {
-                    VentanaMapaTemp.executeScript("setCenterAndZoom", dgGridViewVehicles["LatitudeInicio", i].Value.ToString(), dgGridViewVehicles["LongitudeInicio", i].Value.ToString(), 0);
-                    // Street view gets the same start position plus the heading parsed as an int.
-                    // A heading cell with a fraction, such as "90.5", makes int.Parse throw, and
-                    // the catch in the tick handler swallows it.
-                    VentanaMapaTemp.executeScriptStreet("EstablecerUbicacion", dgGridViewVehicles["LatitudeInicio", i].Value.ToString(), dgGridViewVehicles["LongitudeInicio", i].Value.ToString(), int.Parse(dgGridViewVehicles["Heading", i].Value.ToString()));
-                    break;
+                    // A null Vehicle_ID cell makes ToString throw. The exception is caught and
+                    // traced below, and the tick goes on with the next window.
+                    if (VentanaMapaTemp.lblUnitID.Text == dgGridViewVehicles["Vehicle_ID", i].Value.ToString())
+                    {
+                        VentanaMapaTemp.executeScript("setCenterAndZoom", dgGridViewVehicles["LatitudeInicio", i].Value.ToString(), dgGridViewVehicles["LongitudeInicio", i].Value.ToString(), 0);
+                        // Street view gets the same start position plus the heading parsed as an int.
+                        // A heading cell with a fraction, such as "90.5", makes int.Parse throw, and
+                        // the catch below traces it.
+                        VentanaMapaTemp.executeScriptStreet("EstablecerUbicacion", dgGridViewVehicles["LatitudeInicio", i].Value.ToString(), dgGridViewVehicles["LongitudeInicio", i].Value.ToString(), int.Parse(dgGridViewVehicles["Heading", i].Value.ToString()));
+                        break;
+                    }
                 }
+            }
+            catch (Exception ex)
+            {
+                System.Diagnostics.Trace.WriteLine(ex);
             }
         }
     }
