@@ -242,6 +242,7 @@ namespace SyraRen.NET
                     // vehicle would stay on screen when no alert below matches.
                     VentanaSimuladorCarro.lblAlertas.Text = SyraRen.NET.Recursos.TextosApp.Get("PANEL_ALERTS");
                     VentanaSimuladorCarro.lblAlertas.ForeColor = Color.DimGray;
+                    VentanaSimuladorCarro.lblAlertas.BackColor = Color.Black;
 
                     // When the Clase cell is null, only the mobile-device label is hidden. The
                     // ignition and elapsed-time labels keep whatever visibility the previous
@@ -345,9 +346,9 @@ namespace SyraRen.NET
                         VentanaSimuladorCarro.gaugeVelocimetro.CircularGauges["Speedometer"].Pointers["Default"].Value = double.Parse(strDatosArray[3]);
                         VentanaSimuladorCarro.lblOdometro.Text = strDatosArray[6];
                         VentanaSimuladorCarro.lblOdometro.Text = VentanaSimuladorCarro.lblOdometro.Text.PadLeft(7, '0');
-                        // Outside English mode the trip is the plain kilometre difference, with no
-                        // rounding, padded to six characters.
-                        VentanaSimuladorCarro.lblTrip.Text = (double.Parse(strDatosArray[6]) - double.Parse(dgGridViewVehicles["UltimoOdometro", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString())).ToString();
+                        // Outside English mode the trip is the plain kilometre difference, rounded
+                        // to two decimals and padded to six characters.
+                        VentanaSimuladorCarro.lblTrip.Text = Math.Round(double.Parse(strDatosArray[6]) - double.Parse(dgGridViewVehicles["UltimoOdometro", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString()), 2).ToString();
                         VentanaSimuladorCarro.lblTrip.Text = VentanaSimuladorCarro.lblTrip.Text.PadLeft(6, '0');
                     }
                     // Strips the minus sign after padding, so a current odometer below
@@ -386,9 +387,9 @@ namespace SyraRen.NET
                     }
 
 
-                    // The MaxGas cell is parsed outside any try block, so a non-numeric or null
-                    // value throws to the caller.
-                    double Porcentaje = double.Parse(dgGridViewVehicles["MaxGas", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString());
+                    // An empty or non-numeric MaxGas leaves Porcentaje at 0.
+                    double Porcentaje;
+                    double.TryParse(Convert.ToString(dgGridViewVehicles["MaxGas", dgGridViewVehicles.SelectedRows[0].Index].Value), out Porcentaje);
 
                     try
                     {
@@ -400,14 +401,15 @@ namespace SyraRen.NET
                         HorometroHoras = double.Parse(dgGridViewVehicles["Horometro", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString()) / 60;
 
                         // The Horometro cell is divided by 60 and the fraction is dropped. For
-                        // example, 125 becomes 2.08, shown as "2 Hrs.". A parse failure leaves the
-                        // previous text in place.
+                        // example, 125 becomes 2.08, shown as "2 Hrs.". A parse failure clears
+                        // the label.
                         HorometroHoras = Math.Truncate(HorometroHoras);
 
                         VentanaSimuladorCarro.lblHorometro.Text = HorometroHoras.ToString() + " Hrs.";
                     }
                     catch
                     {
+                        VentanaSimuladorCarro.lblHorometro.Text = string.Empty;
 
                     }
 
@@ -545,6 +547,7 @@ namespace SyraRen.NET
                                 }
                                 else
                                 {
+                                    VentanaSimuladorCarro.lblPanicAlarm.Text = "PANIC!";
                                     VentanaSimuladorCarro.lblPanicAlarm.ForeColor = Color.DimGray;
                                 }
                             }
@@ -573,6 +576,7 @@ namespace SyraRen.NET
                                 }
                                 else
                                 {
+                                    VentanaSimuladorCarro.lblPanicAlarm.Text = "PANIC!";
                                     VentanaSimuladorCarro.lblPanicAlarm.ForeColor = Color.DimGray;
                                 }
                             }
