@@ -302,6 +302,7 @@ namespace SyraRen.NET
 								VentanaSimuladorCarro.lblAlertas.Text = "Alerts";
 							}
 							VentanaSimuladorCarro.lblAlertas.ForeColor = Color.DimGray;
+							VentanaSimuladorCarro.lblAlertas.BackColor = Color.Black;
 
 							// A null Clase hides only the mobile device label. Ignition and
 							// elapsed time keep their previous visibility.
@@ -436,8 +437,9 @@ namespace SyraRen.NET
 
 							}
 
-							// Throws, outside any try, when MaxGas is empty or not numeric.
-							double MaxgasPanel = double.Parse(dgGridViewVehicles["MaxGas", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString());
+							// An empty or non-numeric MaxGas leaves MaxgasPanel at 0.
+							double MaxgasPanel;
+							double.TryParse(dgGridViewVehicles["MaxGas", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString(), out MaxgasPanel);
 
 							try
 							{
@@ -592,9 +594,9 @@ namespace SyraRen.NET
 										}
 										else
 										{
-											// When no alarm is active only the colour is dimmed.
-											// Text from an earlier "PANIC!" or "Tank Open"
-											// remains.
+											// When no alarm is active the text returns to
+											// "PANIC!" and the colour is dimmed.
+											VentanaSimuladorCarro.lblPanicAlarm.Text = "PANIC!";
 											VentanaSimuladorCarro.lblPanicAlarm.ForeColor = Color.DimGray;
 										}
 									}
@@ -623,6 +625,7 @@ namespace SyraRen.NET
 										}
 										else
 										{
+											VentanaSimuladorCarro.lblPanicAlarm.Text = "PANIC!";
 											VentanaSimuladorCarro.lblPanicAlarm.ForeColor = Color.DimGray;
 										}
 									}
@@ -757,8 +760,8 @@ namespace SyraRen.NET
 							}
 							if (dgGridViewVehicles["Asistencia", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString() == "1")
 							{
-								// From here on, alerts set the background to red. This method
-								// never sets it back to another colour.
+								// From here on, alerts set the background to red. The start of
+								// each refresh sets it back to the default colour.
 								VentanaSimuladorCarro.lblAlertas.BackColor = Color.Red;
 								if (GlobalClass.Idioma == "Spanish")
 								{
