@@ -544,8 +544,8 @@ namespace SyraRen.NET
             try
             {
                 // The whole block shares one catch. An unparsable date or time stops it partway,
-                // leaving the elapsed-time labels and the coordinates button with their earlier
-                // values.
+                // and the catch shows the elapsed time as "N/A" in neutral colours with the
+                // current coordinates.
                 lblUltimaTransmision.Visible = true;
                 label27.Visible = true;
 
@@ -599,7 +599,13 @@ namespace SyraRen.NET
             }
             catch
             {
-                // ignored
+                lblTranscurrido2.ForeColor = Colores.text_muted;
+                lblTranscurrido_Panel.ForeColor = Colores.text_muted;
+                panelTranscurrido_Panel.BackColor = Colores.bg_muted;
+                lblTranscurrido2.Text = "N/A";
+                lblTranscurrido_Panel.Text = "N/A";
+                cmdCoordenadasUltimaTransmision.Text =
+                    strDatosArray[1] + ", " + strDatosArray[0];
             }
 
             //VELOCIDAD
@@ -620,10 +626,10 @@ namespace SyraRen.NET
             }
             else
             {
-                // Other languages round the odometer to whole kilometres, but the trip difference
-                // is not rounded. For example, 1200.5 minus 1100.25 shows '100.25 kms'.
+                // Other languages round the odometer to whole kilometres and the trip difference
+                // to two decimals. For example, 1200.5 minus 1100.25 shows '100.25 kms'.
                 lblOdometro_Panel.Text = Math.Round(double.Parse(strDatosArray[6]), 0).ToString() + " kms";
-                lblTrip_Panel.Text = (double.Parse(strDatosArray[6]) - double.Parse(dgGridViewVehicles["UltimoOdometro", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString())).ToString() + " kms";
+                lblTrip_Panel.Text = Math.Round(double.Parse(strDatosArray[6]) - double.Parse(dgGridViewVehicles["UltimoOdometro", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString()), 2).ToString() + " kms";
             }
             // Every '-' is removed, so a negative trip shows as its magnitude. An UltimoOdometro
             // above the current reading still gives a positive distance.
@@ -994,7 +1000,8 @@ namespace SyraRen.NET
                 panelDoorOpen_Panel.BackColor = Colores.bg_danger;
                 lblSensorD1_Panel.ForeColor = Colores.text_danger;
                 panelSensorD1_Panel.BackColor = Colores.bg_danger;
-                if (dgGridViewVehicles["SensorD1Cerrado", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString() ==
+                if (dgGridViewVehicles["SensorD1Cerrado", dgGridViewVehicles.SelectedRows[0].Index].Value != null &&
+                    dgGridViewVehicles["SensorD1Cerrado", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString() ==
                     "1")
                 {
                     objResourceImage =
@@ -1342,6 +1349,7 @@ namespace SyraRen.NET
             lblHeading_Panel.Text =
                 dgGridViewVehicles["Heading", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString() + " N/A";
             int intHeading = int.Parse(dgGridViewVehicles["Heading", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString());
+            var imgHeadingAnterior = picHeading_Panel.Image;
 
             // Heading -1 means no direction: the label shows N/A and the icon is chosen as for 0
             // degrees with the current status.
@@ -1366,6 +1374,11 @@ namespace SyraRen.NET
                 picHeading_Panel.Image = Image.FromFile("iconos_unidades/" + ObtenerIconoHeading(
                     float.Parse(dgGridViewVehicles["Heading",
                         dgGridViewVehicles.SelectedRows[0].Index].Value.ToString()), strEstatus));
+            }
+
+            if (imgHeadingAnterior != null && !ReferenceEquals(imgHeadingAnterior, picHeading_Panel.Image))
+            {
+                imgHeadingAnterior.Dispose();
             }
 
             // The signal and satellite fields go to the helpers as raw strings, and the helpers do
