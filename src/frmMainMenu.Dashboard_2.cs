@@ -389,10 +389,9 @@ namespace SyraRen.NET
                             }
                         }
 
-                        // This field is checked only for non-blank text before double.Parse. Any
-                        // non-numeric content throws here and ends the update through the catch,
-                        // leaving later readings and the grid unfilled.
-                        if (strValor[10].Trim() != "")
+                        // This field is read only when EsNumerico accepts it, so non-numeric
+                        // content leaves the reading untouched and later readings still fill.
+                        if (EsNumerico(strValor[10]))
                         {
                             GaugeTransmissionLiquidLevel(double.Parse(strValor[10]), Convert.ToInt32(double.Parse(strValor[10])), Convert.ToInt32(double.Parse(strValor[10])).ToString() + "%");
                             this.VentanaCANbusDashboard2.lblTransmissionLiquidLevel.Text = strValor[10] + " %";
@@ -636,10 +635,9 @@ namespace SyraRen.NET
                             this.VentanaCANbusDashboard2.panelVehicleServiceDistance.BackColor = System.Drawing.Color.Black;
                         }
 
-                        // Field 26 is ambient air temperature, checked only for blank text. A
-                        // non-numeric value throws inside double.Parse and ends the update through
-                        // the catch.
-                        if (strValor[26].Trim() != "")
+                        // Field 26 is ambient air temperature, read only when EsNumerico accepts
+                        // it. A non-numeric value leaves the reading untouched.
+                        if (EsNumerico(strValor[26]))
                         {
                             // The four bands are fixed and cover the whole range with no gaps or
                             // overlaps: 38 °C and above dark red, 20 to below 38 orange, 9 to
@@ -1030,20 +1028,20 @@ namespace SyraRen.NET
                         }
 
                         // Oil pressure is labelled in kPa here. The same threshold box and
-                        // low-side 10-unit band as the PSI layout are applied to the number as
-                        // received.
+                        // low-side 10-unit band as the PSI layout are applied after converting
+                        // the reading to PSI.
                         if (EsNumerico(strValor[15]))
                         {
                             this.VentanaCANbusDashboard2.lblEngineOilPressure.Text = strValor[15] + " kPa";
                             this.VentanaCANbusDashboard2.lblEngineOilPressure.ForeColor = System.Drawing.Color.FromArgb(0, 192, 0);
                             this.VentanaCANbusDashboard2.panelEngineOilPressure.BackColor = System.Drawing.Color.Black;
 
-                            if ((double.Parse(strValor[15]) - 10 < double.Parse(this.VentanaCANbusDashboard2.txtAlertaPresionAceiteMotor.Text)) && (double.Parse(strValor[15]) >= double.Parse(this.VentanaCANbusDashboard2.txtAlertaPresionAceiteMotor.Text)))
+                            if ((double.Parse(strValor[15]) / 6.894757 - 10 < double.Parse(this.VentanaCANbusDashboard2.txtAlertaPresionAceiteMotor.Text)) && (double.Parse(strValor[15]) / 6.894757 >= double.Parse(this.VentanaCANbusDashboard2.txtAlertaPresionAceiteMotor.Text)))
                             {
                                 this.VentanaCANbusDashboard2.lblEngineOilPressure.ForeColor = System.Drawing.Color.FromArgb(255, 128, 0);
                             }
 
-                            if (double.Parse(strValor[15]) < double.Parse(this.VentanaCANbusDashboard2.txtAlertaPresionAceiteMotor.Text))
+                            if (double.Parse(strValor[15]) / 6.894757 < double.Parse(this.VentanaCANbusDashboard2.txtAlertaPresionAceiteMotor.Text))
                             {
                                 this.VentanaCANbusDashboard2.lblEngineOilPressure.ForeColor = System.Drawing.Color.White;
                                 this.VentanaCANbusDashboard2.panelEngineOilPressure.BackColor = System.Drawing.Color.FromArgb(192, 0, 0);
@@ -1164,9 +1162,9 @@ namespace SyraRen.NET
                         }
 
                         // Ambient air temperature at index 11 uses the same four fixed bands as
-                        // the Syrus layout. A non-blank but non-numeric value throws here and ends
-                        // the update.
-                        if (strValor[11].Trim() != "")
+                        // the Syrus layout. It is read only when EsNumerico accepts it, so a
+                        // non-numeric value leaves the reading untouched.
+                        if (EsNumerico(strValor[11]))
                         {
                             if (double.Parse(strValor[11]) >= 38)
                             {
@@ -1229,7 +1227,10 @@ namespace SyraRen.NET
                             }
                             else
                             {
-                                this.VentanaCANbusDashboard2.dgGridViewCANbus.Rows.Add();
+                                while (this.VentanaCANbusDashboard2.dgGridViewCANbus.RowCount <= i)
+                                {
+                                    this.VentanaCANbusDashboard2.dgGridViewCANbus.Rows.Add();
+                                }
                                 this.VentanaCANbusDashboard2.dgGridViewCANbus["MedicionCANbus", i].Value = "Unknown";
                                 this.VentanaCANbusDashboard2.dgGridViewCANbus["ValorCANbus", i].Value = strValor[i];
                             }
