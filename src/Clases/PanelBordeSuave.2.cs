@@ -36,7 +36,7 @@ namespace SyraRen.NET.Clases
                     // (los compartidos los dibuja la celda vecina - evita líneas dobles)
                     if (Top == 0)
                         e.Graphics.DrawLine(borde, 0, 0, Width - 1, 0);
-                    if (Parent != null && Parent.Left == 0)
+                    if (Left == 0)
                         e.Graphics.DrawLine(borde, 0, 0, 0, Height - 1);
                 }
                 else
