@@ -65,9 +65,9 @@ namespace SyraRen.NET
         /// </summary>
         public void frmDetallesRuta_Load(object sender, System.EventArgs e)
         {
-            // The icon path is relative, so it resolves against the process's current directory,
-            // which is not necessarily the executable's folder.
-            this.Icon = new System.Drawing.Icon("App.ico");
+            // The icon path is built from the executable's folder, so it does not depend on the
+            // process's current directory.
+            this.Icon = new System.Drawing.Icon(System.IO.Path.Combine(Application.StartupPath, "App.ico"));
             // Clearing first stops the grid from keeping stale rows when this handler runs again.
             dgGridViewDetallesRuta.Rows.Clear();
 
@@ -140,7 +140,8 @@ namespace SyraRen.NET
             // The report is always written to Route.html beside the executable. This StreamWriter
             // constructor replaces any earlier report rather than appending to it.
             StreamWriter oFile = new StreamWriter(Path.GetDirectoryName(Application.ExecutablePath.ToString()).ToString() + @"\Route.html");
-
+            try
+            {
             oFile.WriteLine("<!DOCTYPE html PUBLIC '-//W3C//DTD XHTML 1.0 Transitional//EN' 'http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd'>");
             oFile.WriteLine("<html xmlns='http://www.w3.org/1999/xhtml'>");
             oFile.WriteLine("<head>");
@@ -227,10 +228,13 @@ namespace SyraRen.NET
             oFile.WriteLine("<BR>" + TextosApp.Format("DETALLESRUTA_APPROXIMATED_TIME", txtTiempoAproximado.Text));
             oFile.WriteLine("</body>");
             oFile.WriteLine("</html>");
-
+            }
+            finally
+            {
             // Closing flushes and releases the file before it is opened; opening it earlier could
-            // show an incomplete page.
+            // show an incomplete page. It is also closed when an exception occurs while writing.
             oFile.Close();
+            }
             // Process.Start with a file path hands it to the shell, which opens it in the program
             // registered for .html files.
             System.Diagnostics.Process.Start(Path.GetDirectoryName(Application.ExecutablePath.ToString()).ToString() + @"\Route.html");
