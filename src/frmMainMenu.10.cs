@@ -38,19 +38,20 @@ namespace SyraRen.NET
         /// UnitID is not there yet, then refreshes the grid row through ActualizarGridUnidades.
         /// Being async void, it cannot be awaited: control returns to the caller at the first await
         /// that does not complete at once. Any exception, including one from an empty selection or
-        /// a non-numeric Vehicle_ID, is swallowed by the empty catch.
+        /// a non-numeric Vehicle_ID, is logged and shown to the user as an error notice.
         /// </summary>
         private async void WebAPI_GetVehicleInformation()
         {
             try
             {
+                int indiceFila = dgGridViewVehicles.SelectedRows[0].Index;
                 // The last argument is GlobalClass.NombreServidor with the text "SERVERCCVC"
                 // removed and GlobalClass.DBUtilizada appended; int.Parse throws on a non-numeric
                 // Vehicle_ID cell, which ends the method before any request is made.
                 VehicleDatos objVehicle = await objMT_API.GetVehicleInformation(
                                                             Usuario.UserID,
                                                             Usuario.Password,
-                                                            int.Parse(dgGridViewVehicles["Vehicle_ID", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString()),
+                                                            int.Parse(dgGridViewVehicles["Vehicle_ID", indiceFila].Value.ToString()),
                                                             GlobalClass.NombreServidor.Replace("SERVERCCVC", "") + GlobalClass.DBUtilizada
                                                             );
                 // Encontrado is a form field, so its value outlives this call; it is set only
@@ -61,7 +62,7 @@ namespace SyraRen.NET
                 {
                     // The match compares text, so a cell holding "0345" would not match UnitID
                     // 345, whose ToString gives "345".
-                    if (item.UnitID.ToString() == dgGridViewVehicles["Vehicle_ID", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString())
+                    if (item.UnitID.ToString() == dgGridViewVehicles["Vehicle_ID", indiceFila].Value.ToString())
                     {
                         this.Encontrado = true;
                         break;
@@ -79,17 +80,17 @@ namespace SyraRen.NET
                         return (x.UnitID.CompareTo(y.UnitID));
                     });
                 }
-                // Invoke runs the grid update on the thread that owns the form;
-                // SelectedRows[0].Index is read again there, so the row updated is the one
-                // selected when the reply arrives, not necessarily the one the request was made
-                // for.
+                // Invoke runs the grid update on the thread that owns the form; the row index
+                // read before the request is used, so the row updated is the one the request was
+                // made for.
                 this.Invoke((MethodInvoker)delegate
                 {
-                    ActualizarGridUnidades(objVehicle, dgGridViewVehicles.SelectedRows[0].Index);
+                    ActualizarGridUnidades(objVehicle, indiceFila);
                 });
             }
-            catch 
+            catch (Exception ex)
             {
+                Clases.Notificacion.MostrarError(this, "WebAPI_GetVehicleInformation", ex);
             }
         }
 
@@ -710,14 +711,13 @@ namespace SyraRen.NET
         }
 
         /// <summary>
-        /// Selects the last visible row by scanning backwards; the loop stops before index 0, so
-        /// when only row 0 is visible, nothing is selected.
+        /// Selects the last visible row by scanning backwards down to index 0.
         /// </summary>
         private void cmdLastHistory_Click(object sender, EventArgs e)
         {
             try
             {
-                for (int i = VentanaDetallesHistorial.dgGridViewDetallado.RowCount - 1; i > 0; i--)
+                for (int i = VentanaDetallesHistorial.dgGridViewDetallado.RowCount - 1; i >= 0; i--)
                 {
                     if (VentanaDetallesHistorial.dgGridViewDetallado.Rows[i].Visible == true)
                     {
@@ -736,15 +736,14 @@ namespace SyraRen.NET
 
         /// <summary>
         /// Moves the selection back to the previous visible row. The scan starts one row above the
-        /// selection and stops before index 0, so row 0 is never reached from here; with row 1
-        /// selected, nothing happens. There is no try/catch, so an exception such as a null
+        /// selection and goes down to index 0. There is no try/catch, so an exception such as a null
         /// VentanaDetallesHistorial reaches the caller.
         /// </summary>
         private void cmdPreviousHistory_Click(object sender, EventArgs e)
         {
             if (VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows.Count > 0)
             {
-                for (int i = VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index - 1; i > 0; i--)
+                for (int i = VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index - 1; i >= 0; i--)
                 {
                     if (VentanaDetallesHistorial.dgGridViewDetallado.Rows[i].Visible == true)
                     {
@@ -762,7 +761,7 @@ namespace SyraRen.NET
         }
 
         /// <summary>
-        /// Scans from index 0, so unlike Previous and Last it can choose row 0; an empty grid
+        /// Scans from index 0; an empty grid
         /// leaves everything unchanged, and there is no try/catch here either.
         /// </summary>
         private void cmdFirstHistory_Click(object sender, EventArgs e)
