@@ -305,10 +305,10 @@ namespace SyraRen.NET
 					{
 					}
 					// Draws the single marker for this record. It passes the coordinates, the
-					// icon, the popup and the Vehicle id, then HeadingAnimacion, strIcono_Nuevo
-					// and strEstatus from the steps above. The other positions are sent as empty
+					// icon, the popup and the Vehicle id, then HeadingAnimacion and strEstatus
+					// from the steps above; no new icon set is sent with replayed points. The other positions are sent as empty
 					// strings.
-					executeScript("AddPushpin", "", double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["Latitude", VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index].Value.ToString()), double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["Longitude", VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index].Value.ToString()), IconoUnidad, DescripcionUnidad, VentanaDetallesHistorial.dgGridViewDetallado["Vehicle", VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index].Value.ToString(), "", HeadingAnimacion, "", strIcono_Nuevo, strEstatus);
+					executeScript("AddPushpin", "", double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["Latitude", VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index].Value.ToString()), double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["Longitude", VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index].Value.ToString()), IconoUnidad, DescripcionUnidad, VentanaDetallesHistorial.dgGridViewDetallado["Vehicle", VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index].Value.ToString(), "", HeadingAnimacion, "", "", strEstatus);
 					// Puts the alerts panel back to its neutral text and colours before the alert
 					// checks further down. Each later check assigns again, so when several flags
 					// are set, the last matching check decides what is shown.
@@ -470,10 +470,9 @@ namespace SyraRen.NET
 					{
 					}
 					// The fill percentage is actual × 100 / MaxGasHistorial, rounded to a whole
-					// number. For example, 45 of 60 gives "45 lts [75%]". This step sits outside
-					// any inner try: a MaxGasHistorial of 0 gives infinity or NaN, which
-					// Convert.ToInt32 rejects with an overflow, and that ends the whole handler.
-					if (lblCombustible1_Panel.Text != "N/A")
+					// number. For example, 45 of 60 gives "45 lts [75%]". A MaxGasHistorial of 0
+					// skips the percentage.
+					if (lblCombustible1_Panel.Text != "N/A" && double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["MaxGasHistorial", VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index].Value.ToString()) != 0)
 					{
 						dblTempValor = Math.Round(double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["ActualGasHistorial", VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index].Value.ToString()) * 100.0 / double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["MaxGasHistorial", VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index].Value.ToString()), 0);
 						lblCombustible1_Panel.Text = lblCombustible1_Panel.Text + " [" + dblTempValor.ToString() + "%]";
@@ -733,10 +732,10 @@ namespace SyraRen.NET
 					catch
 					{
 					}
-					if (lblCombustible2_Panel.Text != "N/A")
+					if (lblCombustible2_Panel.Text != "N/A" && double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["MaxGasHistorial2", VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index].Value.ToString()) != 0)
 					{
 						// Sensor 2's fill percentage uses MaxGasHistorial2 and the same formula,
-						// also outside any inner try; a zero maximum ends the handler here.
+						// and a zero maximum skips it too.
 						dblTempValor = Math.Round(double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["ActualGasHistorial2", VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index].Value.ToString()) * 100.0 / double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["MaxGasHistorial2", VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index].Value.ToString()), 0);
 						lblCombustible2_Panel.Text = lblCombustible2_Panel.Text + " [" + dblTempValor.ToString() + "%]";
 						GaugeCombustible(lblGauge2Combustible_Panel, panelGauge2Combustible_Panel, Convert.ToInt32(dblTempValor));
@@ -791,7 +790,7 @@ namespace SyraRen.NET
 					catch
 					{
 					}
-					if (lblCombustible3_Panel.Text != "N/A")
+					if (lblCombustible3_Panel.Text != "N/A" && double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["MaxGasHistorial3", VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index].Value.ToString()) != 0)
 					{
 						// Sensor 3's fill percentage uses MaxGasHistorial3 and the same formula.
 						dblTempValor = Math.Round(double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["ActualGasHistorial3", VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index].Value.ToString()) * 100.0 / double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["MaxGasHistorial3", VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index].Value.ToString()), 0);
@@ -1137,7 +1136,7 @@ namespace SyraRen.NET
 					// Image.FromFile resolves the relative path against the process's working
 					// directory; a missing file throws and ends the handler. When the heading is
 					// null, the panel keeps "N/A" and this default picture.
-					picHeading_Panel.Image = Image.FromFile("iconos_unidades/2_off_0.png");
+					AsignarImagenHeadingPanel("iconos_unidades/2_off_0.png");
 					lblHeading_Panel.Text = "N/A";
 					if (VentanaDetallesHistorial.dgGridViewDetallado["HeadingHistorial", VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index].Value != null)
 					{
@@ -1148,8 +1147,8 @@ namespace SyraRen.NET
 						if (num == -1)
 						{
 							lblHeading_Panel.Text = "N/A";
-							picHeading_Panel.Image = Image.FromFile("iconos_unidades/2_off_0.png");
-							picHeading_Panel.Image = Image.FromFile("iconos_unidades/" + ObtenerIconoHeading(0f, strEstatus));
+							AsignarImagenHeadingPanel("iconos_unidades/2_off_0.png");
+							AsignarImagenHeadingPanel("iconos_unidades/" + ObtenerIconoHeading(0f, strEstatus));
 						}
 						else
 						{
@@ -1158,7 +1157,7 @@ namespace SyraRen.NET
 							// ObtenerIconoHeading with the angle as a float and strEstatus.
 							lblHeading_Panel.Text = ConvertirDireccion(num);
 							lblHeading_Panel.Text = VentanaDetallesHistorial.dgGridViewDetallado["HeadingHistorial", VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index].Value.ToString() + " " + lblHeading_Panel.Text;
-							picHeading_Panel.Image = Image.FromFile("iconos_unidades/" + ObtenerIconoHeading(float.Parse(VentanaDetallesHistorial.dgGridViewDetallado["HeadingHistorial", VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index].Value.ToString()), strEstatus));
+							AsignarImagenHeadingPanel("iconos_unidades/" + ObtenerIconoHeading(float.Parse(VentanaDetallesHistorial.dgGridViewDetallado["HeadingHistorial", VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index].Value.ToString()), strEstatus));
 						}
 					}
 					// Anti-theft and anti-jammer each start as grey "OFF" and switch to success
@@ -1341,6 +1340,13 @@ namespace SyraRen.NET
 			catch
 			{
 			}
+		}
+
+		private void AsignarImagenHeadingPanel(string ruta)
+		{
+			Image imagenAnterior = picHeading_Panel.Image;
+			picHeading_Panel.Image = Image.FromFile(ruta);
+			imagenAnterior?.Dispose();
 		}
 	}
 }
