@@ -336,7 +336,7 @@ namespace SyraRen.NET
 							{
 								flag2 = false;
 							}
-							if (VentanaFiltroUnidades.dgGridViewGrupos["Grupo", k].Value.ToString() == this.dgGridViewVehicles["ZonaBase", j].Value.ToString().Trim())
+							if (VentanaFiltroUnidades.dgGridViewGrupos["Grupo", k].Value.ToString() == this.dgGridViewVehicles["ZonaBase", j].Value?.ToString().Trim())
 							{
 								flag2 = false;
 							}
@@ -732,6 +732,7 @@ namespace SyraRen.NET
 								{
 									this.objImagen = Image.FromFile(Path.GetDirectoryName(Application.ExecutablePath.ToString()).ToString() + "/Images/" + array2[k, 2]);
 									this.objBitmap = new Bitmap(objImagen, new Size(24, 24));
+									this.objImagen.Dispose();
 									this.dgGridViewArchivosKML["IconKML", this.dgGridViewArchivosKML.RowCount - 1].Value = this.objBitmap;
 								}
 								this.dgGridViewArchivosKML["VisibleKML", this.dgGridViewArchivosKML.RowCount - 1].Value = bool.Parse(array2[k, 1]);
@@ -744,6 +745,7 @@ namespace SyraRen.NET
 								{
 									this.objImagen = Image.FromFile(Path.GetDirectoryName(Application.ExecutablePath.ToString()).ToString() + "/Images/" + array2[k, 2]);
 									this.objBitmap = new Bitmap(objImagen, new Size(24, 24));
+									this.objImagen.Dispose();
 									this.dgGridViewArchivosKML["IconKML", this.dgGridViewArchivosKML.RowCount - 1].Value = this.objBitmap;
 								}
 								this.dgGridViewArchivosKML["VisibleKML", this.dgGridViewArchivosKML.RowCount - 1].Value = bool.Parse(array2[k, 1]);
