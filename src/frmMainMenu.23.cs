@@ -217,7 +217,8 @@ namespace SyraRen.NET
                 progressBarCreandoZonas.Minimum = 0;
                 // One progress step per command, so the bar reaches its maximum exactly when the
                 // last command has been handled.
-                progressBarCreandoZonas.Maximum = GlobalClass.ArrayGlobal1.Length;
+                var comandos = GlobalClass.ArrayGlobal1;
+                progressBarCreandoZonas.Maximum = comandos.Length;
                 progressBarCreandoZonas.Value = 0;
 
                 // Mostrar panel de carga
@@ -229,7 +230,7 @@ namespace SyraRen.NET
                 progressBarCreandoZonas.Visible = true;
                 lblPorcentajeCreandoZonas.Visible = true;
 
-                for (int i = 0; i < GlobalClass.ArrayGlobal1.Length; i++)
+                for (int i = 0; i < comandos.Length; i++)
                 {
                     try
                     {
@@ -237,14 +238,14 @@ namespace SyraRen.NET
                         // the progress still advances.
                         if (objWinsock.CtlState == (short)MSWinsockLib.StateConstants.sckConnected)
                         {
-                            objWinsock.SendData(GlobalClass.ArrayGlobal1[i]);
+                            objWinsock.SendData(comandos[i]);
                         }
 
                         // Actualizar UI
                         progressBarCreandoZonas.Value = i + 1;
                         // Integer percentage, rounded down. With 3 commands the label reads 33, 66
                         // and then 100; with 4 commands it reads 25, 50, 75 and 100.
-                        int porcentajeCreandoZonas = ((i + 1) * 100) / GlobalClass.ArrayGlobal1.Length;
+                        int porcentajeCreandoZonas = ((i + 1) * 100) / comandos.Length;
                         lblPorcentajeCreandoZonas.Text = porcentajeCreandoZonas + " %";
 
                         // Forzar repintado
@@ -726,16 +727,16 @@ namespace SyraRen.NET
                         if (VentanaStreetView == null || VentanaStreetView.IsDisposed)
                         {
                             VentanaStreetView = new frmGoogleMapsStreetView();
-                            // Places the window at x equal to the form width minus 425 and y equal
-                            // to the form top plus 100. A width of 1366 and a top of 0 give (941,
-                            // 100). If either value is negative, the window goes to (0, 0).
-                            if (this.Width - 425 < 0 || this.Location.Y + 100 < 0)
+                            // Places the window at x equal to the form's right edge minus 425 and y
+                            // equal to the form top plus 100. A form at (0, 0) with width 1366 gives
+                            // (941, 100). If either value is negative, the window goes to (0, 0).
+                            if (this.Location.X + this.Width - 425 < 0 || this.Location.Y + 100 < 0)
                             {
                                 VentanaStreetView.Location = new Point(0, 0);
                             }
                             else
                             {
-                                VentanaStreetView.Location = new Point(this.Width - 425, this.Location.Y + 100);
+                                VentanaStreetView.Location = new Point(this.Location.X + this.Width - 425, this.Location.Y + 100);
                             }
                             VentanaStreetView.Show();
 
@@ -902,11 +903,11 @@ namespace SyraRen.NET
                 }))
                 {
                     // Unlike the fixed-width commands, this one separates its fields with '|' and
-                    // does not pad them. It writes the shared strComando field.
-                    strComando = "RZB|" + Usuario.UserID + "|" + Usuario.Password;
+                    // does not pad them. It is built locally, not in the shared strComando field.
+                    string comandoRZB = "RZB|" + Usuario.UserID + "|" + Usuario.Password;
                     if (objWinsock.CtlState == (short)MSWinsockLib.StateConstants.sckConnected)
                     {
-                        objWinsock.SendData(strComando);
+                        objWinsock.SendData(comandoRZB);
                     }
                     // Blocks only this worker thread for 10 seconds after the request.
                     Thread.Sleep(10000);
