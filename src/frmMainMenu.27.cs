@@ -374,7 +374,10 @@ namespace SyraRen.NET
                 // percentage while the loop ran.
                 Clases.HiloUI.EnUI(this, () => this.VentanaDetallesHistorial.cmdCargarUbicaciones.Text = SyraRen.NET.Recursos.TextosApp.Get("HIST_LOCATIONS"));
             }
-            catch { }
+            catch
+            {
+                Clases.HiloUI.EnUI(this, () => this.VentanaDetallesHistorial.cmdCargarUbicaciones.Text = SyraRen.NET.Recursos.TextosApp.Get("HIST_LOCATIONS"));
+            }
         }
 
         /// <summary>
@@ -396,7 +399,10 @@ namespace SyraRen.NET
                 }
                 Clases.HiloUI.EnUI(this, () => this.VentanaDetallesHistorial.cmdCargarUbicaciones.Text = SyraRen.NET.Recursos.TextosApp.Get("HIST_LOCATIONS"));
             }
-            catch { }
+            catch
+            {
+                Clases.HiloUI.EnUI(this, () => this.VentanaDetallesHistorial.cmdCargarUbicaciones.Text = SyraRen.NET.Recursos.TextosApp.Get("HIST_LOCATIONS"));
+            }
         }
         /// <summary>
         /// Applies a live lookup result. Vehicle rows are matched by position, not by UnitID, so
@@ -542,15 +548,16 @@ namespace SyraRen.NET
                         this.CantidadHistorialGeocoding++;
                     }
                 }
-                // Progress is filled rows × 100 / (rows − 1). For example, 25 filled rows out of
-                // 51 gives 25·100/50 = 50%.
-                this.VentanaDetallesHistorial.cmdCargarUbicaciones.Text = Convert.ToString(((CantidadHistorialGeocoding * 100) / (this.VentanaDetallesHistorial.dgGridViewDetallado.RowCount - 1))) + "%";
+                // Progress is filled rows × 100 / rows. For example, 25 filled rows out of 50
+                // gives 25·100/50 = 50%.
+                this.VentanaDetallesHistorial.cmdCargarUbicaciones.Text = Convert.ToString(((CantidadHistorialGeocoding * 100) / this.VentanaDetallesHistorial.dgGridViewDetallado.RowCount)) + "%";
             }
         }
 
         public async void ReverseGeocodePoints()
         {
-            string[] strDatosArrayTemp = Clases.HiloUI.EnUI(this, () => dgGridViewVehicles["Datos", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString().Split(Separador));
+            int filaSeleccionada = -1;
+            string[] strDatosArrayTemp = Clases.HiloUI.EnUI(this, () => dgGridViewVehicles["Datos", filaSeleccionada = dgGridViewVehicles.SelectedRows[0].Index].Value.ToString().Split(Separador));
 
             if (strDatosArrayTemp == null)
             {
@@ -569,9 +576,9 @@ namespace SyraRen.NET
             try
             {
                 System.Net.WebRequest request = System.Net.WebRequest.Create("http://www.geoplugin.net/extras/nearby.gp?lat=" + strDatosArrayTemp[1] + "&long=" + strDatosArrayTemp[0] + "&format=json");
-                System.Net.WebResponse response = request.GetResponse();
+                using System.Net.WebResponse response = request.GetResponse();
                 System.IO.Stream data = response.GetResponseStream();
-                System.IO.StreamReader sr = new System.IO.StreamReader(data);
+                using System.IO.StreamReader sr = new System.IO.StreamReader(data);
                 strLinea = sr.ReadLine();
                 if (strLinea == null)
                 {
@@ -595,7 +602,7 @@ namespace SyraRen.NET
                             if (Campo[i].Trim() != "")
                             {
                                 Inicio = Campo[i].IndexOf(":");
-                                Valor = Campo[i].Substring(Inicio).Replace(":", "").Replace("\"", "").Replace("}", "").Replace("]", "").Replace(@"\", "");
+                                Valor = Campo[i].Substring(Inicio + 1).Replace(":", "").Replace("\"", "").Replace("}", "").Replace("]", "").Replace(@"\", "");
                                 Valor = Valor.Replace(@"u00c1", "A").Replace(@"u00e1", "a").Replace(@"u00c9", "E").Replace(@"u00e9", "e");
                                 Valor = Valor.Replace(@"u00cd", "I").Replace(@"u00ed", "i").Replace(@"u00d3", "O").Replace(@"u00f3", "o");
                                 Valor = Valor.Replace(@"u00da", "U").Replace(@"u00fa", "u").Replace(@"u00f1", @"ñ").Replace(@"Ã±", "ñ");
@@ -651,8 +658,8 @@ namespace SyraRen.NET
 
             string vehicleIdTemp = Clases.HiloUI.EnUI(this, () =>
             {
-                dgGridViewVehicles["GeoCercas", dgGridViewVehicles.SelectedRows[0].Index].Value = "";
-                return dgGridViewVehicles["Vehicle_ID", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString().Trim();
+                dgGridViewVehicles["GeoCercas", filaSeleccionada].Value = "";
+                return dgGridViewVehicles["Vehicle_ID", filaSeleccionada].Value.ToString().Trim();
             });
 
             if (vehicleIdTemp == null)
