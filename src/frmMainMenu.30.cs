@@ -312,7 +312,7 @@ namespace SyraRen.NET
 
                 GlobalClass.PasswordComandoRemotoEncriptado = Function.EncryptV1(GlobalClass.PasswordComandoRemoto);
 
-                strComando = "ION" + comVehiculosComandos.Text.PadLeft(6, ' ');
+                strComando = "ION" + strUnidadSeleccionada.PadLeft(6, ' ');
                 strComando += Usuario.UserID.PadLeft(10, ' ');
                 strComando += Usuario.Password.PadLeft(10, ' ');
                 strComando += GlobalClass.PasswordComandoRemotoEncriptado.PadLeft(10, ' ');
@@ -372,7 +372,7 @@ namespace SyraRen.NET
 
                                 AislarUnidad(
                                     dgGridViewVehicles["Vehicle_ID", i].Value.ToString(),
-                                    dgGridViewVehicles["NumeroEconomico", i].Value.ToString(),
+                                    System.Convert.ToString(dgGridViewVehicles["NumeroEconomico", i].Value),
                                     dgGridViewVehicles["LatitudeInicio", i].Value.ToString(),
                                     dgGridViewVehicles["LongitudeInicio", i].Value.ToString(),
                                     "0"
@@ -424,7 +424,8 @@ namespace SyraRen.NET
                 }
                 catch { }
 
-                MyThread = new System.Threading.Thread(() => EnviarDOF(comVehiculosComandos.Text, "0"));
+                string unidadDOF = comVehiculosComandos.Text;
+                MyThread = new System.Threading.Thread(() => EnviarDOF(unidadDOF, "0"));
                 MyThread.Start();
 
                 try { dgGridViewCommands.FirstDisplayedScrollingRowIndex = dgGridViewCommands.Rows.Count - 1; } catch { }
@@ -482,7 +483,8 @@ namespace SyraRen.NET
                     dgGridViewCommands["Command_", dgGridViewCommands.RowCount - 1].Value =
                         SyraRen.NET.Recursos.TextosApp.Get("CMD_REQUESTING_DOOR_OPENING");
 
-                    MyThread = new System.Threading.Thread(() => EnviarDOF(comVehiculosComandos.Text, "1"));
+                    string unidadDOF = comVehiculosComandos.Text;
+                    MyThread = new System.Threading.Thread(() => EnviarDOF(unidadDOF, "1"));
                     MyThread.Start();
 
                     try { dgGridViewCommands.FirstDisplayedScrollingRowIndex = dgGridViewCommands.Rows.Count - 1; } catch { }
