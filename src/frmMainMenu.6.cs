@@ -181,16 +181,24 @@ namespace SyraRen.NET
         /// </summary>
         private void CentrarVentanaMapas(frmMapa VentanaMapaTemp)
         {
-            for (int i = 0; i <= dgGridViewVehicles.RowCount - 1; i++)
+            try
             {
-                if (VentanaMapaTemp.lblUnitID.Text == dgGridViewVehicles["Vehicle_ID", i].Value.ToString())
+                for (int i = 0; i <= dgGridViewVehicles.RowCount - 1; i++)
                 {
-                    VentanaMapaTemp.executeScript("setCenterAndZoom", dgGridViewVehicles["LatitudeInicio", i].Value.ToString(), dgGridViewVehicles["LongitudeInicio", i].Value.ToString(), 0);
-                    // The heading cell must hold an integer string, because `int.Parse` throws
-                    // otherwise and the exception propagates to the tick's catch.
-                    VentanaMapaTemp.executeScriptStreet("EstablecerUbicacion", dgGridViewVehicles["LatitudeInicio", i].Value.ToString(), dgGridViewVehicles["LongitudeInicio", i].Value.ToString(), int.Parse(dgGridViewVehicles["Heading", i].Value.ToString()));
-                    break;
+                    if (VentanaMapaTemp.lblUnitID.Text == dgGridViewVehicles["Vehicle_ID", i].Value.ToString())
+                    {
+                        VentanaMapaTemp.executeScript("setCenterAndZoom", dgGridViewVehicles["LatitudeInicio", i].Value.ToString(), dgGridViewVehicles["LongitudeInicio", i].Value.ToString(), 0);
+                        // The heading cell must hold an integer string, because `int.Parse` throws
+                        // otherwise; the exception is traced below and the tick goes on with the
+                        // next window.
+                        VentanaMapaTemp.executeScriptStreet("EstablecerUbicacion", dgGridViewVehicles["LatitudeInicio", i].Value.ToString(), dgGridViewVehicles["LongitudeInicio", i].Value.ToString(), int.Parse(dgGridViewVehicles["Heading", i].Value.ToString()));
+                        break;
+                    }
                 }
+            }
+            catch (Exception ex)
+            {
+                System.Diagnostics.Trace.WriteLine(ex);
             }
         }
 
