@@ -220,16 +220,16 @@ namespace SyraRen.NET
         /// <summary>
         /// Applies one vehicle record in up to three places: the detail panel, if the grid's
         /// selected row has the same Vehicle_ID; grid row Indice, if its Vehicle_ID matches; and
-        /// the Chofer cell of the matching row in VentanaUnidades. Any exception, such as no
-        /// selected row or a null cell, lands in the empty catch, and the remaining steps are
-        /// skipped without notice.
+        /// the Chofer cell of the matching row in VentanaUnidades. Any exception, such as a null
+        /// cell, lands in the empty catch, and the remaining steps are skipped without notice.
         /// </summary>
         private void ActualizarGridUnidades(VehicleDatos vehiculo, int Indice)
         {
             try
             {
-                // IDs are compared as strings, so a cell holding "12" matches UnitID 12.
-                if (dgGridViewVehicles["Vehicle_ID", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString() == vehiculo.UnitID.ToString())
+                // IDs are compared as strings, so a cell holding "12" matches UnitID 12. With no
+                // selected row the panel is skipped, and the row and window updates still run.
+                if (dgGridViewVehicles.SelectedRows.Count > 0 && dgGridViewVehicles["Vehicle_ID", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString() == vehiculo.UnitID.ToString())
                 {
                     // The global UnitID changes only for the selected vehicle, so it always names
                     // the vehicle the panel shows.
