@@ -87,8 +87,8 @@ namespace SyraRen.NET
                         // "-99.1|19.4|..." asks for lat=19.4 and long=-99.1.
                         var arrayDatos = dgGridViewVehicles["Datos", IndiceGeocoding].Value.ToString().Split(Separador);
                         var request = WebRequest.Create("http://www.geoplugin.net/extras/nearby.gp?lat=" + arrayDatos[1] + "&long=" + arrayDatos[0] + "&format=json");
-                        var response = request.GetResponse();
-                        var reader = new StreamReader(response.GetResponseStream());
+                        using var response = request.GetResponse();
+                        using var reader = new StreamReader(response.GetResponseStream());
                         // Only the first line of the reply is read, so the whole JSON has to
                         // arrive on one line. When that line is null, no nearby places are added
                         // to the cell.
@@ -121,10 +121,10 @@ namespace SyraRen.NET
                                     // The value is taken from the first colon onward, and then
                                     // colons, quotes, braces, brackets and backslashes are
                                     // stripped. For example, "\"name\":\"Toluca\"" becomes
-                                    // "Toluca". A field with no colon gives -1 here, Substring
-                                    // then throws, and the catch below appends the error text.
+                                    // "Toluca". A field with no colon gives -1 here, so the
+                                    // whole field is taken.
                                     Inicio = Campo[x].IndexOf(":");
-                                    Valor = Campo[x].Substring(Inicio).Replace(":", "").Replace("\"", "").Replace("}", "").Replace("]", "").Replace("\\", "");
+                                    Valor = Campo[x].Substring(Inicio + 1).Replace(":", "").Replace("\"", "").Replace("}", "").Replace("]", "").Replace("\\", "");
                                     // Backslashes are removed above, so JSON escapes for accented
                                     // vowels are left as bare "u00.." codes; these lines turn them
                                     // into unaccented letters and keep ñ.
