@@ -249,7 +249,10 @@ namespace SyraRen.NET
                 String unidad = null;
                 var currentRow = HiloUI.EnUI<bool?>(this, () =>
                 {
+                    var imagenAnterior = picFotoChoferNew.Image;
                     picFotoChoferNew.Image = null;
+                    if (imagenAnterior != null)
+                        imagenAnterior.Dispose();
 
                     unidad = dgGridViewVehicles["Vehicle_ID", index].Value.ToString();
                     if (refresh)
@@ -299,7 +302,7 @@ namespace SyraRen.NET
 
                         if (index == dgGridViewVehicles.SelectedRows[0].Index)
                         {
-                            picFotoChoferNew.Image = foto;
+                            picFotoChoferNew.Image = foto == null ? null : new Bitmap(foto);
                         }
                     });
                 }
@@ -459,7 +462,7 @@ namespace SyraRen.NET
                     unidadExtra += " " + Campo[3];
                 }
 
-                frmReportes.url = GlobalClass.RutaReportes.Replace("indexreports.asp", "") + "uik_detallesincidentesmanejo.aspx?user=" + Usuario.UserID + "&type=" + Usuario.TipoUsuario + "&unitid=" + GlobalClass.IDUtilizado + "&p=" + Usuario.PasswordEncriptado + "&logo=" + Usuario.RutaLogo + "&db=" + GlobalClass.DBUtilizada.ToString() + "&lang=" + GlobalClass.Idioma + "&uid=" + dgGridViewVehicles["Vehicle_ID", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString() + "&ude=" + unidadExtra + "&sdt=" + DateTime.Today.ToShortDateString() + "&edt=" + DateTime.Today.ToShortDateString();
+                frmReportes.url = GlobalClass.RutaReportes.Replace("indexreports.asp", "") + "uik_detallesincidentesmanejo.aspx?user=" + Usuario.UserID + "&type=" + Usuario.TipoUsuario + "&unitid=" + GlobalClass.IDUtilizado + "&p=" + Usuario.PasswordEncriptado + "&logo=" + Uri.EscapeDataString(Usuario.RutaLogo ?? "") + "&db=" + GlobalClass.DBUtilizada.ToString() + "&lang=" + GlobalClass.Idioma + "&uid=" + dgGridViewVehicles["Vehicle_ID", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString() + "&ude=" + Uri.EscapeDataString(unidadExtra) + "&sdt=" + DateTime.Today.ToShortDateString() + "&edt=" + DateTime.Today.ToShortDateString();
 
                 frmReportes.Size = new Size(1600, 900);
                 frmReportes.WindowState = FormWindowState.Normal;
@@ -476,6 +479,8 @@ namespace SyraRen.NET
         
         private void cmdRefrescarFotos_Click(object sender, EventArgs e)
         {
+            if (dgGridViewVehicles.SelectedRows.Count == 0)
+                return;
             var indiceFotoUnidad = dgGridViewVehicles.SelectedRows[0].Index;
             MyThread = new Thread(() =>
             {
