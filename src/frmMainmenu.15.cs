@@ -104,6 +104,7 @@ namespace SyraRen.NET
                             // against this position. The catch below clears it so a failed row is
                             // never reused.
                             strLatLonAnterior = Math.Round(double.Parse(strLatitud), 3).ToString() + Math.Round(double.Parse(strLongitud), 3).ToString();
+                            strUbicacionAnterior = "";
                             try
                             {
                                 // The basic location is looked up only when its cell is empty; an
@@ -123,7 +124,7 @@ namespace SyraRen.NET
                                 // Sends a synchronous request for nearby places using the row's
                                 // raw coordinate text. Only the first line of the response is
                                 // read, and an empty body adds no places.
-                                StreamReader sreLector = new StreamReader(WebRequest.Create("http://www.geoplugin.net/extras/nearby.gp?lat=" + VentanaDetallesHistorial.dgGridViewDetallado["Latitude", X].Value.ToString() + "&long=" + VentanaDetallesHistorial.dgGridViewDetallado["Longitude", X].Value.ToString() + "&format=json").GetResponse().GetResponseStream());
+                                using StreamReader sreLector = new StreamReader(WebRequest.Create("http://www.geoplugin.net/extras/nearby.gp?lat=" + VentanaDetallesHistorial.dgGridViewDetallado["Latitude", X].Value.ToString() + "&long=" + VentanaDetallesHistorial.dgGridViewDetallado["Longitude", X].Value.ToString() + "&format=json").GetResponse().GetResponseStream());
                                 strLinea = sreLector.ReadLine();
                                 if (strLinea == null)
                                 {
@@ -156,14 +157,12 @@ namespace SyraRen.NET
                                             {
                                                 continue;
                                             }
-                                            // The value is everything from the first colon on,
+                                            // The value is everything after the first colon,
                                             // with every colon, quote, closing brace, closing
                                             // bracket and backslash removed, so "x":"Puebla" gives
-                                            // Puebla. A field with no colon makes IndexOf return
-                                            // -1, Substring throws, and the inner catch ends this
-                                            // row.
+                                            // Puebla. A field with no colon is taken whole.
                                             Inicio = Campo[Z].IndexOf(":");
-                                            Valor = Campo[Z].Substring(Inicio).Replace(":", "").Replace("\"", "").Replace("}", "").Replace("]", "")
+                                            Valor = Campo[Z].Substring(Inicio + 1).Replace(":", "").Replace("\"", "").Replace("}", "").Replace("]", "")
                                                 .Replace("\\", "");
                                             // Once backslashes are stripped, escaped accented
                                             // letters remain as plain escape codes. These
@@ -317,6 +316,7 @@ namespace SyraRen.NET
                         else
                         {
                             strLatLonAnterior = Math.Round(double.Parse(strLatitud), 3).ToString() + Math.Round(double.Parse(strLongitud), 3).ToString();
+                            strUbicacionAnterior = "";
                             try
                             {
                                 if (VentanaDetallesHistorial.dgGridViewDetallado["UbicacionBasicaHistorial", X].Value == null || VentanaDetallesHistorial.dgGridViewDetallado["UbicacionBasicaHistorial", X].Value.ToString() == "")
@@ -331,7 +331,7 @@ namespace SyraRen.NET
                                 Clases.HiloUI.EnUI(this, () => VentanaDetallesHistorial.dgGridViewDetallado["UbicacionDetalladaHistorial", X].Value = "Ubicacion: ");
                                 Clases.HiloUI.EnUI(this, () => VentanaDetallesHistorial.dgGridViewDetallado["UbicacionDetalladaHistorial", X].Value = VentanaDetallesHistorial.dgGridViewDetallado["UbicacionDetalladaHistorial", X].Value?.ToString() + "|" + VentanaDetallesHistorial.dgGridViewDetallado["UbicacionBasicaHistorial", X].Value.ToString());
                                 Clases.HiloUI.EnUI(this, () => VentanaDetallesHistorial.dgGridViewDetallado["UbicacionDetalladaHistorial", X].Value = VentanaDetallesHistorial.dgGridViewDetallado["UbicacionDetalladaHistorial", X].Value?.ToString() + "|Pueblos y Ciudades: ");
-                                StreamReader sreLector = new StreamReader(WebRequest.Create("http://www.geoplugin.net/extras/nearby.gp?lat=" + VentanaDetallesHistorial.dgGridViewDetallado["Latitude", X].Value.ToString() + "&long=" + VentanaDetallesHistorial.dgGridViewDetallado["Longitude", X].Value.ToString() + "&format=json").GetResponse().GetResponseStream());
+                                using StreamReader sreLector = new StreamReader(WebRequest.Create("http://www.geoplugin.net/extras/nearby.gp?lat=" + VentanaDetallesHistorial.dgGridViewDetallado["Latitude", X].Value.ToString() + "&long=" + VentanaDetallesHistorial.dgGridViewDetallado["Longitude", X].Value.ToString() + "&format=json").GetResponse().GetResponseStream());
                                 strLinea = sreLector.ReadLine();
                                 if (strLinea == null)
                                 {
@@ -356,7 +356,7 @@ namespace SyraRen.NET
                                                 continue;
                                             }
                                             Inicio = Campo[Z].IndexOf(":");
-                                            Valor = Campo[Z].Substring(Inicio).Replace(":", "").Replace("\"", "").Replace("}", "").Replace("]", "")
+                                            Valor = Campo[Z].Substring(Inicio + 1).Replace(":", "").Replace("\"", "").Replace("}", "").Replace("]", "")
                                                 .Replace("\\", "");
                                             Valor = Valor.Replace("u00c1", "A").Replace("u00e1", "a").Replace("u00c9", "E").Replace("u00e9", "e");
                                             Valor = Valor.Replace("u00cd", "I").Replace("u00ed", "i").Replace("u00d3", "O").Replace("u00f3", "o");
