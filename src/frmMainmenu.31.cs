@@ -256,7 +256,7 @@ namespace SyraRen.NET
             else if (dgGridViewVehicles["ExpiroUnidad", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString() == "1")
             {
                 VentanaConfigurarPreciosUrbanos.comNoEconomicosPrecioUrbano.Text =
-                    dgGridViewVehicles["NumeroEconomico", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString();
+                    Convert.ToString(dgGridViewVehicles["NumeroEconomico", dgGridViewVehicles.SelectedRows[0].Index].Value);
                 VentanaConfigurarPreciosUrbanos.comUnitIDPrecioUrbano.Text =
                     dgGridViewVehicles["Vehicle_ID", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString();
             }
@@ -508,7 +508,7 @@ namespace SyraRen.NET
             else if (dgGridViewVehicles["ExpiroUnidad", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString() == "1")
             {
                 VentanaConfigurarApagadoAutomatico.comNoEconomicosApagadoAutomatico.Text =
-                    dgGridViewVehicles["NumeroEconomico", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString();
+                    Convert.ToString(dgGridViewVehicles["NumeroEconomico", dgGridViewVehicles.SelectedRows[0].Index].Value);
                 VentanaConfigurarApagadoAutomatico.comUnitIDApagadoAutomatico.Text =
                     dgGridViewVehicles["Vehicle_ID", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString();
             }
@@ -702,7 +702,7 @@ namespace SyraRen.NET
 
         private void cmdCentrarGeoCerca_Click(object sender, EventArgs e)
         {
-            if (dgGridViewZonas.RowCount > 0)
+            if (dgGridViewZonas.SelectedRows.Count > 0)
             {
                 chkCenterVehicle.Checked = false;
                 chkCentrarZona.Checked = false;
