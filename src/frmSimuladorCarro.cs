@@ -88,6 +88,7 @@ namespace SyraRen.NET
 		private Microsoft.Web.WebView2.WinForms.WebView2 webViewMapStreetView;
 
 		private bool UbicacionInicial = true;
+		private bool CierreEnCurso = false;
 
 		public frmSimuladorCarro()
 		{
@@ -304,9 +305,17 @@ namespace SyraRen.NET
 
 		private void frmSimuladorCarro_FormClosing(object sender, FormClosingEventArgs e)
 		{
-			// Queues a further Close on the message loop after this closing event has run.
+			// Queues one further Close on the message loop after this closing event has run.
+			if (e.Cancel || CierreEnCurso)
+			{
+				return;
+			}
+			CierreEnCurso = true;
 			BeginInvoke(new MethodInvoker(delegate {
-				Close(); }));
+				if (!IsDisposed)
+				{
+					Close();
+				} }));
 		}
 
 		private void webViewMapStreetView_NavigationCompleted(object sender, Microsoft.Web.WebView2.Core.CoreWebView2NavigationCompletedEventArgs e)
@@ -318,6 +327,10 @@ namespace SyraRen.NET
 		private void webViewMapStreetView_CoreWebView2InitializationCompleted(object sender, Microsoft.Web.WebView2.Core.CoreWebView2InitializationCompletedEventArgs e)
 		{
 			// Turns off browser shortcut keys and the status bar before placing the view.
+			if (!e.IsSuccess || webViewMapStreetView.CoreWebView2 == null)
+			{
+				return;
+			}
 			webViewMapStreetView.CoreWebView2.Settings.AreBrowserAcceleratorKeysEnabled = false;
 			webViewMapStreetView.CoreWebView2.Settings.IsStatusBarEnabled = false;
 			executeScript("EstablecerUbicacionSimulador", GlobalClass.LatSimuladorCarro, GlobalClass.LonSimuladorCarro, GlobalClass.YAWSimuladorCarro);
