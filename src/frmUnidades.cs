@@ -519,7 +519,11 @@ namespace SyraRen.NET
 			// headers per the grid's copy settings.
 			dgGridViewVehicles.SelectAll();
 			// Passing true keeps the copied data on the clipboard after the application exits.
-			Clipboard.SetDataObject(dgGridViewVehicles.GetClipboardContent(), true);
+			DataObject objContenido = dgGridViewVehicles.GetClipboardContent();
+			if (objContenido != null)
+			{
+				Clipboard.SetDataObject(objContenido, true);
+			}
 			// Clears the temporary selection once the grid has been copied.
 			dgGridViewVehicles.ClearSelection();
 		}
