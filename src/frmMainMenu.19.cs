@@ -329,10 +329,11 @@ namespace SyraRen.NET
                         // Two threads start one after the other, running
                         // ActualizarUbicacionHistorialDetallado and
                         // ActualizarUbicacionHistorialDetallado1 at the same time. Once both are
-                        // started, MyThread refers only to the second, and the handler returns
-                        // without waiting for either.
+                        // started, MyThreadHistorial1 holds the first and MyThread the second, and
+                        // the handler returns without waiting for either.
                         MyThread = new Thread(ActualizarUbicacionHistorialDetallado);
                         MyThread.Start();
+                        MyThreadHistorial1 = MyThread;
                         MyThread = new Thread(ActualizarUbicacionHistorialDetallado1);
                         MyThread.Start();
                     }
