@@ -111,6 +111,12 @@ namespace SyraRen.NET
         {
             Thread.Sleep(Milisegundos);
 
+            if (InvokeRequired)
+            {
+                Invoke(new Action(() => EnviarOF2(Comando, 0)));
+                return;
+            }
+
             EscribeEvento(dgGridViewCommands, Texto.NONE, TextosApp.Format("CMD_DEACTIVATING_OUTPUT_2", comVehiculosComandos.Text), Color.Black);
 
             if (objWinsock.CtlState == 7)
@@ -179,6 +185,12 @@ namespace SyraRen.NET
         private void EnviarOF3(string Comando, int Milisegundos)
         {
             Thread.Sleep(Milisegundos);
+
+            if (InvokeRequired)
+            {
+                Invoke(new Action(() => EnviarOF3(Comando, 0)));
+                return;
+            }
 
             EscribeEvento(dgGridViewCommands, Texto.NONE, TextosApp.Format("CMD_DEACTIVATING_OUTPUT_3", comVehiculosComandos.Text), Color.Black);
 
