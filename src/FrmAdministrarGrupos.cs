@@ -88,7 +88,7 @@ public class frmAdministrarGrupos : Form
 
 	private void frmAdministrarGrupos_Load(object sender, EventArgs e)
 	{
-		base.Icon = new Icon("App.ico");
+		base.Icon = new Icon(System.IO.Path.Combine(Application.StartupPath, "App.ico"));
 		Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
 		Control.CheckForIllegalCrossThreadCalls = false;
 		Separator = new char[1] { '$' };

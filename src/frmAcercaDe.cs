@@ -34,7 +34,7 @@ namespace SyraRen.NET
 
         private void frmAcercaDe_Load(object sender, EventArgs e)
         {
-            Icon = new System.Drawing.Icon("App.ico");
+            Icon = new System.Drawing.Icon(System.IO.Path.Combine(Application.StartupPath, "App.ico"));
             // Started before the blocking text download so the logo fetch overlaps it.
             MyThread = new Thread(new ThreadStart(CargarLogo));
             MyThread.Start();

@@ -37,8 +37,8 @@ namespace SyraRen.NET
       // Starts with the flag cleared so that a dialog closed without OK is not read as accepted.
       GlobalClass.GlobalVariable2 = "";
 
-      // Loads the icon from the working directory, so the file App.ico has to be there.
-      Icon = new System.Drawing.Icon("App.ico");
+      // Loads the icon from the program's folder, so the file App.ico has to be there.
+      Icon = new System.Drawing.Icon(System.IO.Path.Combine(Application.StartupPath, "App.ico"));
 
       if (GlobalClass.Idioma == "Spanish")
       {

@@ -21,9 +21,8 @@ namespace SyraRen.NET
 
 		private void frmAddGeoFenceAlarm_Load(object sender, EventArgs e)
 		{
-			// The icon is loaded by relative path, so it resolves against the process working
-			// directory.
-			this.Icon = new Icon("App.ico");
+			// The icon is loaded from the program's folder.
+			this.Icon = new Icon(System.IO.Path.Combine(Application.StartupPath, "App.ico"));
 			// The group view button is only offered when user administration is enabled.
 			if (GlobalClass.AdministrarUsuarios)
 			{

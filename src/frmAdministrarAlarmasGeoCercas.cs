@@ -23,7 +23,7 @@ namespace SyraRen.NET
 
         private async void frmAdministrarAlarmasGeoCercas_Load(object sender, EventArgs e)
         {
-            Icon = new Icon("App.ico");
+            Icon = new Icon(System.IO.Path.Combine(Application.StartupPath, "App.ico"));
 
             Text = TextosApp.Get("MAINMENU_GEO_FENCE_ROUTES_ALARMS");
             UnitID.HeaderText = TextosApp.Get("RPT_UNIT");

@@ -17,7 +17,7 @@ namespace SyraRen.NET
 
         private void frmAdministrarChoferes_Load(object sender, EventArgs e)
         {
-            this.Icon = new System.Drawing.Icon("App.ico");
+            this.Icon = new System.Drawing.Icon(System.IO.Path.Combine(Application.StartupPath, "App.ico"));
 
             // Forces en-US formatting on this thread for the values built while the form runs.
             System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");

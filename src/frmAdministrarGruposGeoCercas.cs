@@ -50,7 +50,7 @@ namespace SyraRen.NET
 
 		private void frmAdministrarGruposGeoCercas_Load(object sender, System.EventArgs e)
 		{
-			Icon = new Icon("App.ico");
+			Icon = new Icon(System.IO.Path.Combine(Application.StartupPath, "App.ico"));
 			System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
 			Control.CheckForIllegalCrossThreadCalls = false;
             Separator = new Char[] { '$' };

@@ -55,7 +55,7 @@ namespace SyraRen.NET
 
 		private void frmAdministrarRutasReparto_Load(object sender, EventArgs e)
 		{
-			this.Icon = new Icon("App.ico");
+			this.Icon = new Icon(System.IO.Path.Combine(Application.StartupPath, "App.ico"));
 			Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
 			CheckForIllegalCrossThreadCalls = false;
 			Separator = new Char[] { '$' };

@@ -45,7 +45,7 @@ namespace SyraRen.NET
 
         private void frmAdministrarUsuarios_Load(object sender, EventArgs e)
         {
-            Icon = new Icon("App.ico");
+            Icon = new Icon(System.IO.Path.Combine(Application.StartupPath, "App.ico"));
             Control.CheckForIllegalCrossThreadCalls = false;
 
             Text = TextosApp.Get("ADMINISTRARUSUARIOS_MANAGE_USERS");

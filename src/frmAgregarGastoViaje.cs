@@ -20,7 +20,7 @@ namespace SyraRen.NET
 
         private void frmAgregarGastoViaje_Load(object sender, EventArgs e)
         {
-            Icon = new Icon("App.ico");
+            Icon = new Icon(System.IO.Path.Combine(Application.StartupPath, "App.ico"));
 
             Text = TextosApp.Get("AGREGARGASTOVIAJE_ADD_TRIP_EXPENSE");
             label1.Text = TextosApp.Get("AGREGARGASTOVIAJE_DATE");

@@ -25,7 +25,7 @@ namespace SyraRen.NET
 
         private void frmAgregarGrupo_Load(object sender, EventArgs e)
         {
-            Icon = new Icon("App.ico");
+            Icon = new Icon(System.IO.Path.Combine(Application.StartupPath, "App.ico"));
             System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
 
             Text = TextosApp.Get("AGREGARGRUPO_ADD_GROUP");

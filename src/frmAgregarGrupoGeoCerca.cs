@@ -55,7 +55,7 @@ namespace SyraRen.NET
 
 		private void frmAgregarGrupoGeoCerca_Load(object sender, EventArgs e)
 		{
-			Icon = new Icon("App.ico");
+			Icon = new Icon(System.IO.Path.Combine(Application.StartupPath, "App.ico"));
 			Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
 			CheckForIllegalCrossThreadCalls = false;
 			if (GlobalClass.Idioma == "Spanish")

@@ -20,7 +20,7 @@ namespace SyraRen.NET
 
         private void frmAgregarPlacemark_Load(object sender, EventArgs e)
         {
-            Icon = new Icon("App.ico");
+            Icon = new Icon(System.IO.Path.Combine(Application.StartupPath, "App.ico"));
 
             Text = TextosApp.Get("MAINMENU_CREATE_NEW_PLACEMARK");
             label1.Text = TextosApp.Get("MAINMENU_NAME");

@@ -19,7 +19,7 @@ namespace SyraRen.NET
 
         private void frmAgregarRutaReparto_Load(object sender, EventArgs e)
         {
-            Icon = new Icon("App.ico");
+            Icon = new Icon(System.IO.Path.Combine(Application.StartupPath, "App.ico"));
 
             Text = TextosApp.Get("ADMINISTRARRUTASREPARTO_ADD_ROUTE");
             label1.Text = TextosApp.Get("AGREGARRUTAREPARTO_ROUTE_NAME");

@@ -20,7 +20,7 @@ namespace SyraRen.NET
 
         private void frmAgregarSolicitudChofer_Load(object sender, EventArgs e)
         {
-            Icon = new Icon("App.ico");
+            Icon = new Icon(System.IO.Path.Combine(Application.StartupPath, "App.ico"));
 
             Text = TextosApp.Get("AGREGARSOLICITUDCHOFER_DRIVER_REQUEST");
             label1.Text = TextosApp.Get("AGREGARSOLICITUDCHOFER_DRIVER_ID");

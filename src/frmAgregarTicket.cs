@@ -19,7 +19,7 @@ namespace SyraRen.NET
 
         private void frmAgregarTicket_Load(object sender, EventArgs e)
         {
-            Icon = new Icon("App.ico");
+            Icon = new Icon(System.IO.Path.Combine(Application.StartupPath, "App.ico"));
 
             Text = TextosApp.Get("AGREGARTICKET_NEW_TICKET");
             label1.Text = TextosApp.Get("EDITARVIAJE_UNIT");

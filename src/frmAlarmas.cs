@@ -60,7 +60,7 @@ namespace SyraRen.NET
 
         private void frmAlarmas_Load(object sender, EventArgs e)
         {
-            Icon = new Icon("App.ico");
+            Icon = new Icon(System.IO.Path.Combine(Application.StartupPath, "App.ico"));
 
             Text = TextosApp.Get("ALARMAS_ALARMS");
             label1.Text = TextosApp.Get("RPT_UNIT_2");

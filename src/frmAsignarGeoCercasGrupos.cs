@@ -25,7 +25,7 @@ namespace SyraRen.NET
 
         private void frmAsignarGeoCercasGrupos_Load(object sender, EventArgs e)
         {
-            Icon = new Icon("App.ico");
+            Icon = new Icon(System.IO.Path.Combine(Application.StartupPath, "App.ico"));
             System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
 
             Text = TextosApp.Get("ADMINISTRARRUTASREPARTO_UPDATE_ASSIGNED_GEO_FENCE");

@@ -21,7 +21,7 @@ namespace SyraRen.NET
 
         private void frmAsignarRuta_Load(object sender, EventArgs e)
         {
-            Icon = new Icon("App.ico");
+            Icon = new Icon(System.IO.Path.Combine(Application.StartupPath, "App.ico"));
 
             Text = TextosApp.Get("ASIGNARRUTA_ASSIGN_ALLOWED_ROUTES");
             label1.Text = TextosApp.Get("ASIGNARRUTA_ROUTE");

@@ -20,7 +20,7 @@ namespace SyraRen.NET
 
         private void frmAsignarRutaReparto_Load(object sender, EventArgs e)
         {
-            Icon = new Icon("App.ico");
+            Icon = new Icon(System.IO.Path.Combine(Application.StartupPath, "App.ico"));
 
             Text = TextosApp.Get("ASIGNARRUTAREPARTO_ASSIGN_DELIVERY_ROUTES");
             label1.Text = TextosApp.Get("ASIGNARRUTAREPARTO_DAY");

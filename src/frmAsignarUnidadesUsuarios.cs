@@ -27,7 +27,7 @@ namespace SyraRen.NET
             }
             catch { }
 
-            this.Icon = new Icon("App.ico");
+            this.Icon = new Icon(System.IO.Path.Combine(Application.StartupPath, "App.ico"));
             // Setting en-US fixes the culture for the thread, so string conversions behave the
             // same on every machine.
             System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");

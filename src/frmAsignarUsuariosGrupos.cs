@@ -26,7 +26,7 @@ namespace SyraRen.NET
 
         private void frmAsignarUsuariosGrupos_Load(object sender, EventArgs e)
         {
-            Icon = new Icon("App.ico");
+            Icon = new Icon(System.IO.Path.Combine(Application.StartupPath, "App.ico"));
             System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
 
             Text = TextosApp.Get("ASIGNARUSUARIOSGRUPOS_UPDATE_ASSIGNED_USERS");

@@ -54,7 +54,7 @@ public class frmBuscarUnidades : Form
 
 	private void frmBuscarUnidades_Load(object sender, EventArgs e)
 	{
-		Icon = new Icon("App.ico");
+		Icon = new Icon(System.IO.Path.Combine(Application.StartupPath, "App.ico"));
 		System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
 		Text = "Buscar";
 		label1.Text = "Buscar:";

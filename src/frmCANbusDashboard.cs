@@ -23,7 +23,7 @@ namespace SyraRen.NET
 
         private void frmCANbusDashboard_Load(object sender, EventArgs e)
         {
-            Icon = new Icon("App.ico");
+            Icon = new Icon(System.IO.Path.Combine(Application.StartupPath, "App.ico"));
 
             Text = TextosApp.Get("CANBUSDASHBOARD_OPERATION_DASHBOARD");
             grpUnidad.Text = TextosApp.Get("CANBUSDASHBOARD_UNIT");

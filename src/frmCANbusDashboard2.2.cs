@@ -51,9 +51,9 @@ namespace SyraRen.NET
             // Removing a page by a key that is absent does nothing.
             tabControl1.TabPages.RemoveByKey("tabPage2");
             tabControl1.TabPages.RemoveByKey("tabPage3");
-            // The icon path is relative, so it resolves against the process's current directory. A
-            // missing file throws here and stops the rest of Load.
-            Icon = new Icon("App.ico");
+            // The icon is read from the program's folder. A missing file throws here and stops
+            // the rest of Load.
+            Icon = new Icon(System.IO.Path.Combine(Application.StartupPath, "App.ico"));
             // The culture is forced to en-US for this thread, so DateTime.Parse and
             // ToShortTimeString in the chart builders follow US formats. For example, the first
             // axis label comes out as "3:02 PM" rather than "15:02", whatever the machine's

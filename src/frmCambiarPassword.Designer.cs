@@ -105,7 +105,7 @@ public class frmCambiarPassword : Form
 
 	private void frmCambiarPassword_Load(object sender, EventArgs e)
 	{
-		Icon = new Icon("App.ico");
+		Icon = new Icon(System.IO.Path.Combine(Application.StartupPath, "App.ico"));
 		if (GlobalClass.Idioma == "Spanish")
 		{
 			Text = "Cambiar Contraseña";

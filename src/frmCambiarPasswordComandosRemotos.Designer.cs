@@ -41,7 +41,7 @@ public class frmCambiarPasswordComandosRemotos : Form
 
 	private void frmCambiarPasswordComandosRemotos_Load(object sender, EventArgs e)
 	{
-		Icon = new Icon("App.ico");
+		Icon = new Icon(System.IO.Path.Combine(Application.StartupPath, "App.ico"));
 		if (GlobalClass.Idioma == "Spanish")
 		{
 			Text = "Contraseña de Comandos remotos";

@@ -21,7 +21,7 @@ namespace SyraRen.NET
 
         private void frmChat_Load(object sender, EventArgs e)
         {
-            Icon = new Icon("App.ico");
+            Icon = new Icon(System.IO.Path.Combine(Application.StartupPath, "App.ico"));
 
             Text = TextosApp.Get("CHAT_CHAT");
             label1.Text = TextosApp.Get("CHAT_DRIVER");

@@ -19,7 +19,7 @@ namespace SyraRen.NET
 
         private void frmComentariosSolicitudTaxi_Load(object sender, EventArgs e)
         {
-            Icon = new Icon("App.ico");
+            Icon = new Icon(System.IO.Path.Combine(Application.StartupPath, "App.ico"));
 
             label1.Text = TextosApp.Get("COMENTARIOSVIAJES_COMMENTS");
             cmdOK.Text = TextosApp.Get("AGREGARUSUARIO_OK");

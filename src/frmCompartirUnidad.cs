@@ -18,7 +18,7 @@ namespace SyraRen.NET
 
         private void frmCompartirUnidad_Load(object sender, EventArgs e)
         {
-            Icon = new Icon("App.ico");
+            Icon = new Icon(System.IO.Path.Combine(Application.StartupPath, "App.ico"));
 
             Text = TextosApp.Get("COMPARTIRUNIDAD_SHARE_UNIT");
             label1.Text = TextosApp.Get("COMPARTIRUNIDAD_LINK");

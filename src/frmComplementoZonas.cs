@@ -21,7 +21,7 @@ namespace SyraRen.NET
 
         private void frmComplementoZonas_Load(object sender, EventArgs e)
         {
-            Icon = new Icon("App.ico");
+            Icon = new Icon(System.IO.Path.Combine(Application.StartupPath, "App.ico"));
 
             Text = TextosApp.Get("COMPLEMENTOZONAS_ZONE_SEGMENTS");
             chkAislarZona.Text = TextosApp.Get("COMPLEMENTOZONAS_ISOLATE_ZONE");

@@ -27,7 +27,7 @@ namespace SyraRen.NET
 
         private void frmConfiguracion_Load(object sender, EventArgs e)
         {
-            Icon = new Icon("App.ico");
+            Icon = new Icon(System.IO.Path.Combine(Application.StartupPath, "App.ico"));
 
             Text = TextosApp.Get("MAINMENU_SETTINGS");
             grpIdentificador.Text = TextosApp.Get("CONFIGURACION_IDENTIFY_UNITS_BY");

@@ -24,7 +24,7 @@ namespace SyraRen.NET
 
         private void frmConfiguracionApagadoAutomatico_Load(object sender, EventArgs e)
         {
-            Icon = new Icon("App.ico");
+            Icon = new Icon(System.IO.Path.Combine(Application.StartupPath, "App.ico"));
 
             Text = TextosApp.Get("CONFIGURACIONAPAGADOAUTOMATICO_AUTOMATIC_POWER_OFF");
             cmdUnidadGrupo.Text = TextosApp.Get("CONFIGURACIONAPAGADOAUTOMATICO_UNIT_GROUP");

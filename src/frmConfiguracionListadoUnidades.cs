@@ -50,7 +50,7 @@ public class frmConfiguracionListadoUnidades : Form
 
 	private void frmConfiguracionListadoUnidades_Load(object sender, EventArgs e)
 	{
-		base.Icon = new Icon("App.ico");
+		base.Icon = new Icon(System.IO.Path.Combine(Application.StartupPath, "App.ico"));
 		if (GlobalClass.Idioma == "Spanish")
 		{
 			this.Text = "Configurar Listado de Unidades";

@@ -22,7 +22,7 @@ namespace SyraRen.NET
 
         private void frmConfigurarPreciosUrbanos_Load(object sender, EventArgs e)
         {
-            Icon = new Icon("App.ico");
+            Icon = new Icon(System.IO.Path.Combine(Application.StartupPath, "App.ico"));
 
             Text = TextosApp.Get("CONFIGURARPRECIOSURBANOS_URBAN_FARES");
             label1.Text = TextosApp.Get("RPT_UNIT_2");

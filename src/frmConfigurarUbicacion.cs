@@ -22,7 +22,7 @@ namespace SyraRen.NET
 
         private void frmConfigurarUbicacion_Load(object sender, EventArgs e)
         {
-            Icon = new Icon("App.ico");
+            Icon = new Icon(System.IO.Path.Combine(Application.StartupPath, "App.ico"));
 
             Text = TextosApp.Get("CONFIGURARUBICACION_LOCATION");
             label1.Text = TextosApp.Get("CONFIGURARUBICACION_CITY");

@@ -22,7 +22,7 @@ namespace SyraRen.NET
 
         private void frmConfigurarVisorEventos_Load(object sender, EventArgs e)
         {
-            Icon = new Icon("App.ico");
+            Icon = new Icon(System.IO.Path.Combine(Application.StartupPath, "App.ico"));
 
             Text = TextosApp.Get("CONFIGURARVISOREVENTOS_EVENT_VIEWER_SETTINGS");
             chkVisorEventos001.Text = TextosApp.Get("CONFIGURARVISOREVENTOS_SHOW_LIVE_DATA_REQUESTS");

@@ -10,7 +10,7 @@ public partial class frmCostoPromedioCombustible
 
     private void frmCostoPromedioCombustible_Load(object sender, EventArgs e)
     {
-        Icon = new Icon("App.ico");
+        Icon = new Icon(System.IO.Path.Combine(Application.StartupPath, "App.ico"));
 
         objMT_API = MT_API.Instance;
 

@@ -87,9 +87,9 @@ namespace SyraRen.NET
             try
             {
                 // Any exception from here to the end of Load is caught, shown and closes the form,
-                // so a missing App.ico in the working directory skips every later setup step.
+                // so a missing App.ico in the program's folder skips every later setup step.
                 CheckForIllegalCrossThreadCalls = false;
-                Icon = new Icon("App.ico");
+                Icon = new Icon(System.IO.Path.Combine(Application.StartupPath, "App.ico"));
 
                 objMT_API = MT_API.Instance;
                 httpClient = ClienteHttp.Compartido;

@@ -31,7 +31,7 @@ namespace SyraRen.NET
 
         private void frmDashboardLlantas_Load(object sender, EventArgs e)
         {
-            Icon = new Icon("App.ico");
+            Icon = new Icon(System.IO.Path.Combine(Application.StartupPath, "App.ico"));
 
             Text = TextosApp.Get("DASHBOARDLLANTAS_TYRES");
             Llanta.HeaderText = TextosApp.Get("DASHBOARDLLANTAS_TYRE");

@@ -23,7 +23,7 @@ namespace SyraRen.NET
 
         private void frmDetallesLlamada_Load(object sender, EventArgs e)
         {
-            Icon = new Icon("App.ico");
+            Icon = new Icon(System.IO.Path.Combine(Application.StartupPath, "App.ico"));
 
             Text = TextosApp.Get("DETALLESLLAMADA_CALL_DETAILS");
             label2.Text = TextosApp.Get("RPT_LATITUDE") + ":";

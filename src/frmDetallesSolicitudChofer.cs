@@ -22,7 +22,7 @@ namespace SyraRen.NET
 
         private void frmDetallesSolicitudChofer_Load(object sender, EventArgs e)
         {
-            Icon = new Icon("App.ico");
+            Icon = new Icon(System.IO.Path.Combine(Application.StartupPath, "App.ico"));
 
             Text = TextosApp.Get("DETALLESSOLICITUDCHOFER_DRIVER_REQUESTS");
             label1.Text = TextosApp.Get("AGREGARSOLICITUDCHOFER_DRIVER_ID");

@@ -25,7 +25,7 @@ namespace SyraRen.NET
         /// </summary>
         private void frmEditarGeoCerca_Load(object sender, EventArgs e)
         {
-            Icon = new Icon("App.ico");
+            Icon = new Icon(System.IO.Path.Combine(Application.StartupPath, "App.ico"));
 
             label1.Text = TextosApp.Get("MAINMENU_NAME");
             label2.Text = TextosApp.Get("EDITARGEOCERCA_SPEED_LIMIT_KMH");

@@ -25,7 +25,7 @@ namespace SyraRen.NET
         /// </summary>
         private void frmEditarSegmento_Load(object sender, EventArgs e)
         {
-            Icon = new Icon("App.ico");
+            Icon = new Icon(System.IO.Path.Combine(Application.StartupPath, "App.ico"));
 
             label1.Text = TextosApp.Get("EDITARSEGMENTO_SELECT_SEGMENT");
             Zona.HeaderText = TextosApp.Get("MAINMENU_GEO_FENCE");

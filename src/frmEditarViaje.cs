@@ -21,7 +21,7 @@ namespace SyraRen.NET
 
         private void frmEditarViaje_Load(object sender, EventArgs e)
         {
-            Icon = new Icon("App.ico");
+            Icon = new Icon(System.IO.Path.Combine(Application.StartupPath, "App.ico"));
 
             label1.Text = TextosApp.Get("EDITARVIAJE_UNIT");
             label2.Text = TextosApp.Get("EDITARVIAJE_START");

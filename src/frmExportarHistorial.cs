@@ -20,7 +20,7 @@ namespace SyraRen.NET
 
         private void frmExportarHistorial_Load(object sender, EventArgs e)
         {
-            Icon = new Icon("App.ico");
+            Icon = new Icon(System.IO.Path.Combine(Application.StartupPath, "App.ico"));
 
             Text = TextosApp.Get("EXPORTARHISTORIAL_EXPORT_HISTORY");
             optBasico.Text = TextosApp.Get("EXPORTARHISTORIAL_BASIC_REPORT");

@@ -17,7 +17,7 @@ namespace SyraRen.NET
 
         private void frmFiltrarGeoCercas_Load(object sender, EventArgs e)
         {
-            Icon = new Icon("App.ico");
+            Icon = new Icon(System.IO.Path.Combine(Application.StartupPath, "App.ico"));
         }
     }
 }

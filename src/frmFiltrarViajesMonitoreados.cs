@@ -21,7 +21,7 @@ namespace SyraRen.NET
 
         private void frmFiltrarViajesMonitoreados_Load(object sender, EventArgs e)
         {
-            Icon = new Icon("App.ico");
+            Icon = new Icon(System.IO.Path.Combine(Application.StartupPath, "App.ico"));
 
             Text = TextosApp.Get("FILTRARVIAJESMONITOREADOS_FILTER_TRIPS_BY_UNIT");
             UnitID.HeaderText = TextosApp.Get("FILTRARVIAJESMONITOREADOS_UNIT");

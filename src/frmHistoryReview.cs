@@ -28,7 +28,7 @@ namespace SyraRen.NET
 
         private void frmHistoryReview_Load(object sender, EventArgs e)
         {
-            Icon = new Icon("App.ico");
+            Icon = new Icon(System.IO.Path.Combine(Application.StartupPath, "App.ico"));
 
             Text = TextosApp.Get("RPT_HISTORY_REVIEW");
             label1.Text = TextosApp.Get("RPT_UNIT_2");

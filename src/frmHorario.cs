@@ -27,7 +27,7 @@ namespace SyraRen.NET
 
         private void frmHorario_Load(object sender, EventArgs e)
         {
-            Icon = new Icon("App.ico");
+            Icon = new Icon(System.IO.Path.Combine(Application.StartupPath, "App.ico"));
 
             Text = TextosApp.Get("HORARIO_ALLOWED_HOURS");
             label1.Text = TextosApp.Get("RPT_UNIT_2");

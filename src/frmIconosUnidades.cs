@@ -29,7 +29,7 @@ namespace SyraRen.NET
         {
             GlobalClass.GlobalVariable1 = "";
             GlobalClass.GlobalVariable2 = "";
-            Icon = new System.Drawing.Icon("App.ico");
+            Icon = new System.Drawing.Icon(System.IO.Path.Combine(Application.StartupPath, "App.ico"));
             if (GlobalClass.Idioma == "Spanish")
             {
                 cmdAceptar.Text = "Aceptar";

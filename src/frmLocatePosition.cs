@@ -32,7 +32,7 @@ namespace SyraRen.NET
 		private void frmLocatePosition_Load(object sender, EventArgs e)
 		{
 			{
-				Icon = new Icon("App.ico");
+				Icon = new Icon(System.IO.Path.Combine(Application.StartupPath, "App.ico"));
 
 				// Exact, case-sensitive match; any other value keeps the English designer texts.
 				if (GlobalClass.Idioma == "Spanish")

@@ -34,7 +34,7 @@ namespace SyraRen.NET
 
         private void frmLogin_Load(object sender, EventArgs e)
         {
-            Icon = new Icon("App.ico");
+            Icon = new Icon(System.IO.Path.Combine(Application.StartupPath, "App.ico"));
             Text = TextosApp.Get("LOGIN_TITLE");
             lblServidor.Text = TextosApp.Get("LOGIN_SERVER");
             lblPuerto.Text = TextosApp.Get("LOGIN_PORT");

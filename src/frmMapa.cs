@@ -459,9 +459,8 @@ public partial class frmMapa : Form
 		{
 			lblPIN.Visible = false;
 		}
-		// App.ico is loaded relative to the current working directory, and a missing file throws
-		// at load time.
-		Icon = new Icon("App.ico");
+		// App.ico is loaded from the program's folder, and a missing file throws at load time.
+		Icon = new Icon(System.IO.Path.Combine(Application.StartupPath, "App.ico"));
 		if (!GlobalClass.GoogleMaps)
 		{
 			cmdGoogleMaps.Visible = false;

@@ -21,7 +21,7 @@ namespace SyraRen.NET
 
         private void frmMensajesAlarma_Load(object sender, EventArgs e)
         {
-            Icon = new Icon("App.ico");
+            Icon = new Icon(System.IO.Path.Combine(Application.StartupPath, "App.ico"));
 
             Text = TextosApp.Get("LISTADOMENSAJESALARMAS_ALARM");
             label1.Text = TextosApp.Get("RPT_UNIT_2");

@@ -25,7 +25,7 @@ namespace SyraRen.NET {
         /// from objWinsock_ConnectEvent.
         /// </summary>
         private void frmMonitoreoViajes_Load(object sender, EventArgs e) {
-            Icon = new System.Drawing.Icon("App.ico");
+            Icon = new System.Drawing.Icon(System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "App.ico"));
             System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
             CheckForIllegalCrossThreadCalls = false;
 

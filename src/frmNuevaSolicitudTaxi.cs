@@ -21,7 +21,7 @@ namespace SyraRen.NET
 
         private void frmNuevaSolicitudTaxi_Load(object sender, EventArgs e)
         {
-            Icon = new Icon("App.ico");
+            Icon = new Icon(System.IO.Path.Combine(Application.StartupPath, "App.ico"));
 
             Text = TextosApp.Get("NUEVASOLICITUDTAXI_NEW_TAXI_REQUEST");
             label1.Text = TextosApp.Get("NUEVASOLICITUDTAXI_PHONE_NO");

@@ -57,7 +57,7 @@ namespace SyraRen.NET
 
         private void frmOpcionesCreacionGeoCerca_Load(object sender, EventArgs e)
         {
-            this.Icon = new Icon("App.ico");
+            this.Icon = new Icon(System.IO.Path.Combine(Application.StartupPath, "App.ico"));
             this.label29.Text = Recursos.TextosApp.Get("OPCIONESCREACIONGEOCERCA_SPEED_LIMIT");
             this.label6.Text = Recursos.TextosApp.Get("EDITARGEOCERCA_RISK_LEVEL");
             this.optNinguno.Text = Recursos.TextosApp.Get("EDITARGEOCERCA_NONE");

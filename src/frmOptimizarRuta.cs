@@ -71,7 +71,7 @@ namespace SyraRen.NET {
 
         private void frmOptimizarRuta_Load(object sender, EventArgs e) {
             //Cargar iconos de formulario
-            this.Icon = new Icon("App.ico");
+            this.Icon = new Icon(System.IO.Path.Combine(Application.StartupPath, "App.ico"));
 
 
             // obtener la ruta de la carpeta del ejecutable

@@ -65,7 +65,7 @@ namespace SyraRen.NET
 
         private void frmPasswordComandoRemoto_Load(object sender, EventArgs e)
         {
-            this.Icon = new Icon("App.ico");
+            this.Icon = new Icon(System.IO.Path.Combine(Application.StartupPath, "App.ico"));
             this.label2.Text = Recursos.TextosApp.Get("PASSWORDCOMANDOREMOTO_PLEASE_TYPE_THE_PASSWORD");
             this.chkVelocidadApagado.Text = Recursos.TextosApp.Get("PASSWORDCOMANDOREMOTO_SEND_OFF_ONLY_IF_THE_SPEED");
             this.cmdCancel.Text = Recursos.TextosApp.Get("AGREGARGRUPO_CANCEL");

@@ -52,7 +52,7 @@ namespace SyraRen.NET
 
         private void frmPlacemarkCercanos_Load(object sender, EventArgs e)
         {
-            this.Icon = new Icon("App.ico");
+            this.Icon = new Icon(System.IO.Path.Combine(Application.StartupPath, "App.ico"));
 			this.chkDibujarLinea.Text = Recursos.TextosApp.Get("PLACEMARKCERCANOS_DRAW_ROUTE");
 			this.chkCentrarPlacemark.Text = Recursos.TextosApp.Get("PLACEMARKCERCANOS_CENTER_ON_SELECTED_PLACEMARK");
 		}

@@ -65,9 +65,9 @@ namespace SyraRen.NET
 
         private void frmPlacemarks_Load(object sender, EventArgs e)
         {
-            // The relative path resolves against the process's current directory, not the
-            // executable's folder, and the Icon constructor throws if the file is absent.
-            Icon = new Icon("App.ico");
+            // The path is the executable's folder, and the Icon constructor throws if the file
+            // is absent.
+            Icon = new Icon(System.IO.Path.Combine(Application.StartupPath, "App.ico"));
 
 
 

@@ -44,9 +44,8 @@ namespace SyraRen.NET {
         }
 
         private void frmPlantillas_Load(object sender, EventArgs e) {
-            // The icon is loaded from a relative path, so App.ico must be found relative to the
-            // current working directory, or the load throws.
-            Icon = new Icon("App.ico");
+            // The icon is loaded from the program's folder, or the load throws.
+            Icon = new Icon(System.IO.Path.Combine(Application.StartupPath, "App.ico"));
             // Captions switch only when Idioma is exactly "Spanish"; any other value keeps the
             // English captions set in InitializeComponent.
             if(GlobalClass.Idioma == "Spanish") {

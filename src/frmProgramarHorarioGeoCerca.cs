@@ -23,7 +23,7 @@ namespace SyraRen.NET
 
         private void frmProgramarHorarioGeoCerca_Load(object sender, EventArgs e)
         {
-            Icon = new Icon("App.ico");
+            Icon = new Icon(System.IO.Path.Combine(Application.StartupPath, "App.ico"));
 
             Text = TextosApp.Get("MAINMENU_GEO_FENCE_SCHEDULE");
             label1.Text = TextosApp.Get("RPT_UNIT_2");

@@ -23,7 +23,7 @@ namespace SyraRen.NET
 
         private void frmRangoAlarmas_Load(object sender, EventArgs e)
         {
-            Icon = new Icon("App.ico");
+            Icon = new Icon(System.IO.Path.Combine(Application.StartupPath, "App.ico"));
 
             Text = TextosApp.Get("RANGOALARMAS_TEMPERATURE_ALARM_RANGES");
             Nombre.HeaderText = TextosApp.Get("RANGOALARMAS_NAME");

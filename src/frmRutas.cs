@@ -20,7 +20,7 @@ namespace SyraRen.NET
 
         private void frmRutas_Load(object sender, EventArgs e)
         {
-            Icon = new Icon("App.ico");
+            Icon = new Icon(System.IO.Path.Combine(Application.StartupPath, "App.ico"));
 
             Text = TextosApp.Get("RUTAS_GET_DIRECTIONS");
             label1.Text = TextosApp.Get("DETALLESRUTA_START_LOCATION") + ":";

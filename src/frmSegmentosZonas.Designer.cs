@@ -39,7 +39,7 @@ namespace SyraRen.NET
 
         private void frmSegmentosZonas_Load(object sender, EventArgs e)
         {
-            this.Icon = new Icon("App.ico");
+            this.Icon = new Icon(System.IO.Path.Combine(Application.StartupPath, "App.ico"));
         }
 
 

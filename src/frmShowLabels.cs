@@ -166,10 +166,10 @@ namespace SyraRen.NET
         /// </summary>
         private void frmShowLabels_Load(object sender, System.EventArgs e)
         {
-            // The icon is read from a file named App.ico, resolved against the process's current
-            // directory. If it cannot be opened, the Icon constructor throws and the captions and
+            // The icon is read from a file named App.ico in the program's folder. If it cannot be
+            // opened, the Icon constructor throws and the captions and
             // check states below are not set.
-            this.Icon = new Icon("App.ico");
+            this.Icon = new Icon(System.IO.Path.Combine(Application.StartupPath, "App.ico"));
 
             // Captions come from TextosApp.Get by key; boxes not assigned here keep the text set
             // in InitializeComponent.

@@ -97,7 +97,7 @@ namespace SyraRen.NET
 
 		private void frmSimuladorCarro_Load(object sender, EventArgs e)
 		{
-			Icon = new Icon("App.ico");
+			Icon = new Icon(System.IO.Path.Combine(Application.StartupPath, "App.ico"));
 			// Image shaping runs off the UI thread so that loading the form is not held up by the
 			// per-pixel scan.
 			MyThread = new Thread(CargarImagenes);

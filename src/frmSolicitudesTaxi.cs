@@ -26,7 +26,7 @@ namespace SyraRen.NET
 
         private void frmSolicitudesTaxi_Load(object sender, EventArgs e)
         {
-            Icon = new System.Drawing.Icon("App.ico");
+            Icon = new System.Drawing.Icon(System.IO.Path.Combine(Application.StartupPath, "App.ico"));
             // Esta linea de codigo es para utilizar la referencia de punto como separador de decimales en todas las entradas numericas
             Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
             // Necesario para que el hilo secundario pueda modificar datos de la interfaz de usuario

@@ -18,7 +18,7 @@ namespace SyraRen.NET
 
         private void frmTickets_Load(object sender, EventArgs e)
         {
-            Icon = new Icon("App.ico");
+            Icon = new Icon(System.IO.Path.Combine(Application.StartupPath, "App.ico"));
 
             // Fixed US culture, so DateTime.Parse and ToString in WebAPI_CargarTickets read and
             // write dates the same way on every machine.

@@ -17,7 +17,7 @@ namespace SyraRen.NET
         /// </summary>
         private void frmTourUnidades_Load(object sender, EventArgs e)
         {
-            Icon = new Icon("App.ico");
+            Icon = new Icon(System.IO.Path.Combine(Application.StartupPath, "App.ico"));
 
             if (GlobalClass.Idioma == "Spanish")
             {

@@ -345,9 +345,8 @@ namespace SyraRen.NET
 		*************************************************************/
 		private void frmUnidades_Load(object sender, System.EventArgs e)
 		{
-			// Loaded from App.ico relative to the working directory; a missing file throws from
-			// Load.
-			this.Icon = new Icon("App.ico");
+			// Loaded from App.ico in the program's folder; a missing file throws from Load.
+			this.Icon = new Icon(System.IO.Path.Combine(Application.StartupPath, "App.ico"));
 			// Hidden both before and after CargarConfiguracionGrid, because a layout file can mark
 			// these columns visible.
 			dgGridViewVehicles.Columns["Volts1"].Visible = false;

@@ -22,7 +22,7 @@ namespace SyraRen.NET
 
         private void frmUnidadesCercanas_Load(object sender, EventArgs e)
         {
-            Icon = new Icon("App.ico");
+            Icon = new Icon(System.IO.Path.Combine(Application.StartupPath, "App.ico"));
 
             Text = TextosApp.Get("UNIDADESCERCANAS_NEARBY_UNITS");
             label2.Text = TextosApp.Get("RPT_LATITUDE") + ":";

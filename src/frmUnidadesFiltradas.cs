@@ -20,7 +20,7 @@ namespace SyraRen.NET
 
         private void frmUnidadesFiltradas_Load(object sender, EventArgs e)
         {
-            Icon = new Icon("App.ico");
+            Icon = new Icon(System.IO.Path.Combine(Application.StartupPath, "App.ico"));
 
             Text = TextosApp.Get("UNIDADESFILTRADAS_UNITS");
             UnitID.HeaderText = TextosApp.Get("MAINMENU_VEHICLE_ID");

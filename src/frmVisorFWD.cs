@@ -26,7 +26,7 @@ namespace SyraRen.NET
 
         private void frmVisorFWD_Load(object sender, EventArgs e)
         {
-            this.Icon = new System.Drawing.Icon("App.ico");
+            this.Icon = new System.Drawing.Icon(System.IO.Path.Combine(Application.StartupPath, "App.ico"));
             if (this.AccessibleDescription.ToUpper().Contains("WWW.YOUTUBE.COM"))
             {
                 cmdAltaDefinicion.Visible = true;

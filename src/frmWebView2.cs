@@ -24,7 +24,7 @@ namespace SyraRen.NET
 
         private void frmWebView2_Load(object sender, EventArgs e)
         {
-            Icon = new Icon("App.ico");
+            Icon = new Icon(System.IO.Path.Combine(Application.StartupPath, "App.ico"));
 
             // A missing or malformed address leaves the window blank, as in frmVisorFWD.
             try

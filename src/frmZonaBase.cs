@@ -30,7 +30,7 @@ namespace SyraRen.NET
 
         private void frmZonaBase_Load(object sender, EventArgs e)
         {
-            Icon = new System.Drawing.Icon("App.ico");
+            Icon = new System.Drawing.Icon(System.IO.Path.Combine(Application.StartupPath, "App.ico"));
             // Applies to the whole UI thread, so en-US formatting persists after this dialog
             // closes.
             System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
