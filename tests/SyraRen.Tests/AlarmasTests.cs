@@ -339,6 +339,30 @@ namespace SyraRen.Tests
         }
 
         [Fact]
+        public void La_lista_de_alarmas_abre_traducida_aunque_el_programa_arranque_desde_otra_carpeta()
+        {
+            // Started from a shortcut whose working folder is not the program's.
+            string anterior = Environment.CurrentDirectory;
+            string otra = Path.Combine(Path.GetTempPath(), "inicio-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(otra);
+            Environment.CurrentDirectory = otra;
+            MenuDePrueba.Errores.Clear();
+            frmListadoMensajesAlarmas lista = new frmListadoMensajesAlarmas();
+            try
+            {
+                lista.Show();
+                Assert.Empty(MenuDePrueba.Errores);
+                Assert.Equal(SyraRen.NET.Recursos.TextosApp.Get("LISTADOMENSAJESALARMAS_ALARM_LIST"), lista.Text);
+                Assert.NotNull(typeof(frmListadoMensajesAlarmas).GetField("objSoundPlayer", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(lista));
+            }
+            finally
+            {
+                Environment.CurrentDirectory = anterior;
+                lista.Dispose();
+            }
+        }
+
+        [Fact]
         public void El_detalle_de_la_alarma_muestra_la_alarma_seleccionada()
         {
             MenuDePrueba prueba = Abrir();

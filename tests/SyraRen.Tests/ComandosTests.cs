@@ -579,6 +579,24 @@ namespace SyraRen.Tests
         }
 
         [Fact]
+        public void Aislar_una_unidad_sin_numero_economico_abre_su_ventana()
+        {
+            using (MenuDePrueba prueba = Abrir())
+            {
+                DataGridViewRow fila = prueba.Menu.dgGridViewVehicles.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Vehicle_ID"].Value.ToString() == "101");
+                fila.Cells["NumeroEconomico"].Value = null;
+                fila.Selected = true;
+                frmMapa[] previos = Application.OpenForms.OfType<frmMapa>().ToArray();
+
+                prueba.Click("cmdAislarUnidad_Click");
+
+                frmMapa mapa = Application.OpenForms.OfType<frmMapa>().Except(previos).Single();
+                Assert.Equal("(20) 101 / ", mapa.Text);
+                mapa.Dispose();
+            }
+        }
+
+        [Fact]
         public void Aislar_de_nuevo_la_misma_unidad_la_recentra_y_hay_a_lo_mas_20_ventanas()
         {
             using (MenuDePrueba prueba = Abrir())

@@ -224,6 +224,25 @@ namespace SyraRen.Tests
         }
 
         [Fact]
+        public void Asignar_rutas_sin_zonas_de_ruta_avisa_y_reanuda_el_monitoreo()
+        {
+            using (MenuDePrueba prueba = new MenuDePrueba())
+            {
+                Monitorear(prueba);
+                CargarZonas(prueba);
+                List<string> titulos = new List<string>();
+                using (Responder(DialogResult.OK, titulos))
+                {
+                    prueba.Click("mnuAsignarRutas_Click");
+                }
+
+                Assert.Single(titulos);
+                Assert.True(prueba.Campo<Timer>("timerRequestData").Enabled);
+                Assert.True(prueba.Campo<Timer>("timerAnimation").Enabled);
+            }
+        }
+
+        [Fact]
         public void Rutas_de_reparto_se_listan_se_crean_y_se_borran_por_su_propia_conexion()
         {
             using (MenuDePrueba prueba = new MenuDePrueba())
@@ -924,6 +943,44 @@ namespace SyraRen.Tests
                     Assert.EndsWith("|R-1|RM-1||35|Juan Perez|8180000010|", rtc[0]);
                     Assert.Equal("   103", rtc[1].Substring(3, 6));
                     Assert.Equal(new[] { "Cemento", "Grava" }, Enumerable.Range(0, 2).Select(i => monitor.dgGridViewViajes["Descripcion", i].Value.ToString()).OrderBy(s => s));
+                }
+                finally
+                {
+                    CerrarVentanas(prueba);
+                }
+            }
+        }
+
+        [Fact]
+        public void Importar_viajes_lee_una_linea_corta_sin_columnas_de_chofer_junto_con_las_demas()
+        {
+            using (MenuDePrueba prueba = new MenuDePrueba())
+            {
+                try
+                {
+                    frmMonitoreoViajes monitor = AbrirMonitor(prueba, new DateTime(2024, 5, 3), 0);
+                    List<string> filasLeidas = null;
+                    bool guardar = false;
+                    using (AlAbrir<frmImportarViajes>(d =>
+                    {
+                        MenuDePrueba.Esperar(() => d.cmdLeerListadoViajes.Enabled);
+                        Control<TextBox>(d, "txtListadoViajes").Text = string.Join(Environment.NewLine, new[]
+                        {
+                            "ECO-103\tGrava\tPlanta Norte\t05/03/2024 09:00\tNorte",
+                            "ECO-101\tCemento\tPlanta Norte\t05/03/2024 08:00\tCliente Centro\t35\t95\tR-1\t\tRM-1\t35\tJuan Perez\t8180000010"
+                        });
+                        d.cmdLeerListadoViajes.PerformClick();
+                        DataGridView filas = d.dgGridViewViajes;
+                        filasLeidas = Enumerable.Range(0, filas.RowCount).Select(i => filas["NoEconomico", i].Value + "|" + filas["Chofer", i].Value + "|" + filas["EstatusRegistro", i].Value).ToList();
+                        guardar = d.cmdGuardarViajes.Enabled;
+                        d.Close();
+                    }))
+                    {
+                        Llamar(monitor, "cmdImportarViajes_Click", null, EventArgs.Empty);
+                    }
+
+                    Assert.Equal(new[] { "ECO-103||Distancia aproximada invalida, Tiempo aproximado invalido", "ECO-101|Juan Perez|" }, filasLeidas);
+                    Assert.True(guardar);
                 }
                 finally
                 {

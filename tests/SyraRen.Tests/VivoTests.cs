@@ -170,6 +170,25 @@ namespace SyraRen.Tests
         }
 
         [Fact]
+        public void Los_datos_de_las_unidades_llegan_a_la_lista_sin_unidad_seleccionada()
+        {
+            Monitorear();
+            // The vehicle records the start-up loads from the API (getvehiclesinformation).
+            MenuDePrueba.Esperar(() => GlobalClass.VehicleDatos != null && GlobalClass.VehicleDatos.Count == 3);
+            Unidades.ClearSelection();
+            foreach (DataGridViewRow fila in Unidades.Rows)
+            {
+                fila.Cells["IMEI"].Value = null;
+                fila.Cells["NombreChofer"].Value = null;
+            }
+
+            prueba.Llamar("ActualizarGridUnidadesAll");
+
+            Assert.All(Unidades.Rows.Cast<DataGridViewRow>(), r => Assert.NotNull(r.Cells["IMEI"].Value));
+            Assert.Equal("Maria Lopez", Unidades["NombreChofer", Fila("102")].Value);
+        }
+
+        [Fact]
         public void Seguir_la_unidad_centra_el_mapa_en_ella()
         {
             bool animacion = GlobalClass.UsarAnimacion;

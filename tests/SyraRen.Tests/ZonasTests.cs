@@ -982,6 +982,35 @@ namespace SyraRen.Tests
         }
 
         [Fact]
+        public void Un_placemark_con_ampersand_se_escribe_como_xml_y_se_lee_de_vuelta()
+        {
+            using (CarpetaPlacemarks carpeta = new CarpetaPlacemarks())
+            using (MenuDePrueba prueba = AbrirMapa())
+            {
+                prueba.Click("cmdAgregarPlacemark_Click");
+                using (AlAbrir<frmAgregarPlacemark>(d =>
+                {
+                    Control<TextBox>(d, "txtNombre").Text = "Bodega 3 & 4";
+                    Control<TextBox>(d, "txtDescripcion").Text = "Anden norte";
+                    Control<Button>(d, "cmdAceptar").PerformClick();
+                }))
+                {
+                    ClicMapa(prueba, "25.66", "-100.3");
+                }
+                prueba.Campo<TextBox>("txtPlacemarkName").Text = "prueba_bodegas";
+
+                prueba.Click("cmdEnviarPlacemark_Click");
+
+                string kml = File.ReadAllText(Path.Combine(carpeta.Ruta, "prueba_bodegas.kml"));
+                Assert.Contains("<name>Bodega 3 &amp; 4</name>", kml);
+                DataGridView placemarks = Placemarks(prueba);
+                int fila = Fila(placemarks, "NamePlacemark", "Bodega 3 & 4");
+                Assert.Equal("25.66", placemarks["LatPlacemark", fila].Value);
+                Assert.Equal("prueba_bodegas.kml", placemarks["ParentPlacemark", fila].Value);
+            }
+        }
+
+        [Fact]
         public void Mostrar_lee_los_kml_con_su_configuracion_de_placemarks_cfg()
         {
             using (CarpetaPlacemarks carpeta = new CarpetaPlacemarks())
