@@ -961,6 +961,15 @@ namespace SyraRen.Tests
                     ClicMapa(prueba, "25.66", "-100.3");
                 }
                 Assert.Contains("AddPlacemark(\"Bodega 3\", 25.66, -100.3, \"Placemark/Green_Circle.gif\", \"Anden norte\");", Scripts(prueba));
+                // A second click adds another; its '&' is written escaped, so the file stays XML.
+                using (AlAbrir<frmAgregarPlacemark>(d =>
+                {
+                    Control<TextBox>(d, "txtNombre").Text = "Patio 5 & 6";
+                    Control<Button>(d, "cmdAceptar").PerformClick();
+                }))
+                {
+                    ClicMapa(prueba, "25.67", "-100.31");
+                }
                 prueba.Campo<TextBox>("txtPlacemarkName").Text = "prueba_bodegas";
 
                 prueba.Click("cmdEnviarPlacemark_Click");
@@ -978,35 +987,8 @@ namespace SyraRen.Tests
                 Assert.Equal("25.66", placemarks["LatPlacemark", fila].Value);
                 Assert.Equal("-100.3", placemarks["LonPlacemark", fila].Value);
                 Assert.Equal("prueba_bodegas.kml", placemarks["ParentPlacemark", fila].Value);
-            }
-        }
-
-        [Fact]
-        public void Un_placemark_con_ampersand_se_escribe_como_xml_y_se_lee_de_vuelta()
-        {
-            using (CarpetaPlacemarks carpeta = new CarpetaPlacemarks())
-            using (MenuDePrueba prueba = AbrirMapa())
-            {
-                prueba.Click("cmdAgregarPlacemark_Click");
-                using (AlAbrir<frmAgregarPlacemark>(d =>
-                {
-                    Control<TextBox>(d, "txtNombre").Text = "Bodega 3 & 4";
-                    Control<TextBox>(d, "txtDescripcion").Text = "Anden norte";
-                    Control<Button>(d, "cmdAceptar").PerformClick();
-                }))
-                {
-                    ClicMapa(prueba, "25.66", "-100.3");
-                }
-                prueba.Campo<TextBox>("txtPlacemarkName").Text = "prueba_bodegas";
-
-                prueba.Click("cmdEnviarPlacemark_Click");
-
-                string kml = File.ReadAllText(Path.Combine(carpeta.Ruta, "prueba_bodegas.kml"));
-                Assert.Contains("<name>Bodega 3 &amp; 4</name>", kml);
-                DataGridView placemarks = Placemarks(prueba);
-                int fila = Fila(placemarks, "NamePlacemark", "Bodega 3 & 4");
-                Assert.Equal("25.66", placemarks["LatPlacemark", fila].Value);
-                Assert.Equal("prueba_bodegas.kml", placemarks["ParentPlacemark", fila].Value);
+                Assert.Contains("<name>Patio 5 &amp; 6</name>", kml);
+                Assert.Equal("25.67", placemarks["LatPlacemark", Fila(placemarks, "NamePlacemark", "Patio 5 & 6")].Value);
             }
         }
 
