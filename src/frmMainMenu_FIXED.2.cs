@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net.Http;
@@ -24,11 +25,12 @@ namespace SyraRen.NET
         private void cmdAlarmasHTML_Click(object sender, EventArgs e)
         {
             // Exportar alarmas
+            StreamWriter sw = null;
             try
             {
                 // The file is written next to the executable and overwritten on each export. If an
-                // exception occurs before Close, the writer is left open.
-                StreamWriter sw = new StreamWriter(Path.GetDirectoryName(Application.ExecutablePath.ToString()).ToString() + "\\visoralarmas.html");
+                // exception occurs before Close, the writer is released in the finally block.
+                sw = new StreamWriter(Path.GetDirectoryName(Application.ExecutablePath.ToString()).ToString() + "\\visoralarmas.html");
                 sw.WriteLine("<!DOCTYPE html PUBLIC '-//W3C//DTD XHTML 1.0 Transitional//EN' 'http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd'>");
                 sw.WriteLine("<html xmlns='http://www.w3.org/1999/xhtml'>");
                 sw.WriteLine("<head>");
@@ -57,8 +59,8 @@ namespace SyraRen.NET
                 sw.WriteLine("<TD Width='75'><b>Hora</b></TD>");
                 sw.WriteLine("<TD><b>Evento</b></TD>");
                 sw.WriteLine("</TR>");
-                // Each exported cell is HTML-encoded. A null Value throws, and the empty catch
-                // then drops the whole export without any message.
+                // Each exported cell is HTML-encoded. A null Value throws, and the catch
+                // then stops the export and shows the error message.
                 for (int i = 0; i <= this.dgGridViewAlarmas.RowCount - 1; i++)
                 {
                     sw.WriteLine("<TR>");
@@ -78,8 +80,14 @@ namespace SyraRen.NET
                 // The file is opened with the shell's default handler for .html files.
                 System.Diagnostics.Process.Start(Path.GetDirectoryName(Application.ExecutablePath.ToString()).ToString() + "\\visoralarmas.html");
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
+                if (sw != null)
+                    sw.Dispose();
             }
         }
 
@@ -296,12 +304,12 @@ namespace SyraRen.NET
                     break;
                 case "MAPPOSITIONCHANGE":
                     // MAPPOSITIONCHANGE needs six fields: two doubles, an int and two strings. The
-                    // doubles are parsed with the current culture, so the decimal separator has to
-                    // match the machine's locale.
-                    mapPositionChange(double.Parse(strMensajeCmd[1]), double.Parse(strMensajeCmd[2]), Int32.Parse(strMensajeCmd[3]), strMensajeCmd[4], strMensajeCmd[5]);
+                    // doubles are parsed with the invariant culture, so the map's dot decimal
+                    // separator is read the same on any machine locale.
+                    mapPositionChange(double.Parse(strMensajeCmd[1], CultureInfo.InvariantCulture), double.Parse(strMensajeCmd[2], CultureInfo.InvariantCulture), Int32.Parse(strMensajeCmd[3]), strMensajeCmd[4], strMensajeCmd[5]);
                     break;
                 case "MAPCLICKED":
-                    mapClicked(double.Parse(strMensajeCmd[1]), double.Parse(strMensajeCmd[2]));
+                    mapClicked(double.Parse(strMensajeCmd[1], CultureInfo.InvariantCulture), double.Parse(strMensajeCmd[2], CultureInfo.InvariantCulture));
                     break;
                 case "MAPACARGADO":
                     mapaCargado();
@@ -316,13 +324,13 @@ namespace SyraRen.NET
                     GetZoneID(strMensajeCmd[1]);
                     break;
                 case "NUEVORADIOZONACIRCULO":
-                    NuevoRadioZonaCirculo(Int32.Parse(strMensajeCmd[1]), double.Parse(strMensajeCmd[2]));
+                    NuevoRadioZonaCirculo(Int32.Parse(strMensajeCmd[1]), double.Parse(strMensajeCmd[2], CultureInfo.InvariantCulture));
                     break;
                 case "NUEVOCENTROZONACIRCULO":
-                    NuevoCentroZonaCirculo(Int32.Parse(strMensajeCmd[1]), double.Parse(strMensajeCmd[2]), double.Parse(strMensajeCmd[3]));
+                    NuevoCentroZonaCirculo(Int32.Parse(strMensajeCmd[1]), double.Parse(strMensajeCmd[2], CultureInfo.InvariantCulture), double.Parse(strMensajeCmd[3], CultureInfo.InvariantCulture));
                     break;
                 case "OBTENERDISTANCIA":
-                    ObtenerDistancia(double.Parse(strMensajeCmd[1]), strMensajeCmd[2]);
+                    ObtenerDistancia(double.Parse(strMensajeCmd[1], CultureInfo.InvariantCulture), strMensajeCmd[2]);
                     break;
                 case "DETALLESRUTA":
                     // DETALLESRUTA needs nine fields, the event name plus eight strings, all
