@@ -300,7 +300,6 @@ namespace SyraRen.NET
 			{
 			case 1:
 				VentanaMapa1 = new frmMapa();
-				VentanaMapa1 = new frmMapa();
 				// The starting centre is given to the form before Show, so it is in place when the
 				// window first loads.
 				VentanaMapa1.IniciarCentrado = true;
@@ -366,7 +365,6 @@ namespace SyraRen.NET
 				break;
 			case 2:
 				VentanaMapa2 = new frmMapa();
-				VentanaMapa2 = new frmMapa();
 				// Same setup as slot 1: starting centre, handlers, numbered title, zoom, unit id,
 				// shutdown permission and risk colours.
 				VentanaMapa2.IniciarCentrado = true;
@@ -416,7 +414,6 @@ namespace SyraRen.NET
 				break;
 			case 3:
 				VentanaMapa3 = new frmMapa();
-				VentanaMapa3 = new frmMapa();
 				// Same setup as slot 1 for window 3.
 				VentanaMapa3.IniciarCentrado = true;
 				VentanaMapa3.LatInicial = LatUnidadAislada;
@@ -464,7 +461,6 @@ namespace SyraRen.NET
 				}
 				break;
 			case 4:
-				VentanaMapa4 = new frmMapa();
 				VentanaMapa4 = new frmMapa();
 				// Same setup as slot 1 for window 4.
 				VentanaMapa4.IniciarCentrado = true;
@@ -514,7 +510,6 @@ namespace SyraRen.NET
 				break;
 			case 5:
 				VentanaMapa5 = new frmMapa();
-				VentanaMapa5 = new frmMapa();
 				// Same setup as slot 1 for window 5.
 				VentanaMapa5.IniciarCentrado = true;
 				VentanaMapa5.LatInicial = LatUnidadAislada;
@@ -562,7 +557,6 @@ namespace SyraRen.NET
 				}
 				break;
 			case 6:
-				VentanaMapa6 = new frmMapa();
 				VentanaMapa6 = new frmMapa();
 				// Same setup as slot 1 for window 6.
 				VentanaMapa6.IniciarCentrado = true;
@@ -612,7 +606,6 @@ namespace SyraRen.NET
 				break;
 			case 7:
 				VentanaMapa7 = new frmMapa();
-				VentanaMapa7 = new frmMapa();
 				// Same setup as slot 1 for window 7.
 				VentanaMapa7.IniciarCentrado = true;
 				VentanaMapa7.LatInicial = LatUnidadAislada;
@@ -660,7 +653,6 @@ namespace SyraRen.NET
 				}
 				break;
 			case 8:
-				VentanaMapa8 = new frmMapa();
 				VentanaMapa8 = new frmMapa();
 				// Same setup as slot 1 for window 8.
 				VentanaMapa8.IniciarCentrado = true;
@@ -710,7 +702,6 @@ namespace SyraRen.NET
 				break;
 			case 9:
 				VentanaMapa9 = new frmMapa();
-				VentanaMapa9 = new frmMapa();
 				// Same setup as slot 1 for window 9.
 				VentanaMapa9.IniciarCentrado = true;
 				VentanaMapa9.LatInicial = LatUnidadAislada;
@@ -759,7 +750,6 @@ namespace SyraRen.NET
 				break;
 			case 10:
 				VentanaMapa10 = new frmMapa();
-				VentanaMapa10 = new frmMapa();
 				// Same setup as slot 1 for window 10.
 				VentanaMapa10.IniciarCentrado = true;
 				VentanaMapa10.LatInicial = LatUnidadAislada;
@@ -807,7 +797,6 @@ namespace SyraRen.NET
 				}
 				break;
 			case 11:
-				VentanaMapa11 = new frmMapa();
 				VentanaMapa11 = new frmMapa();
 				// Same setup as slot 1 for window 11.
 				VentanaMapa11.IniciarCentrado = true;
