@@ -263,6 +263,7 @@ namespace SyraRen.NET
                                     try
                                     {
                                         DescripcionUnidad = "";
+                                        strFVI = null;
                                         if (dgGridViewVehicles["FVI", intRA].Value != null)
                                         {
                                             strFVI = dgGridViewVehicles["FVI", intRA].Value.ToString().Split(Separador);
@@ -1061,8 +1062,9 @@ namespace SyraRen.NET
                         {
                             HeadingAnimacion = "";
                         }
-                        // strIcono_Nuevo is not reset in history mode, so it keeps the value left
-                        // by the last live tick or by the expiry rule.
+                        // strIcono_Nuevo is cleared in history mode, so the history marker uses the
+                        // GIF in IconoUnidad.
+                        strIcono_Nuevo = "";
                         strEstatus = "";
                         if (GlobalClass.VistaServiciosCementos)
                         {
