@@ -2,6 +2,7 @@ using Dundas.Gauges.WinControl;
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
@@ -616,11 +617,18 @@ public partial class frmMapa : Form
 		{
 			TipoMapa = "GoogleMaps";
 			BrowserURL = GlobalClass.GOOGLE_MAPS_URL;
-			webViewMap.Source = new Uri(BrowserURL);
-			// The script runs right after Source is set, before the new page has loaded, so the
-			// page may not yet define setCenterAndZoom. The label texts must hold numbers in the
+			// The script runs once the new page has finished loading, so the page defines
+			// setCenterAndZoom by then. The label texts must hold numbers in the
 			// current culture, or Parse throws.
-			executeScript("setCenterAndZoom", double.Parse(lblLatitude.Text), double.Parse(lblLongitude.Text), double.Parse(lblZoom.Text));
+			double lat = double.Parse(lblLatitude.Text), lon = double.Parse(lblLongitude.Text), zoom = double.Parse(lblZoom.Text);
+			EventHandler<CoreWebView2NavigationCompletedEventArgs> centrar = null;
+			centrar = (s, ev) =>
+			{
+				webViewMap.NavigationCompleted -= centrar;
+				executeScript("setCenterAndZoom", lat, lon, zoom);
+			};
+			webViewMap.NavigationCompleted += centrar;
+			webViewMap.Source = new Uri(BrowserURL);
 		}
 	}
 
@@ -646,9 +654,9 @@ public partial class frmMapa : Form
 		else
 		{
 			BrowserURL = GlobalClass.GOOGLE_MAPS_STREET_VIEW_URL;
-			// The street view browser is loaded from a new thread even though it is a Windows
-			// Forms control created on the UI thread.
-			MyThread = new Thread(CargarMapaStreet);
+			// The street view browser is a Windows Forms control created on the UI thread, so the
+			// new thread only posts the load back to the UI thread.
+			MyThread = new Thread(() => BeginInvoke(new Action(CargarMapaStreet)));
 			MyThread.Start();
 			// Showing street view also expands the lower split panel; hiding street view leaves
 			// that panel as it is.
@@ -686,12 +694,12 @@ public partial class frmMapa : Form
 				// A missing field throws IndexOutOfRangeException and a non-numeric one throws
 				// FormatException. Neither is caught here, so the page must always send
 				// well-formed messages.
-				mapZoomChange(int.Parse(s[1]));
+				mapZoomChange(int.Parse(s[1], CultureInfo.InvariantCulture));
 				break;
 			case "MAPPOSITIONCHANGE":
 				// The centre coordinates are kept as the raw strings sent by the page, while the
-				// position itself is parsed with the current culture.
-				mapPositionChange(double.Parse(s[1]), double.Parse(s[2]), int.Parse(s[3]), s[4], s[5]);
+				// position itself is parsed with the invariant culture.
+				mapPositionChange(double.Parse(s[1], CultureInfo.InvariantCulture), double.Parse(s[2], CultureInfo.InvariantCulture), int.Parse(s[3], CultureInfo.InvariantCulture), s[4], s[5]);
 				break;
 		}
 	}
