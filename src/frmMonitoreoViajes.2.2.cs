@@ -110,7 +110,7 @@ namespace SyraRen.NET
             {
                 dgGridViewViajes["BanderaAlarma", Indice].Value = DatosRTI.Substring(524, 1).Trim();
                 dgGridViewViajes["Alarmas", Indice].Value             = CodigoAlerta(DatosRTI.Substring(525, 4).Trim());
-                dgGridViewViajes["Email", Indice].Value = DatosRTI.Substring(529, 150).Trim();
+                dgGridViewViajes["Email", Indice].Value = DatosRTI.Length > 678 ? DatosRTI.Substring(529, 150).Trim() : "";
             }
             else
             {
@@ -203,6 +203,7 @@ namespace SyraRen.NET
                 }
                 catch
                 {
+                    TiempoTotalViaje = new TimeSpan(0, 0, 0);
                 }
             }
             // Later branches overwrite earlier ones, so the longest applicable form wins. For
@@ -224,7 +225,7 @@ namespace SyraRen.NET
                 dgGridViewViajes["TiempoEstimadoViaje", Indice].Value = TiempoTotalViaje.Days.ToString() + " dias " + TiempoTotalViaje.Hours.ToString() + " hrs " + TiempoTotalViaje.Minutes.ToString() + " min";
             }
 
-            // Any parse failure leaves TiempoTranscurrido as it was before line 236 appends to it.
+            // Any parse failure blanks TiempoTranscurrido before line 236 appends to it.
             try
             {
                 if (dgGridViewViajes["SalidaRealOrigen", Indice].Value.ToString().Trim() == "")
@@ -259,6 +260,7 @@ namespace SyraRen.NET
             }
             catch
             {
+                dgGridViewViajes["TiempoTranscurrido", Indice].Value = "";
             }
 
             // Shows elapsed against planned, as in "2 hrs 10 min de 5 hrs".
