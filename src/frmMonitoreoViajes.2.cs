@@ -145,7 +145,7 @@ namespace SyraRen.NET
             { 
                 dgGridViewViajes["BanderaAlarma", Indice].Value = DatosRTI.Substring(524, 1).Trim();
                 dgGridViewViajes["Alarmas", Indice].Value = CodigoAlerta(DatosRTI.Substring(525, 4).Trim());
-                dgGridViewViajes["Email", Indice].Value = DatosRTI.Substring(529, 150).Trim();
+                dgGridViewViajes["Email", Indice].Value = DatosRTI.Length > 678 ? DatosRTI.Substring(529, 150).Trim() : DatosRTI.Substring(529).Trim();
             }
             else
             {
@@ -241,7 +241,9 @@ namespace SyraRen.NET
                 // Shorter records estimate duration as scheduled arrival minus scheduled
                 // departure, rebuilt through short date and time strings so seconds drop out:
                 // departure 08:00 and arrival 12:30 give 4:30. If parsing fails, TiempoTotalViaje
-                // keeps the value an earlier call left.
+                // is zero.
+                dgGridViewViajes["DistanciaTotal", Indice].Value = "";
+
                 try
                 {
                     TiempoTotalViaje = DateTime.Parse(DateTime.Parse(DatosRTI.Substring(362, 10).Trim()).ToShortDateString() + " " + DateTime.Parse(DatosRTI.Substring(372, 8).Trim()).ToShortTimeString())
@@ -249,7 +251,7 @@ namespace SyraRen.NET
                 }
                 catch
                 {
-
+                    TiempoTotalViaje = new TimeSpan(0, 0, 0);
                 }
             }
 
@@ -276,7 +278,7 @@ namespace SyraRen.NET
             }
 
             // Elapsed time needs an actual departure. It runs to now while the trip is open and to
-            // the actual arrival once there is one. A parse failure leaves the cell as it was.
+            // the actual arrival once there is one. A parse failure blanks the cell.
             try
             {
                 if (dgGridViewViajes["SalidaRealOrigen", Indice].Value.ToString().Trim() != "")
@@ -314,7 +316,7 @@ namespace SyraRen.NET
             }
             catch
             {
-
+                dgGridViewViajes["TiempoTranscurrido", Indice].Value = "";
             }
 
             // Elapsed and estimate are joined, e.g. "1 hrs 10 min de 2 hrs 30 min"; the
