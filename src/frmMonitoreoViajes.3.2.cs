@@ -32,6 +32,7 @@ public partial class frmMonitoreoViajes : Form
             this.Retrasados25 = 0;
             this.Completados = 0;
             this.Cancelados = 0;
+            this.Detenidos = 0;
             objWinsock.SendData(strComando);
             Alertas = false;
         }
