@@ -26,6 +26,7 @@ namespace SyraRen.NET
                 Retrasados25 = 0;
                 Completados = 0;
                 Cancelados = 0;
+                Detenidos = 0;
 
                 this.objWinsock.SendData(strComando);
                 Alertas = false;
@@ -592,6 +593,7 @@ namespace SyraRen.NET
 			{
 				FiltrarViajes();
 			}
+			frmNueva.Dispose();
 		}
 
 		private void chkSinIniciar_CheckedChanged(object sender, System.EventArgs e)
@@ -632,7 +634,7 @@ namespace SyraRen.NET
 
 				foreach (var objConfiguracionListado in GlobalClass.ConfiguracionListadoMonitoreoViajes)
 				{
-	                if (!string.IsNullOrEmpty(objConfiguracionListado.Nombre))
+	                if (!string.IsNullOrEmpty(objConfiguracionListado.Nombre) && dgGridViewViajes.Columns.Contains(objConfiguracionListado.Nombre))
 	                {
 	                    dgGridViewViajes.Columns[objConfiguracionListado.Nombre].Width = objConfiguracionListado.Ancho;
 	                    dgGridViewViajes.Columns[objConfiguracionListado.Nombre].Visible = objConfiguracionListado.Visible;
