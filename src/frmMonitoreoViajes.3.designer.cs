@@ -37,14 +37,17 @@ namespace SyraRen.NET
 			}
 			GlobalClass.ComentariosViajeResultado = "";
 			GlobalClass.ComentariosViaje = "";
-			new frmComentariosViajes
+			using (frmComentariosViajes frmComentarios = new frmComentariosViajes
 			{
 				Text = dgGridViewViajes["ViajeID", dgGridViewViajes.SelectedCells[0].RowIndex].Value.ToString().Trim() + " - " + dgGridViewViajes["Descripcion", dgGridViewViajes.SelectedCells[0].RowIndex].Value.ToString().Trim(),
 				lblAccion = 
 				{
 					Text = "Iniciar"
 				}
-			}.ShowDialog();
+			})
+			{
+				frmComentarios.ShowDialog();
+			}
 			if (Operators.CompareString(GlobalClass.ComentariosViajeResultado, "OK", TextCompare: false) == 0)
 			{
 				if (Operators.CompareString(GlobalClass.Idioma, "Spanish", TextCompare: false) == 0)
@@ -61,6 +64,10 @@ namespace SyraRen.NET
 				if (objWinsock.CtlState == 7)
 				{
 					objWinsock.SendData(strComando);
+				}
+				else
+				{
+					MessageBox.Show((Operators.CompareString(GlobalClass.Idioma, "Spanish", TextCompare: false) == 0) ? "No hay conexion con el servidor, intente de nuevo" : "No connection to server, try again", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				}
 			}
 			Cursor.Current = Cursors.Default;
@@ -199,14 +206,17 @@ namespace SyraRen.NET
 			}
 			GlobalClass.ComentariosViajeResultado = "";
 			GlobalClass.ComentariosViaje = "";
-			new frmComentariosViajes
+			using (frmComentariosViajes frmComentarios = new frmComentariosViajes
 			{
 				Text = dgGridViewViajes["ViajeID", dgGridViewViajes.SelectedCells[0].RowIndex].Value.ToString().Trim() + " - " + dgGridViewViajes["Descripcion", dgGridViewViajes.SelectedCells[0].RowIndex].Value.ToString().Trim(),
 				lblAccion = 
 				{
 					Text = "Terminar"
 				}
-			}.ShowDialog();
+			})
+			{
+				frmComentarios.ShowDialog();
+			}
 			if (Operators.CompareString(GlobalClass.ComentariosViajeResultado, "OK", TextCompare: false) == 0)
 			{
 				if (Operators.CompareString(GlobalClass.Idioma, "Spanish", TextCompare: false) == 0)
@@ -277,6 +287,10 @@ namespace SyraRen.NET
 				if (objWinsock.CtlState == 7)
 				{
 					objWinsock.SendData(strComando);
+				}
+				else
+				{
+					MessageBox.Show((Operators.CompareString(GlobalClass.Idioma, "Spanish", TextCompare: false) == 0) ? "No hay conexion con el servidor, el gasto no fue guardado" : "No connection to server, the expense was not saved", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				}
 			}
 			Cursor.Current = Cursors.Default;
@@ -374,6 +388,7 @@ namespace SyraRen.NET
 			GlobalClass.PausarSolicitudes = true;
 			frmImportarViajes frmImportarViajes = new frmImportarViajes();
 			frmImportarViajes.ShowDialog();
+			frmImportarViajes.Dispose();
 			GlobalClass.PausarSolicitudes = false;
 			timerViajes_Tick(null, null);
 		}
@@ -398,6 +413,7 @@ namespace SyraRen.NET
 			}
 			frmCompartirUnidad.txtLink.Text = GlobalClass.Tickets_URL + ":" + text + "/tickets/tracking.html?unitid=" + dgGridViewViajes["UnitID", dgGridViewViajes.SelectedCells[0].RowIndex].Value.ToString().Trim() + "&src=tm&value=" + dgGridViewViajes["ViajeID", dgGridViewViajes.SelectedCells[0].RowIndex].Value.ToString().Trim() + "&scs=" + Usuario.scs;
 			frmCompartirUnidad.ShowDialog();
+			frmCompartirUnidad.Dispose();
 		}
 	}
 }
