@@ -511,6 +511,7 @@ namespace SyraRen.NET
 						}
 					}
 				}
+				lblNoRegistros.Text = CantidadViajesVisibles.ToString() + " viajes";
 				return;
 			}
 			else
@@ -519,6 +520,7 @@ namespace SyraRen.NET
 				{
 					if (GlobalClass.UnidadesFiltradas == null || GlobalClass.UnidadesFiltradas.Count == 0)
 					{
+						lblNoRegistros.Text = CantidadViajesVisibles.ToString() + " viajes";
 						return;
 					}
 				}
@@ -607,7 +609,7 @@ namespace SyraRen.NET
 							} 
 							break;
 					}
-					if (blnQuitar)
+					if (blnQuitar && dgGridViewViajes.Rows[x].Visible)
 					{
 						dgGridViewViajes.Rows[x].Visible = false;
 						CantidadViajesVisibles--;
@@ -629,7 +631,7 @@ namespace SyraRen.NET
 								break;
 							}
 						}
-						if (!encontroUnidad)
+						if (!encontroUnidad && dgGridViewViajes.Rows[j].Visible)
 						{
 							dgGridViewViajes.Rows[j].Visible = false;
 							CantidadViajesVisibles--;
