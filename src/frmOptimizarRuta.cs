@@ -91,13 +91,14 @@ namespace SyraRen.NET {
         #region "Metodos"
 
 
-        public void executeScript(string scriptName, params object[] parameters) {
+        public async void executeScript(string scriptName, params object[] parameters) {
             try {
-                // The returned task is not awaited, so this call returns before the script runs.
-                // The catch only sees exceptions thrown before the first await.
-                ExecuteScriptFunctionAsync(webViewMap, scriptName, parameters);
+                // The script task is awaited, so any failure reaches the catch.
+                await ExecuteScriptFunctionAsync(webViewMap, scriptName, parameters);
             }
-            catch { }
+            catch (Exception ex) {
+                MessageBox.Show(this, ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
         }
         /// <summary>
         /// Builds a call to a function on the loaded map page and runs it in the WebView2 page. It
