@@ -75,9 +75,9 @@ namespace SyraRen.NET
 		/// </summary>
 		private void frmShowLabels_Load(object sender, EventArgs e)
 		{
-			// The relative path is resolved against the process's current directory, not the
-			// executable's folder. The title bar shows no icon anyway, because ShowIcon is false.
-			this.Icon = (Icon)(new global::System.Drawing.Icon("App.ico"));
+			// The icon file is looked up in the executable's folder, not the process's current
+			// directory. The title bar shows no icon anyway, because ShowIcon is false.
+			this.Icon = (Icon)(new global::System.Drawing.Icon(System.IO.Path.Combine(Application.StartupPath, "App.ico")));
 			
 			// This is an exact, case-sensitive match. Any other value keeps the English designer
 			// texts. Only some controls are translated here. The others keep their designer text,
