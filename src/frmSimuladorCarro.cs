@@ -125,18 +125,20 @@ namespace SyraRen.NET
 		}
 
 		/// <summary>
-		/// Runs on a worker thread and sets Region and z-order on controls built on the UI thread;
-		/// any exception is swallowed, so the dashboard then keeps its rectangular shape.
+		/// Runs on a worker thread and hands the image copies, Region and z-order to the UI thread
+		/// that built the controls; any exception is swallowed, so the dashboard then keeps its rectangular shape.
 		/// </summary>
 		public void CargarImagenes()
 		{
+			Bitmap MyImage = null;
+			GraphicsPath MyGraphicsPath = null;
 			try
 			{
 				//Carga la imagen del tablero.
 				int J;
 				int jj;
-				Bitmap MyImage = new Bitmap(picTablero.Image);
-				GraphicsPath MyGraphicsPath = new GraphicsPath();
+				MyImage = (Bitmap)Invoke(new Func<Bitmap>(delegate { return new Bitmap(picTablero.Image); }));
+				MyGraphicsPath = new GraphicsPath();
 				// The pixel at (250, 0) defines the see-through colour, so each image must be at
 				// least 251 pixels wide; every other pixel adds a 1x1 rectangle to the clip
 				// region.
@@ -154,6 +156,7 @@ namespace SyraRen.NET
 				MyImage.Dispose();
 				// The tablero is shaped and raised before the labels and gauge so they stay drawn
 				// above it.
+				Invoke(new MethodInvoker(delegate {
 				picTablero.Region = new Region(MyGraphicsPath);
 				//Pasas las regiones enfrente.
 				picTablero.BringToFront();
@@ -176,8 +179,10 @@ namespace SyraRen.NET
 				this.lblMensaje.BringToFront();
 				this.lblPanicAlarm.BringToFront();
 				this.lblSensorD1.BringToFront();
+				}));
+				MyGraphicsPath.Dispose();
 				//Carga la imagen del retrovisor.
-				MyImage = new Bitmap(picRetrovisor.Image);
+				MyImage = (Bitmap)Invoke(new Func<Bitmap>(delegate { return new Bitmap(picRetrovisor.Image); }));
 				MyGraphicsPath = new GraphicsPath();
 				ColorTransparente = MyImage.GetPixel(250, 0);
 				for (J = 0; J <= MyImage.Width - 1; J++)
@@ -193,6 +198,7 @@ namespace SyraRen.NET
 				MyImage.Dispose();
 				// Same shaping for the mirror image, after which the date, elapsed time and check
 				// boxes are raised above it.
+				Invoke(new MethodInvoker(delegate {
 				picRetrovisor.Region = new Region(MyGraphicsPath);
 				//Pasas las regiones enfrente.
 				picRetrovisor.BringToFront();
@@ -200,9 +206,15 @@ namespace SyraRen.NET
 				this.lblTranscurrido.BringToFront();
 				this.chkHeadingAutomatico.BringToFront();
 				this.chkAnimacionContinua.BringToFront();
+				}));
 			}
 			catch (Exception)
 			{
+			}
+			finally
+			{
+				if (MyImage != null) MyImage.Dispose();
+				if (MyGraphicsPath != null) MyGraphicsPath.Dispose();
 			}
 		}
 
