@@ -91,6 +91,7 @@ namespace SyraRen.NET
                 VentanaNuevaSolicitudViaje = new frmNuevaSolicitudTaxi();
                 VentanaNuevaSolicitudViaje.cmdAceptar.Click += cmdAceptar_NuevSolicitud_Click;
                 VentanaNuevaSolicitudViaje.ShowDialog();
+                VentanaNuevaSolicitudViaje.Dispose();
                 timerSolicitudes.Start();
             }
             catch
@@ -113,21 +114,26 @@ namespace SyraRen.NET
 
             // STR = SOLICITAR TAXI
             strComando = "STR|";
-            strComando = strComando + VentanaNuevaSolicitudViaje.txtNoTelefono.Text + "|";
+            strComando = strComando + VentanaNuevaSolicitudViaje.txtNoTelefono.Text.Replace("|", " ") + "|";
             strComando = strComando + VentanaNuevaSolicitudViaje.lblLatitud.Text + "|";
             strComando = strComando + VentanaNuevaSolicitudViaje.lblLongitud.Text + "|";
-            strComando = strComando + VentanaNuevaSolicitudViaje.txtDireccion.Text + "|";
+            strComando = strComando + VentanaNuevaSolicitudViaje.txtDireccion.Text.Replace("|", " ") + "|";
             strComando = strComando + "|";
             strComando = strComando + "MT" + DateTime.Now.Ticks.ToString() + "|"; // ID de la solicitud
             strComando = strComando + "2|"; // Tipo de aplicacion MasterTrak = 2
             strComando = strComando + (VentanaNuevaSolicitudViaje.comTipoTaxi.SelectedIndex + 1).ToString() + "|"; // Tipo de taxi solicitado
             strComando = strComando + Usuario.UserID + "|";
             strComando = strComando + Usuario.Password + "|";
-            strComando = strComando + VentanaNuevaSolicitudViaje.txtNombreCliente.Text + "|";
+            strComando = strComando + VentanaNuevaSolicitudViaje.txtNombreCliente.Text.Replace("|", " ") + "|";
             // Enviar comando STR al servidor
             if (objWinsock.CtlState == 7)
             {
                 objWinsock.SendData(strComando);
+            }
+            else
+            {
+                MessageBox.Show(GlobalClass.Idioma == "Spanish" ? "Sin conexion con el servidor" : "Not connected to the server");
+                return;
             }
             VentanaNuevaSolicitudViaje.Close();
         }
@@ -645,6 +651,7 @@ namespace SyraRen.NET
             var frmComments = new frmComentariosSolicitudTaxi();
             frmComments.Text = dgGridViewSolicitudes["IdSolicitud", dgGridViewSolicitudes.SelectedCells[0].RowIndex].Value.ToString().Trim();
             frmComments.ShowDialog();
+            frmComments.Dispose();
             if (GlobalClass.GlobalVariable2 == "OK")
             {
                 if (GlobalClass.Idioma == "Spanish")
