@@ -10,6 +10,7 @@ namespace SyraRen.NET
     public partial class frmTickets : System.Windows.Forms.Form
     {
         private MT_API objMT_API;
+        private int cargaActual;
 
         public frmTickets()
         {
@@ -168,11 +169,13 @@ namespace SyraRen.NET
         }
 
         /// <summary>
-        /// Any failure is swallowed, and the loading image is always hidden afterwards. The rows
-        /// are cleared first so that a reload replaces the list rather than adding to it.
+        /// A failure is shown in lblAcciones, and the loading image is hidden afterwards unless a
+        /// newer load has started. The rows are cleared first so that a reload replaces the list
+        /// rather than adding to it.
         /// </summary>
         async private void WebAPI_CargarTickets()
         {
+            int carga = ++cargaActual;
             picTickets.Visible = true;
 
             try
@@ -182,6 +185,8 @@ namespace SyraRen.NET
                 lblAcciones.Text = "";
 
                 List<Ticket> LstTickets = await objMT_API.GetTickets(Usuario.UserID, Usuario.Password, Usuario.scs);
+
+                if (carga != cargaActual) return;
 
                 if (LstTickets.Count == 0)
                 {
@@ -218,13 +223,19 @@ namespace SyraRen.NET
 
                 lblNoRegistros.Text = dgGridViewTickets.RowCount.ToString() + " tickets";
             }
-            catch 
+            catch (Exception ex)
             {
-
+                if (carga == cargaActual)
+                {
+                    lblAcciones.Text = DateTime.Now.ToString() + ": " + ex.Message;
+                }
             }
             finally 
             {
-                picTickets.Visible = false; 
+                if (carga == cargaActual)
+                {
+                    picTickets.Visible = false; 
+                }
             }
         }
     }
