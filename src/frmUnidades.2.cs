@@ -292,6 +292,7 @@ namespace SyraRen.NET
                         xmlTextWriter.WriteAttributeString("text", this.dgGridViewVehicles.Columns[j].Name);
                         xmlTextWriter.WriteAttributeString("width", this.dgGridViewVehicles.Columns[j].Width.ToString());
                         xmlTextWriter.WriteAttributeString("visible", this.dgGridViewVehicles.Columns[j].Visible.ToString());
+                        xmlTextWriter.WriteAttributeString("autosize", this.dgGridViewVehicles.Columns[j].AutoSizeMode.ToString());
                         xmlTextWriter.WriteEndElement();
                     }
                 }
@@ -485,20 +486,24 @@ namespace SyraRen.NET
         /// </summary>
         public void CargarFotos()
         {
-            for (int i = 0; i <= this.dgGridViewVehicles.RowCount - 1; i++)
+            int intFilas = (int)this.Invoke(new Func<int>(() => this.dgGridViewVehicles.RowCount));
+            for (int i = 0; i <= intFilas - 1; i++)
             {
+                int fila = i;
                 try
                 {
                     // The empty check also skips rows that already hold the "sinfoto.jpg"
                     // placeholder, so a failed row is not retried.
-                    if (this.dgGridViewVehicles["Foto", i].Value == null)
+                    string strVehicleId = (string)this.Invoke(new Func<string>(() => this.dgGridViewVehicles["Foto", fila].Value == null ? this.dgGridViewVehicles["Vehicle_ID", fila].Value.ToString().Trim() : null));
+                    if (strVehicleId != null)
                     {
-                        this.objwebClient = new WebClient();
+                        WebClient objwebClient = new WebClient();
 
-                        this.objwebClient.Headers.Add("user-agent", " Mozilla/5.0 (Windows NT 6.1; WOW64; rv:25.0) Gecko/20100101 Firefox/25.0");
+                        objwebClient.Headers.Add("user-agent", " Mozilla/5.0 (Windows NT 6.1; WOW64; rv:25.0) Gecko/20100101 Firefox/25.0");
                         // The image is decoded from an in-memory copy of the downloaded bytes.
-                        this.objImage = new System.IO.MemoryStream(this.objwebClient.DownloadData(GlobalClass.RutaFotosHTTP + this.dgGridViewVehicles["Vehicle_ID", i].Value.ToString().Trim() + ".jpg"));
-                        this.dgGridViewVehicles["Foto", i].Value = Image.FromStream(this.objImage);
+                        System.IO.MemoryStream objImage = new System.IO.MemoryStream(objwebClient.DownloadData(GlobalClass.RutaFotosHTTP + strVehicleId + ".jpg"));
+                        Image imgFoto = Image.FromStream(objImage);
+                        this.Invoke(new Action(() => this.dgGridViewVehicles["Foto", fila].Value = imgFoto));
                     }
                 }
                 catch
@@ -507,7 +512,7 @@ namespace SyraRen.NET
                     // also fails, the cell stays empty.
                     try
                     {
-                        this.dgGridViewVehicles["Foto", i].Value = (Image)Bitmap.FromFile("sinfoto.jpg");
+                        this.Invoke(new Action(() => this.dgGridViewVehicles["Foto", fila].Value = (Image)Bitmap.FromFile("sinfoto.jpg")));
                     }
                     catch
                     {
@@ -578,7 +583,7 @@ namespace SyraRen.NET
         {
             // Opens the same photo URL that CargarFotos downloads, with whatever program the shell
             // associates with it.
-            if (e.ColumnIndex == this.dgGridViewVehicles.Columns["Foto"].Index)
+            if (e.RowIndex >= 0 && e.ColumnIndex == this.dgGridViewVehicles.Columns["Foto"].Index)
             {
                 Process.Start(GlobalClass.RutaFotosHTTP + this.dgGridViewVehicles["Vehicle_ID", e.RowIndex].Value.ToString().Trim() + ".jpg");
             }
