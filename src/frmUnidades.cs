@@ -112,8 +112,8 @@ namespace SyraRen.NET
 									this.dgGridViewVehicles.Columns[strNombreColumna].Width = intAncho;
 									MyReader.MoveToAttribute("visible");
 									this.dgGridViewVehicles.Columns[strNombreColumna].Visible = bool.Parse(MyReader.Value);
-									// Files written by cmdGuardarVista_Click have no autosize
-									// attribute. MoveToAttribute then returns false and the reader
+									// A file without an autosize attribute (as the default file)
+									// makes MoveToAttribute return false, and the reader
 									// stays on "visible", whose True/False value never equals
 									// "Fill", so those columns get NotSet.
 									MyReader.MoveToAttribute("autosize");
@@ -273,9 +273,10 @@ namespace SyraRen.NET
 						MyWriter.WriteStartElement("colheader", null);
 						MyWriter.WriteAttributeString("text", dgGridViewVehicles.Columns[intIndice2].Name);
 						MyWriter.WriteAttributeString("width", dgGridViewVehicles.Columns[intIndice2].Width.ToString());
-						// Only name, width and visibility are saved. The loaders treat the missing
-						// autosize attribute as NotSet.
+						// The auto-size mode is saved as well, so a Fill column is Fill again when
+						// the layout is loaded.
 						MyWriter.WriteAttributeString("visible", dgGridViewVehicles.Columns[intIndice2].Visible.ToString());
+						MyWriter.WriteAttributeString("autosize", dgGridViewVehicles.Columns[intIndice2].AutoSizeMode.ToString());
 						MyWriter.WriteEndElement();
 					}
 				}
@@ -532,21 +533,31 @@ namespace SyraRen.NET
 		*************************************************************/
 		public void CargarFotos()
 		{
-			// Run on a worker thread started by cmdMostrarFotos_Click.
-			for (int i = 0; i <= dgGridViewVehicles.RowCount - 1; i++)
+			// Run on a worker thread started by cmdMostrarFotos_Click. Grid access is marshalled
+			// to the UI thread with Invoke.
+			int intFilas = 0;
+			this.Invoke((MethodInvoker)delegate { intFilas = dgGridViewVehicles.RowCount; });
+			for (int i = 0; i <= intFilas - 1; i++)
 			{
 				try
 				{
 					// Only rows without an image are fetched, so showing photos a second time does
 					// not download them again.
-					if (dgGridViewVehicles["Foto", i].Value == null)
+					object objValorFoto = null;
+					this.Invoke((MethodInvoker)delegate { objValorFoto = dgGridViewVehicles["Foto", i].Value; });
+					if (objValorFoto == null)
 					{
-						objwebClient = new WebClient();
-						objwebClient.Headers.Add("user-agent", " Mozilla/5.0 (Windows NT 6.1; WOW64; rv:25.0) Gecko/20100101 Firefox/25.0");
-						// URL = RutaFotosHTTP + trimmed Vehicle_ID + ".jpg". For example, ID " 123
-						// " gives RutaFotosHTTP + "123.jpg".
-						objImage = new System.IO.MemoryStream(objwebClient.DownloadData(GlobalClass.RutaFotosHTTP + dgGridViewVehicles["Vehicle_ID",i].Value.ToString().Trim() + ".jpg"));
-						dgGridViewVehicles["Foto", i].Value = Image.FromStream(objImage);
+						string strVehiculo = null;
+						this.Invoke((MethodInvoker)delegate { strVehiculo = dgGridViewVehicles["Vehicle_ID", i].Value.ToString().Trim(); });
+						using (objwebClient = new WebClient())
+						{
+							objwebClient.Headers.Add("user-agent", " Mozilla/5.0 (Windows NT 6.1; WOW64; rv:25.0) Gecko/20100101 Firefox/25.0");
+							// URL = RutaFotosHTTP + trimmed Vehicle_ID + ".jpg". For example, ID " 123
+							// " gives RutaFotosHTTP + "123.jpg".
+							objImage = new System.IO.MemoryStream(objwebClient.DownloadData(GlobalClass.RutaFotosHTTP + strVehiculo + ".jpg"));
+						}
+						Image imgFoto = Image.FromStream(objImage);
+						this.Invoke((MethodInvoker)delegate { dgGridViewVehicles["Foto", i].Value = imgFoto; });
 					}
 				}
 				catch
@@ -555,7 +566,8 @@ namespace SyraRen.NET
 					{
 						// Any download or decode failure falls back to sinfoto.jpg from the
 						// working directory. If that also fails, the cell is left empty.
-						dgGridViewVehicles["Foto", i].Value = Image.FromFile("sinfoto.jpg");
+						Image imgSinFoto = Image.FromFile("sinfoto.jpg");
+						this.Invoke((MethodInvoker)delegate { dgGridViewVehicles["Foto", i].Value = imgSinFoto; });
 					}
 					catch { }
 				}
@@ -573,8 +585,11 @@ namespace SyraRen.NET
 			{
 				// Starts the download on a new thread so the click handler returns before every
 				// photo has arrived.
-				MyThread = new Thread(CargarFotos);
-				MyThread.Start();
+				if (MyThread == null || !MyThread.IsAlive)
+				{
+					MyThread = new Thread(CargarFotos);
+					MyThread.Start();
+				}
 				cmdMostrarFotos.Text = TextosApp.Get("UNIDADES_HIDE_PICTURES");
 				dgGridViewVehicles.Columns["Foto"].Visible = true;
 				foreach (DataGridViewRow objRow in dgGridViewVehicles.Rows)
@@ -621,7 +636,8 @@ namespace SyraRen.NET
 		*************************************************************/
 		private void dgGridViewVehicles_CellContentClick(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
 		{
-			if (e.ColumnIndex == dgGridViewVehicles.Columns["Foto"].Index)
+			// A click on the column header comes with row -1 and opens nothing.
+			if (e.RowIndex >= 0 && e.ColumnIndex == dgGridViewVehicles.Columns["Foto"].Index)
 			{
 				// Opens the same photo URL CargarFotos uses, with the system's default handler.
 				Process.Start(GlobalClass.RutaFotosHTTP + dgGridViewVehicles["Vehicle_ID", e.RowIndex].Value.ToString().Trim() + ".jpg");
