@@ -55,13 +55,18 @@ namespace SyraRen.NET
             {
                 try
                 {
-                    WebClient wc = new WebClient();
-                    wc.Headers.Add("user-agent", " Mozilla/5.0 (Windows NT 6.1; WOW64; rv:25.0) Gecko/20100101 Firefox/25.0");
-                    byte[] imageBytes = wc.DownloadData(this.AccessibleDescription);
-                    MemoryStream stream = new MemoryStream(imageBytes);
-                    Image picBackgroundImage = Image.FromStream(stream);
-                    Alto = picBackgroundImage.Height + 110;
-                    Ancho = picBackgroundImage.Width + 35;
+                    byte[] imageBytes;
+                    using (WebClient wc = new WebClient())
+                    {
+                        wc.Headers.Add("user-agent", " Mozilla/5.0 (Windows NT 6.1; WOW64; rv:25.0) Gecko/20100101 Firefox/25.0");
+                        imageBytes = wc.DownloadData(this.AccessibleDescription);
+                    }
+                    using (MemoryStream stream = new MemoryStream(imageBytes))
+                    using (Image picBackgroundImage = Image.FromStream(stream))
+                    {
+                        Alto = picBackgroundImage.Height + 110;
+                        Ancho = picBackgroundImage.Width + 35;
+                    }
 
                     if (Alto > GlobalClass.AltoPantalla)
                     {
