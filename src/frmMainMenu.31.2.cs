@@ -590,6 +590,8 @@ namespace SyraRen.NET
         }
         private void cmdAsignarZonaBase_Click(object sender, EventArgs e)
         {
+            // Still empty when the dialog's Assign found no selected zone row.
+            if (GlobalClass.GlobalVariable1 == "") return;
             // The command text is taken whole from GlobalVariable1. This form does not build it.
             strComando = GlobalClass.GlobalVariable1;
             if (objWinsock.CtlState == (short)MSWinsockLib.StateConstants.sckConnected)

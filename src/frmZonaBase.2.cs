@@ -33,6 +33,8 @@ namespace SyraRen.NET
 
         private void cmdOK_Click(object sender, EventArgs e)
         {
+            if (dgGridViewZonas.SelectedRows.Count == 0)
+                return;
             GlobalClass.GlobalVariable2 = dgGridViewZonas["ZonaBase", dgGridViewZonas.SelectedRows[0].Index].Value.ToString().Trim();
             GlobalClass.GlobalVariable1 = "AZB";
             GlobalClass.GlobalVariable1 = GlobalClass.GlobalVariable1 + "|" + lblUnitID.Text;
