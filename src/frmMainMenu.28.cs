@@ -521,6 +521,8 @@ namespace SyraRen.NET
 		/// </summary>
 		private void cmdAsignarZonaBase_Click(object sender, System.EventArgs e)
 		{
+			// Still empty when the dialog's Assign found no selected zone row.
+			if (GlobalClass.GlobalVariable1 == "") return;
 			string comandoDALT = GlobalClass.GlobalVariable1;
 			strComando = comandoDALT;
 			if (objWinsock.CtlState == 7)

@@ -49,7 +49,9 @@ namespace SyraRen.NET
         private void cmdOK_Click(object sender, EventArgs e)
         {
             // Reads the ZonaBase cell of the single selected row (MultiSelect is off); with no row
-            // selected, SelectedRows[0] throws.
+            // selected, nothing is done.
+            if (dgGridViewZonas.SelectedRows.Count == 0)
+                return;
             GlobalClass.GlobalVariable2 = this.dgGridViewZonas["ZonaBase", dgGridViewZonas.SelectedRows[0].Index].Value.ToString().Trim();
             GlobalClass.GlobalVariable1 = "AZB";
             // Builds pipe-separated fields in this order: for unit 1021 and zone Yard the result
