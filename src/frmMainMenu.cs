@@ -229,7 +229,7 @@ namespace SyraRen.NET
             {
                 // IDs are compared as strings, so a cell holding "12" matches UnitID 12. With no
                 // selected row the panel is skipped, and the row and window updates still run.
-                if (dgGridViewVehicles.SelectedRows.Count > 0 && dgGridViewVehicles["Vehicle_ID", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString() == vehiculo.UnitID.ToString())
+                if (dgGridViewVehicles.SelectedRows.Count > 0 && dgGridViewVehicles["Vehicle_ID", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString().Trim() == vehiculo.UnitID.ToString())
                 {
                     // The global UnitID changes only for the selected vehicle, so it always names
                     // the vehicle the panel shows.
@@ -295,7 +295,7 @@ namespace SyraRen.NET
                 // This check is separate from the selection check above: row Indice is written
                 // whether or not it is selected, but only if its Vehicle_ID still matches the
                 // record.
-                if (dgGridViewVehicles["Vehicle_ID", Indice].Value.ToString() == vehiculo.UnitID.ToString())
+                if (dgGridViewVehicles["Vehicle_ID", Indice].Value.ToString().Trim() == vehiculo.UnitID.ToString())
                 {
                     // FVI packs twelve fields in this fixed order, each followed by "|", so the
                     // string ends with a separator. Anything that splits it relies on this order
