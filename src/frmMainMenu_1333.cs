@@ -57,8 +57,8 @@ namespace SyraRen.NET
     public partial class frmMainMenu : System.Windows.Forms.Form
     {
         /// <summary>
-        /// Handles the row at IndiceGeocoding and then calls itself for the next row, so a whole
-        /// pass is one synchronous chain of calls with one level per grid row. The shared index
+        /// Handles the row at IndiceGeocoding and then queues itself on the UI thread for the next
+        /// row, so each grid row runs as its own call. The shared index
         /// must start at 0 and the wait panel must be visible before the first call.
         /// </summary>
         private void ActualizarUbicacionReporteDetallado()
@@ -172,7 +172,7 @@ namespace SyraRen.NET
                     progressBarCreandoZonas.Value = dgGridViewVehicles.RowCount * 2 + IndiceGeocoding;
                     PorcentajeCreacionZonas = (progressBarCreandoZonas.Value * 100) / progressBarCreandoZonas.Maximum;
                     lblPorcentajeCreandoZonas.Text = PorcentajeCreacionZonas.ToString() + " %";
-                    // Forces a repaint, because the whole pass runs on the UI thread without
+                    // Forces a repaint, because each row runs on the UI thread without
                     // returning to the message loop.
                     picProgreso.Refresh();
                     // After the last row, the wait state is undone and the polling and animation
@@ -193,9 +193,8 @@ namespace SyraRen.NET
                     else
                     {
                         IndiceGeocoding = IndiceGeocoding + 1;
-                        // Moves to the next row. Control returns to the caller only after the last
-                        // row has finished.
-                        ActualizarUbicacionReporteDetallado();
+                        // Queues the next row on the UI thread; this call returns right away.
+                        BeginInvoke(new MethodInvoker(ActualizarUbicacionReporteDetallado));
                     }
                 }
                 else
@@ -217,7 +216,7 @@ namespace SyraRen.NET
                     else
                     {
                         IndiceGeocoding = IndiceGeocoding + 1;
-                        ActualizarUbicacionReporteDetallado();
+                        BeginInvoke(new MethodInvoker(ActualizarUbicacionReporteDetallado));
                     }
                 }
             }
@@ -246,7 +245,7 @@ namespace SyraRen.NET
                 else
                 {
                     IndiceGeocoding = IndiceGeocoding + 1;
-                    ActualizarUbicacionReporteDetallado();
+                    BeginInvoke(new MethodInvoker(ActualizarUbicacionReporteDetallado));
                 }
             }
         }
@@ -334,13 +333,13 @@ namespace SyraRen.NET
             // Sector 1 covers headings up to 22.5 and also those above 337.5, so due north and
             // headings just below 360 get the same icon.
             if (Valor < 22.5 || Valor == 22.5) Icono = Icono + "_1.png";
-            if (Valor > 22.5 && Valor < 67.6) Icono = Icono + "_2.png";
-            if (Valor > 67.5 && Valor < 112.6) Icono = Icono + "_3.png";
-            if (Valor > 112.5 && Valor < 157.6) Icono = Icono + "_4.png";
-            if (Valor > 157.5 && Valor < 202.6) Icono = Icono + "_5.png";
-            if (Valor > 202.5 && Valor < 247.6) Icono = Icono + "_6.png";
-            if (Valor > 247.5 && Valor < 292.6) Icono = Icono + "_7.png";
-            if (Valor > 292.5 && Valor < 337.6) Icono = Icono + "_8.png";
+            if (Valor > 22.5 && Valor <= 67.5) Icono = Icono + "_2.png";
+            if (Valor > 67.5 && Valor <= 112.5) Icono = Icono + "_3.png";
+            if (Valor > 112.5 && Valor <= 157.5) Icono = Icono + "_4.png";
+            if (Valor > 157.5 && Valor <= 202.5) Icono = Icono + "_5.png";
+            if (Valor > 202.5 && Valor <= 247.5) Icono = Icono + "_6.png";
+            if (Valor > 247.5 && Valor <= 292.5) Icono = Icono + "_7.png";
+            if (Valor > 292.5 && Valor <= 337.5) Icono = Icono + "_8.png";
             if (Valor > 337.5 && Valor < 361) Icono = Icono + "_1.png";
             return Icono;
         }
