@@ -43,8 +43,9 @@ namespace SyraRen.NET
                 }
 
                 frmHeatMap frmHeatMap = new frmHeatMap();
-                frmHeatMap.ShowDialog();
-                if (frmHeatMap.DialogResult == DialogResult.OK)
+                DialogResult resultadoHeatMap = frmHeatMap.ShowDialog();
+                frmHeatMap.Dispose();
+                if (resultadoHeatMap == DialogResult.OK)
                 {
 
                     objMT_API = MT_API.Instance;
