@@ -250,8 +250,8 @@ namespace SyraRen.NET
 
             if (dgGridViewVehicles.SelectedRows.Count == 0)
             {
-                VentanaConfigurarPreciosUrbanos.comNoEconomicosPrecioUrbano.SelectedIndex = 0;
-                VentanaConfigurarPreciosUrbanos.comUnitIDPrecioUrbano.SelectedIndex = 0;
+                VentanaConfigurarPreciosUrbanos.comNoEconomicosPrecioUrbano.SelectedIndex = VentanaConfigurarPreciosUrbanos.comNoEconomicosPrecioUrbano.Items.Count > 0 ? 0 : -1;
+                VentanaConfigurarPreciosUrbanos.comUnitIDPrecioUrbano.SelectedIndex = VentanaConfigurarPreciosUrbanos.comUnitIDPrecioUrbano.Items.Count > 0 ? 0 : -1;
             }
             else if (dgGridViewVehicles["ExpiroUnidad", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString() == "1")
             {
@@ -502,8 +502,8 @@ namespace SyraRen.NET
 
             if (dgGridViewVehicles.SelectedRows.Count == 0)
             {
-                VentanaConfigurarApagadoAutomatico.comNoEconomicosApagadoAutomatico.SelectedIndex = 0;
-                VentanaConfigurarApagadoAutomatico.comUnitIDApagadoAutomatico.SelectedIndex = 0;
+                VentanaConfigurarApagadoAutomatico.comNoEconomicosApagadoAutomatico.SelectedIndex = VentanaConfigurarApagadoAutomatico.comNoEconomicosApagadoAutomatico.Items.Count > 0 ? 0 : -1;
+                VentanaConfigurarApagadoAutomatico.comUnitIDApagadoAutomatico.SelectedIndex = VentanaConfigurarApagadoAutomatico.comUnitIDApagadoAutomatico.Items.Count > 0 ? 0 : -1;
             }
             else if (dgGridViewVehicles["ExpiroUnidad", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString() == "1")
             {
