@@ -328,8 +328,10 @@ namespace SyraRen.NET
 		/// </summary>
 		private void cmdEtiquetas_Click(object sender, EventArgs e)
 		{
-			frmShowLabels VentanaEtiquetas = new frmShowLabels();
-			VentanaEtiquetas.ShowDialog();
+			using (frmShowLabels VentanaEtiquetas = new frmShowLabels())
+			{
+				VentanaEtiquetas.ShowDialog();
+			}
 			executeScript("deleteAllHistory");
 			executeScript("deleteAllHistoryGrupo");
 			GraficarHistorial();

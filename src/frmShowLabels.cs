@@ -29,6 +29,10 @@ namespace SyraRen.NET
         /// </summary>
         private System.ComponentModel.IContainer components;
         /// <summary>
+        /// The icon Load reads from App.ico; Dispose releases it, as the form does not.
+        /// </summary>
+        private Icon appIcon;
+        /// <summary>
         /// Each event checkbox maps to exactly one boolean property of
         /// GlobalClass.configuracionEtiquetas. The mapping is written out in Load, in cmdOK_Click
         /// and in both branches of chkSeleccionarTodo_CheckedChanged, so a new event box must be
@@ -169,7 +173,8 @@ namespace SyraRen.NET
             // The icon is read from a file named App.ico in the program's folder. If it cannot be
             // opened, the Icon constructor throws and the captions and
             // check states below are not set.
-            this.Icon = new Icon(System.IO.Path.Combine(Application.StartupPath, "App.ico"));
+            appIcon = new Icon(System.IO.Path.Combine(Application.StartupPath, "App.ico"));
+            this.Icon = appIcon;
 
             // Captions come from TextosApp.Get by key; boxes not assigned here keep the text set
             // in InitializeComponent.
@@ -395,6 +400,11 @@ namespace SyraRen.NET
                 components.Dispose();
             }
             base.Dispose(disposing);
+            if (disposing && appIcon != null)
+            {
+                appIcon.Dispose();
+                appIcon = null;
+            }
         }
 
 
