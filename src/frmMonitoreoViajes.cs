@@ -203,6 +203,7 @@ namespace SyraRen.NET {
             ventanaComentarios.Text = dgGridViewViajes["ViajeID", dgGridViewViajes.SelectedCells[0].RowIndex].Value.ToString().Trim() + " - " + dgGridViewViajes["Descripcion", dgGridViewViajes.SelectedCells[0].RowIndex].Value.ToString().Trim();
             ventanaComentarios.lblAccion.Text = "Iniciar";
             ventanaComentarios.ShowDialog();
+            ventanaComentarios.Dispose();
             if (GlobalClass.ComentariosViajeResultado == "OK") {
 
                 // The request is logged before the connection check, so this line appears even
@@ -215,9 +216,11 @@ namespace SyraRen.NET {
                 strComando = strComando + dgGridViewViajes["ViajeID", dgGridViewViajes.SelectedCells[0].RowIndex].Value.ToString().Trim() + "|";
                 strComando = strComando + GlobalClass.ComentariosViaje + "|";
                 // CtlState 7 is the state the status timer shows as connected. In any other state
-                // the command is not written and no message is shown.
+                // the command is not written and the lost connection is reported.
                 if (objWinsock.CtlState == 7) {
                     objWinsock.SendData(strComando);
+                } else {
+                    Notificacion.MostrarError(this, TextosApp.Get("UI_CONEXION_PERDIDA"), null);
                 }
             }
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
@@ -361,6 +364,7 @@ namespace SyraRen.NET {
             ventanaComentarios.Text = dgGridViewViajes["ViajeID", dgGridViewViajes.SelectedCells[0].RowIndex].Value.ToString().Trim() + " - " + dgGridViewViajes["Descripcion", dgGridViewViajes.SelectedCells[0].RowIndex].Value.ToString().Trim();
             ventanaComentarios.lblAccion.Text = "Terminar";
             ventanaComentarios.ShowDialog();
+            ventanaComentarios.Dispose();
             if (GlobalClass.ComentariosViajeResultado == "OK") {
 
                 lblAcciones.Text = DateTime.Now.ToString() + ": " + TextosApp.Get("MONITOREOVIAJES_REQUESTING_TRIP_END");
@@ -436,6 +440,7 @@ namespace SyraRen.NET {
             VentanaAgregarGastoViaje.lblOrigen.Text = dgGridViewViajes["Origen", dgGridViewViajes.SelectedCells[0].RowIndex].Value.ToString().Trim();
             VentanaAgregarGastoViaje.lblDestino.Text = dgGridViewViajes["Destino", dgGridViewViajes.SelectedCells[0].RowIndex].Value.ToString().Trim();
             VentanaAgregarGastoViaje.ShowDialog();
+            VentanaAgregarGastoViaje.Dispose();
             if (GlobalClass.GlobalVariable2 == "OK") {
 
                 //Preparamos el comando para enviar 
@@ -444,6 +449,8 @@ namespace SyraRen.NET {
                 //Enviamos el comando
                 if (objWinsock.CtlState == 7) {
                     objWinsock.SendData(strComando);
+                } else {
+                    Notificacion.MostrarError(this, TextosApp.Get("UI_CONEXION_PERDIDA"), null);
                 }
             }
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
@@ -496,6 +503,7 @@ namespace SyraRen.NET {
                 }
             }
             VentanaEditarViaje.ShowDialog();
+            VentanaEditarViaje.Dispose();
             if (GlobalClass.GlobalVariable2 == "OK") {
 
                 //Preparamos el comando para enviar 
@@ -560,6 +568,7 @@ namespace SyraRen.NET {
             GlobalClass.PausarSolicitudes = true;
             frmImportarViajes ventanaimportar = new frmImportarViajes();
             ventanaimportar.ShowDialog();
+            ventanaimportar.Dispose();
             GlobalClass.PausarSolicitudes = false;
             timerViajes_Tick(null, null);
         }
@@ -636,6 +645,7 @@ namespace SyraRen.NET {
                 dgGridViewViajes["ViajeID", dgGridViewViajes.SelectedCells[0].RowIndex].Value.ToString().Trim() + "&scs=" +
                 Usuario.scs;
             ventanashare.ShowDialog();
+            ventanashare.Dispose();
         }
     }
 }
