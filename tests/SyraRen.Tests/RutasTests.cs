@@ -761,6 +761,10 @@ namespace SyraRen.Tests
                     }
                     string[] porUnidad = visibles();
                     string etiqueta = Control<Label>(monitor, "lblNoRegistros").Text;
+                    // The trip of unit 101 is also not started: hidden by both filters, counted once.
+                    Control<CheckBox>(monitor, "chkSinIniciar").Checked = false;
+                    string etiquetaDosFiltros = Control<Label>(monitor, "lblNoRegistros").Text;
+                    Control<CheckBox>(monitor, "chkSinIniciar").Checked = true;
                     GlobalClass.UnidadesFiltradas.Clear();
 
                     Control<CheckBox>(monitor, "chkCancelado").Checked = false;
@@ -773,6 +777,7 @@ namespace SyraRen.Tests
 
                     Assert.Equal(new[] { "102-A" }, porUnidad);
                     Assert.Equal("1 viajes", etiqueta);
+                    Assert.Equal("1 viajes", etiquetaDosFiltros);
                     Assert.Equal(new[] { ViajeDemo }, sinCancelados);
                     Assert.Equal(new[] { ViajeDemo }, visibles());
                 }
@@ -1086,6 +1091,10 @@ namespace SyraRen.Tests
                     monitor.dgGridViewViajes.Columns["Descripcion"].Width = 321;
                     monitor.objWinsock.Close();
                     monitor.Close();
+                    // A layout saved by another version may name a column this grid lacks.
+                    List<ConfiguracionListado> guardado = Newtonsoft.Json.JsonConvert.DeserializeObject<List<ConfiguracionListado>>(File.ReadAllText(archivo));
+                    guardado.Insert(0, new ConfiguracionListado { Nombre = "ColumnaRetirada", Encabezado = "", Ancho = 80, Visible = true, Orden = 0 });
+                    File.WriteAllText(archivo, Newtonsoft.Json.JsonConvert.SerializeObject(guardado, Newtonsoft.Json.Formatting.Indented));
 
                     prueba.Click("cmdViajes_Click");
                     frmMonitoreoViajes otro = prueba.Campo<frmMonitoreoViajes>("VentanaMonitoreoViajes");

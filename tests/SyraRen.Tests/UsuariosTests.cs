@@ -722,6 +722,24 @@ namespace SyraRen.Tests
                 Assert.Equal("APU|demo|demo2024|102|12.5|9|", Comandos(prueba, "APU|").Single());
                 Assert.Equal(new[] { "OPU|102", "OPU|102" }, Comandos(prueba, "OPU|"));
                 Assert.Equal("12.5 9", despues);
+
+                // With no active unit and no selected row the dialog still opens, its lists empty.
+                DatosFlota datos = prueba.Servidor.Servidor.Datos;
+                lock (datos.Bloqueo)
+                {
+                    datos.Unidades.ForEach(u => u.Enabled = "0");
+                }
+                prueba.Llamar("EnviarRDR");
+                MenuDePrueba.Esperar(() => prueba.Menu.dgGridViewVehicles.Rows.Cast<DataGridViewRow>().All(r => Convert.ToString(r.Cells["ExpiroUnidad"].Value) == "0"));
+                prueba.Menu.dgGridViewVehicles.ClearSelection();
+                int? enLista = null;
+                AlAbrir<frmConfigurarPreciosUrbanos>(f =>
+                {
+                    enLista = f.comUnitIDPrecioUrbano.Items.Count;
+                    f.Close();
+                });
+                prueba.Click("cmdConfiguracionPreciosUrbanos_Click");
+                Assert.Equal(0, enLista);
             }
         }
 
@@ -743,6 +761,14 @@ namespace SyraRen.Tests
                     DataGridView lista = tickets.dgGridViewTickets;
                     MenuDePrueba.Esperar(() => lista.RowCount == 1);
                     Assert.Equal("T-1001 101 ECO-101", lista["NoTicket", 0].Value + " " + lista["UnitID", 0].Value + " " + lista["NoEconomico", 0].Value);
+
+                    // A second list click while the first list is loading shows each ticket once.
+                    tickets.cmdListarTickets.PerformClick();
+                    tickets.cmdListarTickets.PerformClick();
+                    MenuDePrueba.Esperar(() => !Campo<PictureBox>(tickets, "picTickets").Visible);
+                    DateTime fin = DateTime.Now.AddSeconds(1);
+                    MenuDePrueba.Esperar(() => DateTime.Now > fin);
+                    Assert.Equal(1, lista.RowCount);
 
                     object[] unidades = null;
                     AlAbrir<frmAgregarTicket>(a =>

@@ -749,6 +749,28 @@ namespace SyraRen.Tests
                 Assert.Contains("AZB|103|Norte|demo|demo2024", prueba.Servidor.Servidor.ComandosRecibidos);
                 Assert.Equal("Norte", unidades["Base", fila].Value);
 
+                // Assign with no zone row selected does nothing: the dialog stays open and the
+                // unit keeps its base.
+                bool abierta = false;
+                using (AlAbrir<frmZonaBase>(d =>
+                {
+                    try
+                    {
+                        d.dgGridViewZonas.ClearSelection();
+                        d.cmdOK.PerformClick();
+                        abierta = d.Visible;
+                    }
+                    finally
+                    {
+                        d.Close();
+                    }
+                }))
+                {
+                    prueba.Click("mnuAsignarZonaBase_Click");
+                }
+                Assert.True(abierta);
+                Assert.Equal("Norte", unidades["Base", fila].Value);
+
                 prueba.Click("mnuRemoverDeZonaBase_Click");
                 MenuDePrueba.Esperar(() => prueba.Servidor.Servidor.Datos.Unidad("103").Base == "");
                 Assert.Contains("AZB|103||demo|demo2024", prueba.Servidor.Servidor.ComandosRecibidos);
