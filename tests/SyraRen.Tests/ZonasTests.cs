@@ -848,7 +848,8 @@ namespace SyraRen.Tests
                     Assert.Equal("Clientes", d.dgGridViewGeoCercas["Grupo", Fila(d.dgGridViewGeoCercas, "GeoCerca", "Cliente Centro")].Value);
 
                     Control<Button>(d, "cmdAgregarGrupo").PerformClick();
-                    MenuDePrueba.Esperar(() => Fila(grupos, "NombreGrupo", "Rutas del Norte") != -1, 20000);
+                    // The row is added before the buttons are enabled again; a click on a disabled button does nothing.
+                    MenuDePrueba.Esperar(() => Fila(grupos, "NombreGrupo", "Rutas del Norte") != -1 && Control<Button>(d, "cmdAsignarUsuarios").Enabled, 20000);
                     // The window reads the zone and group back out of the AGG it sent.
                     Assert.Equal("Rutas del Norte", d.dgGridViewGeoCercas["Grupo", Fila(d.dgGridViewGeoCercas, "GeoCerca", largo)].Value);
                     Assert.Equal("Rutas del Norte", datos.Zona(largo).GrupoGeoCercas);
