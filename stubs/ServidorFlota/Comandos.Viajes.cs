@@ -2,7 +2,7 @@
  * Stand-in of the fleet server (a server that commands GPS devices), for running and testing the
  * client on this machine: monitored trips (frmMonitoreoViajes, frmImportarViajes). RTC creates a
  * trip from its fixed-width record, ACV adds a checkpoint, RTI lists the trips of the asked days
- * in the fixed-width record ActualizarRegistroViaje (frmMonitoreoViajes.2.cs) reads, TSR starts a
+ * in the fixed-width record ActualizarRegistroViaje (frmMonitoreoViajes.RegistroViaje.cs) reads, TSR starts a
  * trip, TER ends it, TDR deletes it. Status codes: 01 not started, 02 on time, 03 late, 04
  * arrived, 05 stopped and 06 cancelled (UTM| events, Comandos.MonitoreoViajes.cs). The
  * travelled distance and fuel are the unit's odometer and fuel now (or at arrival) less their
