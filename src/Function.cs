@@ -54,7 +54,7 @@ namespace SyraRen.NET
 
         #region Sensores y equipo
 
-        // Analog-input codes as the unit panels read them (frmMainMenu.9.cs, .11.cs, .8.cs): the
+        // Analog-input codes as the unit panels read them (frmMainMenu.PanelControl.cs, .DetalleHistorial.cs, .VentanasMapa.cs): the
         // literal checks for inputs 2 and 3 show the fuel panel for '0', '2' and '3', then '3'
         // switches it to battery, and a temperature code overrides both; the simulator captions
         // '1', '2' and '7' as temperature.
@@ -236,7 +236,7 @@ namespace SyraRen.NET
 
         /// <summary>
         /// Description of a report's reason code, in the words of the history filter
-        /// (frmMainMenu.30.cs) and of the panels (36 towed, 19 and 20 immobilizer). A code with no
+        /// (frmMainMenu.Puertas.cs) and of the panels (36 towed, 19 and 20 immobilizer). A code with no
         /// meaning there gives "", which the history map treats as "no event".
         /// </summary>
         public static string GetEventDescription(int evento)

@@ -254,7 +254,7 @@ namespace SyraRen.NET
                         }
                     }
                     // A plant not yet in the grid is appended at the end; the grid is emptied
-                    // before each live or history request (frmMainMenu.34.2.cs).
+                    // before each live or history request (frmMainMenu.DashboardCementera.cs).
                     if (!Encontrado)
                     {
                         dgGridViewEstadisticas.Rows.Add();

@@ -1,5 +1,5 @@
 /*
- * Login dialog, shown by ValidateUser (frmMainMenu.3.cs) before the session starts. It offers the
+ * Login dialog, shown by ValidateUser (frmMainMenu.Sesion.cs) before the session starts. It offers the
  * servers and ports that settings.json lists (Clases/ArchivoConfiguracion, which migrates the
  * older settings.cfg) and asks the chosen server to validate the user over a one-shot connection
  * (Clases/ClienteSocket): "VUS" + user(10) + password(10), right-aligned like the other

@@ -2,7 +2,7 @@
  * Stand-in of the fleet server (a server that commands GPS devices), for running and testing the
  * client on this machine: the pages of the web dashboards, /gpsdesktop/<page>/<version>/<user>/
  * <password>/<scs>, each segment after the page as Function.EncryptV1Hex gives it (the UTF-8
- * bytes in hex). Of these it serves the event logs of the Tools menu (frmMainMenu.49.cs),
+ * bytes in hex). Of these it serves the event logs of the Tools menu (frmMainMenu.PaginasWeb.cs),
  * registroskyangel and registrowidetech: the events of the user's units sent to that outside
  * service, newest first, as an HTML table. Any other page is answered 404.
  */

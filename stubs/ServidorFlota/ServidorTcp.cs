@@ -65,7 +65,7 @@ namespace ServidorFlota
 
         /// <summary>
         /// What the server answers a user it does not recognise. (The real server's closing text,
-        /// which the client counts in frmMainMenu.14.cs, names the maker's product; this stand-in
+        /// which the client counts in frmMainMenu.ReportesHTML.cs, names the maker's product; this stand-in
         /// does not repeat it.)
         /// </summary>
         public const string Expulsion = "Closing connection ...Please restart the Client";

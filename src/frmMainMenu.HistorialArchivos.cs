@@ -345,7 +345,7 @@ namespace SyraRen.NET {
 						VentanaDetallesHistorial.lblVelocidadAlta.Text = Math.Round(VelocidadAltaRDH, 2) + " Km/h";
 					}
 					// Cleared once the file's summary has run, so later replies that end in "@"
-					// do not add the last stretch again (frmMainMenu.14.cs).
+					// do not add the last stretch again (frmMainMenu.ReportesHTML.cs).
 					FechaTerminoRDH = "";
 				}
 	
