@@ -542,9 +542,9 @@ namespace SyraRen.NET
 						VentanaDashboardHistorial.lblLitrosTanque1.Text = double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["ActualGasHistorial", VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index].Value.ToString()).ToString() + " Lts";
 						VentanaDashboardHistorial.lblLitrosTanque2.Text = double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["ActualGasHistorial2", VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index].Value.ToString()).ToString() + " Lts";
 						VentanaDashboardHistorial.lblLitrosTanque3.Text = double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["ActualGasHistorial3", VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index].Value.ToString()).ToString() + " Lts";
-						((PointerBase)VentanaDashboardHistorial.gaugeContainerTermometro1.LinearGauges["Default"].Pointers["Default"]).Value = double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["ActualGasHistorial", VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index].Value.ToString());
-						((PointerBase)VentanaDashboardHistorial.gaugeContainerTermometro2.LinearGauges["Default"].Pointers["Default"]).Value = double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["ActualGasHistorial2", VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index].Value.ToString());
-						((PointerBase)VentanaDashboardHistorial.gaugeContainerTermometro3.LinearGauges["Default"].Pointers["Default"]).Value = double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["ActualGasHistorial3", VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index].Value.ToString());
+						VentanaDashboardHistorial.gaugeContainerTermometro1.LinearGauges["Default"].Pointers["Default"].Value = double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["ActualGasHistorial", VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index].Value.ToString());
+						VentanaDashboardHistorial.gaugeContainerTermometro2.LinearGauges["Default"].Pointers["Default"].Value = double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["ActualGasHistorial2", VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index].Value.ToString());
+						VentanaDashboardHistorial.gaugeContainerTermometro3.LinearGauges["Default"].Pointers["Default"].Value = double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["ActualGasHistorial3", VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index].Value.ToString());
 						// The thermometer pointers above receive the raw readings. The labels here
 						// round to two decimals and add Fahrenheit as 1.8 × C + 32, and the
 						// Fahrenheit value is not rounded. For example, 25 gives "25 C / 77 F" and
@@ -664,11 +664,11 @@ namespace SyraRen.NET
 						try
 						{
 							myPane = VentanaDashboardHistorial.objGraficaGeneral.GraphPane;
-							((List<GraphObj>)myPane.GraphObjList).Clear();
+							myPane.GraphObjList.Clear();
 							LineaValorActual = new LineObj(Color.Red, VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index + 1, myPane.YAxis.Scale.Min, VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index + 1, myPane.YAxis.Scale.Max);
 							LineaValorActual.Line.Style = DashStyle.Dash;
 							LineaValorActual.Line.Width = 1f;
-							((List<GraphObj>)myPane.GraphObjList).Add(LineaValorActual);
+							myPane.GraphObjList.Add(LineaValorActual);
 							VentanaDashboardHistorial.objGraficaGeneral.Refresh();
 						}
 						catch
