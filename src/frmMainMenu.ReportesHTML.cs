@@ -52,7 +52,7 @@ namespace SyraRen.NET
         if (DataSocket.ToString().StartsWith("RDR") || DataSocket.ToString().StartsWith("FVI") || DataSocket.ToString().StartsWith("FWD") || DataSocket.ToString().StartsWith("FWA") || DataSocket.ToString().StartsWith("RTI") || DataSocket.ToString().StartsWith("RDH") || DataSocket.ToString().StartsWith("RAL|") || DataSocket.ToString().StartsWith("RDL|") || DataSocket.ToString().StartsWith("RGI|")  || DataSocket.ToString().StartsWith("DUP|") || DataSocket.ToString().StartsWith("RHD")) {
             // For these prefixes a "$" is put between the leftover tail and the new data rather
             // than joining them directly. Every other chunk is appended straight onto the tail.
-            Paquete = (string)(RestoCadena + "$" + DataSocket.ToString());
+            Paquete = RestoCadena + "$" + DataSocket.ToString();
 
         }
         else
@@ -92,7 +92,7 @@ namespace SyraRen.NET
 		if (StrPaquetes[StrPaquetes.Length-1] != "@") {
 			// The tail is kept and never processed in this call, because the loop below stops at
 			// Length - 2. It is prefixed to the next arrival instead.
-			RestoCadena = (string)(StrPaquetes[StrPaquetes.Length-1]);
+			RestoCadena = StrPaquetes[StrPaquetes.Length-1];
 		}
 		else {
 			RestoCadena = "";
@@ -979,7 +979,7 @@ namespace SyraRen.NET
                     {
                         // double.Parse uses the current culture, so a value written with a
                         // different decimal separator than the machine's can fail or be misread.
-                        local_StreamWriter.WriteLine("<TD>" + System.Math.Round(double.Parse(strDatosArray[6]) / (double)1.609344, 2).ToString() + "</TD>");
+                        local_StreamWriter.WriteLine("<TD>" + System.Math.Round(double.Parse(strDatosArray[6]) / 1.609344, 2).ToString() + "</TD>");
                     }
 
                     // By default the driver is NombreChofer. A non-empty FVI value overrides it
