@@ -49,7 +49,7 @@ namespace SyraRen.NET
             strComando = strComando + DateTime.Now.Month.ToString().PadLeft(2, '0') + "/";
             strComando = strComando + DateTime.Now.Day.ToString().PadLeft(2, '0') + "/";
             strComando = strComando + DateTime.Now.Year + "|";
-            if ((int)objWinsock.CtlState == 7)
+            if (objWinsock.CtlState == 7)
             {
                 objWinsock.SendData(strComando);
                 UltimoEDU = DateTime.Now;
@@ -70,7 +70,7 @@ namespace SyraRen.NET
             strComando = strComando + VentanaDashboardCementera.txtFechaTermino.Value.Month.ToString().PadLeft(2, '0') + "/";
             strComando = strComando + VentanaDashboardCementera.txtFechaTermino.Value.Day.ToString().PadLeft(2, '0') + "/";
             strComando = strComando + VentanaDashboardCementera.txtFechaTermino.Value.Year + "|";
-            if ((int)objWinsock.CtlState == 7)
+            if (objWinsock.CtlState == 7)
             {
                 objWinsock.SendData(strComando);
                 UltimoEDU = DateTime.Now;
@@ -195,7 +195,7 @@ namespace SyraRen.NET
                 strComando = "ATS|";
                 strComando = strComando + VentanaSolicitudesTaxi.dgGridViewSolicitudes["IdSolicitud", VentanaSolicitudesTaxi.dgGridViewSolicitudes.SelectedCells[0].RowIndex].Value.ToString() + "|";
                 strComando = strComando + GlobalClass.GlobalVariable1 + "|";
-                if ((int)objWinsock.CtlState == 7)
+                if (objWinsock.CtlState == 7)
                     objWinsock.SendData(strComando);
             }
         }
@@ -284,7 +284,7 @@ namespace SyraRen.NET
                 strComando += "|";
             else
                 strComando = strComando + VentanaConfiguracionTaxis.comSector.Text + "|";
-            if ((int)objWinsock.CtlState == 7)
+            if (objWinsock.CtlState == 7)
                 objWinsock.SendData(strComando);
             else
                 MessageBox.Show("Error al cargar los precios del Sector, favor de intentar nuevamente", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
