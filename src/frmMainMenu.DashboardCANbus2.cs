@@ -1293,7 +1293,7 @@ namespace SyraRen.NET
             VentanaCANbusDashboard2.lblTotalTimeIDLE.ForeColor = Color.Gray;
             VentanaCANbusDashboard2.panelTotalTimeIDLE.BackColor = Color.FromArgb(64, 64, 64);
             // CoolantLevel
-            GaugeCoolantLevel((double)100.0, 100, "N/A");
+            GaugeCoolantLevel(100.0, 100, "N/A");
             VentanaCANbusDashboard2.lblCoolantLevel.Text = "N/A";
             VentanaCANbusDashboard2.lblCoolantLevel.ForeColor = Color.Gray;
             VentanaCANbusDashboard2.panelCoolantLevel.BackColor = Color.FromArgb(64, 64, 64);
@@ -1305,12 +1305,12 @@ namespace SyraRen.NET
             // resets to full. The two gauges have different idle positions.
             VentanaCANbusDashboard2.gaugeCoolantTemperature.LinearGauges[0].Pointers[0].Value = 0.0;
             // TransmissionLiquidLevel
-            GaugeTransmissionLiquidLevel((double)100.0, 100, "N/A");
+            GaugeTransmissionLiquidLevel(100.0, 100, "N/A");
             VentanaCANbusDashboard2.lblTransmissionLiquidLevel.Text = "N/A";
             VentanaCANbusDashboard2.lblTransmissionLiquidLevel.ForeColor = Color.Gray;
             VentanaCANbusDashboard2.panelTransmissionLiquidLevel.BackColor = Color.FromArgb(64, 64, 64);
             // EngineOilLevel
-            GaugeEngineOilLevel((double)100.0, 100, "N/A");
+            GaugeEngineOilLevel(100.0, 100, "N/A");
             VentanaCANbusDashboard2.lblNivelAceite.Text = "N/A";
             VentanaCANbusDashboard2.lblNivelAceite.ForeColor = Color.Gray;
             VentanaCANbusDashboard2.panelNivelAceite.BackColor = Color.FromArgb(64, 64, 64);
@@ -1323,7 +1323,7 @@ namespace SyraRen.NET
             VentanaCANbusDashboard2.lblEngineTorque.ForeColor = Color.Gray;
             VentanaCANbusDashboard2.panelEngineTorque.BackColor = Color.FromArgb(64, 64, 64);
             // ComputerFuelLevel
-            GaugeComputerFuelLevel((double)100.0, 100, "N/A");
+            GaugeComputerFuelLevel(100.0, 100, "N/A");
             VentanaCANbusDashboard2.lblComputerFuelLevel.Text = "N/A";
             VentanaCANbusDashboard2.lblComputerFuelLevel.ForeColor = Color.Gray;
             VentanaCANbusDashboard2.panelComputerFuelLevel.BackColor = Color.FromArgb(64, 64, 64);
