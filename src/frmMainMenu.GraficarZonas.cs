@@ -26,17 +26,15 @@ namespace SyraRen.NET
 				{
 					object argparams24 = (double.Parse(dgGridViewZonas["Latitud1", dgGridViewZonas.SelectedRows[0].Index].Value.ToString()) - double.Parse(dgGridViewZonas["Latitud2", dgGridViewZonas.SelectedRows[0].Index].Value.ToString())) / 2.0d + double.Parse(dgGridViewZonas["Latitud2", dgGridViewZonas.SelectedRows[0].Index].Value.ToString());
 					object argparams25 = (double.Parse(dgGridViewZonas["Longitud1", dgGridViewZonas.SelectedRows[0].Index].Value.ToString()) - double.Parse(dgGridViewZonas["Longitud2", dgGridViewZonas.SelectedRows[0].Index].Value.ToString())) / 2.0d + double.Parse(dgGridViewZonas["Longitud2", dgGridViewZonas.SelectedRows[0].Index].Value.ToString());
-					object argparams26 = 0;
 					
-					executeScript("setCenterAndZoom", argparams24, argparams25, argparams26);
+					executeScript("setCenterAndZoom", argparams24, argparams25, 0);
 				}
 				if (dgGridViewZonas["ZonaShape", dgGridViewZonas.SelectedRows[0].Index].Value.ToString() == "01" || dgGridViewZonas["ZonaShape", dgGridViewZonas.SelectedRows[0].Index].Value.ToString() == "03" || dgGridViewZonas["ZonaShape", dgGridViewZonas.SelectedRows[0].Index].Value.ToString() == "04")
 				{
 					object argparams27 = double.Parse(dgGridViewZonas["Latitud1", dgGridViewZonas.SelectedRows[0].Index].Value.ToString());
 					object argparams28 = double.Parse(dgGridViewZonas["Longitud1", dgGridViewZonas.SelectedRows[0].Index].Value.ToString());
-					object argparams29 = 0;
 					
-					executeScript("setCenterAndZoom", argparams27, argparams28, argparams29);
+					executeScript("setCenterAndZoom", argparams27, argparams28, 0);
 				}
 				
 			}
@@ -646,17 +644,15 @@ namespace SyraRen.NET
 				{
 					object argparams3 = (double.Parse(dgGridViewZonas["Latitud1", dgGridViewZonas.SelectedRows[0].Index].Value.ToString()) - double.Parse(dgGridViewZonas["Latitud2", dgGridViewZonas.SelectedRows[0].Index].Value.ToString())) / 2.0d + double.Parse(dgGridViewZonas["Latitud2", dgGridViewZonas.SelectedRows[0].Index].Value.ToString());
 					object argparams2 = (double.Parse(dgGridViewZonas["Longitud1", dgGridViewZonas.SelectedRows[0].Index].Value.ToString()) - double.Parse(dgGridViewZonas["Longitud2", dgGridViewZonas.SelectedRows[0].Index].Value.ToString())) / 2.0d + double.Parse(dgGridViewZonas["Longitud2", dgGridViewZonas.SelectedRows[0].Index].Value.ToString());
-					object argparams1 = 0;
 					
-					executeScript("setCenterAndZoom", argparams3, argparams2, argparams1);
+					executeScript("setCenterAndZoom", argparams3, argparams2, 0);
 				}
 				if (dgGridViewZonas["ZonaShape", dgGridViewZonas.SelectedRows[0].Index].Value.ToString() == "01" || dgGridViewZonas["ZonaShape", dgGridViewZonas.SelectedRows[0].Index].Value.ToString() == "03" || dgGridViewZonas["ZonaShape", dgGridViewZonas.SelectedRows[0].Index].Value.ToString() == "04")
 				{
 					object argparams5 = double.Parse(dgGridViewZonas["Latitud1", dgGridViewZonas.SelectedRows[0].Index].Value.ToString());
 					object argparams4 = double.Parse(dgGridViewZonas["Longitud1", dgGridViewZonas.SelectedRows[0].Index].Value.ToString());
-					object argparams3 = 0;
 					
-					executeScript("setCenterAndZoom", argparams5, argparams4, argparams3);
+					executeScript("setCenterAndZoom", argparams5, argparams4, 0);
 				}
 
 				bool blnMostrarSegmentos = false;
