@@ -11,8 +11,7 @@ namespace SyraRen.NET
                 VentanaDetallesHistorial.dgGridViewDetallado.Rows[i].Visible = true;
             }
 
-            string sw = VentanaDetallesHistorial.comFiltroHistorial.Text;
-            switch (sw)
+            switch (VentanaDetallesHistorial.comFiltroHistorial.Text)
             {
                 case "In Yard":
                     for (int i2 = 0; i2 <= VentanaDetallesHistorial.dgGridViewDetallado.RowCount - 1; i2++)
