@@ -352,7 +352,7 @@ namespace SyraRen.NET
                                     // Non-Spanish display converts kilometres to miles. For
                                     // example, 161 km / 1.609344 is about 100.04, shown as "100
                                     // Miles".
-                                    txtDistanciaTotal.Text = Math.Round(Convert.ToDouble(vDistancia) / 1.609344, 0).ToString();
+                                    txtDistanciaTotal.Text = Math.Round(Convert.ToDouble(vDistancia) / UnidadesMedida.KmPorMilla, 0).ToString();
                                     txtDistanciaTotal.Text = txtDistanciaTotal.Text + " Miles";
                                 }
 
