@@ -384,7 +384,7 @@ namespace SyraRen.NET
 								// rounded to 2 decimals; 100 km/h becomes 62.14 mph. double.Parse
 								// uses the current culture, so the grid's decimal separator must
 								// match it.
-								googleearth.WriteLine("<description>Speed: " + Math.Round(double.Parse(dgGridViewDetallado["Speed", i].Value.ToString()) / 1.609344, 2).ToString() + "mph");
+								googleearth.WriteLine("<description>Speed: " + Math.Round(double.Parse(dgGridViewDetallado["Speed", i].Value.ToString()) / SyraRen.NET.Clases.UnidadesMedida.KmPorMilla, 2).ToString() + "mph");
 							}
 							else {
 								googleearth.WriteLine("<description>Speed: " + dgGridViewDetallado["Speed", i].Value.ToString() + "km/h");
@@ -412,7 +412,7 @@ namespace SyraRen.NET
 							googleearth.WriteLine("<Placemark>");
 							googleearth.WriteLine("<name>" + dgGridViewDetallado["Time", i].Value.ToString() + "</name>");
 							if (GlobalClass.Idioma == "English") {
-								googleearth.WriteLine("<description>Speed: " + Math.Round(double.Parse(dgGridViewDetallado["Speed", i].Value.ToString()) / 1.609344, 2).ToString() + "mph");
+								googleearth.WriteLine("<description>Speed: " + Math.Round(double.Parse(dgGridViewDetallado["Speed", i].Value.ToString()) / SyraRen.NET.Clases.UnidadesMedida.KmPorMilla, 2).ToString() + "mph");
 							}
 							else {
 								googleearth.WriteLine("<description>Speed: " + dgGridViewDetallado["Speed", i].Value.ToString() + "km/h");
