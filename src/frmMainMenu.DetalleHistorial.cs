@@ -398,7 +398,7 @@ namespace SyraRen.NET
 					// shows as 2.
 					if (GlobalClass.Idioma == "English")
 					{
-						lblOdometro_Panel.Text = Math.Round(double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["Odometer", VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index].Value.ToString()) / 1.609344, 0).ToString() + " mi";
+						lblOdometro_Panel.Text = Math.Round(double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["Odometer", VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index].Value.ToString()) / UnidadesMedida.KmPorMilla, 0).ToString() + " mi";
 					}
 					else
 					{
@@ -407,7 +407,7 @@ namespace SyraRen.NET
 					// Speed always appears both in km/h and in mph, each rounded to whole units.
 					// For example, 80 gives "80\nkm/h" and "50\nmph", since 80 / 1.609344 ≈ 49.71.
 					lblVelocidad_Panel.Text = Math.Round(double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["Speed", VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index].Value.ToString()), 0).ToString() + "\nkm/h";
-					lblVelocidadMPH_Panel.Text = Math.Round(double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["Speed", VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index].Value.ToString()) / 1.609344, 0).ToString() + "\nmph";
+					lblVelocidadMPH_Panel.Text = Math.Round(double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["Speed", VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index].Value.ToString()) / UnidadesMedida.KmPorMilla, 0).ToString() + "\nmph";
 					// Chooses which sensor-1 panel is visible from AnalogInputHistorial: "2" or a
 					// fuel-sensor value shows fuel, a temperature-sensor value shows temperature,
 					// and "3" shows battery. The checks run one after another, so the last match
@@ -650,7 +650,7 @@ namespace SyraRen.NET
 						// text. For example, 80 km/h gives "49.71 MPH" or "80 Km/h".
 						if (GlobalClass.Idioma == "English")
 						{
-							VentanaDashboardHistorial.lblVelocidadActual.Text = Math.Round(double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["Speed", VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index].Value.ToString()) / 1.609344, 2).ToString() + " MPH";
+							VentanaDashboardHistorial.lblVelocidadActual.Text = Math.Round(double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["Speed", VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index].Value.ToString()) / UnidadesMedida.KmPorMilla, 2).ToString() + " MPH";
 						}
 						else
 						{
