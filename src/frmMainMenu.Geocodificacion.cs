@@ -190,7 +190,7 @@ namespace SyraRen.NET
                     // value minus the first.
                     CombustibleTotalRDH = double.Parse(this.VentanaDetallesHistorial.dgGridViewDetallado["ConsumoCombustibleTotal", this.VentanaDetallesHistorial.dgGridViewDetallado.RowCount - 1].Value.ToString()) - double.Parse(this.VentanaDetallesHistorial.dgGridViewDetallado["ConsumoCombustibleTotal", 0].Value.ToString());
                     if (GlobalClass.Idioma == "English")
-                        this.VentanaDashboardHistorial.lblRecorrido.Text = Math.Round((DistanciaTotalRDH / 1.609344), 2).ToString() + " miles";
+                        this.VentanaDashboardHistorial.lblRecorrido.Text = Math.Round((DistanciaTotalRDH / UnidadesMedida.KmPorMilla), 2).ToString() + " miles";
                     else
                         this.VentanaDashboardHistorial.lblRecorrido.Text = Math.Round(DistanciaTotalRDH, 2).ToString() + " Km";
                     // These two labels live on the details window rather than the dashboard and
@@ -215,13 +215,13 @@ namespace SyraRen.NET
                     else
                     {
                         if (GlobalClass.Idioma == "English")
-                            this.VentanaDashboardHistorial.lblVelocidadPromedio.Text = Math.Round((VelocidadPromedioRDH / NoRegistrosVelocidad) / 1.609344, 2).ToString() + " MPH";
+                            this.VentanaDashboardHistorial.lblVelocidadPromedio.Text = Math.Round((VelocidadPromedioRDH / NoRegistrosVelocidad) / UnidadesMedida.KmPorMilla, 2).ToString() + " MPH";
                         else
                             this.VentanaDashboardHistorial.lblVelocidadPromedio.Text = Math.Round(VelocidadPromedioRDH / NoRegistrosVelocidad, 2).ToString() + " Km/h";
                     }
 
                     if (GlobalClass.Idioma == "English")
-                        this.VentanaDashboardHistorial.lblVelocidadAlta.Text = Math.Round((VelocidadAltaRDH / 1.609344), 2).ToString() + " MPH";
+                        this.VentanaDashboardHistorial.lblVelocidadAlta.Text = Math.Round((VelocidadAltaRDH / UnidadesMedida.KmPorMilla), 2).ToString() + " MPH";
                     else
                         this.VentanaDashboardHistorial.lblVelocidadAlta.Text = Math.Round(VelocidadAltaRDH, 2).ToString() + " Km/h";
                 }
