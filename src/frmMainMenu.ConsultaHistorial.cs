@@ -514,7 +514,7 @@ namespace SyraRen.NET
 			}
 			else
 			{
-				lblDistanciaLastIgnition.Text = num / 1.609344 + " miles";
+				lblDistanciaLastIgnition.Text = num / UnidadesMedida.KmPorMilla + " miles";
 			}
 			if (strIgnicionUltimaIgnicion == "1")
 			{
@@ -535,7 +535,7 @@ namespace SyraRen.NET
 				}
 				else
 				{
-					lblVelocidadPromedio.Text = Math.Round(num / 1.609344 / span.TotalHours, 2) + " mph";
+					lblVelocidadPromedio.Text = Math.Round(num / UnidadesMedida.KmPorMilla / span.TotalHours, 2) + " mph";
 				}
 				lblVelocidadPromedio.Text = lblVelocidadPromedio.Text.Replace("NaN", "0");
 			}
