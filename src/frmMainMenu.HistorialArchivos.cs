@@ -166,7 +166,7 @@ namespace SyraRen.NET {
 									// The odometer difference in km is divided by 1.609344 to get
 									// miles. For example, 16.09344 km becomes 10 miles. Both
 									// branches round to 2 places.
-									VentanaDetallesHistorial.dgGridViewHistorial["Distancia", VentanaDetallesHistorial.dgGridViewHistorial.RowCount-1].Value = Math.Round((Double.Parse(strHistorialArchivo[5].Trim()) - Double.Parse(OdometroInicialRDH))/1.609344,2).ToString() + " miles";
+									VentanaDetallesHistorial.dgGridViewHistorial["Distancia", VentanaDetallesHistorial.dgGridViewHistorial.RowCount-1].Value = Math.Round((Double.Parse(strHistorialArchivo[5].Trim()) - Double.Parse(OdometroInicialRDH))/SyraRen.NET.Clases.UnidadesMedida.KmPorMilla,2).ToString() + " miles";
 								}else{
 									VentanaDetallesHistorial.dgGridViewHistorial["Distancia", VentanaDetallesHistorial.dgGridViewHistorial.RowCount-1].Value = Math.Round(Double.Parse(strHistorialArchivo[5].Trim()) - Double.Parse(OdometroInicialRDH),2) + " Km";
 								}
@@ -289,7 +289,7 @@ namespace SyraRen.NET {
 					VentanaDetallesHistorial.dgGridViewHistorial["Start", VentanaDetallesHistorial.dgGridViewHistorial.RowCount-1].Value = FechaInicioRDH;
 					VentanaDetallesHistorial.dgGridViewHistorial["Stop", VentanaDetallesHistorial.dgGridViewHistorial.RowCount-1].Value = FechaTerminoRDH;
 					if(GlobalClass.Idioma == "English") {
-						VentanaDetallesHistorial.dgGridViewHistorial["Distancia", VentanaDetallesHistorial.dgGridViewHistorial.RowCount-1].Value = Math.Round((Double.Parse(OdometroTerminoRDH) - Double.Parse(OdometroInicialRDH))/1.609344,2).ToString() + " miles";
+						VentanaDetallesHistorial.dgGridViewHistorial["Distancia", VentanaDetallesHistorial.dgGridViewHistorial.RowCount-1].Value = Math.Round((Double.Parse(OdometroTerminoRDH) - Double.Parse(OdometroInicialRDH))/SyraRen.NET.Clases.UnidadesMedida.KmPorMilla,2).ToString() + " miles";
 					}else{
 						VentanaDetallesHistorial.dgGridViewHistorial["Distancia", VentanaDetallesHistorial.dgGridViewHistorial.RowCount-1].Value = Math.Round(Double.Parse(OdometroTerminoRDH) - Double.Parse(OdometroInicialRDH),2) + " Km";
 					}
@@ -302,7 +302,7 @@ namespace SyraRen.NET {
 					// correct only if the odometer only rises across the sorted files.
 					DistanciaTotalRDH = Double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["Odometer", VentanaDetallesHistorial.dgGridViewDetallado.RowCount-1].Value.ToString()) - Double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["Odometer", 0].Value.ToString());
 					if(GlobalClass.Idioma == "English") {
-						VentanaDetallesHistorial.lblDistanciaTotal.Text = Math.Round(DistanciaTotalRDH/1.609344,2).ToString() + " miles" ;
+						VentanaDetallesHistorial.lblDistanciaTotal.Text = Math.Round(DistanciaTotalRDH/SyraRen.NET.Clases.UnidadesMedida.KmPorMilla,2).ToString() + " miles" ;
 					}else{
 						VentanaDetallesHistorial.lblDistanciaTotal.Text = Math.Round(DistanciaTotalRDH,2).ToString() + " Km" ;
 					}
@@ -334,13 +334,13 @@ namespace SyraRen.NET {
 						}
 					}else{
 						if(GlobalClass.Idioma == "English") {
-							VentanaDetallesHistorial.lblVelocidadPromedio.Text = Math.Round((VelocidadPromedioRDH/ NoRegistrosVelocidad)/1.609344,2) + " MPH";
+							VentanaDetallesHistorial.lblVelocidadPromedio.Text = Math.Round((VelocidadPromedioRDH/ NoRegistrosVelocidad)/SyraRen.NET.Clases.UnidadesMedida.KmPorMilla,2) + " MPH";
 						}else{
 							VentanaDetallesHistorial.lblVelocidadPromedio.Text = Math.Round((VelocidadPromedioRDH/ NoRegistrosVelocidad),2) + " Km/h";
 						}
 					}
 					if(GlobalClass.Idioma == "English") {
-						VentanaDetallesHistorial.lblVelocidadAlta.Text = Math.Round(VelocidadAltaRDH/1.609344,2) + " MPH";
+						VentanaDetallesHistorial.lblVelocidadAlta.Text = Math.Round(VelocidadAltaRDH/SyraRen.NET.Clases.UnidadesMedida.KmPorMilla,2) + " MPH";
 					}else{
 						VentanaDetallesHistorial.lblVelocidadAlta.Text = Math.Round(VelocidadAltaRDH, 2) + " Km/h";
 					}
