@@ -332,13 +332,13 @@ namespace SyraRen.NET
                         // For example, an odometer field of 1609.344 gives 1000, padded to
                         // "0001000". A value with more than seven characters is shown in full,
                         // because PadLeft never truncates.
-                        VentanaSimuladorCarro.lblOdometro.Text = Math.Round(double.Parse(strDatosArray[6]) / 1.609344, 2).ToString();
+                        VentanaSimuladorCarro.lblOdometro.Text = Math.Round(double.Parse(strDatosArray[6]) / SyraRen.NET.Clases.UnidadesMedida.KmPorMilla, 2).ToString();
                         VentanaSimuladorCarro.lblOdometro.Text = VentanaSimuladorCarro.lblOdometro.Text.PadLeft(7, '0');
 
                         // Trip is the current odometer minus the UltimoOdometro cell. For example,
                         // 1000 km minus 950 km gives 50 km, which becomes 31.07 miles and is shown
                         // as "031.07".
-                        VentanaSimuladorCarro.lblTrip.Text = Math.Round((double.Parse(strDatosArray[6]) - double.Parse(dgGridViewVehicles["UltimoOdometro", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString())) / 1.609344, 2).ToString();
+                        VentanaSimuladorCarro.lblTrip.Text = Math.Round((double.Parse(strDatosArray[6]) - double.Parse(dgGridViewVehicles["UltimoOdometro", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString())) / SyraRen.NET.Clases.UnidadesMedida.KmPorMilla, 2).ToString();
                         VentanaSimuladorCarro.lblTrip.Text = VentanaSimuladorCarro.lblTrip.Text.PadLeft(6, '0');
                     }
                     else
