@@ -613,7 +613,7 @@ namespace SyraRen.NET
             // Speed in Datos is in km/h, and the mph figure divides by 1.609344 before rounding,
             // so 100 km/h shows as 62 mph. These parses are outside any try, so a non-numeric
             // speed ends the refresh.
-            lblVelocidadMPH_Panel.Text = Math.Round((double.Parse(strDatosArray[3]) / 1.609344), 0).ToString() + "\nmph";
+            lblVelocidadMPH_Panel.Text = Math.Round((double.Parse(strDatosArray[3]) / UnidadesMedida.KmPorMilla), 0).ToString() + "\nmph";
 
             //ODOMETRO
             if (GlobalClass.Idioma == "English")
@@ -621,8 +621,8 @@ namespace SyraRen.NET
                 // In English, miles are shown with two decimals. Trip is the current odometer
                 // minus the UltimoOdometro cell, each converted; for example, 1609.344 and 0 km
                 // give 1000 mi of trip.
-                lblOdometro_Panel.Text = Math.Round(double.Parse(strDatosArray[6]) / 1.609344, 2).ToString() + " mi";
-                lblTrip_Panel.Text = Math.Round((double.Parse(strDatosArray[6]) / 1.609344) - (double.Parse(dgGridViewVehicles["UltimoOdometro", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString()) / 1.609344), 2).ToString() + " mi";
+                lblOdometro_Panel.Text = Math.Round(double.Parse(strDatosArray[6]) / UnidadesMedida.KmPorMilla, 2).ToString() + " mi";
+                lblTrip_Panel.Text = Math.Round((double.Parse(strDatosArray[6]) / UnidadesMedida.KmPorMilla) - (double.Parse(dgGridViewVehicles["UltimoOdometro", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString()) / UnidadesMedida.KmPorMilla), 2).ToString() + " mi";
             }
             else
             {
