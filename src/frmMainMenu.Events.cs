@@ -183,8 +183,8 @@ namespace SyraRen.NET
                 {
                     // The stored values are divided by 1.609344 and rounded to 2 places. For
                     // example, 100 becomes 62.14.
-                    MyFileStream.WriteLine("Speed: " + Math.Round((double.Parse(strDatosArray[3]) / 1.609344), 2) + " mph");
-                    MyFileStream.WriteLine("Odometer: " + Math.Round((double.Parse(strDatosArray[6]) / 1.609344), 2) + " m");
+                    MyFileStream.WriteLine("Speed: " + Math.Round((double.Parse(strDatosArray[3]) / SyraRen.NET.Clases.UnidadesMedida.KmPorMilla), 2) + " mph");
+                    MyFileStream.WriteLine("Odometer: " + Math.Round((double.Parse(strDatosArray[6]) / SyraRen.NET.Clases.UnidadesMedida.KmPorMilla), 2) + " m");
                 }
                 else
                 {
