@@ -742,7 +742,7 @@ namespace SyraRen.NET
                 Historial["Stop", Tramo].Value = DateTime.Parse(FechaHora).ToLongTimeString();
                 if (GlobalClass.Idioma == "English")
                 {
-                    Historial["Distancia", Tramo].Value = Math.Round((double.Parse(strHistorialArchivo[5].Trim()) - double.Parse(OdometroInicialRDH)) / 1.609344, 2) + " miles";
+                    Historial["Distancia", Tramo].Value = Math.Round((double.Parse(strHistorialArchivo[5].Trim()) - double.Parse(OdometroInicialRDH)) / UnidadesMedida.KmPorMilla, 2) + " miles";
                 }
                 else
                 {
