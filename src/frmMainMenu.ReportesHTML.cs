@@ -174,7 +174,7 @@ namespace SyraRen.NET
 					if (GlobalClass.Idioma == "English") {
 						// The odometer difference is divided by 1.609344 to give miles. For
 						// example, 16.09344 km becomes 10 miles. Both branches round to 2 places.
-						VentanaDetallesHistorial.dgGridViewHistorial["Distancia", VentanaDetallesHistorial.dgGridViewHistorial.RowCount-1].Value = Math.Round((double.Parse(OdometroTerminoRDH) - double.Parse(OdometroInicialRDH))/1.609344, 2) +" miles";
+						VentanaDetallesHistorial.dgGridViewHistorial["Distancia", VentanaDetallesHistorial.dgGridViewHistorial.RowCount-1].Value = Math.Round((double.Parse(OdometroTerminoRDH) - double.Parse(OdometroInicialRDH))/SyraRen.NET.Clases.UnidadesMedida.KmPorMilla, 2) +" miles";
 					}
 					else {
 						VentanaDetallesHistorial.dgGridViewHistorial["Distancia", VentanaDetallesHistorial.dgGridViewHistorial.RowCount-1].Value = Math.Round(double.Parse(OdometroTerminoRDH) - double.Parse(OdometroInicialRDH), 2) +" Km";
@@ -196,7 +196,7 @@ namespace SyraRen.NET
 					DistanciaTotalRDH = double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["Odometer", VentanaDetallesHistorial.dgGridViewDetallado.RowCount-1].Value.ToString()) - double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["Odometer", 0].Value.ToString());
 					CombustibleTotalRDH = double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["ConsumoCombustibleTotal", VentanaDetallesHistorial.dgGridViewDetallado.RowCount-1].Value.ToString()) - double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["ConsumoCombustibleTotal", 0].Value.ToString());
 					if (GlobalClass.Idioma == "English") {
-						VentanaDetallesHistorial.lblDistanciaTotal.Text = Math.Round(DistanciaTotalRDH / 1.609344, 2) +" miles";
+						VentanaDetallesHistorial.lblDistanciaTotal.Text = Math.Round(DistanciaTotalRDH / SyraRen.NET.Clases.UnidadesMedida.KmPorMilla, 2) +" miles";
 					}
 					else {
 						VentanaDetallesHistorial.lblDistanciaTotal.Text = Math.Round(DistanciaTotalRDH, 2) +" Km";
@@ -239,7 +239,7 @@ namespace SyraRen.NET
 					}
 					else {
 						if (GlobalClass.Idioma == "English") {
-							VentanaDetallesHistorial.lblVelocidadPromedio.Text = Math.Round(VelocidadPromedioRDH / NoRegistrosVelocidad / 1.609344, 2) +" MPH";
+							VentanaDetallesHistorial.lblVelocidadPromedio.Text = Math.Round(VelocidadPromedioRDH / NoRegistrosVelocidad / SyraRen.NET.Clases.UnidadesMedida.KmPorMilla, 2) +" MPH";
 						}
 						else {
 							VentanaDetallesHistorial.lblVelocidadPromedio.Text = Math.Round(VelocidadPromedioRDH / NoRegistrosVelocidad, 2) +" Km/h";
@@ -247,7 +247,7 @@ namespace SyraRen.NET
 					}
 					if (GlobalClass.Idioma == "English") {
 						// Speeds are stored in km/h and divided by 1.609344 only for display.
-						VentanaDetallesHistorial.lblVelocidadAlta.Text = Math.Round(VelocidadAltaRDH / 1.609344, 2) +" MPH";
+						VentanaDetallesHistorial.lblVelocidadAlta.Text = Math.Round(VelocidadAltaRDH / SyraRen.NET.Clases.UnidadesMedida.KmPorMilla, 2) +" MPH";
 					}
 					else {
 						VentanaDetallesHistorial.lblVelocidadAlta.Text = Math.Round(VelocidadAltaRDH, 2) +" Km/h";
@@ -529,7 +529,7 @@ namespace SyraRen.NET
 					// 81, which shows as 50.33 mph.
 					double SpeedKM = Math.Round(double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["Speed", i3].Value.ToString()));
 					if (GlobalClass.Idioma == "English") {
-						sw.WriteLine("<TD Width='60'>" + Math.Round(SpeedKM / 1.609344, 2) + " mph</TD>");
+						sw.WriteLine("<TD Width='60'>" + Math.Round(SpeedKM / SyraRen.NET.Clases.UnidadesMedida.KmPorMilla, 2) + " mph</TD>");
 					}
 					else {
 						sw.WriteLine("<TD Width='60'>" + SpeedKM + " km/h</TD>");
@@ -979,7 +979,7 @@ namespace SyraRen.NET
                     {
                         // double.Parse uses the current culture, so a value written with a
                         // different decimal separator than the machine's can fail or be misread.
-                        local_StreamWriter.WriteLine("<TD>" + System.Math.Round(double.Parse(strDatosArray[6]) / 1.609344, 2).ToString() + "</TD>");
+                        local_StreamWriter.WriteLine("<TD>" + System.Math.Round(double.Parse(strDatosArray[6]) / SyraRen.NET.Clases.UnidadesMedida.KmPorMilla, 2).ToString() + "</TD>");
                     }
 
                     // By default the driver is NombreChofer. A non-empty FVI value overrides it
