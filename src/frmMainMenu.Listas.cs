@@ -226,7 +226,7 @@ namespace SyraRen.NET
         /// </summary>
         private void txtBuscarGeocerca_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar != (char)13 || dgGridViewZonas.RowCount == 0)
+            if (e.KeyChar != (char)Keys.Enter || dgGridViewZonas.RowCount == 0)
             {
                 return;
             }

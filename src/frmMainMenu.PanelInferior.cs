@@ -623,7 +623,7 @@ namespace SyraRen.NET {
 
     private void txtBuscarUnidad_KeyPress(object sender, KeyPressEventArgs e) {
       try {
-        if (e.KeyChar == (char)13) {
+        if (e.KeyChar == (char)Keys.Enter) {
           Encontrado = false;
           if (IndiceBusquedaUnidad > (dgGridViewVehicles.RowCount - 1))
             IndiceBusquedaUnidad = 0;

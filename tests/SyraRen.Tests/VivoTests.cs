@@ -223,7 +223,7 @@ namespace SyraRen.Tests
             Func<string[]> enter = () =>
             {
                 Unidades.ClearSelection();
-                typeof(Control).GetMethod("OnKeyPress", protegido).Invoke(txtBuscarUnidad, new object[] { new KeyPressEventArgs((char)13) });
+                typeof(Control).GetMethod("OnKeyPress", protegido).Invoke(txtBuscarUnidad, new object[] { new KeyPressEventArgs((char)Keys.Enter) });
                 Bombear(300);
                 return Unidades.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Cells["Vehicle_ID"].Value.ToString()).ToArray();
             };
