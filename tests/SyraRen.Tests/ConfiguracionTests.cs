@@ -135,7 +135,7 @@ namespace SyraRen.Tests
             for (int i = 0; i + 4 < il.Length; i++)
             {
                 // ldstr (0x72) with a user-string token (0x70......).
-                if (il[i] != 0x72 || il[i + 4] != 0x70) continue;
+                if (il[i] != System.Reflection.Emit.OpCodes.Ldstr.Value || il[i + 4] != 0x70) continue;
                 string texto = metodo.Module.ResolveString(BitConverter.ToInt32(il, i + 1));
                 if (texto.StartsWith("Closing connection")) return texto;
             }
