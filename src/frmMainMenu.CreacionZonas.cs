@@ -388,7 +388,7 @@ namespace SyraRen.NET
                 txtRadioRuta.Increment = 1;
                 txtRadioRuta.Maximum = new decimal(100);
                 txtRadioRuta.Minimum = new decimal(20);
-                txtRadioRuta.Value = new decimal(MAX_SEGUNDOS_SIN_REDIBUJAR_UNIDADES);
+                txtRadioRuta.Value = new decimal(30);
                 for (int i = 0; i < dgGridViewNuevaZona.RowCount; i++)
                 {
                     if (dgGridViewNuevaZona["Shape", i].Value.ToString() == "00" || dgGridViewNuevaZona["Shape", i].Value.ToString() == "01")

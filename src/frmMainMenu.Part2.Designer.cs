@@ -892,7 +892,7 @@ public partial class frmMainMenu : Form
 		this.toolStripStatusLabel1.Font = new System.Drawing.Font("Segoe UI", 9f);
 		this.toolStripStatusLabel1.ForeColor = System.Drawing.Color.DimGray;
 		this.toolStripStatusLabel1.Name = "toolStripStatusLabel1";
-		this.toolStripStatusLabel1.Size = new System.Drawing.Size(MAX_SEGUNDOS_SIN_REDIBUJAR_UNIDADES, 20);
+		this.toolStripStatusLabel1.Size = new System.Drawing.Size(30, 20);
 		this.toolStripStatusLabel1.Text = "Lat:";
 		//
 		// lblLatitude
@@ -910,7 +910,7 @@ public partial class frmMainMenu : Form
 		this.toolStripStatusLabel2.Font = new System.Drawing.Font("Segoe UI", 9f);
 		this.toolStripStatusLabel2.ForeColor = System.Drawing.Color.DimGray;
 		this.toolStripStatusLabel2.Name = "toolStripStatusLabel2";
-		this.toolStripStatusLabel2.Size = new System.Drawing.Size(MAX_SEGUNDOS_SIN_REDIBUJAR_UNIDADES, 20);
+		this.toolStripStatusLabel2.Size = new System.Drawing.Size(30, 20);
 		this.toolStripStatusLabel2.Text = "Lon:";
 		//
 		// lblLongitude

@@ -606,7 +606,7 @@ namespace SyraRen.NET
 			this.cmdGuardarRuta.Visible = false;
 			this.cmdGuardarRuta.Click += new System.EventHandler(this.cmdGuardarRuta_Click);
 			this.cmdModificarRuta.BackColor = System.Drawing.SystemColors.Control;
-			this.cmdModificarRuta.Location = new System.Drawing.Point(187, MAX_SEGUNDOS_SIN_REDIBUJAR_UNIDADES);
+			this.cmdModificarRuta.Location = new System.Drawing.Point(187, 30);
 			this.cmdModificarRuta.Name = "cmdModificarRuta";
 			this.cmdModificarRuta.Size = new System.Drawing.Size(91, 23);
 			this.cmdModificarRuta.TabIndex = 410;
@@ -824,7 +824,7 @@ namespace SyraRen.NET
 			this.txtRadioRuta.TabIndex = 21;
 			this.txtRadioRuta.Value = num4;
 			this.label62.AutoSize = true;
-			this.label62.Location = new global::System.Drawing.Point(1, MAX_SEGUNDOS_SIN_REDIBUJAR_UNIDADES);
+			this.label62.Location = new global::System.Drawing.Point(1, 30);
 			this.label62.Name = "label62";
 			this.label62.Size = new global::System.Drawing.Size(62, 13);
 			this.label62.TabIndex = 22;

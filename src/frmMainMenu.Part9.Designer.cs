@@ -27,7 +27,7 @@ namespace SyraRen.NET
             // lblSensorD0_Panel
             // 
             lblSensorD0_Panel.AutoSize = true;
-            lblSensorD0_Panel.Location = new System.Drawing.Point(MAX_SEGUNDOS_SIN_REDIBUJAR_UNIDADES, 7);
+            lblSensorD0_Panel.Location = new System.Drawing.Point(30, 7);
             lblSensorD0_Panel.Name = "lblSensorD0_Panel";
             lblSensorD0_Panel.Size = new System.Drawing.Size(27, 13);
             lblSensorD0_Panel.TabIndex = 23;
@@ -103,7 +103,7 @@ namespace SyraRen.NET
             // label45
             // 
             label45.AutoSize = true;
-            label45.Location = new System.Drawing.Point(MAX_SEGUNDOS_SIN_REDIBUJAR_UNIDADES, 7);
+            label45.Location = new System.Drawing.Point(30, 7);
             label45.Name = "label45";
             label45.Size = new System.Drawing.Size(27, 13);
             label45.TabIndex = 23;
@@ -113,7 +113,7 @@ namespace SyraRen.NET
             // label47
             // 
             label47.AutoSize = true;
-            label47.Location = new System.Drawing.Point(MAX_SEGUNDOS_SIN_REDIBUJAR_UNIDADES, 7);
+            label47.Location = new System.Drawing.Point(30, 7);
             label47.Name = "label47";
             label47.Size = new System.Drawing.Size(40, 13);
             label47.TabIndex = 22;
@@ -149,7 +149,7 @@ namespace SyraRen.NET
             // lblCombustible1_Panel
             // 
             lblCombustible1_Panel.AutoSize = true;
-            lblCombustible1_Panel.Location = new System.Drawing.Point(MAX_SEGUNDOS_SIN_REDIBUJAR_UNIDADES, 2);
+            lblCombustible1_Panel.Location = new System.Drawing.Point(30, 2);
             lblCombustible1_Panel.Name = "lblCombustible1_Panel";
             lblCombustible1_Panel.Size = new System.Drawing.Size(52, 13);
             lblCombustible1_Panel.TabIndex = 22;
@@ -474,7 +474,7 @@ namespace SyraRen.NET
             label56.BackColor = System.Drawing.Color.Gray;
             label56.Font = new System.Drawing.Font("Microsoft Sans Serif", 7F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             label56.ForeColor = System.Drawing.Color.White;
-            label56.Location = new System.Drawing.Point(223, MAX_SEGUNDOS_SIN_REDIBUJAR_UNIDADES);
+            label56.Location = new System.Drawing.Point(223, 30);
             label56.Name = "label56";
             label56.Size = new System.Drawing.Size(72, 14);
             label56.TabIndex = 351;
@@ -498,7 +498,7 @@ namespace SyraRen.NET
             label55.BackColor = System.Drawing.Color.Black;
             label55.Font = new System.Drawing.Font("Microsoft Sans Serif", 7F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             label55.ForeColor = System.Drawing.Color.White;
-            label55.Location = new System.Drawing.Point(150, MAX_SEGUNDOS_SIN_REDIBUJAR_UNIDADES);
+            label55.Location = new System.Drawing.Point(150, 30);
             label55.Name = "label55";
             label55.Size = new System.Drawing.Size(72, 14);
             label55.TabIndex = 350;
@@ -583,7 +583,7 @@ namespace SyraRen.NET
             // lblBateria1_Panel
             // 
             lblBateria1_Panel.AutoSize = true;
-            lblBateria1_Panel.Location = new System.Drawing.Point(MAX_SEGUNDOS_SIN_REDIBUJAR_UNIDADES, 2);
+            lblBateria1_Panel.Location = new System.Drawing.Point(30, 2);
             lblBateria1_Panel.Name = "lblBateria1_Panel";
             lblBateria1_Panel.Size = new System.Drawing.Size(24, 13);
             lblBateria1_Panel.TabIndex = 22;
@@ -688,7 +688,7 @@ namespace SyraRen.NET
             // lblCombustible3_Panel
             // 
             lblCombustible3_Panel.AutoSize = true;
-            lblCombustible3_Panel.Location = new System.Drawing.Point(MAX_SEGUNDOS_SIN_REDIBUJAR_UNIDADES, 2);
+            lblCombustible3_Panel.Location = new System.Drawing.Point(30, 2);
             lblCombustible3_Panel.Name = "lblCombustible3_Panel";
             lblCombustible3_Panel.Size = new System.Drawing.Size(52, 13);
             lblCombustible3_Panel.TabIndex = 22;
@@ -738,7 +738,7 @@ namespace SyraRen.NET
             // lblBateria3_Panel
             // 
             lblBateria3_Panel.AutoSize = true;
-            lblBateria3_Panel.Location = new System.Drawing.Point(MAX_SEGUNDOS_SIN_REDIBUJAR_UNIDADES, 2);
+            lblBateria3_Panel.Location = new System.Drawing.Point(30, 2);
             lblBateria3_Panel.Name = "lblBateria3_Panel";
             lblBateria3_Panel.Size = new System.Drawing.Size(24, 13);
             lblBateria3_Panel.TabIndex = 22;
@@ -1090,7 +1090,7 @@ namespace SyraRen.NET
             dataGridViewCellStyle9.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
             dgGridViewAlarmas.RowHeadersDefaultCellStyle = dataGridViewCellStyle9;
             dgGridViewAlarmas.RowHeadersVisible = false;
-            dgGridViewAlarmas.RowTemplate.Height = MAX_SEGUNDOS_SIN_REDIBUJAR_UNIDADES;
+            dgGridViewAlarmas.RowTemplate.Height = 30;
             dgGridViewAlarmas.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
 
             dgGridViewAlarmas.Size = new System.Drawing.Size(788, 171);
