@@ -41,7 +41,6 @@ using System.Security.Policy;
 using Microsoft.VisualBasic;
 using System.Runtime.Remoting.Contexts;
 using static System.Net.WebRequestMethods;
-using Html = System.IO.File;
 using System.Runtime;
 using System.Diagnostics.Eventing.Reader;
 using System.Reflection.Emit;
