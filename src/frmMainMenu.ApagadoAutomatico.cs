@@ -37,7 +37,7 @@ namespace SyraRen.NET
             dgGridViewStatus.Rows.Clear();
         }
 
-        private void mnuEnviarReset_Click_1(object sender, EventArgs e)
+        private void mnuEnviarReset_Click(object sender, EventArgs e)
         {
             if (Mensajes.Confirmar("CONFIRMAR_RESET_EQUIPO", strUnidadSeleccionada))
             {

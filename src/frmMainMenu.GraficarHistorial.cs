@@ -784,7 +784,7 @@ namespace SyraRen.NET
             }
             else VentanaUnidades.dgGridViewVehicles.ContextMenuStrip = null;
         }
-        private void mnuEnviarReset_Click(object sender, EventArgs e)
+        private void mnuEnviarResetVentana_Click(object sender, EventArgs e)
         {
             // Does nothing unless the user confirms and the socket is connected. The command is
             // "RST" followed by the ID padded on the left to 6 characters; for example, "123"

@@ -199,7 +199,7 @@ namespace SyraRen.NET
             this.mnuEnviarReset.Name = "mnuEnviarReset";
             this.mnuEnviarReset.Size = new System.Drawing.Size(194, 22);
             this.mnuEnviarReset.Text = "Enviar Reset";
-            this.mnuEnviarReset.Click += new System.EventHandler(this.mnuEnviarReset_Click_1);
+            this.mnuEnviarReset.Click += new System.EventHandler(this.mnuEnviarReset_Click);
             this.timerRequestData.Interval = 32000;
             this.timerRequestData.Tick += new System.EventHandler(this.timerRequestData_Tick);
             this.timerCenterVehicle.Interval = 5000;

@@ -49,7 +49,7 @@ namespace SyraRen.NET
                 VentanaUnidades.dgGridViewVehicles.SelectionChanged += new EventHandler(dgGridViewVehiclesVentana_SelectionChanged);
                 VentanaUnidades.dgGridViewVehicles.CellMouseDoubleClick += new DataGridViewCellMouseEventHandler(dgGridViewVehiclesVentana_CellMouseDoubleClick);
                 VentanaUnidades.dgGridViewVehicles.CellMouseDown += new DataGridViewCellMouseEventHandler(dgGridViewVehiclesVentana_CellMouseDown);
-                VentanaUnidades.mnuEnviarReset.Click += new EventHandler(mnuEnviarReset_Click);
+                VentanaUnidades.mnuEnviarReset.Click += new EventHandler(mnuEnviarResetVentana_Click);
                 VentanaUnidades.cmdActualizarUbicaciones.Click += new EventHandler(cmdActualizarUbicacionesListadoUnidades_Click);
                 VentanaUnidades.Location = new Point(3, 60);
                 VentanaUnidades.Show();

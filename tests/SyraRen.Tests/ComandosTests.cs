@@ -488,7 +488,7 @@ namespace SyraRen.Tests
                 MenuDeLaUnidad(prueba, "102");
 
                 Confirmar();
-                prueba.Click("mnuEnviarReset_Click_1");
+                prueba.Click("mnuEnviarReset_Click");
                 EsperarRecibidos(prueba, antes, 1);
                 Confirmar();
                 prueba.Click("mnuFueraOperacion_Click");
@@ -674,10 +674,10 @@ namespace SyraRen.Tests
                 MenuDeLaUnidad(prueba, "101");
 
                 Confirmar();
-                prueba.Click("mnuEnviarReset_Click_1");
+                prueba.Click("mnuEnviarReset_Click");
                 EsperarRecibidos(prueba, antes, 1);
                 Confirmar();
-                prueba.Click("mnuEnviarReset_Click_1");
+                prueba.Click("mnuEnviarReset_Click");
                 prueba.Click("cmdInput5OFF_Click");
 
                 Assert.Equal(new[] { "RST   101", "OF5   101" + Cuenta }, EsperarRecibidos(prueba, antes, 2));
