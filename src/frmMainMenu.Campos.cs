@@ -333,7 +333,7 @@ namespace SyraRen.NET
         /// </summary>
         private int contador;
         private string strUbicacion;
-        private string strUbicacion2;
+        private string strUbicacionDesdeElFinal;
         /// <summary>
         /// Connection attempt count that starts at zero. Reconnect logic can compare it against a
         /// limit and reset it after a successful connection.

@@ -382,9 +382,9 @@ namespace SyraRen.NET
 
         /// <summary>
         /// Same as DescargarGeoCodingHistorialLocal but walks rows from last to first. It stores
-        /// into strUbicacion2 and reports through ResultadoReverseGeocoding2.
+        /// into strUbicacionDesdeElFinal and reports through ResultadoReverseGeocoding2.
         /// </summary>
-        private async void DescargarGeoCodingHistorialLocal2()
+        private async void DescargarGeoCodingHistorialLocalDesdeElFinal()
         {
             try
             {
@@ -392,8 +392,8 @@ namespace SyraRen.NET
                 {
                     if (this.VentanaDetallesHistorial.dgGridViewDetallado["Localizacion", I].Value == null || this.VentanaDetallesHistorial.dgGridViewDetallado["Localizacion", I].Value.ToString() == "")
                     {
-                        strUbicacion2 = await objGeocoding.ReverseGeocoding(httpClient, this.VentanaDetallesHistorial.dgGridViewDetallado["Latitude", I].Value.ToString(), this.VentanaDetallesHistorial.dgGridViewDetallado["Longitude", I].Value.ToString());
-                        Clases.HiloUI.EnUI(this, () => ResultadoReverseGeocoding2(this.VentanaDetallesHistorial.dgGridViewDetallado["Latitude", I].Value.ToString(), this.VentanaDetallesHistorial.dgGridViewDetallado["Longitude", I].Value.ToString(), strUbicacion2));
+                        strUbicacionDesdeElFinal = await objGeocoding.ReverseGeocoding(httpClient, this.VentanaDetallesHistorial.dgGridViewDetallado["Latitude", I].Value.ToString(), this.VentanaDetallesHistorial.dgGridViewDetallado["Longitude", I].Value.ToString());
+                        Clases.HiloUI.EnUI(this, () => ResultadoReverseGeocoding2(this.VentanaDetallesHistorial.dgGridViewDetallado["Latitude", I].Value.ToString(), this.VentanaDetallesHistorial.dgGridViewDetallado["Longitude", I].Value.ToString(), strUbicacionDesdeElFinal));
                         System.Threading.Thread.Sleep(1300);
                     }
                 }

@@ -397,7 +397,7 @@ namespace SyraRen.NET
 			// MyThread is overwritten, so afterwards it refers only to this second thread. The
 			// first is kept in MyThreadHistorial1, and VentanaDetallesHistorial_FormClosing checks
 			// and aborts both.
-			MyThread = new Thread(DescargarGeoCodingHistorialLocal2);
+			MyThread = new Thread(DescargarGeoCodingHistorialLocalDesdeElFinal);
 			MyThread.Start();
 		}
 
