@@ -382,7 +382,7 @@ namespace SyraRen.NET
 
         /// <summary>
         /// Same as DescargarGeoCodingHistorialLocal but walks rows from last to first. It stores
-        /// into strUbicacionDesdeElFinal and reports through ResultadoReverseGeocoding2.
+        /// into strUbicacionDesdeElFinal and reports through ResultadoReverseGeocodingSinProgreso.
         /// </summary>
         private async void DescargarGeoCodingHistorialLocalDesdeElFinal()
         {
@@ -393,7 +393,7 @@ namespace SyraRen.NET
                     if (this.VentanaDetallesHistorial.dgGridViewDetallado["Localizacion", I].Value == null || this.VentanaDetallesHistorial.dgGridViewDetallado["Localizacion", I].Value.ToString() == "")
                     {
                         strUbicacionDesdeElFinal = await objGeocoding.ReverseGeocoding(httpClient, this.VentanaDetallesHistorial.dgGridViewDetallado["Latitude", I].Value.ToString(), this.VentanaDetallesHistorial.dgGridViewDetallado["Longitude", I].Value.ToString());
-                        Clases.HiloUI.EnUI(this, () => ResultadoReverseGeocoding2(this.VentanaDetallesHistorial.dgGridViewDetallado["Latitude", I].Value.ToString(), this.VentanaDetallesHistorial.dgGridViewDetallado["Longitude", I].Value.ToString(), strUbicacionDesdeElFinal));
+                        Clases.HiloUI.EnUI(this, () => ResultadoReverseGeocodingSinProgreso(this.VentanaDetallesHistorial.dgGridViewDetallado["Latitude", I].Value.ToString(), this.VentanaDetallesHistorial.dgGridViewDetallado["Longitude", I].Value.ToString(), strUbicacionDesdeElFinal));
                         System.Threading.Thread.Sleep(1300);
                     }
                 }

@@ -41,7 +41,7 @@ namespace SyraRen.NET
 		/// with an empty Localizacion are filled, so a repeated result for the same point does not
 		/// overwrite earlier text.
 		/// </summary>
-		public void ResultadoReverseGeocoding2(string Latitud, string Longitud, string Ubicacion)
+		public void ResultadoReverseGeocodingSinProgreso(string Latitud, string Longitud, string Ubicacion)
 		{
 			// Results starting with "Error", the not-found text and blank strings are dropped, and
 			// nothing in either grid changes for them.
