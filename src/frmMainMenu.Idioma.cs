@@ -328,13 +328,13 @@ namespace SyraRen.NET
                         lblPorcentajeCreandoZonas.Refresh();
                         // Two threads start one after the other, running
                         // ActualizarUbicacionHistorialDetallado and
-                        // ActualizarUbicacionHistorialDetallado1 at the same time. Once both are
-                        // started, MyThreadHistorial1 holds the first and MyThread the second, and
-                        // the handler returns without waiting for either.
+                        // ActualizarUbicacionHistorialDetalladoDesdeElFinal at the same time. Once
+                        // both are started, MyThreadHistorial1 holds the first and MyThread the
+                        // second, and the handler returns without waiting for either.
                         MyThread = new Thread(ActualizarUbicacionHistorialDetallado);
                         MyThread.Start();
                         MyThreadHistorial1 = MyThread;
-                        MyThread = new Thread(ActualizarUbicacionHistorialDetallado1);
+                        MyThread = new Thread(ActualizarUbicacionHistorialDetalladoDesdeElFinal);
                         MyThread.Start();
                     }
                     // cmdLive is disabled for any non-empty choice, the basic report included.

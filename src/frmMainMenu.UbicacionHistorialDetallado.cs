@@ -6,8 +6,8 @@
  * Consecutive rows whose coordinates match to three decimals reuse the previous row's text, which
  * each method keeps in its own locals.
  * ActualizarUbicacionHistorialDetallado walks top to bottom and, when it finishes, restores the UI
- * and builds and opens the HTML report, while ActualizarUbicacionHistorialDetallado1 walks bottom
- * to top and only fills the grid.
+ * and builds and opens the HTML report, while ActualizarUbicacionHistorialDetalladoDesdeElFinal
+ * walks bottom to top and only fills the grid.
  */
 using System;
 using System.Diagnostics;
@@ -269,7 +269,7 @@ namespace SyraRen.NET
         /// GenerandoReporteLocalizacion as they are, builds no report, and ends silently on any
         /// exception.
         /// </summary>
-        private async void ActualizarUbicacionHistorialDetallado1()
+        private async void ActualizarUbicacionHistorialDetalladoDesdeElFinal()
         {
             // The row's position, its looked-up place, the three-decimal cache and the nearby-place
             // fields are this walk's own: the other walk runs at the same time.
