@@ -98,7 +98,7 @@ namespace SyraRen.NET
 
 						try
 						{
-							Habilitar2();
+							HabilitarVentanaAsignarGeoCercas();
 						}
 						catch { }
 
@@ -185,7 +185,7 @@ namespace SyraRen.NET
 						}
 						catch { }
 
-						Habilitar2();
+						HabilitarVentanaAsignarGeoCercas();
 						break;
 					}
 				case "GRC":
@@ -220,7 +220,7 @@ namespace SyraRen.NET
 						}
 						catch { }
 
-						Habilitar2();
+						HabilitarVentanaAsignarGeoCercas();
 						break;
 					}
 				case "GRD":
@@ -239,7 +239,7 @@ namespace SyraRen.NET
 							VentanaAsignarGeoCercasRutas.lblNoRegistrosAsignados.Text = VentanaAsignarGeoCercasRutas.dgGridViewGeoCercasAsignadas.RowCount.ToString() + " registros";
 						}
 
-						Habilitar2();
+						HabilitarVentanaAsignarGeoCercas();
 						break;
 					}
 				default:
@@ -449,7 +449,7 @@ namespace SyraRen.NET
 			if (objConexion.CtlState == 7)
 			{
 				objConexion.SendData(strComando);
-				Deshabilitar2();
+				DeshabilitarVentanaAsignarGeoCercas();
 			}
 
 			VentanaAsignarGeoCercasRutas.ShowDialog();
@@ -464,7 +464,7 @@ namespace SyraRen.NET
 			if (objConexion.CtlState == 7)
 			{
 				objConexion.SendData(strComando);
-				Deshabilitar2();
+				DeshabilitarVentanaAsignarGeoCercas();
 			}
 		}
 
@@ -486,7 +486,7 @@ namespace SyraRen.NET
 			if (objConexion.CtlState == 7)
 			{
 				objConexion.SendData(strComando);
-				Deshabilitar2();
+				DeshabilitarVentanaAsignarGeoCercas();
 			}
 		}
 
@@ -503,11 +503,11 @@ namespace SyraRen.NET
 			if (objConexion.CtlState == 7)
 			{
 				objConexion.SendData(strComando);
-				Deshabilitar2();
+				DeshabilitarVentanaAsignarGeoCercas();
 			}
 		}
 
-		private void Habilitar2()
+		private void HabilitarVentanaAsignarGeoCercas()
 		{
 			VentanaAsignarGeoCercasRutas.cmdCargarGeoCercasAsignadas.Enabled = true;
 			VentanaAsignarGeoCercasRutas.cmdAsignarGeoCerca.Enabled = true;
@@ -516,7 +516,7 @@ namespace SyraRen.NET
 			VentanaAsignarGeoCercasRutas.dgGridViewGeoCercasAsignadas.Enabled = true;
 		}
 
-		private void Deshabilitar2()
+		private void DeshabilitarVentanaAsignarGeoCercas()
 		{
 			VentanaAsignarGeoCercasRutas.cmdCargarGeoCercasAsignadas.Enabled = false;
 			VentanaAsignarGeoCercasRutas.cmdAsignarGeoCerca.Enabled = false;
