@@ -771,13 +771,14 @@ namespace SyraRen.NET
 						// A null XmlResolver stops the reader from fetching any external resource
 						// the file refers to.
 						xmlTextReader.XmlResolver = null;
-						// text holds the last element name, so text nodes are read by their
-						// enclosing tag. flag marks a Point, flag3 marks a LinearRing, and flag2
-						// means a placemark row is already open for the coming coordinates.
-						string text = "";
-						bool flag = false;
-						bool flag2 = false;
-						bool flag3 = false;
+						// strElemento holds the last element name, so text nodes are read by their
+						// enclosing tag. boolEnPoint marks a Point, boolEnLinearRing marks a
+						// LinearRing, and boolPlacemarkAbierto means a placemark row is already open
+						// for the coming coordinates.
+						string strElemento = "";
+						bool boolEnPoint = false;
+						bool boolPlacemarkAbierto = false;
+						bool boolEnLinearRing = false;
 						char[] separator = new char[]
 						{
 							','
@@ -787,39 +788,39 @@ namespace SyraRen.NET
 							switch (xmlTextReader.NodeType)
 							{
 							case XmlNodeType.Element:
-								text = xmlTextReader.Name;
-								if (text.ToUpper() == "POINT")
+								strElemento = xmlTextReader.Name;
+								if (strElemento.ToUpper() == "POINT")
 								{
-									flag = true;
-									flag3 = false;
+									boolEnPoint = true;
+									boolEnLinearRing = false;
 								}
-								if (text.ToUpper() == "LINEARRING")
+								if (strElemento.ToUpper() == "LINEARRING")
 								{
-									flag = false;
-									flag3 = true;
+									boolEnPoint = false;
+									boolEnLinearRing = true;
 								}
 								break;
 							case XmlNodeType.Text:
 								// A name opens a new placemark row. Its parent is stored with a
 								// ".kml" suffix even when the source file is .joa.
-								if (text.ToUpper() == "NAME")
+								if (strElemento.ToUpper() == "NAME")
 								{
 									this.dgGridViewPlacemark.Rows.Add();
 									this.dgGridViewPlacemark["ParentPlacemark", this.dgGridViewPlacemark.RowCount - 1].Value = Path.GetFileNameWithoutExtension(array[j]) + ".kml";
 									this.dgGridViewPlacemark["NamePlacemark", this.dgGridViewPlacemark.RowCount - 1].Value = xmlTextReader.Value;
-									flag2 = true;
+									boolPlacemarkAbierto = true;
 								}
-								if (text.ToUpper() == "VISIBILITY")
+								if (strElemento.ToUpper() == "VISIBILITY")
 								{
 									this.dgGridViewPlacemark["VisiblePlacemark", this.dgGridViewPlacemark.RowCount - 1].Value = xmlTextReader.Value;
 								}
 								// A description opens a row only if no name did; literal "\n"
 								// sequences become HTML line breaks for the map popup.
-								if (text.ToUpper() == "DESCRIPTION")
+								if (strElemento.ToUpper() == "DESCRIPTION")
 								{
-									if (!flag2)
+									if (!boolPlacemarkAbierto)
 									{
-										flag2 = true;
+										boolPlacemarkAbierto = true;
 										this.dgGridViewPlacemark.Rows.Add();
 										this.dgGridViewPlacemark["ParentPlacemark", this.dgGridViewPlacemark.RowCount - 1].Value = Path.GetFileNameWithoutExtension(array[j]) + ".kml";
 										this.dgGridViewPlacemark["NamePlacemark", this.dgGridViewPlacemark.RowCount - 1].Value = "";
@@ -827,18 +828,18 @@ namespace SyraRen.NET
 									this.dgGridViewPlacemark["DescriptionPlacemark", this.dgGridViewPlacemark.RowCount - 1].Value = xmlTextReader.Value.Replace("\\n", "<br>");
 								}
 								// Point coordinates fill the open row, or a new unnamed one, then
-								// draw the mark; the row is closed by clearing flag2.
-								if (text.ToUpper() == "COORDINATES")
+								// draw the mark; the row is closed by clearing boolPlacemarkAbierto.
+								if (strElemento.ToUpper() == "COORDINATES")
 								{
-									if (flag)
+									if (boolEnPoint)
 									{
-										if (!flag2)
+										if (!boolPlacemarkAbierto)
 										{
 											this.dgGridViewPlacemark.Rows.Add();
 											this.dgGridViewPlacemark["ParentPlacemark", this.dgGridViewPlacemark.RowCount - 1].Value = Path.GetFileNameWithoutExtension(array[j]) + ".kml";
 											this.dgGridViewPlacemark["NamePlacemark", this.dgGridViewPlacemark.RowCount - 1].Value = "";
 										}
-										flag = false;
+										boolEnPoint = false;
 										// Removing every "0 " before splitting on commas keeps
 										// longitude first and latitude second, e.g.
 										// "-99.13,19.43,0 -99.14,19.44,0" gives -99.13 and 19.43.
@@ -889,13 +890,13 @@ namespace SyraRen.NET
 										// AddPlacemark; only rows that reached this point carry an
 										// ID.
 										this.dgGridViewPlacemark["IDPlacemark", this.dgGridViewPlacemark.RowCount - 1].Value = GlobalClass.PlacemarkID;
-										flag2 = false;
+										boolPlacemarkAbierto = false;
 									}
 									// LinearRing coordinates are split here, but no row or map
 									// mark is created from them.
-									if (flag3)
+									if (boolEnLinearRing)
 									{
-										flag3 = false;
+										boolEnLinearRing = false;
 										strPlacemarksArray = xmlTextReader.Value.Replace("0 ", "").Split(separator);
 									}
 								}
