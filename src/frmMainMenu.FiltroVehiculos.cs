@@ -309,23 +309,23 @@ namespace SyraRen.NET
 			{
 				this.FiltroEstatusVehiculos = VentanaFiltroUnidades.comFiltroEstatusVehiculos.SelectedIndex;
 			}
-			bool[] array = new bool[this.dgGridViewVehicles.RowCount];
-			for (int i = 0; i <= array.Length - 1; i++)
+			bool[] visibles = new bool[this.dgGridViewVehicles.RowCount];
+			for (int i = 0; i <= visibles.Length - 1; i++)
 			{
-				array[i] = true;
+				visibles[i] = true;
 			}
 			// The label first shows the full row count; it is replaced by the visible count only
 			// when filtering is on.
 			this.lblNoVehiculos.Text = this.dgGridViewVehicles.RowCount.ToString();
 			if (VentanaFiltroUnidades.chkHabilitarFiltroVehiculos.Checked)
 			{
-				bool flag2 = true;
-				// Group rule: flag2 starts true and is cleared when any selected group matches the
-				// row's ZonaBase. A row that matches no selected group is hidden, so it is also
-				// hidden when no group is selected.
+				bool boolOcultarFila = true;
+				// Group rule: boolOcultarFila starts true and is cleared when any selected group
+				// matches the row's ZonaBase. A row that matches no selected group is hidden, so it
+				// is also hidden when no group is selected.
 				for (int j = 0; j <= this.dgGridViewVehicles.RowCount - 1; j++)
 				{
-					flag2 = true;
+					boolOcultarFila = true;
 					for (int k = 0; k <= VentanaFiltroUnidades.dgGridViewGrupos.RowCount - 1; k++)
 					{
 						if (bool.Parse(VentanaFiltroUnidades.dgGridViewGrupos["SeleccionadoGrupo", k].Value.ToString()))
@@ -334,17 +334,17 @@ namespace SyraRen.NET
 							// or equal to the fixed code tested here (trimmed, upper-cased).
 							if (VentanaFiltroUnidades.dgGridViewGrupos["Grupo", k].Value.ToString() == "Sin Asignar" && (this.dgGridViewVehicles["ZonaBase", j].Value == null || this.dgGridViewVehicles["ZonaBase", j].Value.ToString().Trim().ToUpper() == "SOLVOVIA" || this.dgGridViewVehicles["ZonaBase", j].Value.ToString().Trim() == ""))
 							{
-								flag2 = false;
+								boolOcultarFila = false;
 							}
 							if (VentanaFiltroUnidades.dgGridViewGrupos["Grupo", k].Value.ToString() == this.dgGridViewVehicles["ZonaBase", j].Value?.ToString().Trim())
 							{
-								flag2 = false;
+								boolOcultarFila = false;
 							}
 						}
 					}
-					if (flag2)
+					if (boolOcultarFila)
 					{
-						array[j] = false;
+						visibles[j] = false;
 					}
 					// Status rule, used only in status mode and not for "All Units": a blank
 					// Estatus hides the row, and a numeric one must equal FiltroEstatusVehiculos.
@@ -354,12 +354,12 @@ namespace SyraRen.NET
 						{
 							if (int.Parse(this.dgGridViewVehicles["Estatus", j].Value.ToString().Trim()) != this.FiltroEstatusVehiculos)
 							{
-								array[j] = false;
+								visibles[j] = false;
 							}
 						}
 						else
 						{
-							array[j] = false;
+							visibles[j] = false;
 						}
 					}
 					// Base rule, used only in base mode and not for "All": a null or blank Base
@@ -371,12 +371,12 @@ namespace SyraRen.NET
 						{
 							if (this.dgGridViewVehicles["Base", j].Value.ToString().Trim() != VentanaFiltroUnidades.comFiltroBase.Text.Trim())
 							{
-								array[j] = false;
+								visibles[j] = false;
 							}
 						}
 						else
 						{
-							array[j] = false;
+							visibles[j] = false;
 						}
 					}
 					// Engine-state rule, used only when the status grid has at least four rows.
@@ -385,45 +385,45 @@ namespace SyraRen.NET
 					// field 3 starting with "0"; 2 with Motor "0"; 3 with GlobalInput "0".
 					if (VentanaFiltroUnidades.dgGridViewEstatus.RowCount > 3)
 					{
-						flag2 = true;
+						boolOcultarFila = true;
 						if (bool.Parse(VentanaFiltroUnidades.dgGridViewEstatus["Seleccionado", 0].Value.ToString()) && bool.Parse(VentanaFiltroUnidades.dgGridViewEstatus["Seleccionado", 1].Value.ToString()) && bool.Parse(VentanaFiltroUnidades.dgGridViewEstatus["Seleccionado", 2].Value.ToString()) && bool.Parse(VentanaFiltroUnidades.dgGridViewEstatus["Seleccionado", 3].Value.ToString()))
 						{
-							flag2 = false;
+							boolOcultarFila = false;
 						}
 						else
 						{
 							if (bool.Parse(VentanaFiltroUnidades.dgGridViewEstatus["Seleccionado", 0].Value.ToString()) && this.dgGridViewVehicles["Motor", j].Value.ToString() == "1")
 							{
-								flag2 = false;
+								boolOcultarFila = false;
 							}
 							// Datos is split with the form's Separador; the engine-state test
 							// reads field 3 of it.
 							this.strDatosArray = this.dgGridViewVehicles["Datos", j].Value.ToString().Split(this.Separador);
 							if (bool.Parse(VentanaFiltroUnidades.dgGridViewEstatus["Seleccionado", 1].Value.ToString()) && this.dgGridViewVehicles["Motor", j].Value.ToString() == "1" && this.strDatosArray[3].StartsWith("0"))
 							{
-								flag2 = false;
+								boolOcultarFila = false;
 							}
 							if (bool.Parse(VentanaFiltroUnidades.dgGridViewEstatus["Seleccionado", 2].Value.ToString()) && this.dgGridViewVehicles["Motor", j].Value.ToString() == "0")
 							{
-								flag2 = false;
+								boolOcultarFila = false;
 							}
 							if (bool.Parse(VentanaFiltroUnidades.dgGridViewEstatus["Seleccionado", 3].Value.ToString()) && this.dgGridViewVehicles["GlobalInput", j].Value.ToString() == "0")
 							{
-								flag2 = false;
+								boolOcultarFila = false;
 							}
 						}
-						if (flag2)
+						if (boolOcultarFila)
 						{
-							array[j] = false;
+							visibles[j] = false;
 						}
 					}
 				}
 			}
 			// The count returned here is shown as the number of vehicles when filtering is on.
-			int num = GridUtil.AplicarVisibilidad(this.dgGridViewVehicles, array);
+			int cantidadVisibles = GridUtil.AplicarVisibilidad(this.dgGridViewVehicles, visibles);
 			if (VentanaFiltroUnidades.chkHabilitarFiltroVehiculos.Checked)
 			{
-				this.lblNoVehiculos.Text = num.ToString();
+				this.lblNoVehiculos.Text = cantidadVisibles.ToString();
 			}
 			// When the animation interval is above 9, one animation tick runs at once so the
 			// display follows the new visibility without waiting for the timer.
