@@ -82,12 +82,12 @@ namespace SyraRen.NET.Clases
             // The count comes from the flags rather than the rows and covers only the first limite
             // entries. Example: 5 rows with flags {true, false, true} gives limite 3 and returns
             // 2.
-            int visibles2 = 0;
+            int cantidadVisibles = 0;
             for (int i = 0; i < limite; i++)
             {
-                if (visibles[i]) visibles2++;
+                if (visibles[i]) cantidadVisibles++;
             }
-            return visibles2;
+            return cantidadVisibles;
         }
 
         private static bool SuspenderDibujo(Control control)
