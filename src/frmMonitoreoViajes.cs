@@ -386,19 +386,19 @@ namespace SyraRen.NET {
         /// can be open at once.
         /// </summary>
         private void cmdDetallesViaje_Click(object sender, EventArgs e) {
-            string unit2 = "";
+            string numeroEconomico = "";
             // With nothing selected the button does nothing. RowCount needs no separate check
             // because an empty grid has no selected cells.
             if (dgGridViewViajes.SelectedCells.Count > 0) {
-                unit2 = dgGridViewViajes["NumeroEconomico", dgGridViewViajes.SelectedCells[0].RowIndex].Value.ToString().Trim();
+                numeroEconomico = dgGridViewViajes["NumeroEconomico", dgGridViewViajes.SelectedCells[0].RowIndex].Value.ToString().Trim();
                 frmWebView2 ventanaDetallesViaje = new frmWebView2();
-                ventanaDetallesViaje.Text = "Detalles de Viaje - " + unit2;
+                ventanaDetallesViaje.Text = "Detalles de Viaje - " + numeroEconomico;
                 // The page address is derived by removing "indexreports.asp" from the reports path
                 // and appending the details page. The query then carries the trip id, database
                 // name, unit number and unit id. For example, a path ending in
                 // "/reportes/indexreports.asp" becomes
                 // ".../reportes/uik_detallesviaje.aspx?id=...".
-                ventanaDetallesViaje.url = GlobalClass.RutaReportes.Replace("indexreports.asp", "") + "uik_detallesviaje.aspx?id=" + dgGridViewViajes["ViajeID", dgGridViewViajes.SelectedCells[0].RowIndex].Value.ToString().Trim() + "&db=" + GlobalClass.DBUtilizada + "&unit=" + unit2 + "&unitid=" + dgGridViewViajes["UnitID", dgGridViewViajes.SelectedCells[0].RowIndex].Value.ToString().Trim();
+                ventanaDetallesViaje.url = GlobalClass.RutaReportes.Replace("indexreports.asp", "") + "uik_detallesviaje.aspx?id=" + dgGridViewViajes["ViajeID", dgGridViewViajes.SelectedCells[0].RowIndex].Value.ToString().Trim() + "&db=" + GlobalClass.DBUtilizada + "&unit=" + numeroEconomico + "&unitid=" + dgGridViewViajes["UnitID", dgGridViewViajes.SelectedCells[0].RowIndex].Value.ToString().Trim();
                 ventanaDetallesViaje.Show();
             }
         }
