@@ -499,43 +499,43 @@ namespace SyraRen.NET
 				span = TimeSpan.Zero;
 			}
 			lblTiempoLastIgnition.Text = Function.MinutesToString(span.TotalMinutes);
-			double num;
+			double dblDistanciaUltimaIgnicion;
 			try
 			{
-				num = odometroActual - dblOdometroUltimaIgnicion;
+				dblDistanciaUltimaIgnicion = odometroActual - dblOdometroUltimaIgnicion;
 			}
 			catch
 			{
-				num = 0.0;
+				dblDistanciaUltimaIgnicion = 0.0;
 			}
 			if (GlobalClass.Idioma == "Spanish")
 			{
-				lblDistanciaLastIgnition.Text = num + " Km";
+				lblDistanciaLastIgnition.Text = dblDistanciaUltimaIgnicion + " Km";
 			}
 			else
 			{
-				lblDistanciaLastIgnition.Text = num / UnidadesMedida.KmPorMilla + " miles";
+				lblDistanciaLastIgnition.Text = dblDistanciaUltimaIgnicion / UnidadesMedida.KmPorMilla + " miles";
 			}
 			if (strIgnicionUltimaIgnicion == "1")
 			{
 				if (GlobalClass.Idioma == "Spanish")
 				{
-					if (num < 1.0)
+					if (dblDistanciaUltimaIgnicion < 1.0)
 					{
 						lblVelocidadPromedio.Text = "0 Km/h";
 					}
 					else
 					{
-						lblVelocidadPromedio.Text = Math.Round(num / span.TotalHours, 2) + " Km/h";
+						lblVelocidadPromedio.Text = Math.Round(dblDistanciaUltimaIgnicion / span.TotalHours, 2) + " Km/h";
 					}
 				}
-				else if (num < 1.0)
+				else if (dblDistanciaUltimaIgnicion < 1.0)
 				{
 					lblVelocidadPromedio.Text = "0 mph";
 				}
 				else
 				{
-					lblVelocidadPromedio.Text = Math.Round(num / UnidadesMedida.KmPorMilla / span.TotalHours, 2) + " mph";
+					lblVelocidadPromedio.Text = Math.Round(dblDistanciaUltimaIgnicion / UnidadesMedida.KmPorMilla / span.TotalHours, 2) + " mph";
 				}
 				lblVelocidadPromedio.Text = lblVelocidadPromedio.Text.Replace("NaN", "0");
 			}
@@ -543,16 +543,16 @@ namespace SyraRen.NET
 			{
 				lblVelocidadPromedio.Text = SyraRen.NET.Recursos.TextosApp.Get("PANEL_0_MPH");
 			}
-			double num2 = 0.0;
-			double num3 = 0.0;
-			num2 = dblConsumoCombustibleTerminoDia - dblConsumoCombustibleUltimaIgnicion;
-			num2 = Math.Round(num2, 2);
-			if (num > 0.0 && num2 > 0.0)
+			double dblLitrosConsumidos = 0.0;
+			double dblRendimientoKmL = 0.0;
+			dblLitrosConsumidos = dblConsumoCombustibleTerminoDia - dblConsumoCombustibleUltimaIgnicion;
+			dblLitrosConsumidos = Math.Round(dblLitrosConsumidos, 2);
+			if (dblDistanciaUltimaIgnicion > 0.0 && dblLitrosConsumidos > 0.0)
 			{
-				num3 = Math.Round(num / num2, 2);
+				dblRendimientoKmL = Math.Round(dblDistanciaUltimaIgnicion / dblLitrosConsumidos, 2);
 			}
-			lblConsumoCombustible.Text = num2 + " Lts";
-			lblRendimientoKmL.Text = num3 + " km/l";
+			lblConsumoCombustible.Text = dblLitrosConsumidos + " Lts";
+			lblRendimientoKmL.Text = dblRendimientoKmL + " km/l";
 		}
 
 		/// <summary>
