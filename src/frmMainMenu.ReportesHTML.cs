@@ -427,13 +427,13 @@ namespace SyraRen.NET
 			}
 
 			sw.WriteLine("</tr>");
-			int i2 = 0;
+			int intRegistrosEscritos = 0;
 			string Estatus;
-			// Rows with a null location are neither written nor counted. i2 counts the written
-			// rows for the footer.
+			// Rows with a null location are neither written nor counted. intRegistrosEscritos
+			// counts the written rows for the footer.
 			for (int i3 = 0; i3 <= VentanaDetallesHistorial.dgGridViewDetallado.RowCount - 1; i3++) {
 				if (VentanaDetallesHistorial.dgGridViewDetallado["Localizacion", i3].Value != null) {
-					i2++;
+					intRegistrosEscritos++;
 					// The base status is engine on, upgraded to moving when the rounded speed is
 					// above 0. A speed of 0.4 rounds to 0 and stays engine on. Any other ignition
 					// value gives engine off.
@@ -559,7 +559,7 @@ namespace SyraRen.NET
 			sw.WriteLine("<hr>");
 			// The footer reports the number of written rows, followed by the current local date
 			// and time.
-			sw.WriteLine(TextosApp.Format("RPT_TOTAL_RECORDS_FOUND", i2.ToString()));
+			sw.WriteLine(TextosApp.Format("RPT_TOTAL_RECORDS_FOUND", intRegistrosEscritos.ToString()));
 			sw.WriteLine("<br><br>" + DateTime.Now.ToShortDateString() +"    "+ DateTime.Now.ToShortTimeString());
 			sw.WriteLine("</body>");
 			sw.WriteLine("</html>");
