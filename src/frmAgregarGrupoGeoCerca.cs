@@ -70,16 +70,16 @@ namespace SyraRen.NET
 		private void cmdAceptar_Click(object sender, EventArgs e)
 		{
 			txtNombreGrupo.BackColor = Color.Empty;
-			bool flag = false;
+			bool boolHayMarcadas = false;
 			for (int i = 0; i <= dgGridViewGeoCercas.RowCount - 1; i++)
 			{
 				// A check cell the user never touched holds null, so it counts as unticked.
 				if (dgGridViewGeoCercas.Rows[i].Cells[0].Value != null && bool.Parse(dgGridViewGeoCercas.Rows[i].Cells[0].Value.ToString()))
 				{
-					flag = true;
+					boolHayMarcadas = true;
 				}
 			}
-			if (!flag)
+			if (!boolHayMarcadas)
 			{
 				if (GlobalClass.Idioma == "Spanish")
 				{
@@ -130,18 +130,18 @@ namespace SyraRen.NET
 							return;
 						}
 					}
-					int num = 0;
+					int cantidadMarcadas = 0;
 					for (int k = 0; k <= dgGridViewGeoCercas.RowCount - 1; k++)
 					{
 						if (dgGridViewGeoCercas.Rows[k].Cells[0].Value != null && bool.Parse(dgGridViewGeoCercas.Rows[k].Cells[0].Value.ToString()))
 						{
-							num++;
+							cantidadMarcadas++;
 						}
 					}
 					// The array is sized by the same tick test as the fill loop below, so both
 					// loops must keep that test identical or slots go unfilled or out of range.
-					GlobalClass.ArrayGlobal1 = new string[num];
-					int num2 = 0;
+					GlobalClass.ArrayGlobal1 = new string[cantidadMarcadas];
+					int indiceComando = 0;
 					for (int l = 0; l <= dgGridViewGeoCercas.RowCount - 1; l++)
 					{
 						if (dgGridViewGeoCercas.Rows[l].Cells[0].Value != null && bool.Parse(dgGridViewGeoCercas.Rows[l].Cells[0].Value.ToString()))
@@ -154,8 +154,8 @@ namespace SyraRen.NET
 							strComando += dgGridViewGeoCercas["GeoCerca", l].Value.ToString().PadLeft(50, ' ');
 							strComando += txtNombreGrupo.Text.Trim().PadLeft(50, ' ');
 							strComando += dgGridViewGeoCercas["Grupo", l].Value.ToString().PadLeft(50, ' ');
-							GlobalClass.ArrayGlobal1[num2] = strComando;
-							num2++;
+							GlobalClass.ArrayGlobal1[indiceComando] = strComando;
+							indiceComando++;
 						}
 					}
 					// Results are written only after every check passes, so Cancel or a failed
