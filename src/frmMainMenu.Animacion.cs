@@ -268,25 +268,25 @@ namespace SyraRen.NET
 									strUbicacion = "";
 								}
 
-								Temp1 = strDatosArray[1];
-								Temp2 = strDatosArray[0];
+								strLatitudPopup = strDatosArray[1];
+								strLongitudPopup = strDatosArray[0];
 								// The raw coordinate strings are cut to 12 characters for the
 								// popup, so "19.432607812345" shows as "19.432607812".
-								if (Temp1.Length > 12)
+								if (strLatitudPopup.Length > 12)
 								{
-									Temp1 = Temp1.Substring(0, 12);
+									strLatitudPopup = strLatitudPopup.Substring(0, 12);
 								}
 
-								if (Temp2.Length > 12)
+								if (strLongitudPopup.Length > 12)
 								{
-									Temp2 = Temp2.Substring(0, 12);
+									strLongitudPopup = strLongitudPopup.Substring(0, 12);
 								}
 
 								strDatosArray = dgGridViewVehicles["Datos", i].Value.ToString().Split(Separador);
 
 								// The false variant of the popup is used first; the cement view
 								// rebuilds it with true further down.
-								DescripcionUnidad = ConstruirInfoUnidad(i, strDatosArray, strUbicacion, Temp1, Temp2, false);
+								DescripcionUnidad = ConstruirInfoUnidad(i, strDatosArray, strUbicacion, strLatitudPopup, strLongitudPopup, false);
 
 								// ExpiroUnidad "0" marks an expired unit. Classes 3 through 9 get
 								// the expired user icon and all others the expired vehicle icon,
@@ -350,7 +350,7 @@ namespace SyraRen.NET
 												// In the cement view the popup is rebuilt with the
 												// true flag, and the Estatus code alone picks the
 												// icon.
-												DescripcionUnidad = ConstruirInfoUnidad(i, strDatosArray, strUbicacion, Temp1, Temp2, true);
+												DescripcionUnidad = ConstruirInfoUnidad(i, strDatosArray, strUbicacion, strLatitudPopup, strLongitudPopup, true);
 												switch (dgGridViewVehicles["Estatus", i].Value.ToString())
 												{
 													case "0":

@@ -146,8 +146,8 @@ namespace SyraRen.NET
         /// runs InitializeComponent.
         /// </summary>
         private readonly System.Windows.Forms.CheckBox chkTodasUnidades = new System.Windows.Forms.CheckBox();
-        private string Temp1 = "";
-        private string Temp2 = "";
+        private string strLatitudPopup = "";
+        private string strLongitudPopup = "";
         private string strNivelRiesgoAislado = "0";
         private string AlertaEtiqueta = "";
         private string ChoferEtiqueta = "";
