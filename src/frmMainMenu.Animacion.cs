@@ -608,10 +608,10 @@ namespace SyraRen.NET
 									}
 									else
 									{
-										strEstatus2 = "";
+										strEstatusDescripcion = "";
 										if (GlobalClass.VistaServiciosCementos)
 										{
-											strEstatus2 = "";
+											strEstatusDescripcion = "";
 											// Cement view: the Estatus2 code is turned into
 											// readable text. An unlisted code leaves only the
 											// "<br>" prefix, and an order number, when present, is
@@ -619,55 +619,55 @@ namespace SyraRen.NET
 											switch (dgGridViewVehicles["Estatus2", i].Value.ToString())
 											{
 												case "ISV":
-													strEstatus2 = "In Service";
+													strEstatusDescripcion = "In Service";
 													break;
 
 												case "TYP":
-													strEstatus2 = "Ticket Typed";
+													strEstatusDescripcion = "Ticket Typed";
 													break;
 
 												case "LDS":
-													strEstatus2 = "Loading Started";
+													strEstatusDescripcion = "Loading Started";
 													break;
 
 												case "LDC":
-													strEstatus2 = "Loading Complete";
+													strEstatusDescripcion = "Loading Complete";
 													break;
 
 												case "TJB":
-													strEstatus2 = "To Job";
+													strEstatusDescripcion = "To Job";
 													break;
 
 												case "AJB":
-													strEstatus2 = "Arrive to Job";
+													strEstatusDescripcion = "Arrive to Job";
 													break;
 
 												case "POU":
-													strEstatus2 = "Pouring";
+													strEstatusDescripcion = "Pouring";
 													break;
 
 												case "WSH":
-													strEstatus2 = "Washing";
+													strEstatusDescripcion = "Washing";
 													break;
 
 												case "TPL":
-													strEstatus2 = "To Plant";
+													strEstatusDescripcion = "To Plant";
 													break;
 
 												case "IYD":
-													strEstatus2 = "In Yard";
+													strEstatusDescripcion = "In Yard";
 													break;
 
 												case "OSV":
-													strEstatus2 = "Out of Service";
+													strEstatusDescripcion = "Out of Service";
 													break;
 											}
 
-											strEstatus2 = "<br>" + strEstatus2;
+											strEstatusDescripcion = "<br>" + strEstatusDescripcion;
 
 											if (dgGridViewVehicles["NoPedido", i].Value.ToString() != "")
 											{
-												strEstatus2 += "<br>Pedido: " + dgGridViewVehicles["NoPedido", i].Value.ToString();
+												strEstatusDescripcion += "<br>Pedido: " + dgGridViewVehicles["NoPedido", i].Value.ToString();
 											}
 										}
 
@@ -696,14 +696,14 @@ namespace SyraRen.NET
 												TiempoTranscurridoAnimacion = "";
 											}
 
-											ScriptUnidadMapa(LoteUnidadesActual, ScriptAgregarEtiqueta, dgGridViewVehicles["Vehicle_ID", i].Value.ToString(), double.Parse(dgGridViewVehicles["LatitudeInicio", i].Value.ToString()), double.Parse(dgGridViewVehicles["LongitudeInicio", i].Value.ToString()), strNombreNuevo + " " + VelocidadAnimacion + " " + TiempoTranscurridoAnimacion + ChoferEtiqueta + strEstatus2, AlertaEtiqueta, Configuracion.UsarEtiquetasGrises.ToString());
-											strLabelTitulo = (strNombreNuevo + " " + VelocidadAnimacion + " " + TiempoTranscurridoAnimacion + ChoferEtiqueta + strEstatus2);
+											ScriptUnidadMapa(LoteUnidadesActual, ScriptAgregarEtiqueta, dgGridViewVehicles["Vehicle_ID", i].Value.ToString(), double.Parse(dgGridViewVehicles["LatitudeInicio", i].Value.ToString()), double.Parse(dgGridViewVehicles["LongitudeInicio", i].Value.ToString()), strNombreNuevo + " " + VelocidadAnimacion + " " + TiempoTranscurridoAnimacion + ChoferEtiqueta + strEstatusDescripcion, AlertaEtiqueta, Configuracion.UsarEtiquetasGrises.ToString());
+											strLabelTitulo = (strNombreNuevo + " " + VelocidadAnimacion + " " + TiempoTranscurridoAnimacion + ChoferEtiqueta + strEstatusDescripcion);
 											strLabelSubTitulo = AlertaEtiqueta;
 										}
 										else
 										{
-											ScriptUnidadMapa(LoteUnidadesActual, ScriptAgregarEtiqueta, dgGridViewVehicles["Vehicle_ID", i].Value.ToString(), double.Parse(dgGridViewVehicles["LatitudeInicio", i].Value.ToString()), double.Parse(dgGridViewVehicles["LongitudeInicio", i].Value.ToString()), strNombreNuevo + ChoferEtiqueta + strEstatus2, AlertaEtiqueta, Configuracion.UsarEtiquetasGrises.ToString());
-											strLabelTitulo = ((strNombreNuevo) + ChoferEtiqueta + strEstatus2);
+											ScriptUnidadMapa(LoteUnidadesActual, ScriptAgregarEtiqueta, dgGridViewVehicles["Vehicle_ID", i].Value.ToString(), double.Parse(dgGridViewVehicles["LatitudeInicio", i].Value.ToString()), double.Parse(dgGridViewVehicles["LongitudeInicio", i].Value.ToString()), strNombreNuevo + ChoferEtiqueta + strEstatusDescripcion, AlertaEtiqueta, Configuracion.UsarEtiquetasGrises.ToString());
+											strLabelTitulo = ((strNombreNuevo) + ChoferEtiqueta + strEstatusDescripcion);
 											strLabelSubTitulo = AlertaEtiqueta;
 										}
 									}

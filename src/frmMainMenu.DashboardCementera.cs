@@ -150,27 +150,27 @@ namespace SyraRen.NET
                     ventanaBuscarUnidades.dgGridViewUnidades["UnitID", ventanaBuscarUnidades.dgGridViewUnidades.RowCount - 1].Value = dgGridViewVehicles["Vehicle_ID", i].Value.ToString();
                     ventanaBuscarUnidades.dgGridViewUnidades["NoEconomico", ventanaBuscarUnidades.dgGridViewUnidades.RowCount - 1].Value = dgGridViewVehicles["NumeroEconomico", i].Value.ToString();
                     ventanaBuscarUnidades.dgGridViewUnidades["Estatus", ventanaBuscarUnidades.dgGridViewUnidades.RowCount - 1].Value = dgGridViewVehicles["Estatus", i].Value.ToString();
-                    strEstatus2 = "";
+                    strEstatusDescripcion = "";
                     switch (int.Parse(dgGridViewVehicles["Estatus", i].Value.ToString()))
                     {
                         case 0:
-                            strEstatus2 = "Disponible";
+                            strEstatusDescripcion = "Disponible";
                             break;
                         case 1:
-                            strEstatus2 = "Solicitud Enviada";
+                            strEstatusDescripcion = "Solicitud Enviada";
                             break;
                         case 2:
-                            strEstatus2 = "Taxi Ocupado";
+                            strEstatusDescripcion = "Taxi Ocupado";
                             break;
                         case 4:
-                            strEstatus2 = "Viaje Completado";
+                            strEstatusDescripcion = "Viaje Completado";
                             break;
                         case 9:
-                            strEstatus2 = "Fuera de Servicio";
+                            strEstatusDescripcion = "Fuera de Servicio";
                             break;
                     }
 
-                    ventanaBuscarUnidades.dgGridViewUnidades["EstatusDescripcion", ventanaBuscarUnidades.dgGridViewUnidades.RowCount - 1].Value = strEstatus2;
+                    ventanaBuscarUnidades.dgGridViewUnidades["EstatusDescripcion", ventanaBuscarUnidades.dgGridViewUnidades.RowCount - 1].Value = strEstatusDescripcion;
                     strDatosArray = dgGridViewVehicles["Datos", i].Value.ToString().Split(Separador);
                     ventanaBuscarUnidades.dgGridViewUnidades["Distancia", ventanaBuscarUnidades.dgGridViewUnidades.RowCount - 1].Value = CalcularDistancia(double.Parse(VentanaSolicitudesTaxi.dgGridViewSolicitudes["Latitud", VentanaSolicitudesTaxi.dgGridViewSolicitudes.SelectedCells[0].RowIndex].Value.ToString()), double.Parse(VentanaSolicitudesTaxi.dgGridViewSolicitudes["Longitud", VentanaSolicitudesTaxi.dgGridViewSolicitudes.SelectedCells[0].RowIndex].Value.ToString()), double.Parse(strDatosArray[1]), double.Parse(strDatosArray[0]), DistanceUnits.Kilometers);
                 }

@@ -140,7 +140,7 @@ namespace SyraRen.NET
         private string HeadingAnimacion = "";
         private string VelocidadAnimacion = "";
         private string TiempoTranscurridoAnimacion = "";
-        private string strEstatus2 = "";
+        private string strEstatusDescripcion = "";
         /// <summary>
         /// Created by a field initializer, so the box already exists before the constructor body
         /// runs InitializeComponent.
