@@ -233,20 +233,20 @@ public class frmAdministrarGrupos : Form
 	{
 		object Data = "";
 		objWinsock.GetData(ref Data);
-		string[] array = (RestoCadena + Data).Split(Separator);
-		if (array[0].StartsWith("@"))
+		string[] strRegistros = (RestoCadena + Data).Split(Separator);
+		if (strRegistros[0].StartsWith("@"))
 		{
-			array[0] = array[0].Remove(0, 1);
+			strRegistros[0] = strRegistros[0].Remove(0, 1);
 		}
-		if (array[array.Length - 1] != "@")
+		if (strRegistros[strRegistros.Length - 1] != "@")
 		{
-			RestoCadena = array[array.Length - 1];
+			RestoCadena = strRegistros[strRegistros.Length - 1];
 		}
-		for (int i = 0; i <= array.Length - 2; i++)
+		for (int i = 0; i <= strRegistros.Length - 2; i++)
 		{
-			ProcesarCadena(array[i]);
+			ProcesarCadena(strRegistros[i]);
 		}
-		if (array[array.Length - 1] == "@")
+		if (strRegistros[strRegistros.Length - 1] == "@")
 		{
 			RestoCadena = "";
 		}
