@@ -98,20 +98,20 @@ namespace SyraRen.NET
         {
             object Data = "";
             objWinsock.GetData(ref Data);
-            string[] array = (RestoCadena + Data).Split(Separator);
-            if (array[0].StartsWith("@"))
+            string[] strRegistros = (RestoCadena + Data).Split(Separator);
+            if (strRegistros[0].StartsWith("@"))
             {
-                array[0] = array[0].Remove(0, 1);
+                strRegistros[0] = strRegistros[0].Remove(0, 1);
             }
             // The last piece is either the end mark "@" or the start of a record that the next
             // read completes.
-            if (array[array.Length - 1] != "@")
+            if (strRegistros[strRegistros.Length - 1] != "@")
             {
-                RestoCadena = array[array.Length - 1];
+                RestoCadena = strRegistros[strRegistros.Length - 1];
             }
-            for (int i = 0; i <= array.Length - 2; i++)
+            for (int i = 0; i <= strRegistros.Length - 2; i++)
             {
-                ProcesarCadena(array[i]);
+                ProcesarCadena(strRegistros[i]);
             }
             // The end of a batch answers the group asked for: the next one is asked for.
             if (Data.ToString().Contains("@") && GruposPorConsultar.Count > 0)
@@ -119,7 +119,7 @@ namespace SyraRen.NET
                 GruposPorConsultar.Dequeue();
                 ConsultarSiguienteGrupo();
             }
-            if (array[array.Length - 1] == "@")
+            if (strRegistros[strRegistros.Length - 1] == "@")
             {
                 RestoCadena = "";
             }
