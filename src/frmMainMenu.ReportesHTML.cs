@@ -431,15 +431,15 @@ namespace SyraRen.NET
 			string Estatus;
 			// Rows with a null location are neither written nor counted. intRegistrosEscritos
 			// counts the written rows for the footer.
-			for (int i3 = 0; i3 <= VentanaDetallesHistorial.dgGridViewDetallado.RowCount - 1; i3++) {
-				if (VentanaDetallesHistorial.dgGridViewDetallado["Localizacion", i3].Value != null) {
+			for (int i = 0; i <= VentanaDetallesHistorial.dgGridViewDetallado.RowCount - 1; i++) {
+				if (VentanaDetallesHistorial.dgGridViewDetallado["Localizacion", i].Value != null) {
 					intRegistrosEscritos++;
 					// The base status is engine on, upgraded to moving when the rounded speed is
 					// above 0. A speed of 0.4 rounds to 0 and stays engine on. Any other ignition
 					// value gives engine off.
-					if (VentanaDetallesHistorial.dgGridViewDetallado["Ignition", i3].Value.ToString() == "1") {
+					if (VentanaDetallesHistorial.dgGridViewDetallado["Ignition", i].Value.ToString() == "1") {
 						Estatus = TextosApp.Get("RPT_ENGINE_ON");
-						if (Math.Round(double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["Speed", i3].Value.ToString())) > 0) {
+						if (Math.Round(double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["Speed", i].Value.ToString())) > 0) {
 							Estatus = TextosApp.Get("RPT_MOVING");
 						}
 					}
@@ -448,52 +448,52 @@ namespace SyraRen.NET
 					}
 					// Reason codes 69 and 53 replace the base status entirely. The checks that
 					// follow only append to it.
-					if (VentanaDetallesHistorial.dgGridViewDetallado["ReasonCode", i3].Value.ToString() == "69") {
+					if (VentanaDetallesHistorial.dgGridViewDetallado["ReasonCode", i].Value.ToString() == "69") {
 						Estatus = TextosApp.Get("RPT_IGNITION_ON");
 					}
-					if (VentanaDetallesHistorial.dgGridViewDetallado["ReasonCode", i3].Value.ToString() == "53") {
+					if (VentanaDetallesHistorial.dgGridViewDetallado["ReasonCode", i].Value.ToString() == "53") {
 						Estatus = TextosApp.Get("RPT_IGNITION_OFF");
 					}
 					// Each flag appends its text after ", ". For example, engine off with the door
 					// open gives the base text, a comma, then the door text.
-					if (VentanaDetallesHistorial.dgGridViewDetallado["PanicButton", i3].Value.ToString() == "1" || VentanaDetallesHistorial.dgGridViewDetallado["ReasonCode", i3].Value.ToString() == "70") {
+					if (VentanaDetallesHistorial.dgGridViewDetallado["PanicButton", i].Value.ToString() == "1" || VentanaDetallesHistorial.dgGridViewDetallado["ReasonCode", i].Value.ToString() == "70") {
 						Estatus = Estatus +", "+ TextosApp.Get("RPT_PANIC_ALARM");
 					}
-					if (VentanaDetallesHistorial.dgGridViewDetallado["Door", i3].Value.ToString() == "0") {
+					if (VentanaDetallesHistorial.dgGridViewDetallado["Door", i].Value.ToString() == "0") {
 						Estatus = Estatus +", "+ TextosApp.Get("RPT_DOOR_OPEN");
 					}
-					if (VentanaDetallesHistorial.dgGridViewDetallado["OverSpeed", i3].Value.ToString() == "1") {
+					if (VentanaDetallesHistorial.dgGridViewDetallado["OverSpeed", i].Value.ToString() == "1") {
 						Estatus = Estatus +", "+ TextosApp.Get("RPT_OVER_SPEED");
 					}
-					if (VentanaDetallesHistorial.dgGridViewDetallado["Inmovilizer", i3].Value.ToString() == "1") {
+					if (VentanaDetallesHistorial.dgGridViewDetallado["Inmovilizer", i].Value.ToString() == "1") {
 						Estatus = Estatus +", "+ TextosApp.Get("RPT_IMMOBILIZER");
 					}
-					if (VentanaDetallesHistorial.dgGridViewDetallado["Global_Input", i3].Value.ToString() == "0") {
+					if (VentanaDetallesHistorial.dgGridViewDetallado["Global_Input", i].Value.ToString() == "0") {
 						Estatus = Estatus +", "+ TextosApp.Get("RPT_SENSOR_ON");
 					}
-					if (VentanaDetallesHistorial.dgGridViewDetallado["No_Move", i3].Value.ToString() == "1") {
+					if (VentanaDetallesHistorial.dgGridViewDetallado["No_Move", i].Value.ToString() == "1") {
 						// Only text equal to these literals is removed. If the localized base
 						// status differs, it stays in front of the appended text.
 						Estatus = Estatus.Replace("Motor Apagado", "");
 						Estatus = Estatus.Replace("Engine OFF", "");
 						Estatus = Estatus +", "+ TextosApp.Get("RPT_LIMIT_EXCEEDED_ENGINE_OFF");
 					}
-					if (VentanaDetallesHistorial.dgGridViewDetallado["GasOUTHistorial", i3].Value.ToString() == "1") {
+					if (VentanaDetallesHistorial.dgGridViewDetallado["GasOUTHistorial", i].Value.ToString() == "1") {
 						Estatus = Estatus +", "+ TextosApp.Get("RPT_FUEL_EXTRACTED");
 					}
-					if (VentanaDetallesHistorial.dgGridViewDetallado["GasINHistorial", i3].Value.ToString() == "1") {
+					if (VentanaDetallesHistorial.dgGridViewDetallado["GasINHistorial", i].Value.ToString() == "1") {
 						Estatus = Estatus +", "+ TextosApp.Get("RPT_FUEL_LOADED");
 					}
-					if (VentanaDetallesHistorial.dgGridViewDetallado["MaxTempHistorial", i3].Value.ToString() == "1") {
+					if (VentanaDetallesHistorial.dgGridViewDetallado["MaxTempHistorial", i].Value.ToString() == "1") {
 						Estatus = Estatus +", "+ TextosApp.Get("RPT_HIGH_TEMPERATURE");
 					}
-					if (VentanaDetallesHistorial.dgGridViewDetallado["MinTempHistorial", i3].Value.ToString() == "1") {
+					if (VentanaDetallesHistorial.dgGridViewDetallado["MinTempHistorial", i].Value.ToString() == "1") {
 						Estatus = Estatus +", "+ TextosApp.Get("RPT_LOW_TEMPERATURE");
 					}
-					if (VentanaDetallesHistorial.dgGridViewDetallado["TaponHistorial", i3].Value.ToString() == "1") {
+					if (VentanaDetallesHistorial.dgGridViewDetallado["TaponHistorial", i].Value.ToString() == "1") {
 						Estatus = Estatus +", "+ TextosApp.Get("RPT_FUEL_CAP_OPEN");
 					}
-					if (VentanaDetallesHistorial.dgGridViewDetallado["MoveLimitHistorial", i3].Value.ToString() == "1") {
+					if (VentanaDetallesHistorial.dgGridViewDetallado["MoveLimitHistorial", i].Value.ToString() == "1") {
 						// The engine-on and moving base texts are removed so that the limit text
 						// stands alone. As above, this relies on exact literal matches.
 						Estatus = Estatus.Replace("Motor Encendido", "");
@@ -502,7 +502,7 @@ namespace SyraRen.NET
 						Estatus = Estatus.Replace("Moving","");
 						Estatus = Estatus +", "+ TextosApp.Get("RPT_LIMIT_EXCEEDED_ENGINE_ON_IN_MOTION");
 					}
-					if (VentanaDetallesHistorial.dgGridViewDetallado["NoMoveEngineONHistorial", i3].Value.ToString() == "1") {
+					if (VentanaDetallesHistorial.dgGridViewDetallado["NoMoveEngineONHistorial", i].Value.ToString() == "1") {
 						Estatus = Estatus.Replace("Motor Encendido", "");
 						Estatus = Estatus.Replace("Engine ON","");
 						Estatus = Estatus.Replace("En Movimiento","");
@@ -515,30 +515,30 @@ namespace SyraRen.NET
 						Estatus = Estatus.Substring(1).Trim();
 					}
 					sw.WriteLine("<TR>");
-					sw.WriteLine("<TD Width='65'>" + System.Net.WebUtility.HtmlEncode(VentanaDetallesHistorial.dgGridViewDetallado["Date", i3].Value.ToString()) + "</TD>");
-					sw.WriteLine("<TD Width='60'>" + System.Net.WebUtility.HtmlEncode(VentanaDetallesHistorial.dgGridViewDetallado["Time", i3].Value.ToString()) + "</TD>");
+					sw.WriteLine("<TD Width='65'>" + System.Net.WebUtility.HtmlEncode(VentanaDetallesHistorial.dgGridViewDetallado["Date", i].Value.ToString()) + "</TD>");
+					sw.WriteLine("<TD Width='60'>" + System.Net.WebUtility.HtmlEncode(VentanaDetallesHistorial.dgGridViewDetallado["Time", i].Value.ToString()) + "</TD>");
 					// Lowercase accented vowels are replaced in the grid cell itself, so the
 					// change stays in the grid after the report is written.
-					VentanaDetallesHistorial.dgGridViewDetallado["Localizacion", i3].Value = VentanaDetallesHistorial.dgGridViewDetallado["Localizacion", i3].Value.ToString().Replace('á', 'a');
-					VentanaDetallesHistorial.dgGridViewDetallado["Localizacion", i3].Value = VentanaDetallesHistorial.dgGridViewDetallado["Localizacion", i3].Value.ToString().Replace('é', 'e');
-					VentanaDetallesHistorial.dgGridViewDetallado["Localizacion", i3].Value = VentanaDetallesHistorial.dgGridViewDetallado["Localizacion", i3].Value.ToString().Replace('í', 'i');
-					VentanaDetallesHistorial.dgGridViewDetallado["Localizacion", i3].Value = VentanaDetallesHistorial.dgGridViewDetallado["Localizacion", i3].Value.ToString().Replace('ó', 'o');
-					VentanaDetallesHistorial.dgGridViewDetallado["Localizacion", i3].Value = VentanaDetallesHistorial.dgGridViewDetallado["Localizacion", i3].Value.ToString().Replace('ú', 'u');
-					sw.WriteLine("<TD>" + System.Net.WebUtility.HtmlEncode(VentanaDetallesHistorial.dgGridViewDetallado["Localizacion", i3].Value.ToString()) + "</TD>");
+					VentanaDetallesHistorial.dgGridViewDetallado["Localizacion", i].Value = VentanaDetallesHistorial.dgGridViewDetallado["Localizacion", i].Value.ToString().Replace('á', 'a');
+					VentanaDetallesHistorial.dgGridViewDetallado["Localizacion", i].Value = VentanaDetallesHistorial.dgGridViewDetallado["Localizacion", i].Value.ToString().Replace('é', 'e');
+					VentanaDetallesHistorial.dgGridViewDetallado["Localizacion", i].Value = VentanaDetallesHistorial.dgGridViewDetallado["Localizacion", i].Value.ToString().Replace('í', 'i');
+					VentanaDetallesHistorial.dgGridViewDetallado["Localizacion", i].Value = VentanaDetallesHistorial.dgGridViewDetallado["Localizacion", i].Value.ToString().Replace('ó', 'o');
+					VentanaDetallesHistorial.dgGridViewDetallado["Localizacion", i].Value = VentanaDetallesHistorial.dgGridViewDetallado["Localizacion", i].Value.ToString().Replace('ú', 'u');
+					sw.WriteLine("<TD>" + System.Net.WebUtility.HtmlEncode(VentanaDetallesHistorial.dgGridViewDetallado["Localizacion", i].Value.ToString()) + "</TD>");
 					// Speed is rounded to whole km/h before conversion. For example, 80.6 becomes
 					// 81, which shows as 50.33 mph.
-					double SpeedKM = Math.Round(double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["Speed", i3].Value.ToString()));
+					double SpeedKM = Math.Round(double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["Speed", i].Value.ToString()));
 					if (GlobalClass.Idioma == "English") {
 						sw.WriteLine("<TD Width='60'>" + Math.Round(SpeedKM / SyraRen.NET.Clases.UnidadesMedida.KmPorMilla, 2) + " mph</TD>");
 					}
 					else {
 						sw.WriteLine("<TD Width='60'>" + SpeedKM + " km/h</TD>");
 					}
-					sw.WriteLine("<TD Width='60'>" + System.Net.WebUtility.HtmlEncode(VentanaDetallesHistorial.dgGridViewDetallado["Odometer", i3].Value.ToString()) + "</TD>");
-					sw.WriteLine("<TD Width='60'>" + System.Net.WebUtility.HtmlEncode(VentanaDetallesHistorial.dgGridViewDetallado["AltitudHistorial", i3].Value.ToString()) + "</TD>");
-					sw.WriteLine("<TD Width='40'>" + System.Net.WebUtility.HtmlEncode(VentanaDetallesHistorial.dgGridViewDetallado["ActualGasHistorial", i3].Value.ToString()) + "</TD>");
-					sw.WriteLine("<TD Width='40'>" + System.Net.WebUtility.HtmlEncode(VentanaDetallesHistorial.dgGridViewDetallado["ActualGasHistorial2", i3].Value.ToString()) + "</TD>");
-					sw.WriteLine("<TD Width='40'>" + System.Net.WebUtility.HtmlEncode(VentanaDetallesHistorial.dgGridViewDetallado["ActualGasHistorial3", i3].Value.ToString()) + "</TD>");
+					sw.WriteLine("<TD Width='60'>" + System.Net.WebUtility.HtmlEncode(VentanaDetallesHistorial.dgGridViewDetallado["Odometer", i].Value.ToString()) + "</TD>");
+					sw.WriteLine("<TD Width='60'>" + System.Net.WebUtility.HtmlEncode(VentanaDetallesHistorial.dgGridViewDetallado["AltitudHistorial", i].Value.ToString()) + "</TD>");
+					sw.WriteLine("<TD Width='40'>" + System.Net.WebUtility.HtmlEncode(VentanaDetallesHistorial.dgGridViewDetallado["ActualGasHistorial", i].Value.ToString()) + "</TD>");
+					sw.WriteLine("<TD Width='40'>" + System.Net.WebUtility.HtmlEncode(VentanaDetallesHistorial.dgGridViewDetallado["ActualGasHistorial2", i].Value.ToString()) + "</TD>");
+					sw.WriteLine("<TD Width='40'>" + System.Net.WebUtility.HtmlEncode(VentanaDetallesHistorial.dgGridViewDetallado["ActualGasHistorial3", i].Value.ToString()) + "</TD>");
 					// Any status containing PANIC in upper case gets a red cell.
 					if (Estatus.ToUpper().Contains("PANIC") || Estatus.ToUpper().Contains("PANICO")) {
 						sw.WriteLine("<TD style='background-color: red'>" + Estatus + "</TD>");
@@ -548,7 +548,7 @@ namespace SyraRen.NET
 					}
 
                     if (GlobalClass.VistaServiciosCementos) {
-						sw.WriteLine("<td Width='190'>" + System.Net.WebUtility.HtmlEncode(VentanaDetallesHistorial.dgGridViewDetallado["Estatus2Desc", i3].Value.ToString()) + "</td>");
+						sw.WriteLine("<td Width='190'>" + System.Net.WebUtility.HtmlEncode(VentanaDetallesHistorial.dgGridViewDetallado["Estatus2Desc", i].Value.ToString()) + "</td>");
 					}
 
 					sw.WriteLine("</TR>");
