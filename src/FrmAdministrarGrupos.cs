@@ -399,18 +399,18 @@ public class frmAdministrarGrupos : Form
 		{
 			return;
 		}
-		bool flag = false;
+		bool boolHayGrupoVisible = false;
 		int i = 0;
 		while (i <= dgGridViewGrupos.RowCount - 1)
 		{
 			if (dgGridViewGrupos.Rows[i].Visible)
 			{
-				flag = true;
+				boolHayGrupoVisible = true;
 				i = dgGridViewGrupos.RowCount;
 			}
 			i++;
 		}
-		if (!flag)
+		if (!boolHayGrupoVisible)
 		{
 			return;
 		}
@@ -688,18 +688,18 @@ public class frmAdministrarGrupos : Form
 		{
 			return;
 		}
-		bool flag = false;
+		bool boolHayGrupoVisible = false;
 		int i = 0;
 		while (i <= dgGridViewGrupos.RowCount - 1)
 		{
 			if (dgGridViewGrupos.Rows[i].Visible)
 			{
-				flag = true;
+				boolHayGrupoVisible = true;
 				i = dgGridViewGrupos.RowCount;
 			}
 			i++;
 		}
-		if (!flag)
+		if (!boolHayGrupoVisible)
 		{
 			return;
 		}
