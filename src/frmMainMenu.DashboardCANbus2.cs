@@ -228,17 +228,17 @@ namespace SyraRen.NET
                             // 14,800 km gives 96%. The threshold box is parsed on every call, so
                             // non-numeric text throws and ends the update. If the interval is 0,
                             // the result is NaN and none of the bands below match.
-                            double intTemporal = double.Parse(strValor[1]) % double.Parse(this.VentanaCANbusDashboard2.txtAlertaOdometro.Text) * 100 / double.Parse(this.VentanaCANbusDashboard2.txtAlertaOdometro.Text);
+                            double dblPorcentajeIntervalo = double.Parse(strValor[1]) % double.Parse(this.VentanaCANbusDashboard2.txtAlertaOdometro.Text) * 100 / double.Parse(this.VentanaCANbusDashboard2.txtAlertaOdometro.Text);
 
                             // The bands are 84–94 orange, 94–99 red text, and above 99 white on a
                             // dark-red panel. The 96% example lands in the red-text band, just
                             // before the interval rolls over.
-                            if ((intTemporal > 84) && (intTemporal <= 94))
+                            if ((dblPorcentajeIntervalo > 84) && (dblPorcentajeIntervalo <= 94))
                             {
                                 this.VentanaCANbusDashboard2.lblOdometro.ForeColor = System.Drawing.Color.FromArgb(255, 128, 0);
                             }
 
-                            if ((intTemporal > 94) && (intTemporal <= 99))
+                            if ((dblPorcentajeIntervalo > 94) && (dblPorcentajeIntervalo <= 99))
                             {
                                 this.VentanaCANbusDashboard2.lblOdometro.ForeColor = System.Drawing.Color.Red;
                             }
@@ -247,7 +247,7 @@ namespace SyraRen.NET
                             // between 99 and 100 reach this band only just before the mileage
                             // crosses a multiple of the interval, after which the percentage drops
                             // back near 0.
-                            if (intTemporal > 99)
+                            if (dblPorcentajeIntervalo > 99)
                             {
                                 this.VentanaCANbusDashboard2.lblOdometro.ForeColor = System.Drawing.Color.White;
                                 this.VentanaCANbusDashboard2.panelOdometro.BackColor = System.Drawing.Color.FromArgb(192, 0, 0);
@@ -255,7 +255,7 @@ namespace SyraRen.NET
 
                             // The linear gauge receives the same 0–100 percentage, not the raw
                             // kilometres.
-                            this.VentanaCANbusDashboard2.gaugeOdometro.LinearGauges[0].Pointers[0].Value = intTemporal;
+                            this.VentanaCANbusDashboard2.gaugeOdometro.LinearGauges[0].Pointers[0].Value = dblPorcentajeIntervalo;
                         }
 
                         // Field 2 is engine RPM.
@@ -313,25 +313,25 @@ namespace SyraRen.NET
                             this.VentanaCANbusDashboard2.lblHorometro.ForeColor = System.Drawing.Color.FromArgb(0, 192, 0);
                             this.VentanaCANbusDashboard2.panelHorometro.BackColor = System.Drawing.Color.Black;
 
-                            double intTemporal = double.Parse(strValor[6]) % double.Parse(this.VentanaCANbusDashboard2.txtAlertaHorometro.Text) * 100 / double.Parse(this.VentanaCANbusDashboard2.txtAlertaHorometro.Text);
+                            double dblPorcentajeIntervalo = double.Parse(strValor[6]) % double.Parse(this.VentanaCANbusDashboard2.txtAlertaHorometro.Text) * 100 / double.Parse(this.VentanaCANbusDashboard2.txtAlertaHorometro.Text);
 
-                            if ((intTemporal > 84) && (intTemporal <= 94))
+                            if ((dblPorcentajeIntervalo > 84) && (dblPorcentajeIntervalo <= 94))
                             {
                                 this.VentanaCANbusDashboard2.lblHorometro.ForeColor = System.Drawing.Color.FromArgb(255, 128, 0);
                             }
 
-                            if ((intTemporal > 94) && (intTemporal <= 99))
+                            if ((dblPorcentajeIntervalo > 94) && (dblPorcentajeIntervalo <= 99))
                             {
                                 this.VentanaCANbusDashboard2.lblHorometro.ForeColor = System.Drawing.Color.Red;
                             }
 
-                            if (intTemporal > 99)
+                            if (dblPorcentajeIntervalo > 99)
                             {
                                 this.VentanaCANbusDashboard2.lblHorometro.ForeColor = System.Drawing.Color.White;
                                 this.VentanaCANbusDashboard2.panelHorometro.BackColor = System.Drawing.Color.FromArgb(192, 0, 0);
                             }
 
-                            this.VentanaCANbusDashboard2.gaugeHorometro.LinearGauges[0].Pointers[0].Value = intTemporal;
+                            this.VentanaCANbusDashboard2.gaugeHorometro.LinearGauges[0].Pointers[0].Value = dblPorcentajeIntervalo;
                         }
 
                         // Idle time for this layout is shown in hours, while the Suntech layout
@@ -743,25 +743,25 @@ namespace SyraRen.NET
                             this.VentanaCANbusDashboard2.lblOdometro.ForeColor = System.Drawing.Color.FromArgb(0, 192, 0);
                             this.VentanaCANbusDashboard2.panelOdometro.BackColor = System.Drawing.Color.Black;
 
-                            double intTemporal = double.Parse(strValor[10]) % double.Parse(this.VentanaCANbusDashboard2.txtAlertaOdometro.Text) * 100 / double.Parse(this.VentanaCANbusDashboard2.txtAlertaOdometro.Text);
+                            double dblPorcentajeIntervalo = double.Parse(strValor[10]) % double.Parse(this.VentanaCANbusDashboard2.txtAlertaOdometro.Text) * 100 / double.Parse(this.VentanaCANbusDashboard2.txtAlertaOdometro.Text);
 
-                            if ((intTemporal > 84) && (intTemporal <= 94))
+                            if ((dblPorcentajeIntervalo > 84) && (dblPorcentajeIntervalo <= 94))
                             {
                                 this.VentanaCANbusDashboard2.lblOdometro.ForeColor = System.Drawing.Color.FromArgb(255, 128, 0);
                             }
 
-                            if ((intTemporal > 94) && (intTemporal <= 99))
+                            if ((dblPorcentajeIntervalo > 94) && (dblPorcentajeIntervalo <= 99))
                             {
                                 this.VentanaCANbusDashboard2.lblOdometro.ForeColor = System.Drawing.Color.Red;
                             }
 
-                            if (intTemporal > 99)
+                            if (dblPorcentajeIntervalo > 99)
                             {
                                 this.VentanaCANbusDashboard2.lblOdometro.ForeColor = System.Drawing.Color.White;
                                 this.VentanaCANbusDashboard2.panelOdometro.BackColor = System.Drawing.Color.FromArgb(192, 0, 0);
                             }
 
-                            this.VentanaCANbusDashboard2.gaugeOdometro.LinearGauges[0].Pointers[0].Value = intTemporal;
+                            this.VentanaCANbusDashboard2.gaugeOdometro.LinearGauges[0].Pointers[0].Value = dblPorcentajeIntervalo;
                         }
 
                         // RPM is at index 2 in this layout as well, so it gets the same
@@ -891,25 +891,25 @@ namespace SyraRen.NET
 
                             // This is the same odometer interval-percentage calculation as in the
                             // other layouts, applied to field 1.
-                            double intTemporal = double.Parse(strValor[1]) % double.Parse(this.VentanaCANbusDashboard2.txtAlertaOdometro.Text) * 100 / double.Parse(this.VentanaCANbusDashboard2.txtAlertaOdometro.Text);
+                            double dblPorcentajeIntervalo = double.Parse(strValor[1]) % double.Parse(this.VentanaCANbusDashboard2.txtAlertaOdometro.Text) * 100 / double.Parse(this.VentanaCANbusDashboard2.txtAlertaOdometro.Text);
 
-                            if ((intTemporal > 84) && (intTemporal <= 94))
+                            if ((dblPorcentajeIntervalo > 84) && (dblPorcentajeIntervalo <= 94))
                             {
                                 this.VentanaCANbusDashboard2.lblOdometro.ForeColor = System.Drawing.Color.FromArgb(255, 128, 0);
                             }
 
-                            if ((intTemporal > 94) && (intTemporal <= 99))
+                            if ((dblPorcentajeIntervalo > 94) && (dblPorcentajeIntervalo <= 99))
                             {
                                 this.VentanaCANbusDashboard2.lblOdometro.ForeColor = System.Drawing.Color.Red;
                             }
 
-                            if (intTemporal > 99)
+                            if (dblPorcentajeIntervalo > 99)
                             {
                                 this.VentanaCANbusDashboard2.lblOdometro.ForeColor = System.Drawing.Color.White;
                                 this.VentanaCANbusDashboard2.panelOdometro.BackColor = System.Drawing.Color.FromArgb(192, 0, 0);
                             }
 
-                            this.VentanaCANbusDashboard2.gaugeOdometro.LinearGauges[0].Pointers[0].Value = intTemporal;
+                            this.VentanaCANbusDashboard2.gaugeOdometro.LinearGauges[0].Pointers[0].Value = dblPorcentajeIntervalo;
                         }
 
                         // RPM at index 3 uses the thousand-scaled gauge and the 500 RPM band below
@@ -948,25 +948,25 @@ namespace SyraRen.NET
                             this.VentanaCANbusDashboard2.lblHorometro.ForeColor = System.Drawing.Color.FromArgb(0, 192, 0);
                             this.VentanaCANbusDashboard2.panelHorometro.BackColor = System.Drawing.Color.Black;
 
-                            double intTemporal = double.Parse(strValor[9]) % double.Parse(this.VentanaCANbusDashboard2.txtAlertaHorometro.Text) * 100 / double.Parse(this.VentanaCANbusDashboard2.txtAlertaHorometro.Text);
+                            double dblPorcentajeIntervalo = double.Parse(strValor[9]) % double.Parse(this.VentanaCANbusDashboard2.txtAlertaHorometro.Text) * 100 / double.Parse(this.VentanaCANbusDashboard2.txtAlertaHorometro.Text);
 
-                            if ((intTemporal > 84) && (intTemporal <= 94))
+                            if ((dblPorcentajeIntervalo > 84) && (dblPorcentajeIntervalo <= 94))
                             {
                                 this.VentanaCANbusDashboard2.lblHorometro.ForeColor = System.Drawing.Color.FromArgb(255, 128, 0);
                             }
 
-                            if ((intTemporal > 94) && (intTemporal <= 99))
+                            if ((dblPorcentajeIntervalo > 94) && (dblPorcentajeIntervalo <= 99))
                             {
                                 this.VentanaCANbusDashboard2.lblHorometro.ForeColor = System.Drawing.Color.Red;
                             }
 
-                            if (intTemporal > 99)
+                            if (dblPorcentajeIntervalo > 99)
                             {
                                 this.VentanaCANbusDashboard2.lblHorometro.ForeColor = System.Drawing.Color.White;
                                 this.VentanaCANbusDashboard2.panelHorometro.BackColor = System.Drawing.Color.FromArgb(192, 0, 0);
                             }
 
-                            this.VentanaCANbusDashboard2.gaugeHorometro.LinearGauges[0].Pointers[0].Value = intTemporal;
+                            this.VentanaCANbusDashboard2.gaugeHorometro.LinearGauges[0].Pointers[0].Value = dblPorcentajeIntervalo;
                         }
 
                         // In this layout idle time is labelled in seconds rather than hours.
