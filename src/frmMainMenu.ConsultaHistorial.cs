@@ -40,8 +40,8 @@ namespace SyraRen.NET
 			{
 				if (dgGridViewVehicles["FVI", dgGridViewVehicles.SelectedRows[0].Index].Value != null)
 				{
-					string[] array = dgGridViewVehicles["FVI", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString().Split(Separador);
-					strTripSummary = array[0] + " " + array[1] + " " + array[2] + " " + array[3];
+					string[] strVehiculo = dgGridViewVehicles["FVI", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString().Split(Separador);
+					strTripSummary = strVehiculo[0] + " " + strVehiculo[1] + " " + strVehiculo[2] + " " + strVehiculo[3];
 				}
 				strTripSummary = Convert.ToString(dgGridViewVehicles["NumeroEconomico", dgGridViewVehicles.SelectedCells[0].RowIndex].Value).Trim() + " - " + strTripSummary;
 				frmWebView2 frmWebView2 = new frmWebView2();
