@@ -982,12 +982,12 @@ namespace SyraRen.NET
 			}
 			VentanaChat.comChoferChat.Items.Clear();
 			VentanaChat.comEmailChoferChat.Items.Clear();
-			foreach (Chofer item in GlobalClass.Choferes)
+			foreach (Chofer chofer in GlobalClass.Choferes)
 			{
-				if (item.EmailChofer != null && item.EmailChofer != "")
+				if (chofer.EmailChofer != null && chofer.EmailChofer != "")
 				{
-					VentanaChat.comChoferChat.Items.Add(item.Nombre);
-					VentanaChat.comEmailChoferChat.Items.Add(item.EmailChofer);
+					VentanaChat.comChoferChat.Items.Add(chofer.Nombre);
+					VentanaChat.comEmailChoferChat.Items.Add(chofer.EmailChofer);
 				}
 			}
 			if (VentanaChat.comChoferChat.Items.Count > 0)
