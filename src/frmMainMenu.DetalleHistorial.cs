@@ -279,14 +279,14 @@ namespace SyraRen.NET
 						// The extras are collected in this local. The popup gains an <hr> followed
 						// by the extras only when at least one piece was added, so records without
 						// order, ticket or badge keep the plain popup.
-						string empty = string.Empty;
+						string strExtrasPopup = string.Empty;
 						if (!string.IsNullOrEmpty(VentanaDetallesHistorial.dgGridViewDetallado["NoPedidoCommand", VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index].Value.ToString()))
 						{
-							empty = "<div><b>No. Pedido:</b> " + VentanaDetallesHistorial.dgGridViewDetallado["NoPedidoCommand", VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index].Value.ToString() + "</div>";
+							strExtrasPopup = "<div><b>No. Pedido:</b> " + VentanaDetallesHistorial.dgGridViewDetallado["NoPedidoCommand", VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index].Value.ToString() + "</div>";
 						}
 						if (!string.IsNullOrEmpty(VentanaDetallesHistorial.dgGridViewDetallado["NoTicketCommand", VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index].Value.ToString()))
 						{
-							empty = empty + "<div><b>No. Ticket:</b> " + VentanaDetallesHistorial.dgGridViewDetallado["NoTicketCommand", VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index].Value.ToString() + "</div>";
+							strExtrasPopup = strExtrasPopup + "<div><b>No. Ticket:</b> " + VentanaDetallesHistorial.dgGridViewDetallado["NoTicketCommand", VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index].Value.ToString() + "</div>";
 						}
 						// strIcono_Nuevo is a form field that this handler never assigns. The
 						// status badge is added only while it holds "5" or "10"; its CSS class
@@ -294,11 +294,11 @@ namespace SyraRen.NET
 						// Estatus2Desc text.
 						if (strIcono_Nuevo == "5" || strIcono_Nuevo == "10")
 						{
-							empty = empty + "<br><div class='" + Function.GetConcreteStatusBadgeColor(VentanaDetallesHistorial.dgGridViewDetallado["Estatus2Desc", VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index].Value.ToString()) + "'>" + VentanaDetallesHistorial.dgGridViewDetallado["Estatus2Desc", VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index].Value.ToString() + "</div>";
+							strExtrasPopup = strExtrasPopup + "<br><div class='" + Function.GetConcreteStatusBadgeColor(VentanaDetallesHistorial.dgGridViewDetallado["Estatus2Desc", VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index].Value.ToString()) + "'>" + VentanaDetallesHistorial.dgGridViewDetallado["Estatus2Desc", VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index].Value.ToString() + "</div>";
 						}
-						if (empty != "")
+						if (strExtrasPopup != "")
 						{
-							DescripcionUnidad = DescripcionUnidad + "<hr>" + empty;
+							DescripcionUnidad = DescripcionUnidad + "<hr>" + strExtrasPopup;
 						}
 					}
 					catch
