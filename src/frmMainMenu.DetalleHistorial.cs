@@ -1143,8 +1143,8 @@ namespace SyraRen.NET
 						lblHeading_Panel.Text = VentanaDetallesHistorial.dgGridViewDetallado["HeadingHistorial", VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index].Value.ToString() + " N/A";
 						// A heading of -1 means none: the label shows "N/A" and the picture comes
 						// from ObtenerIconoHeading with angle 0 and the current strEstatus.
-						int num = int.Parse(VentanaDetallesHistorial.dgGridViewDetallado["HeadingHistorial", VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index].Value.ToString());
-						if (num == -1)
+						int intHeading = int.Parse(VentanaDetallesHistorial.dgGridViewDetallado["HeadingHistorial", VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index].Value.ToString());
+						if (intHeading == -1)
 						{
 							lblHeading_Panel.Text = "N/A";
 							AsignarImagenHeadingPanel("iconos_unidades/2_off_0.png");
@@ -1155,7 +1155,7 @@ namespace SyraRen.NET
 							// For a real heading, the label shows the degrees followed by
 							// ConvertirDireccion's text, and the picture comes from
 							// ObtenerIconoHeading with the angle as a float and strEstatus.
-							lblHeading_Panel.Text = ConvertirDireccion(num);
+							lblHeading_Panel.Text = ConvertirDireccion(intHeading);
 							lblHeading_Panel.Text = VentanaDetallesHistorial.dgGridViewDetallado["HeadingHistorial", VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index].Value.ToString() + " " + lblHeading_Panel.Text;
 							AsignarImagenHeadingPanel("iconos_unidades/" + ObtenerIconoHeading(float.Parse(VentanaDetallesHistorial.dgGridViewDetallado["HeadingHistorial", VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index].Value.ToString()), strEstatus));
 						}
