@@ -43,11 +43,11 @@ namespace SyraRen.NET
 		{
 			if (this.chkSTD.Checked)
 			{
-				for (int num = 0; num <= this.dgGridViewZonas.RowCount - 1; num++)
+				for (int fila = 0; fila <= this.dgGridViewZonas.RowCount - 1; fila++)
 				{
-					if (this.dgGridViewZonas["TipoZona", num].Value.ToString() == "STD")
+					if (this.dgGridViewZonas["TipoZona", fila].Value.ToString() == "STD")
 					{
-						this.dgGridViewZonas["GeoCercaVisible", num].Value = true;
+						this.dgGridViewZonas["GeoCercaVisible", fila].Value = true;
 					}
 				}
 				for (int i = 0; i <= GlobalClass.GeocercasComplemento.Count - 1; i++)
@@ -60,11 +60,11 @@ namespace SyraRen.NET
 			}
 			else
 			{
-				for (int num = 0; num <= dgGridViewZonas.RowCount - 1; num++)
+				for (int fila = 0; fila <= dgGridViewZonas.RowCount - 1; fila++)
 				{
-					if (this.dgGridViewZonas["TipoZona", num].Value.ToString() == "STD")
+					if (this.dgGridViewZonas["TipoZona", fila].Value.ToString() == "STD")
 					{
-						this.dgGridViewZonas["GeoCercaVisible", num].Value = false;
+						this.dgGridViewZonas["GeoCercaVisible", fila].Value = false;
 					}
 				}
 				for (int i = 0; i <= GlobalClass.GeocercasComplemento.Count - 1; i++)
@@ -90,11 +90,11 @@ namespace SyraRen.NET
 		{
 			if (this.chkGAS.Checked)
 			{
-				for (int num = 0; num <= this.dgGridViewZonas.RowCount - 1; num++)
+				for (int fila = 0; fila <= this.dgGridViewZonas.RowCount - 1; fila++)
 				{
-					if (this.dgGridViewZonas["TipoZona", num].Value.ToString() == "GAS")
+					if (this.dgGridViewZonas["TipoZona", fila].Value.ToString() == "GAS")
 					{
-						this.dgGridViewZonas["GeoCercaVisible", num].Value = true;
+						this.dgGridViewZonas["GeoCercaVisible", fila].Value = true;
                     }
 				}
                 for (int i = 0; i <= GlobalClass.GeocercasComplemento.Count - 1; i++)
@@ -107,11 +107,11 @@ namespace SyraRen.NET
             }
 			else
 			{
-				for (int num = 0; num <= dgGridViewZonas.RowCount - 1; num++)
+				for (int fila = 0; fila <= dgGridViewZonas.RowCount - 1; fila++)
 				{
-					if (this.dgGridViewZonas["TipoZona", num].Value.ToString() == "GAS")
+					if (this.dgGridViewZonas["TipoZona", fila].Value.ToString() == "GAS")
 					{
-						this.dgGridViewZonas["GeoCercaVisible", num].Value = false;
+						this.dgGridViewZonas["GeoCercaVisible", fila].Value = false;
                     }
 				}
                 for (int i = 0; i <= GlobalClass.GeocercasComplemento.Count - 1; i++)
