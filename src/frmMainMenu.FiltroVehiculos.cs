@@ -162,22 +162,22 @@ namespace SyraRen.NET
 			}
 			// Each draft row's old shape is deleted by its stored ZoneID before it is redrawn with
 			// the current type and fill setting.
-			for (int num = 0; num <= this.dgGridViewNuevaZona.RowCount - 1; num++)
+			for (int fila = 0; fila <= this.dgGridViewNuevaZona.RowCount - 1; fila++)
 			{
 				this.executeScript("DeleteShape", new object[]
 				{
-					this.dgGridViewNuevaZona["ZoneID", num].Value.ToString()
+					this.dgGridViewNuevaZona["ZoneID", fila].Value.ToString()
 				});
 				// Shape code "00" passes both corner pairs (Latitude1/Longitude1 and
 				// Latitude2/Longitude2) to AddZone, along with the zone name typed in the box.
-				if (this.dgGridViewNuevaZona["Shape", num].Value.ToString() == "00")
+				if (this.dgGridViewNuevaZona["Shape", fila].Value.ToString() == "00")
 				{
 					this.executeScript("AddZone", new object[]
 					{
-						double.Parse(this.dgGridViewNuevaZona["Latitude1", num].Value.ToString()),
-						double.Parse(this.dgGridViewNuevaZona["Longitude1", num].Value.ToString()),
-						double.Parse(this.dgGridViewNuevaZona["Latitude2", num].Value.ToString()),
-						double.Parse(this.dgGridViewNuevaZona["Longitude2", num].Value.ToString()),
+						double.Parse(this.dgGridViewNuevaZona["Latitude1", fila].Value.ToString()),
+						double.Parse(this.dgGridViewNuevaZona["Longitude1", fila].Value.ToString()),
+						double.Parse(this.dgGridViewNuevaZona["Latitude2", fila].Value.ToString()),
+						double.Parse(this.dgGridViewNuevaZona["Longitude2", fila].Value.ToString()),
 						this.txtZoneName.Text,
 						this.comTipo.Text,
 						Configuracion.RellenoGeocercas
@@ -185,14 +185,14 @@ namespace SyraRen.NET
 				}
 				// Shape code "01" passes Latitude1 and Longitude1, then the Longitude2 column as
 				// its third number, to AddCircle.
-				if (this.dgGridViewNuevaZona["Shape", num].Value.ToString() == "01")
+				if (this.dgGridViewNuevaZona["Shape", fila].Value.ToString() == "01")
 				{
 					this.executeScript("AddCircle", new object[]
 					{
 						"",
-						double.Parse(this.dgGridViewNuevaZona["Latitude1", num].Value.ToString()),
-						double.Parse(this.dgGridViewNuevaZona["Longitude1", num].Value.ToString()),
-						double.Parse(this.dgGridViewNuevaZona["Longitude2", num].Value.ToString()),
+						double.Parse(this.dgGridViewNuevaZona["Latitude1", fila].Value.ToString()),
+						double.Parse(this.dgGridViewNuevaZona["Longitude1", fila].Value.ToString()),
+						double.Parse(this.dgGridViewNuevaZona["Longitude2", fila].Value.ToString()),
 						this.comTipo.Text,
 						"False",
 						Configuracion.RellenoGeocercas
@@ -200,10 +200,10 @@ namespace SyraRen.NET
 				}
 				// Shape code "03" joins the two stored points into pipe-separated strings, e.g.
 				// lat "19.4|19.5" and lon "-99.1|-99.2", for AddPolylineZona.
-				if (this.dgGridViewNuevaZona["Shape", num].Value.ToString() == "03")
+				if (this.dgGridViewNuevaZona["Shape", fila].Value.ToString() == "03")
 				{
-					this.strPoligonoLat = this.dgGridViewNuevaZona["Latitude1", num].Value.ToString() + "|" + this.dgGridViewNuevaZona["Latitude2", num].Value.ToString();
-					this.strPoligonoLon = this.dgGridViewNuevaZona["Longitude1", num].Value.ToString() + "|" + this.dgGridViewNuevaZona["Longitude2", num].Value.ToString();
+					this.strPoligonoLat = this.dgGridViewNuevaZona["Latitude1", fila].Value.ToString() + "|" + this.dgGridViewNuevaZona["Latitude2", fila].Value.ToString();
+					this.strPoligonoLon = this.dgGridViewNuevaZona["Longitude1", fila].Value.ToString() + "|" + this.dgGridViewNuevaZona["Longitude2", fila].Value.ToString();
 					this.executeScript("AddPolylineZona", new object[]
 					{
 						this.strPoligonoLat,
@@ -214,7 +214,7 @@ namespace SyraRen.NET
 				// The row takes the value GlobalClass.ZoneID holds after the script calls, so the
 				// next rebuild deletes by this ID; a row whose shape code matches none of the
 				// three still gets it.
-				this.dgGridViewNuevaZona["ZoneID", num].Value = GlobalClass.ZoneID;
+				this.dgGridViewNuevaZona["ZoneID", fila].Value = GlobalClass.ZoneID;
 			}
 		}
 
