@@ -493,18 +493,18 @@ namespace SyraRen.NET
 			}
 			if (this.dgGridViewPanico.SelectedRows.Count > 0)
 			{
-				for (int num = 0; num <= this.dgGridViewVehicles.RowCount - 1; num++)
+				for (int fila = 0; fila <= this.dgGridViewVehicles.RowCount - 1; fila++)
 				{
-					if (this.dgGridViewVehicles["Vehicle_ID", num].Value.ToString() == this.dgGridViewPanico["UnitIDPanico", this.dgGridViewPanico.SelectedRows[0].Index].Value.ToString())
+					if (this.dgGridViewVehicles["Vehicle_ID", fila].Value.ToString() == this.dgGridViewPanico["UnitIDPanico", this.dgGridViewPanico.SelectedRows[0].Index].Value.ToString())
 					{
 						// The grid scrolls only to a visible row, because scrolling to a hidden
 						// row throws; the row is selected either way.
-						if (this.dgGridViewVehicles.Rows[num].Visible)
+						if (this.dgGridViewVehicles.Rows[fila].Visible)
 						{
-							this.dgGridViewVehicles.FirstDisplayedScrollingRowIndex = num;
+							this.dgGridViewVehicles.FirstDisplayedScrollingRowIndex = fila;
 						}
-						this.dgGridViewVehicles.Rows[num].Selected = true;
-						this.strDatosArray = this.dgGridViewVehicles["Datos", num].Value.ToString().Split(this.Separador);
+						this.dgGridViewVehicles.Rows[fila].Selected = true;
+						this.strDatosArray = this.dgGridViewVehicles["Datos", fila].Value.ToString().Split(this.Separador);
 						// Datos field 1 is passed as the first coordinate and field 0 as the
 						// second, with zoom level 14.
 						executeScript("setCenterAndZoom", new object[]
@@ -522,8 +522,8 @@ namespace SyraRen.NET
 						this.NivelZoom = 1;
 						this.timerLocalizarAlarma.Enabled = true;
 						this.timerLocalizarAlarma.Start();
-						// Setting num to RowCount ends the loop after the first matching vehicle.
-						num = this.dgGridViewVehicles.RowCount;
+						// Setting fila to RowCount ends the loop after the first matching vehicle.
+						fila = this.dgGridViewVehicles.RowCount;
 					}
 				}
 				// Both tours are stopped so they do not move the map away from the panic unit.
