@@ -592,8 +592,8 @@ namespace SyraRen.NET
 			this.PlacemarkAnterior = "";
 			// The count is taken before the loop because each pass removes row 0 and shrinks
 			// RowCount; for 3 rows it runs 3 times, always on row 0.
-			int num = this.dgGridViewNuevoPlacemark.RowCount - 1;
-			for (int i = 0; i <= num; i++)
+			int ultimaFila = this.dgGridViewNuevoPlacemark.RowCount - 1;
+			for (int i = 0; i <= ultimaFila; i++)
 			{
 				this.executeScript("DeletePlacemark", new object[]
 				{
