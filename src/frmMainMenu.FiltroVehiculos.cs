@@ -652,17 +652,17 @@ namespace SyraRen.NET
 				string[] files2 = Directory.GetFiles(Path.GetDirectoryName(Application.ExecutablePath.ToString()).ToString() + "\\Placemark", "*.joa");
 				// The combined list holds the .kml files first, then the .joa files, in the order
 				// Directory.GetFiles returned them.
-				string[] array = new string[files.Length + files2.Length];
+				string[] strArchivos = new string[files.Length + files2.Length];
 				string[] strPlacemarksArray;
 				for (int i = 0; i <= files.Length - 1; i++)
 				{
-					array[i] = files[i];
+					strArchivos[i] = files[i];
 				}
 				for (int i = 0; i <= files2.Length - 1; i++)
 				{
-					array[files.Length + i] = files2[i];
+					strArchivos[files.Length + i] = files2[i];
 				}
-				string[,] array2 = new string[0, 3];
+				string[,] strConfigArchivos = new string[0, 3];
 				int numLineas = 0;
 				// First pass over Placemarks.cfg only counts lines, so the settings table can be
 				// sized before it is filled.
@@ -674,7 +674,7 @@ namespace SyraRen.NET
 						numLineas++;
 					}
 					this.stReader.Close();
-					array2 = new string[numLineas, 4];
+					strConfigArchivos = new string[numLineas, 4];
 				}
 				// Second pass fills one row per line: file name, visible flag, icon file,
 				// nearest-placemark flag. A line with only three fields gets "False" for the
@@ -682,75 +682,75 @@ namespace SyraRen.NET
 				if (numLineas > 0 && File.Exists(Path.GetDirectoryName(Application.ExecutablePath.ToString()).ToString() + "\\Placemarks.cfg"))
 				{
 					this.stReader = new StreamReader(Path.GetDirectoryName(Application.ExecutablePath.ToString()).ToString() + "\\Placemarks.cfg");
-					array2 = new string[numLineas, 4];
+					strConfigArchivos = new string[numLineas, 4];
 					numLineas = 0;
 					while ((this.strLinea = this.stReader.ReadLine()) != null)
 					{
 						strPlacemarksArray = this.strLinea.Split(this.Separador);
-						array2[numLineas, 0] = strPlacemarksArray[0];
-						array2[numLineas, 1] = strPlacemarksArray[1];
-						array2[numLineas, 2] = strPlacemarksArray[2];
+						strConfigArchivos[numLineas, 0] = strPlacemarksArray[0];
+						strConfigArchivos[numLineas, 1] = strPlacemarksArray[1];
+						strConfigArchivos[numLineas, 2] = strPlacemarksArray[2];
 						if (strPlacemarksArray.Length > 3)
 						{
-							array2[numLineas, 3] = strPlacemarksArray[3];
+							strConfigArchivos[numLineas, 3] = strPlacemarksArray[3];
 						}
 						else
 						{
-							array2[numLineas, 3] = "False";
+							strConfigArchivos[numLineas, 3] = "False";
 						}
 						numLineas++;
 					}
 					this.stReader.Close();
 				}
 				// One grid row is added per file, so row j of the file grid always belongs to
-				// array[j]. The defaults are visible, the "Icono" icon and not-nearest.
-				for (int j = 0; j <= array.Length - 1; j++)
+				// strArchivos[j]. The defaults are visible, the "Icono" icon and not-nearest.
+				for (int j = 0; j <= strArchivos.Length - 1; j++)
 				{
 					this.dgGridViewArchivosKML.Rows.Add();
-					if (array[j].ToUpper().EndsWith(".KML"))
+					if (strArchivos[j].ToUpper().EndsWith(".KML"))
 					{
-						this.dgGridViewArchivosKML["NombreKML", this.dgGridViewArchivosKML.RowCount - 1].Value = Path.GetFileNameWithoutExtension(array[j]) + ".kml";
+						this.dgGridViewArchivosKML["NombreKML", this.dgGridViewArchivosKML.RowCount - 1].Value = Path.GetFileNameWithoutExtension(strArchivos[j]) + ".kml";
 					}
-					if (array[j].ToUpper().EndsWith(".JOA"))
+					if (strArchivos[j].ToUpper().EndsWith(".JOA"))
 					{
-						this.dgGridViewArchivosKML["NombreKML", this.dgGridViewArchivosKML.RowCount - 1].Value = Path.GetFileNameWithoutExtension(array[j]) + ".joa";
+						this.dgGridViewArchivosKML["NombreKML", this.dgGridViewArchivosKML.RowCount - 1].Value = Path.GetFileNameWithoutExtension(strArchivos[j]) + ".joa";
 					}
 					this.dgGridViewArchivosKML["VisibleKML", this.dgGridViewArchivosKML.RowCount - 1].Value = true;
 					this.dgGridViewArchivosKML["KMLIcon", this.dgGridViewArchivosKML.RowCount - 1].Value = "Icono";
 					this.dgGridViewArchivosKML["PlacemarkCercano", this.dgGridViewArchivosKML.RowCount - 1].Value = false;
-					if (array2.Length > 0)
+					if (strConfigArchivos.Length > 0)
 					{
-						// array2.Length divided by 4 is the number of settings rows, e.g. 12 cells
+						// strConfigArchivos.Length divided by 4 is the number of settings rows, e.g. 12 cells
 						// give 3 rows. A row whose name equals the file's name overrides the
 						// defaults, and an icon other than "Icono" is loaded from Images and
 						// scaled to 24x24.
-						for (int k = 0; k <= array2.Length / 4 - 1; k++)
+						for (int k = 0; k <= strConfigArchivos.Length / 4 - 1; k++)
 						{
-							if (array2[k, 0] == Path.GetFileNameWithoutExtension(array[j]) + ".kml")
+							if (strConfigArchivos[k, 0] == Path.GetFileNameWithoutExtension(strArchivos[j]) + ".kml")
 							{
-								if (array2[k, 2] != "Icono")
+								if (strConfigArchivos[k, 2] != "Icono")
 								{
-									this.objImagen = Image.FromFile(Path.GetDirectoryName(Application.ExecutablePath.ToString()).ToString() + "/Images/" + array2[k, 2]);
+									this.objImagen = Image.FromFile(Path.GetDirectoryName(Application.ExecutablePath.ToString()).ToString() + "/Images/" + strConfigArchivos[k, 2]);
 									this.objBitmap = new Bitmap(objImagen, new Size(24, 24));
 									this.objImagen.Dispose();
 									this.dgGridViewArchivosKML["IconKML", this.dgGridViewArchivosKML.RowCount - 1].Value = this.objBitmap;
 								}
-								this.dgGridViewArchivosKML["VisibleKML", this.dgGridViewArchivosKML.RowCount - 1].Value = bool.Parse(array2[k, 1]);
-								this.dgGridViewArchivosKML["KMLIcon", this.dgGridViewArchivosKML.RowCount - 1].Value = array2[k, 2];
-								this.dgGridViewArchivosKML["PlacemarkCercano", this.dgGridViewArchivosKML.RowCount - 1].Value = bool.Parse(array2[k, 3]);
+								this.dgGridViewArchivosKML["VisibleKML", this.dgGridViewArchivosKML.RowCount - 1].Value = bool.Parse(strConfigArchivos[k, 1]);
+								this.dgGridViewArchivosKML["KMLIcon", this.dgGridViewArchivosKML.RowCount - 1].Value = strConfigArchivos[k, 2];
+								this.dgGridViewArchivosKML["PlacemarkCercano", this.dgGridViewArchivosKML.RowCount - 1].Value = bool.Parse(strConfigArchivos[k, 3]);
 							}
-							if (array2[k, 0] == Path.GetFileNameWithoutExtension(array[j]) + ".joa")
+							if (strConfigArchivos[k, 0] == Path.GetFileNameWithoutExtension(strArchivos[j]) + ".joa")
 							{
-								if (array2[k, 2] != "Icono")
+								if (strConfigArchivos[k, 2] != "Icono")
 								{
-									this.objImagen = Image.FromFile(Path.GetDirectoryName(Application.ExecutablePath.ToString()).ToString() + "/Images/" + array2[k, 2]);
+									this.objImagen = Image.FromFile(Path.GetDirectoryName(Application.ExecutablePath.ToString()).ToString() + "/Images/" + strConfigArchivos[k, 2]);
 									this.objBitmap = new Bitmap(objImagen, new Size(24, 24));
 									this.objImagen.Dispose();
 									this.dgGridViewArchivosKML["IconKML", this.dgGridViewArchivosKML.RowCount - 1].Value = this.objBitmap;
 								}
-								this.dgGridViewArchivosKML["VisibleKML", this.dgGridViewArchivosKML.RowCount - 1].Value = bool.Parse(array2[k, 1]);
-								this.dgGridViewArchivosKML["KMLIcon", this.dgGridViewArchivosKML.RowCount - 1].Value = array2[k, 2];
-								this.dgGridViewArchivosKML["PlacemarkCercano", this.dgGridViewArchivosKML.RowCount - 1].Value = bool.Parse(array2[k, 3]);
+								this.dgGridViewArchivosKML["VisibleKML", this.dgGridViewArchivosKML.RowCount - 1].Value = bool.Parse(strConfigArchivos[k, 1]);
+								this.dgGridViewArchivosKML["KMLIcon", this.dgGridViewArchivosKML.RowCount - 1].Value = strConfigArchivos[k, 2];
+								this.dgGridViewArchivosKML["PlacemarkCercano", this.dgGridViewArchivosKML.RowCount - 1].Value = bool.Parse(strConfigArchivos[k, 3]);
 							}
 						}
 					}
@@ -806,7 +806,7 @@ namespace SyraRen.NET
 								if (strElemento.ToUpper() == "NAME")
 								{
 									this.dgGridViewPlacemark.Rows.Add();
-									this.dgGridViewPlacemark["ParentPlacemark", this.dgGridViewPlacemark.RowCount - 1].Value = Path.GetFileNameWithoutExtension(array[j]) + ".kml";
+									this.dgGridViewPlacemark["ParentPlacemark", this.dgGridViewPlacemark.RowCount - 1].Value = Path.GetFileNameWithoutExtension(strArchivos[j]) + ".kml";
 									this.dgGridViewPlacemark["NamePlacemark", this.dgGridViewPlacemark.RowCount - 1].Value = xmlTextReader.Value;
 									boolPlacemarkAbierto = true;
 								}
@@ -822,7 +822,7 @@ namespace SyraRen.NET
 									{
 										boolPlacemarkAbierto = true;
 										this.dgGridViewPlacemark.Rows.Add();
-										this.dgGridViewPlacemark["ParentPlacemark", this.dgGridViewPlacemark.RowCount - 1].Value = Path.GetFileNameWithoutExtension(array[j]) + ".kml";
+										this.dgGridViewPlacemark["ParentPlacemark", this.dgGridViewPlacemark.RowCount - 1].Value = Path.GetFileNameWithoutExtension(strArchivos[j]) + ".kml";
 										this.dgGridViewPlacemark["NamePlacemark", this.dgGridViewPlacemark.RowCount - 1].Value = "";
 									}
 									this.dgGridViewPlacemark["DescriptionPlacemark", this.dgGridViewPlacemark.RowCount - 1].Value = xmlTextReader.Value.Replace("\\n", "<br>");
@@ -836,7 +836,7 @@ namespace SyraRen.NET
 										if (!boolPlacemarkAbierto)
 										{
 											this.dgGridViewPlacemark.Rows.Add();
-											this.dgGridViewPlacemark["ParentPlacemark", this.dgGridViewPlacemark.RowCount - 1].Value = Path.GetFileNameWithoutExtension(array[j]) + ".kml";
+											this.dgGridViewPlacemark["ParentPlacemark", this.dgGridViewPlacemark.RowCount - 1].Value = Path.GetFileNameWithoutExtension(strArchivos[j]) + ".kml";
 											this.dgGridViewPlacemark["NamePlacemark", this.dgGridViewPlacemark.RowCount - 1].Value = "";
 										}
 										boolEnPoint = false;
