@@ -648,19 +648,19 @@ namespace SyraRen.NET
 				this.dgGridViewArchivosKML.Rows.Clear();
 				this.executeScript("deleteAllPlacemark", Array.Empty<object>());
 				this.executeScript("deleteAllKMLLocal", Array.Empty<object>());
-				string[] files = Directory.GetFiles(Path.GetDirectoryName(Application.ExecutablePath.ToString()).ToString() + "\\Placemark", "*.kml");
-				string[] files2 = Directory.GetFiles(Path.GetDirectoryName(Application.ExecutablePath.ToString()).ToString() + "\\Placemark", "*.joa");
+				string[] strArchivosKml = Directory.GetFiles(Path.GetDirectoryName(Application.ExecutablePath.ToString()).ToString() + "\\Placemark", "*.kml");
+				string[] strArchivosJoa = Directory.GetFiles(Path.GetDirectoryName(Application.ExecutablePath.ToString()).ToString() + "\\Placemark", "*.joa");
 				// The combined list holds the .kml files first, then the .joa files, in the order
 				// Directory.GetFiles returned them.
-				string[] strArchivos = new string[files.Length + files2.Length];
+				string[] strArchivos = new string[strArchivosKml.Length + strArchivosJoa.Length];
 				string[] strPlacemarksArray;
-				for (int i = 0; i <= files.Length - 1; i++)
+				for (int i = 0; i <= strArchivosKml.Length - 1; i++)
 				{
-					strArchivos[i] = files[i];
+					strArchivos[i] = strArchivosKml[i];
 				}
-				for (int i = 0; i <= files2.Length - 1; i++)
+				for (int i = 0; i <= strArchivosJoa.Length - 1; i++)
 				{
-					strArchivos[files.Length + i] = files2[i];
+					strArchivos[strArchivosKml.Length + i] = strArchivosJoa[i];
 				}
 				string[,] strConfigArchivos = new string[0, 3];
 				int numLineas = 0;
