@@ -404,26 +404,26 @@ namespace SyraRen.NET
                         if (dgGridViewVehicles["Vehicle_ID", dgGridViewVehicles.SelectedRows[0].Index].Value != null)
                         {
                             // Appending fifteen pipes guarantees the split yields at least ten fields,
-                            // so array[9] below exists even when FVI is empty or short. This writes
+                            // so strVehicle[9] below exists even when FVI is empty or short. This writes
                             // the padded text back into the cell, so each new selection of the same
                             // row grows it further.
                             dgGridViewVehicles["FVI", dgGridViewVehicles.SelectedRows[0].Index].Value = dgGridViewVehicles["FVI", dgGridViewVehicles.SelectedRows[0].Index].Value?.ToString() + "|||||||||||||||";
                             // Separador is assumed to split on the same character as the padding;
-                            // otherwise array may have fewer than ten entries and the indexing below
+                            // otherwise strVehicle may have fewer than ten entries and the indexing below
                             // throws.
-                            string[] array = dgGridViewVehicles["FVI", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString().Split(Separador);
+                            string[] strVehicle = dgGridViewVehicles["FVI", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString().Split(Separador);
                             // int.Parse throws on a non-numeric Vehicle_ID, which aborts the whole
                             // update through the outer catch.
                             GlobalClass.VehiculoSeleccionado.UnitID = int.Parse(dgGridViewVehicles["Vehicle_ID", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString());
                             GlobalClass.VehiculoSeleccionado.NumEco = dgGridViewVehicles["NumeroEconomico", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString();
                             GlobalClass.VehiculoSeleccionado.NoEconomico = dgGridViewVehicles["NumeroEconomico", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString();
-                            GlobalClass.VehiculoSeleccionado.Tipo = array[0];
-                            GlobalClass.VehiculoSeleccionado.Marca = array[1];
-                            GlobalClass.VehiculoSeleccionado.Modelo = array[2];
-                            GlobalClass.VehiculoSeleccionado.Color = array[3];
-                            GlobalClass.VehiculoSeleccionado.Placas = array[4];
-                            GlobalClass.VehiculoSeleccionado.Chofer = array[5];
-                            GlobalClass.VehiculoSeleccionado.Adicional = array[9];
+                            GlobalClass.VehiculoSeleccionado.Tipo = strVehicle[0];
+                            GlobalClass.VehiculoSeleccionado.Marca = strVehicle[1];
+                            GlobalClass.VehiculoSeleccionado.Modelo = strVehicle[2];
+                            GlobalClass.VehiculoSeleccionado.Color = strVehicle[3];
+                            GlobalClass.VehiculoSeleccionado.Placas = strVehicle[4];
+                            GlobalClass.VehiculoSeleccionado.Chofer = strVehicle[5];
+                            GlobalClass.VehiculoSeleccionado.Adicional = strVehicle[9];
                             GlobalClass.VehiculoSeleccionado.NoCaja = dgGridViewVehicles["NoCaja", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString();
                             GlobalClass.VehiculoSeleccionado.EstatusUnidad = dgGridViewVehicles["EstatusUnidad", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString();
                             GlobalClass.VehiculoSeleccionado.CarrierID = dgGridViewVehicles["CarrierID", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString();
@@ -554,19 +554,19 @@ namespace SyraRen.NET
                             {
                                 if (dgGridViewVehicles["FVI", dgGridViewVehicles.SelectedRows[0].Index].Value != null)
                                 {
-                                    string[] array2 = dgGridViewVehicles["FVI", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString().Split(Separador);
-                                    lblTipoUnidad.Text = array2[0];
-                                    lblMarcaUnidad.Text = array2[1];
-                                    lblModeloUnidad.Text = array2[2];
-                                    lblColorUnidad.Text = array2[3];
-                                    lblPlacasUnidad.Text = array2[4];
-                                    cmdChofer_Panel.Text = array2[5];
-                                    // array2[6] comes from FVI, while the stored NumEco comes from the
+                                    string[] strVehicle = dgGridViewVehicles["FVI", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString().Split(Separador);
+                                    lblTipoUnidad.Text = strVehicle[0];
+                                    lblMarcaUnidad.Text = strVehicle[1];
+                                    lblModeloUnidad.Text = strVehicle[2];
+                                    lblColorUnidad.Text = strVehicle[3];
+                                    lblPlacasUnidad.Text = strVehicle[4];
+                                    cmdChofer_Panel.Text = strVehicle[5];
+                                    // strVehicle[6] comes from FVI, while the stored NumEco comes from the
                                     // NumeroEconomico column; the two can differ.
-                                    lblNoEconomicoUnidad.Text = array2[6].Trim() + "  [ " + dgGridViewVehicles["Vehicle_ID", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString() + " ]";
+                                    lblNoEconomicoUnidad.Text = strVehicle[6].Trim() + "  [ " + dgGridViewVehicles["Vehicle_ID", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString() + " ]";
                                     lblUnitIDSeleccionado.Text = dgGridViewVehicles["Vehicle_ID", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString();
                                     lblEstatusConexionTCP.Text = Function.GetTCPConnectionStatusDescription(dgGridViewVehicles["TCPEstatus", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString());
-                                    lblAdicionalUnidad.Text = array2[9];
+                                    lblAdicionalUnidad.Text = strVehicle[9];
                                     if (cmdChofer_Panel.Text == "")
                                     {
                                         cmdChofer_Panel.Text = "Sin chofer";
