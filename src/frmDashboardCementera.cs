@@ -987,13 +987,13 @@ namespace SyraRen.NET
         }
 
         /// <summary>
-        /// Cancel also leaves DashboardViajesVivo false, so the timer stays idle until En Vivo is
-        /// pressed, although the label reads "En Vivo".
+        /// Cancel goes back to live mode, as the label says, so timer ticks request today's figures
+        /// again.
         /// </summary>
         private void cmdCancelarHistorial_Click(object sender, EventArgs e)
         {
             lblEstatusMonitoreo.Text = "En Vivo";
-            GlobalClass.DashboardViajesVivo = false;
+            GlobalClass.DashboardViajesVivo = true;
             groupBoxHistorial.Visible = false;
         }
 

@@ -233,6 +233,13 @@ namespace SyraRen.Tests
                     && servidor.ComandosRecibidos.Count(c => c == "EVC|demo|" + Hoy() + "|" + Hoy() + "|") == 2);
                 MenuDePrueba.Esperar(() => velocidades.RowCount == 1 && Celda(velocidades, "MaxSpeedDay", 0) == "88" && (tablero.objGraficaMaxOverSpeed.GraphPane.XAxis.Scale.TextLabels ?? new string[0]).Length == 1);
                 MenuDePrueba.Esperar(() => plantas.RowCount == 1 && Celda(plantas, "Base", 0) == "Sur" && tablero.objGraficaCantidadViajes.GraphPane.CurveList[0].Points.Count == 1);
+
+                // Cancelling a history query stays live: the next tick asks for today again.
+                Privado<ToolStripButton>(tablero, "cmdHistorial").PerformClick();
+                Privado<Button>(tablero, "cmdCancelarHistorial").PerformClick();
+                typeof(frmDashboardCementera).GetMethod("timerEstadisticas_Tick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(tablero, new object[] { null, EventArgs.Empty });
+                MenuDePrueba.Esperar(() => servidor.ComandosRecibidos.Count(c => c == "EVC|demo|" + Hoy() + "|" + Hoy() + "|") == 3);
                 tablero.Close();
             }
         }
