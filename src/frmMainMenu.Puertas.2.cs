@@ -190,9 +190,9 @@ namespace SyraRen.NET
 				strMsg = "Se enviara un SMS que aplica un costo adicional.\nEsta opcion abrira la puerta de la carga enviando un SMS.\nESTA SEGURO QUE DESEA CONTINUAR ?";
 			}
 
+			GlobalClass.PasswordComandoRemoto = "";
 			if (MessageBox.Show(strMsg, "Warning!!", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
 			{
-				GlobalClass.PasswordComandoRemoto = "";
 				frmPasswordComandoRemoto ventanaPassword = new frmPasswordComandoRemoto();
 				ventanaPassword.ShowDialog();
 			}

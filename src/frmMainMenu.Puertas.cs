@@ -388,9 +388,9 @@ namespace SyraRen.NET
         {
             timerRequestData.Stop();
 
+            GlobalClass.PasswordComandoRemoto = "";
             if (SyraRen.NET.Recursos.Mensajes.ConfirmarConTitulo("CONFIRMAR_PISTON_SMS", "TITULO_ADVERTENCIA"))
             {
-                GlobalClass.PasswordComandoRemoto = "";
                 frmPasswordComandoRemoto formulario = new frmPasswordComandoRemoto();
                 formulario.ShowDialog();
             }

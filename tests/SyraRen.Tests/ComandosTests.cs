@@ -432,6 +432,12 @@ namespace SyraRen.Tests
                     "DOF|101|demo|demo2024|clave1|0|PC-PRUEBA|"
                 }, EsperarRecibidos(prueba, antes, 2, 8000));
                 EsperarRespuesta(prueba, "101: Command DOF (SMS) Sent");
+
+                // Saying no the next time sends nothing, although the last password is still known.
+                Confirmar(false);
+                prueba.Click("cmdActivarPistonSMS_Click");
+                System.Threading.Thread.Sleep(1000);
+                Assert.Equal(2, Recibidos(prueba, antes).Length);
             }
         }
 
