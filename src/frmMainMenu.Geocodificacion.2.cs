@@ -54,9 +54,9 @@ public partial class frmMainMenu : Form
                 GlobalClass.dblArrayGlobal2[i] = double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["ActualGasHistorial2", i].Value.ToString());
                 GlobalClass.dblArrayGlobal3[i] = double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["ActualGasHistorial3", i].Value.ToString());
                 GlobalClass.dblArrayGlobal4[i] = double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["Speed", i].Value.ToString());
-                // The X value of every curve is the row index, not a time. The mouse handler
-                // relies on this to map a chart position back to a grid row, and the text labels
-                // from ArrayGlobal1 share the same positions.
+                // The X value of every curve is the row index, not a time, but the text axis
+                // ignores it and draws row i at position i + 1, where its label from ArrayGlobal1
+                // sits. The mouse handler maps that position back to a grid row.
                 GlobalClass.dblArrayGlobal5[i] = i;
                 GlobalClass.dblArrayGlobal6[i] = double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["Odometer", i].Value.ToString());
                 GlobalClass.ArrayGlobal1[i] = DateTime.Parse(VentanaDetallesHistorial.dgGridViewDetallado["Time", i].Value.ToString()).ToShortTimeString();
@@ -315,13 +315,13 @@ public partial class frmMainMenu : Form
             {
                 PointF mouseDownCoords = new PointF(e.X, e.Y);
                 myPane = VentanaDashboardHistorial.objGraficaGeneral.GraphPane;
-                // Because X values are row indices, the reverse-transformed x is a fractional row
-                // number. Convert.ToInt32 rounds it to the nearest row, so 12.6 selects row 13.
+                // On the text axis the reverse-transformed x is a fractional position, row + 1.
+                // Convert.ToInt32 rounds it to the nearest position, so 12.6 selects row 12.
                 myPane.ReverseTransform(mouseDownCoords, out var x, out var _);
                 // A click outside the data range gives an index out of bounds. The exception is
                 // swallowed and nothing is selected.
-                VentanaDetallesHistorial.dgGridViewDetallado.Rows[Convert.ToInt32(x)].Selected = true;
-                VentanaDetallesHistorial.dgGridViewDetallado.FirstDisplayedScrollingRowIndex = Convert.ToInt32(x);
+                VentanaDetallesHistorial.dgGridViewDetallado.Rows[Convert.ToInt32(x) - 1].Selected = true;
+                VentanaDetallesHistorial.dgGridViewDetallado.FirstDisplayedScrollingRowIndex = Convert.ToInt32(x) - 1;
             }
             catch
             {

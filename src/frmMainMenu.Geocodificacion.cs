@@ -2,12 +2,12 @@
  * Builds the trip-history dashboard from the detailed history grid and fills in street addresses
  * for both history rows and live vehicle rows. The dashboard handler copies each grid row into the
  * shared GlobalClass arrays and computes distance, fuel, efficiency and speed figures. It then
- * draws five ZedGraph curves whose X value is the row index, so the chart click handler can map a
- * click back to a grid row. Reverse geocoding walks the rows that have no address and awaits one
- * lookup per row. Each result goes to a handler that writes it to every empty row at the same
- * rounded position and to matching trip start and end cells, while a progress percentage is shown
- * on the locations button. Live results are matched to vehicle rows by rounded position and copied
- * into the units window.
+ * draws five ZedGraph curves on a text X axis, which places row i at position i + 1, so the chart
+ * click handler can map a click back to a grid row. Reverse geocoding walks the rows that have no
+ * address and awaits one lookup per row. Each result goes to a handler that writes it to every
+ * empty row at the same rounded position and to matching trip start and end cells, while a
+ * progress percentage is shown on the locations button. Live results are matched to vehicle rows
+ * by rounded position and copied into the units window.
  */
 using System;
 using System.IO.Compression;
@@ -72,8 +72,8 @@ namespace SyraRen.NET
                     GlobalClass.dblArrayGlobal2[I] = double.Parse(this.VentanaDetallesHistorial.dgGridViewDetallado["ActualGasHistorial2", I].Value.ToString());
                     GlobalClass.dblArrayGlobal3[I] = double.Parse(this.VentanaDetallesHistorial.dgGridViewDetallado["ActualGasHistorial3", I].Value.ToString());
                     GlobalClass.dblArrayGlobal4[I] = double.Parse(this.VentanaDetallesHistorial.dgGridViewDetallado["Speed", I].Value.ToString());
-                    // X is the row index rather than time, so chart X positions line up with grid
-                    // row numbers; objGraficaGeneral_MouseClick relies on this.
+                    // The X values are the row indexes, but the text X axis ignores them and draws
+                    // row I at position I + 1; objGraficaGeneral_MouseClick maps that back.
                     GlobalClass.dblArrayGlobal5[I] = I;
                     GlobalClass.dblArrayGlobal6[I] = double.Parse(this.VentanaDetallesHistorial.dgGridViewDetallado["Odometer", I].Value.ToString());
 
@@ -323,7 +323,7 @@ namespace SyraRen.NET
 
         /// <summary>
         /// Maps a chart click to a grid row: the pixel is converted to graph coordinates, and X,
-        /// being the row index, selects and scrolls to that row.
+        /// the text axis position (row + 1), selects and scrolls to that row.
         /// </summary>
         private void objGraficaGeneral_MouseClick(object sender, System.Windows.Forms.MouseEventArgs e)
         {
@@ -337,11 +337,11 @@ namespace SyraRen.NET
                     myPane = VentanaDashboardHistorial.objGraficaGeneral.GraphPane;
                     double x, y;
                     myPane.ReverseTransform(mousePt, out x, out y);
-                    // Convert.ToInt32 rounds to the nearest row, with halves going to even: 12.6
-                    // becomes row 13 and 12.5 becomes 12. Clicks outside the row range throw, and
-                    // the exception is swallowed.
-                    VentanaDetallesHistorial.dgGridViewDetallado.Rows[Convert.ToInt32(x)].Selected = true;
-                    VentanaDetallesHistorial.dgGridViewDetallado.FirstDisplayedScrollingRowIndex = Convert.ToInt32(x);
+                    // Convert.ToInt32 rounds to the nearest position, with halves going to even:
+                    // 12.6 becomes position 13 (row 12) and 12.5 becomes 12 (row 11). Clicks
+                    // outside the row range throw, and the exception is swallowed.
+                    VentanaDetallesHistorial.dgGridViewDetallado.Rows[Convert.ToInt32(x) - 1].Selected = true;
+                    VentanaDetallesHistorial.dgGridViewDetallado.FirstDisplayedScrollingRowIndex = Convert.ToInt32(x) - 1;
                 }
                 catch { }
             }
