@@ -1634,9 +1634,10 @@ namespace SyraRen.NET
                 stwConfig.WriteLine(Configuracion.CampoFiltroViajes);
                 stwConfig.Close();
 
-                // settings.json, que lee frmLogin, con los mismos valores y su servidor web
+                // settings.json, que lee frmLogin, con los mismos valores, su servidor web y su clave de zonas
                 Clases.ArchivoConfiguracion configuracion = Clases.ArchivoConfiguracion.DesdeGlobales();
                 configuracion.ServidorWeb = Clases.ArchivoConfiguracion.Cargar().ServidorWeb;
+                configuracion.PasswordZonas = Clases.ArchivoConfiguracion.Cargar().PasswordZonas;
                 configuracion.Guardar();
             }
             catch

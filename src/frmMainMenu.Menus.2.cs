@@ -641,7 +641,7 @@ namespace SyraRen.NET
         {
             if (e.KeyCode == Keys.Return)
             {
-                if (txtPasswordZonas.Text == "mastertrack")
+                if (txtPasswordZonas.Text == Clases.ArchivoConfiguracion.Cargar().PasswordZonas)
                 {
                     if (VentanaComplementoZonas == null || VentanaComplementoZonas.IsDisposed)
                     {

@@ -816,7 +816,7 @@ namespace SyraRen.NET
         }
 
         /// <summary>
-        /// Pressing Return with the matching text opens the zone window, reusing the instance
+        /// Pressing Return with the text of the passwordZonas setting opens the zone window, reusing the instance
         /// unless it is null or disposed, and then refills its segment grid from
         /// GlobalClass.GeocercasComplemento.
         /// </summary>
@@ -825,7 +825,7 @@ namespace SyraRen.NET
             if (e.KeyCode == Keys.Return)
             {
                 // Any other text does nothing, and no message is shown.
-                if (txtPasswordZonas.Text == "ZONES_PASSWORD_PLACEHOLDER")
+                if (txtPasswordZonas.Text == Clases.ArchivoConfiguracion.Cargar().PasswordZonas)
                 {
                     // A disposed window cannot be shown again, so a closed window is replaced with
                     // a new one.

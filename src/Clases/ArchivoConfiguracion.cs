@@ -160,6 +160,9 @@ namespace SyraRen.NET.Clases
         // Servidor web (host:puerto) que lee frmLogin; no pasa por los campos estáticos.
         [JsonProperty("servidorWeb")]
         public string ServidorWeb { get; set; }
+        // Clave que abre la ventana de segmentos de zonas (txtPasswordZonas); sin ella no abre.
+        [JsonProperty("passwordZonas")]
+        public string PasswordZonas { get; set; }
         #endregion
         #region Acceso directo
 

@@ -209,6 +209,7 @@ namespace SyraRen.Tests
                 JObject json = JObject.Parse(File.ReadAllText(Archivo("settings.json")));
                 Assert.Equal("English", (string)json["idioma"]);
                 Assert.Equal("127.0.0.1:5400", (string)json["servidorWeb"]);
+                Assert.Equal("ZONES_PASSWORD_PLACEHOLDER", (string)json["passwordZonas"]);
 
                 // The next start (its login lists the servers of the settings) reads them back.
                 using (MenuDePrueba prueba = new MenuDePrueba())
