@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
+using SyraRen.NET.Clases;
 
 namespace SyraRen.NET;
 
@@ -329,32 +330,35 @@ public class frmAdministrarGrupos : Form
 			{
 				objWinsock.SendData(strComando);
 			}
-			if (dgGridViewCommands.RowCount > 200)
+			this.EnUI(() =>
 			{
-				dgGridViewCommands.Rows.Clear();
-			}
-			if (strComando.Substring(0, 3) == "UZB")
-			{
-				int j = 0;
-				while (j <= dgGridViewUnidades.RowCount - 1)
+				if (dgGridViewCommands.RowCount > 200)
 				{
-					if (dgGridViewUnidades["UnitID", j].Value.ToString() == strComando.Substring(3, 6).Trim())
-					{
-						dgGridViewUnidades["ZonaBase", j].Value = strComando.Substring(9, 50).Trim();
-						dgGridViewUnidades["EstatusUnidad", j].Value = "Nuevo";
-						j = dgGridViewUnidades.RowCount;
-					}
-					j++;
+					dgGridViewCommands.Rows.Clear();
 				}
-			}
-			if (GlobalClass.Idioma == "Spanish")
-			{
-				lblMensajeEspera.Text = "Por favor espere..." + (i * 100 / GlobalClass.ArrayGlobal1.Length).ToString() + "%";
-			}
-			else
-			{
-				lblMensajeEspera.Text = "Please wait..." + (i * 100 / GlobalClass.ArrayGlobal1.Length).ToString() + "%";
-			}
+				if (strComando.Substring(0, 3) == "UZB")
+				{
+					int j = 0;
+					while (j <= dgGridViewUnidades.RowCount - 1)
+					{
+						if (dgGridViewUnidades["UnitID", j].Value.ToString() == strComando.Substring(3, 6).Trim())
+						{
+							dgGridViewUnidades["ZonaBase", j].Value = strComando.Substring(9, 50).Trim();
+							dgGridViewUnidades["EstatusUnidad", j].Value = "Nuevo";
+							j = dgGridViewUnidades.RowCount;
+						}
+						j++;
+					}
+				}
+				if (GlobalClass.Idioma == "Spanish")
+				{
+					lblMensajeEspera.Text = "Por favor espere..." + (i * 100 / GlobalClass.ArrayGlobal1.Length).ToString() + "%";
+				}
+				else
+				{
+					lblMensajeEspera.Text = "Please wait..." + (i * 100 / GlobalClass.ArrayGlobal1.Length).ToString() + "%";
+				}
+			});
 			if (strComando.Substring(0, 3) == "RGC")
 			{
 				Thread.Sleep(4000);
@@ -364,12 +368,15 @@ public class frmAdministrarGrupos : Form
 				Thread.Sleep(3700);
 			}
 		}
-		dgGridViewGrupos.Rows.Add();
-		dgGridViewGrupos["NombreGrupo", dgGridViewGrupos.RowCount - 1].Value = GlobalClass.GlobalVariable1;
-		dgGridViewGrupos["SegmentoIDGrupo", dgGridViewGrupos.RowCount - 1].Value = GlobalClass.GlobalVariable2.Trim();
-		dgGridViewGrupos["Estatus", dgGridViewGrupos.RowCount - 1].Value = "Nuevo";
-		dgGridViewGrupos.Sort(dgGridViewGrupos.Columns["NombreGrupo"], ListSortDirection.Ascending);
-		dgGridViewUsuarios.Rows.Clear();
+		this.EnUI(() =>
+		{
+			dgGridViewGrupos.Rows.Add();
+			dgGridViewGrupos["NombreGrupo", dgGridViewGrupos.RowCount - 1].Value = GlobalClass.GlobalVariable1;
+			dgGridViewGrupos["SegmentoIDGrupo", dgGridViewGrupos.RowCount - 1].Value = GlobalClass.GlobalVariable2.Trim();
+			dgGridViewGrupos["Estatus", dgGridViewGrupos.RowCount - 1].Value = "Nuevo";
+			dgGridViewGrupos.Sort(dgGridViewGrupos.Columns["NombreGrupo"], ListSortDirection.Ascending);
+			dgGridViewUsuarios.Rows.Clear();
+		});
 		strComando = "RUH";
 		strComando += Usuario.UserID.PadLeft(10, ' ');
 		strComando += Usuario.Password.PadLeft(10, ' ');
@@ -378,19 +385,22 @@ public class frmAdministrarGrupos : Form
 			objWinsock.SendData(strComando);
 		}
 		Thread.Sleep(3700);
-		dgGridViewCommands.Rows.Add();
-		dgGridViewCommands["Time_", dgGridViewCommands.RowCount - 1].Value = DateTime.Now.ToLongTimeString();
-		if (GlobalClass.Idioma == "Spanish")
+		this.EnUI(() =>
 		{
-			dgGridViewCommands["Command_", dgGridViewCommands.RowCount - 1].Value = "Grupo agregado";
-		}
-		else
-		{
-			dgGridViewCommands["Command_", dgGridViewCommands.RowCount - 1].Value = "Group added";
-		}
-		dgGridViewCommands.FirstDisplayedScrollingRowIndex = dgGridViewCommands.Rows.Count - 1;
-		dgGridViewCommands.Rows[dgGridViewCommands.Rows.Count - 1].Selected = true;
-		Habilitar();
+			dgGridViewCommands.Rows.Add();
+			dgGridViewCommands["Time_", dgGridViewCommands.RowCount - 1].Value = DateTime.Now.ToLongTimeString();
+			if (GlobalClass.Idioma == "Spanish")
+			{
+				dgGridViewCommands["Command_", dgGridViewCommands.RowCount - 1].Value = "Grupo agregado";
+			}
+			else
+			{
+				dgGridViewCommands["Command_", dgGridViewCommands.RowCount - 1].Value = "Group added";
+			}
+			dgGridViewCommands.FirstDisplayedScrollingRowIndex = dgGridViewCommands.Rows.Count - 1;
+			dgGridViewCommands.Rows[dgGridViewCommands.Rows.Count - 1].Selected = true;
+			Habilitar();
+		});
 	}
 
 	private void cmdAsignarUnidades_Click(object sender, EventArgs e)
@@ -450,39 +460,42 @@ public class frmAdministrarGrupos : Form
 			{
 				objWinsock.SendData(strComando);
 			}
-			if (dgGridViewCommands.RowCount > 200)
+			this.EnUI(() =>
 			{
-				dgGridViewCommands.Rows.Clear();
-			}
-			if (strComando.Substring(0, 3) == "UZB")
-			{
-				int j = 0;
-				while (j <= dgGridViewUnidades.RowCount - 1)
+				if (dgGridViewCommands.RowCount > 200)
 				{
-					if (dgGridViewUnidades["UnitID", j].Value.ToString() == strComando.Substring(3, 6).Trim())
-					{
-						if (strComando.Substring(9, 50).Trim() == "SOLVOVIA")
-						{
-							dgGridViewUnidades["ZonaBase", j].Value = "";
-						}
-						else
-						{
-							dgGridViewUnidades["ZonaBase", j].Value = strComando.Substring(9, 50).Trim();
-						}
-						dgGridViewUnidades["EstatusUnidad", j].Value = "Nuevo";
-						j = dgGridViewUnidades.RowCount;
-					}
-					j++;
+					dgGridViewCommands.Rows.Clear();
 				}
-			}
-			if (GlobalClass.Idioma == "Spanish")
-			{
-				lblMensajeEspera.Text = "Por favor espere..." + (i * 100 / (GlobalClass.ArrayGlobal1.Length + GlobalClass.ArrayGlobal2.Length)).ToString() + "%";
-			}
-			else
-			{
-				lblMensajeEspera.Text = "Please wait..." + (i * 100 / (GlobalClass.ArrayGlobal1.Length + GlobalClass.ArrayGlobal2.Length)).ToString() + "%";
-			}
+				if (strComando.Substring(0, 3) == "UZB")
+				{
+					int j = 0;
+					while (j <= dgGridViewUnidades.RowCount - 1)
+					{
+						if (dgGridViewUnidades["UnitID", j].Value.ToString() == strComando.Substring(3, 6).Trim())
+						{
+							if (strComando.Substring(9, 50).Trim() == "SOLVOVIA")
+							{
+								dgGridViewUnidades["ZonaBase", j].Value = "";
+							}
+							else
+							{
+								dgGridViewUnidades["ZonaBase", j].Value = strComando.Substring(9, 50).Trim();
+							}
+							dgGridViewUnidades["EstatusUnidad", j].Value = "Nuevo";
+							j = dgGridViewUnidades.RowCount;
+						}
+						j++;
+					}
+				}
+				if (GlobalClass.Idioma == "Spanish")
+				{
+					lblMensajeEspera.Text = "Por favor espere..." + (i * 100 / (GlobalClass.ArrayGlobal1.Length + GlobalClass.ArrayGlobal2.Length)).ToString() + "%";
+				}
+				else
+				{
+					lblMensajeEspera.Text = "Please wait..." + (i * 100 / (GlobalClass.ArrayGlobal1.Length + GlobalClass.ArrayGlobal2.Length)).ToString() + "%";
+				}
+			});
 			Thread.Sleep(3700);
 		}
 		for (int k = 0; k <= GlobalClass.ArrayGlobal2.Length - 1; k++)
@@ -492,42 +505,45 @@ public class frmAdministrarGrupos : Form
 			{
 				objWinsock.SendData(strComando);
 			}
-			if (dgGridViewCommands.RowCount > 200)
+			this.EnUI(() =>
 			{
-				dgGridViewCommands.Rows.Clear();
-			}
-			if (strComando.Substring(0, 3) == "UZB")
-			{
-				int l = 0;
-				while (l <= dgGridViewUnidades.RowCount - 1)
+				if (dgGridViewCommands.RowCount > 200)
 				{
-					if (dgGridViewUnidades["UnitID", l].Value.ToString() == strComando.Substring(3, 6).Trim())
-					{
-						if (strComando.Substring(9, 50).Trim() == "SOLVOVIA")
-						{
-							dgGridViewUnidades["ZonaBase", l].Value = "";
-						}
-						else
-						{
-							dgGridViewUnidades["ZonaBase", l].Value = strComando.Substring(9, 50).Trim();
-						}
-						dgGridViewUnidades["EstatusUnidad", l].Value = "Nuevo";
-						l = dgGridViewUnidades.RowCount;
-					}
-					l++;
+					dgGridViewCommands.Rows.Clear();
 				}
-			}
-			if (GlobalClass.Idioma == "Spanish")
-			{
-				lblMensajeEspera.Text = "Por favor espere..." + ((k + GlobalClass.ArrayGlobal1.Length) * 100 / (GlobalClass.ArrayGlobal1.Length + GlobalClass.ArrayGlobal2.Length)).ToString() + "%";
-			}
-			else
-			{
-				lblMensajeEspera.Text = "Please wait..." + ((k + GlobalClass.ArrayGlobal1.Length) * 100 / (GlobalClass.ArrayGlobal1.Length + GlobalClass.ArrayGlobal2.Length)).ToString() + "%";
-			}
+				if (strComando.Substring(0, 3) == "UZB")
+				{
+					int l = 0;
+					while (l <= dgGridViewUnidades.RowCount - 1)
+					{
+						if (dgGridViewUnidades["UnitID", l].Value.ToString() == strComando.Substring(3, 6).Trim())
+						{
+							if (strComando.Substring(9, 50).Trim() == "SOLVOVIA")
+							{
+								dgGridViewUnidades["ZonaBase", l].Value = "";
+							}
+							else
+							{
+								dgGridViewUnidades["ZonaBase", l].Value = strComando.Substring(9, 50).Trim();
+							}
+							dgGridViewUnidades["EstatusUnidad", l].Value = "Nuevo";
+							l = dgGridViewUnidades.RowCount;
+						}
+						l++;
+					}
+				}
+				if (GlobalClass.Idioma == "Spanish")
+				{
+					lblMensajeEspera.Text = "Por favor espere..." + ((k + GlobalClass.ArrayGlobal1.Length) * 100 / (GlobalClass.ArrayGlobal1.Length + GlobalClass.ArrayGlobal2.Length)).ToString() + "%";
+				}
+				else
+				{
+					lblMensajeEspera.Text = "Please wait..." + ((k + GlobalClass.ArrayGlobal1.Length) * 100 / (GlobalClass.ArrayGlobal1.Length + GlobalClass.ArrayGlobal2.Length)).ToString() + "%";
+				}
+			});
 			Thread.Sleep(3700);
 		}
-		dgGridViewUsuarios.Rows.Clear();
+		this.EnUI(() => dgGridViewUsuarios.Rows.Clear());
 		strComando = "RUH";
 		strComando += Usuario.UserID.PadLeft(10, ' ');
 		strComando += Usuario.Password.PadLeft(10, ' ');
@@ -536,19 +552,22 @@ public class frmAdministrarGrupos : Form
 			objWinsock.SendData(strComando);
 		}
 		Thread.Sleep(3700);
-		dgGridViewCommands.Rows.Add();
-		dgGridViewCommands["Time_", dgGridViewCommands.RowCount - 1].Value = DateTime.Now.ToLongTimeString();
-		if (GlobalClass.Idioma == "Spanish")
+		this.EnUI(() =>
 		{
-			dgGridViewCommands["Command_", dgGridViewCommands.RowCount - 1].Value = "Unidades asignadas";
-		}
-		else
-		{
-			dgGridViewCommands["Command_", dgGridViewCommands.RowCount - 1].Value = "Units Assigned";
-		}
-		dgGridViewCommands.FirstDisplayedScrollingRowIndex = dgGridViewCommands.Rows.Count - 1;
-		dgGridViewCommands.Rows[dgGridViewCommands.Rows.Count - 1].Selected = true;
-		Habilitar();
+			dgGridViewCommands.Rows.Add();
+			dgGridViewCommands["Time_", dgGridViewCommands.RowCount - 1].Value = DateTime.Now.ToLongTimeString();
+			if (GlobalClass.Idioma == "Spanish")
+			{
+				dgGridViewCommands["Command_", dgGridViewCommands.RowCount - 1].Value = "Unidades asignadas";
+			}
+			else
+			{
+				dgGridViewCommands["Command_", dgGridViewCommands.RowCount - 1].Value = "Units Assigned";
+			}
+			dgGridViewCommands.FirstDisplayedScrollingRowIndex = dgGridViewCommands.Rows.Count - 1;
+			dgGridViewCommands.Rows[dgGridViewCommands.Rows.Count - 1].Selected = true;
+			Habilitar();
+		});
 	}
 
 	private void cmdEliminarGrupo_Click(object sender, EventArgs e)
@@ -584,14 +603,17 @@ public class frmAdministrarGrupos : Form
 
 	private void EliminarGrupo()
 	{
-		if (GlobalClass.Idioma == "Spanish")
+		this.EnUI(() =>
 		{
-			lblMensajeEspera.Text = "Por favor espere...0%";
-		}
-		else
-		{
-			lblMensajeEspera.Text = "Please wait...0%";
-		}
+			if (GlobalClass.Idioma == "Spanish")
+			{
+				lblMensajeEspera.Text = "Por favor espere...0%";
+			}
+			else
+			{
+				lblMensajeEspera.Text = "Please wait...0%";
+			}
+		});
 		strComando = "RZE" + Usuario.UserID.PadLeft(10, ' ');
 		strComando += Usuario.Password.PadLeft(10, ' ');
 		strComando += dgGridViewGrupos["NombreGrupo", dgGridViewGrupos.SelectedRows[0].Index].Value.ToString().PadLeft(50, ' ');
@@ -620,18 +642,21 @@ public class frmAdministrarGrupos : Form
 				{
 					objWinsock.SendData(strComando);
 				}
-				dgGridViewUnidades["ZonaBase", i].Value = "";
+				this.EnUI(() => dgGridViewUnidades["ZonaBase", i].Value = "");
 				Thread.Sleep(3700);
 			}
-			if (GlobalClass.Idioma == "Spanish")
+			this.EnUI(() =>
 			{
-				lblMensajeEspera.Text = "Por favor espere..." + (i * 100 / (dgGridViewUsuarios.RowCount + dgGridViewUnidades.RowCount)).ToString() + "%";
-			}
-			else
-			{
-				lblMensajeEspera.Text = "Please wait..." + (i * 100 / (dgGridViewUsuarios.RowCount + dgGridViewUnidades.RowCount)).ToString() + "%";
-			}
-			lblMensajeEspera.Update();
+				if (GlobalClass.Idioma == "Spanish")
+				{
+					lblMensajeEspera.Text = "Por favor espere..." + (i * 100 / (dgGridViewUsuarios.RowCount + dgGridViewUnidades.RowCount)).ToString() + "%";
+				}
+				else
+				{
+					lblMensajeEspera.Text = "Please wait..." + (i * 100 / (dgGridViewUsuarios.RowCount + dgGridViewUnidades.RowCount)).ToString() + "%";
+				}
+				lblMensajeEspera.Update();
+			});
 		}
 		for (int j = 0; j <= dgGridViewUsuarios.RowCount - 1; j++)
 		{
@@ -644,16 +669,19 @@ public class frmAdministrarGrupos : Form
 				objWinsock.SendData(strComando);
 			}
 			Thread.Sleep(3700);
-			if (GlobalClass.Idioma == "Spanish")
+			this.EnUI(() =>
 			{
-				lblMensajeEspera.Text = "Por favor espere..." + ((j + dgGridViewUnidades.RowCount) * 100 / (dgGridViewUsuarios.RowCount + dgGridViewUnidades.RowCount)).ToString() + "%";
-			}
-			else
-			{
-				lblMensajeEspera.Text = "Please wait..." + ((j + dgGridViewUnidades.RowCount) * 100 / (dgGridViewUsuarios.RowCount + dgGridViewUnidades.RowCount)).ToString() + "%";
-			}
+				if (GlobalClass.Idioma == "Spanish")
+				{
+					lblMensajeEspera.Text = "Por favor espere..." + ((j + dgGridViewUnidades.RowCount) * 100 / (dgGridViewUsuarios.RowCount + dgGridViewUnidades.RowCount)).ToString() + "%";
+				}
+				else
+				{
+					lblMensajeEspera.Text = "Please wait..." + ((j + dgGridViewUnidades.RowCount) * 100 / (dgGridViewUsuarios.RowCount + dgGridViewUnidades.RowCount)).ToString() + "%";
+				}
+			});
 		}
-		dgGridViewUsuarios.Rows.Clear();
+		this.EnUI(() => dgGridViewUsuarios.Rows.Clear());
 		strComando = "RUH";
 		strComando += Usuario.UserID.PadLeft(10, ' ');
 		strComando += Usuario.Password.PadLeft(10, ' ');
@@ -662,24 +690,27 @@ public class frmAdministrarGrupos : Form
 			objWinsock.SendData(strComando);
 		}
 		Thread.Sleep(3700);
-		dgGridViewCommands.Rows.Add();
-		dgGridViewCommands["Time_", dgGridViewCommands.RowCount - 1].Value = DateTime.Now.ToLongTimeString();
-		if (GlobalClass.Idioma == "Spanish")
+		this.EnUI(() =>
 		{
-			dgGridViewCommands["Command_", dgGridViewCommands.RowCount - 1].Value = "Grupo eliminado";
-		}
-		else
-		{
-			dgGridViewCommands["Command_", dgGridViewCommands.RowCount - 1].Value = "Group deleted";
-		}
-		dgGridViewCommands.FirstDisplayedScrollingRowIndex = dgGridViewCommands.Rows.Count - 1;
-		dgGridViewCommands.Rows[dgGridViewCommands.Rows.Count - 1].Selected = true;
-		GlobalClass.GruposEliminados.Add(new Grupo
-		{
-			Nombre = dgGridViewGrupos["NombreGrupo", dgGridViewGrupos.SelectedRows[0].Index].Value.ToString()
+			dgGridViewCommands.Rows.Add();
+			dgGridViewCommands["Time_", dgGridViewCommands.RowCount - 1].Value = DateTime.Now.ToLongTimeString();
+			if (GlobalClass.Idioma == "Spanish")
+			{
+				dgGridViewCommands["Command_", dgGridViewCommands.RowCount - 1].Value = "Grupo eliminado";
+			}
+			else
+			{
+				dgGridViewCommands["Command_", dgGridViewCommands.RowCount - 1].Value = "Group deleted";
+			}
+			dgGridViewCommands.FirstDisplayedScrollingRowIndex = dgGridViewCommands.Rows.Count - 1;
+			dgGridViewCommands.Rows[dgGridViewCommands.Rows.Count - 1].Selected = true;
+			GlobalClass.GruposEliminados.Add(new Grupo
+			{
+				Nombre = dgGridViewGrupos["NombreGrupo", dgGridViewGrupos.SelectedRows[0].Index].Value.ToString()
+			});
+			dgGridViewGrupos.Rows.RemoveAt(dgGridViewGrupos.SelectedRows[0].Index);
+			Habilitar();
 		});
-		dgGridViewGrupos.Rows.RemoveAt(dgGridViewGrupos.SelectedRows[0].Index);
-		Habilitar();
 	}
 
 	private void cmdAsignarUsuarios_Click(object sender, EventArgs e)
@@ -756,18 +787,21 @@ public class frmAdministrarGrupos : Form
 			{
 				objWinsock.SendData(strComando);
 			}
-			if (dgGridViewCommands.RowCount > 200)
+			this.EnUI(() =>
 			{
-				dgGridViewCommands.Rows.Clear();
-			}
-			if (GlobalClass.Idioma == "Spanish")
-			{
-				lblMensajeEspera.Text = "Por favor espere..." + (i * 100 / (GlobalClass.ArrayGlobal1.Length + GlobalClass.ArrayGlobal2.Length)).ToString() + "%";
-			}
-			else
-			{
-				lblMensajeEspera.Text = "Please wait..." + (i * 100 / (GlobalClass.ArrayGlobal1.Length + GlobalClass.ArrayGlobal2.Length)).ToString() + "%";
-			}
+				if (dgGridViewCommands.RowCount > 200)
+				{
+					dgGridViewCommands.Rows.Clear();
+				}
+				if (GlobalClass.Idioma == "Spanish")
+				{
+					lblMensajeEspera.Text = "Por favor espere..." + (i * 100 / (GlobalClass.ArrayGlobal1.Length + GlobalClass.ArrayGlobal2.Length)).ToString() + "%";
+				}
+				else
+				{
+					lblMensajeEspera.Text = "Please wait..." + (i * 100 / (GlobalClass.ArrayGlobal1.Length + GlobalClass.ArrayGlobal2.Length)).ToString() + "%";
+				}
+			});
 			if (strComando.Substring(0, 3) == "RGC" || strComando.Substring(0, 3) == "RGD")
 			{
 				Thread.Sleep(3700);
@@ -784,39 +818,42 @@ public class frmAdministrarGrupos : Form
 			{
 				objWinsock.SendData(strComando);
 			}
-			if (dgGridViewCommands.RowCount > 200)
+			this.EnUI(() =>
 			{
-				dgGridViewCommands.Rows.Clear();
-			}
-			if (strComando.Substring(0, 3) == "UZB")
-			{
-				int k = 0;
-				while (k <= dgGridViewUnidades.RowCount - 1)
+				if (dgGridViewCommands.RowCount > 200)
 				{
-					if (dgGridViewUnidades["UnitID", k].Value.ToString() == strComando.Substring(3, 6).Trim())
-					{
-						if (strComando.Substring(9, 50).Trim() == "SOLVOVIA")
-						{
-							dgGridViewUnidades["ZonaBase", k].Value = "";
-						}
-						else
-						{
-							dgGridViewUnidades["ZonaBase", k].Value = strComando.Substring(9, 50).Trim();
-						}
-						dgGridViewUnidades["EstatusUnidad", k].Value = "Nuevo";
-						k = dgGridViewUnidades.RowCount;
-					}
-					k++;
+					dgGridViewCommands.Rows.Clear();
 				}
-			}
-			if (GlobalClass.Idioma == "Spanish")
-			{
-				lblMensajeEspera.Text = "Por favor espere..." + ((j + GlobalClass.ArrayGlobal1.Length) * 100 / (GlobalClass.ArrayGlobal1.Length + GlobalClass.ArrayGlobal2.Length)).ToString() + "%";
-			}
-			else
-			{
-				lblMensajeEspera.Text = "Please wait..." + ((j + GlobalClass.ArrayGlobal1.Length) * 100 / (GlobalClass.ArrayGlobal1.Length + GlobalClass.ArrayGlobal2.Length)).ToString() + "%";
-			}
+				if (strComando.Substring(0, 3) == "UZB")
+				{
+					int k = 0;
+					while (k <= dgGridViewUnidades.RowCount - 1)
+					{
+						if (dgGridViewUnidades["UnitID", k].Value.ToString() == strComando.Substring(3, 6).Trim())
+						{
+							if (strComando.Substring(9, 50).Trim() == "SOLVOVIA")
+							{
+								dgGridViewUnidades["ZonaBase", k].Value = "";
+							}
+							else
+							{
+								dgGridViewUnidades["ZonaBase", k].Value = strComando.Substring(9, 50).Trim();
+							}
+							dgGridViewUnidades["EstatusUnidad", k].Value = "Nuevo";
+							k = dgGridViewUnidades.RowCount;
+						}
+						k++;
+					}
+				}
+				if (GlobalClass.Idioma == "Spanish")
+				{
+					lblMensajeEspera.Text = "Por favor espere..." + ((j + GlobalClass.ArrayGlobal1.Length) * 100 / (GlobalClass.ArrayGlobal1.Length + GlobalClass.ArrayGlobal2.Length)).ToString() + "%";
+				}
+				else
+				{
+					lblMensajeEspera.Text = "Please wait..." + ((j + GlobalClass.ArrayGlobal1.Length) * 100 / (GlobalClass.ArrayGlobal1.Length + GlobalClass.ArrayGlobal2.Length)).ToString() + "%";
+				}
+			});
 			if (strComando.Substring(0, 3) == "RGC" || strComando.Substring(0, 3) == "RGD")
 			{
 				Thread.Sleep(3700);
@@ -826,7 +863,7 @@ public class frmAdministrarGrupos : Form
 				Thread.Sleep(3700);
 			}
 		}
-		dgGridViewUsuarios.Rows.Clear();
+		this.EnUI(() => dgGridViewUsuarios.Rows.Clear());
 		strComando = "RUH";
 		strComando += Usuario.UserID.PadLeft(10, ' ');
 		strComando += Usuario.Password.PadLeft(10, ' ');
@@ -835,19 +872,22 @@ public class frmAdministrarGrupos : Form
 			objWinsock.SendData(strComando);
 		}
 		Thread.Sleep(3700);
-		dgGridViewCommands.Rows.Add();
-		dgGridViewCommands["Time_", dgGridViewCommands.RowCount - 1].Value = DateTime.Now.ToLongTimeString();
-		if (GlobalClass.Idioma == "Spanish")
+		this.EnUI(() =>
 		{
-			dgGridViewCommands["Command_", dgGridViewCommands.RowCount - 1].Value = "Grupo editado";
-		}
-		else
-		{
-			dgGridViewCommands["Command_", dgGridViewCommands.RowCount - 1].Value = "Group edited";
-		}
-		dgGridViewCommands.FirstDisplayedScrollingRowIndex = dgGridViewCommands.Rows.Count - 1;
-		dgGridViewCommands.Rows[dgGridViewCommands.Rows.Count - 1].Selected = true;
-		Habilitar();
+			dgGridViewCommands.Rows.Add();
+			dgGridViewCommands["Time_", dgGridViewCommands.RowCount - 1].Value = DateTime.Now.ToLongTimeString();
+			if (GlobalClass.Idioma == "Spanish")
+			{
+				dgGridViewCommands["Command_", dgGridViewCommands.RowCount - 1].Value = "Grupo editado";
+			}
+			else
+			{
+				dgGridViewCommands["Command_", dgGridViewCommands.RowCount - 1].Value = "Group edited";
+			}
+			dgGridViewCommands.FirstDisplayedScrollingRowIndex = dgGridViewCommands.Rows.Count - 1;
+			dgGridViewCommands.Rows[dgGridViewCommands.Rows.Count - 1].Selected = true;
+			Habilitar();
+		});
 	}
 
 	protected override void OnFormClosing(FormClosingEventArgs e)

@@ -199,11 +199,18 @@ namespace SyraRen.Tests
                 Cargar(prueba);
                 List<string> grupos = null;
                 string usuarios = null;
+                // The grids whose rows changed off the window's thread (the worker runs beside the server's answers).
+                List<string> fueraDelHilo = new List<string>();
 
                 AlAbrir<frmAdministrarGrupos>(g =>
                 {
                     MenuDePrueba.Esperar(() => g.dgGridViewUsuarios.RowCount == 1);
                     usuarios = g.dgGridViewUsuarios["UserID", 0].Value.ToString();
+                    foreach (DataGridView lista in new[] { g.dgGridViewGrupos, g.dgGridViewUsuarios, Control<DataGridView>(g, "dgGridViewCommands") })
+                    {
+                        lista.RowsAdded += (s, e) => { if (g.InvokeRequired) lock (fueraDelHilo) fueraDelHilo.Add(lista.Name); };
+                        lista.RowsRemoved += (s, e) => { if (g.InvokeRequired) lock (fueraDelHilo) fueraDelHilo.Add(lista.Name); };
+                    }
                     AlAbrir<frmAgregarGrupo>(a =>
                     {
                         Control<TextBox>(a, "txtNombreGrupo").Text = "Sur";
@@ -219,6 +226,7 @@ namespace SyraRen.Tests
 
                 Assert.Equal("operador", usuarios);
                 Assert.Equal(new[] { "Norte", "Sur" }, grupos);
+                Assert.Empty(fueraDelHilo);
                 List<string> comandos = Comandos(prueba, "RUH", "RZC", "RGC", "UZB");
                 Assert.Equal(4, comandos.Count);
                 Assert.StartsWith("RZC      demo  demo2024" + "Sur".PadLeft(50), comandos[1]);
