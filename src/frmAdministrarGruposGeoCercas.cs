@@ -4,6 +4,7 @@ using System.Data;
 using System.Windows.Forms;
 using System.Threading;
 using System.Globalization;
+using SyraRen.NET.Clases;
 
 namespace SyraRen.NET
 {
@@ -289,40 +290,46 @@ namespace SyraRen.NET
 				{
 					Invoke((MethodInvoker)delegate { if (dgGridViewCommands.RowCount > 200) dgGridViewCommands.Rows.Clear(); });
 				}
+				this.EnUI(() =>
+				{
+					if (GlobalClass.Idioma == "Spanish")
+					{
+						lblMensajeEspera.Text = "Por favor espere..." + (i * 100 / GlobalClass.ArrayGlobal1.Length).ToString() + "%";
+					}
+					else
+					{
+						lblMensajeEspera.Text = "Please wait..." + (i * 100 / GlobalClass.ArrayGlobal1.Length).ToString() + "%";
+					}
+                    for (int x = 0; x <= dgGridViewGeoCercas.RowCount - 1; x++)
+                    {
+                        if (dgGridViewGeoCercas["GeoCerca", x].Value.ToString() == strComando.Substring(23, 50).Trim())
+                        {
+                            dgGridViewGeoCercas["Grupo", x].Value = strComando.Substring(73, 50).Trim();
+                            x = dgGridViewGeoCercas.RowCount;
+                        }
+                    }
+				});
+                Thread.Sleep(3700);
+			}
+			this.EnUI(() =>
+			{
+				dgGridViewGrupos.Rows.Add();
+				dgGridViewGrupos["NombreGrupo", dgGridViewGrupos.RowCount - 1].Value = GlobalClass.GlobalVariable1;
+				dgGridViewGrupos.Sort(dgGridViewGrupos.Columns["NombreGrupo"], System.ComponentModel.ListSortDirection.Ascending);
+				dgGridViewCommands.Rows.Add();
+				dgGridViewCommands["Time_", dgGridViewCommands.RowCount - 1].Value = DateTime.Now.ToLongTimeString();
 				if (GlobalClass.Idioma == "Spanish")
 				{
-					lblMensajeEspera.Text = "Por favor espere..." + (i * 100 / GlobalClass.ArrayGlobal1.Length).ToString() + "%";
+					dgGridViewCommands["Command_", dgGridViewCommands.RowCount - 1].Value = "Grupo agregado";
 				}
 				else
 				{
-					lblMensajeEspera.Text = "Please wait..." + (i * 100 / GlobalClass.ArrayGlobal1.Length).ToString() + "%";
+					dgGridViewCommands["Command_", dgGridViewCommands.RowCount - 1].Value = "Group added";
 				}
-                for (int x = 0; x <= dgGridViewGeoCercas.RowCount - 1; x++)
-                {
-                    if (dgGridViewGeoCercas["GeoCerca", x].Value.ToString() == strComando.Substring(23, 50).Trim())
-                    {
-                        dgGridViewGeoCercas["Grupo", x].Value = strComando.Substring(73, 50).Trim();
-                        x = dgGridViewGeoCercas.RowCount;
-                    }
-                }
-                Thread.Sleep(3700);
-			}
-			dgGridViewGrupos.Rows.Add();
-			dgGridViewGrupos["NombreGrupo", dgGridViewGrupos.RowCount - 1].Value = GlobalClass.GlobalVariable1;
-			dgGridViewGrupos.Sort(dgGridViewGrupos.Columns["NombreGrupo"], System.ComponentModel.ListSortDirection.Ascending);
-			dgGridViewCommands.Rows.Add();
-			dgGridViewCommands["Time_", dgGridViewCommands.RowCount - 1].Value = DateTime.Now.ToLongTimeString();
-			if (GlobalClass.Idioma == "Spanish")
-			{
-				dgGridViewCommands["Command_", dgGridViewCommands.RowCount - 1].Value = "Grupo agregado";
-			}
-			else
-			{
-				dgGridViewCommands["Command_", dgGridViewCommands.RowCount - 1].Value = "Group added";
-			}
-			dgGridViewCommands.FirstDisplayedScrollingRowIndex = dgGridViewCommands.Rows.Count - 1;
-			dgGridViewCommands.Rows[dgGridViewCommands.Rows.Count - 1].Selected = true;
-			Habilitar();
+				dgGridViewCommands.FirstDisplayedScrollingRowIndex = dgGridViewCommands.Rows.Count - 1;
+				dgGridViewCommands.Rows[dgGridViewCommands.Rows.Count - 1].Selected = true;
+				Habilitar();
+			});
 		}
 
 		private void cmdAsignarGeoCercas_Click(object sender, EventArgs e)
@@ -369,44 +376,50 @@ namespace SyraRen.NET
 				{
 					Invoke((MethodInvoker)delegate { if (dgGridViewCommands.RowCount > 200) dgGridViewCommands.Rows.Clear(); });
 				}
+				this.EnUI(() =>
+				{
+					if (GlobalClass.Idioma == "Spanish")
+					{
+						lblMensajeEspera.Text = "Por favor espere..." + (i * 100 / GlobalClass.ArrayGlobal1.Length).ToString() + "%";
+					}
+					else
+					{
+						lblMensajeEspera.Text = "Please wait..." + (i * 100 / GlobalClass.ArrayGlobal1.Length).ToString() + "%";
+					}
+					for (int x = 0; x <= dgGridViewGeoCercas.RowCount - 1; x++)
+					{
+                        if (dgGridViewGeoCercas["GeoCerca", x].Value.ToString() == strComando.Substring(23, 50).Trim())
+						{
+							if (strComando.Substring(73, 50).Trim().ToUpper() == "SOLVOVIA")
+							{
+								dgGridViewGeoCercas["Grupo", x].Value = "";
+							}
+							else
+							{
+                                dgGridViewGeoCercas["Grupo", x].Value = strComando.Substring(73, 50).Trim();
+							}
+							x = dgGridViewGeoCercas.RowCount;
+						}
+					}
+				});
+				Thread.Sleep(3700);
+			}
+			this.EnUI(() =>
+			{
+				dgGridViewCommands.Rows.Add();
+				dgGridViewCommands["Time_", dgGridViewCommands.RowCount - 1].Value = DateTime.Now.ToLongTimeString();
 				if (GlobalClass.Idioma == "Spanish")
 				{
-					lblMensajeEspera.Text = "Por favor espere..." + (i * 100 / GlobalClass.ArrayGlobal1.Length).ToString() + "%";
+					dgGridViewCommands["Command_", dgGridViewCommands.RowCount - 1].Value = "Geo-cercas asignadas";
 				}
 				else
 				{
-					lblMensajeEspera.Text = "Please wait..." + (i * 100 / GlobalClass.ArrayGlobal1.Length).ToString() + "%";
+					dgGridViewCommands["Command_", dgGridViewCommands.RowCount - 1].Value = "Geo-fences assigned";
 				}
-				for (int x = 0; x <= dgGridViewGeoCercas.RowCount - 1; x++)
-				{
-                    if (dgGridViewGeoCercas["GeoCerca", x].Value.ToString() == strComando.Substring(23, 50).Trim())
-					{
-						if (strComando.Substring(73, 50).Trim().ToUpper() == "SOLVOVIA")
-						{
-							dgGridViewGeoCercas["Grupo", x].Value = "";
-						}
-						else
-						{
-                            dgGridViewGeoCercas["Grupo", x].Value = strComando.Substring(73, 50).Trim();
-						}
-						x = dgGridViewGeoCercas.RowCount;
-					}
-				}
-				Thread.Sleep(3700);
-			}
-			dgGridViewCommands.Rows.Add();
-			dgGridViewCommands["Time_", dgGridViewCommands.RowCount - 1].Value = DateTime.Now.ToLongTimeString();
-			if (GlobalClass.Idioma == "Spanish")
-			{
-				dgGridViewCommands["Command_", dgGridViewCommands.RowCount - 1].Value = "Geo-cercas asignadas";
-			}
-			else
-			{
-				dgGridViewCommands["Command_", dgGridViewCommands.RowCount - 1].Value = "Geo-fences assigned";
-			}
-			dgGridViewCommands.FirstDisplayedScrollingRowIndex = dgGridViewCommands.Rows.Count - 1;
-			dgGridViewCommands.Rows[dgGridViewCommands.Rows.Count - 1].Selected = true;
-			Habilitar();
+				dgGridViewCommands.FirstDisplayedScrollingRowIndex = dgGridViewCommands.Rows.Count - 1;
+				dgGridViewCommands.Rows[dgGridViewCommands.Rows.Count - 1].Selected = true;
+				Habilitar();
+			});
 		}
 
 		private void cmdEliminarGrupo_Click(object sender, EventArgs e)
@@ -443,14 +456,17 @@ namespace SyraRen.NET
 		}
 		private void EliminarGrupo()
 		{
-			if (GlobalClass.Idioma == "Spanish")
+			this.EnUI(() =>
 			{
-				lblMensajeEspera.Text = "Por favor espere...0%";
-			}
-			else
-			{
-				lblMensajeEspera.Text = "Please wait...0%";
-			}
+				if (GlobalClass.Idioma == "Spanish")
+				{
+					lblMensajeEspera.Text = "Por favor espere...0%";
+				}
+				else
+				{
+					lblMensajeEspera.Text = "Please wait...0%";
+				}
+			});
 			strComando = "GGE";
 			strComando += Usuario.UserID.PadLeft(10, ' ');
 			strComando += Usuario.Password.PadLeft(10, ' ');
@@ -459,27 +475,30 @@ namespace SyraRen.NET
 			{
 				objWinsock.SendData(strComando);
 			}
-			for (int i = 0; i <= dgGridViewGeoCercas.RowCount - 1; i++)
+			this.EnUI(() =>
 			{
-				if (dgGridViewGeoCercas["Grupo", i].Value.ToString() == dgGridViewGrupos["NombreGrupo", dgGridViewGrupos.SelectedRows[0].Index].Value.ToString())
+				for (int i = 0; i <= dgGridViewGeoCercas.RowCount - 1; i++)
 				{
-					dgGridViewGeoCercas["Grupo", i].Value = "";
+					if (dgGridViewGeoCercas["Grupo", i].Value.ToString() == dgGridViewGrupos["NombreGrupo", dgGridViewGrupos.SelectedRows[0].Index].Value.ToString())
+					{
+						dgGridViewGeoCercas["Grupo", i].Value = "";
+					}
 				}
-			}
-			dgGridViewCommands.Rows.Add();
-			dgGridViewCommands["Time_", dgGridViewCommands.RowCount - 1].Value = DateTime.Now.ToLongTimeString();
-			if (GlobalClass.Idioma == "Spanish")
-			{
-				dgGridViewCommands["Command_", dgGridViewCommands.RowCount - 1].Value = "Grupo eliminado";
-			}
-			else
-			{
-				dgGridViewCommands["Command_", dgGridViewCommands.RowCount - 1].Value = "Group deleted";
-			}
-			dgGridViewCommands.FirstDisplayedScrollingRowIndex = dgGridViewCommands.Rows.Count - 1;
-			dgGridViewCommands.Rows[dgGridViewCommands.Rows.Count - 1].Selected = true;
-			dgGridViewGrupos.Rows.RemoveAt(dgGridViewGrupos.SelectedRows[0].Index);
-			Habilitar();
+				dgGridViewCommands.Rows.Add();
+				dgGridViewCommands["Time_", dgGridViewCommands.RowCount - 1].Value = DateTime.Now.ToLongTimeString();
+				if (GlobalClass.Idioma == "Spanish")
+				{
+					dgGridViewCommands["Command_", dgGridViewCommands.RowCount - 1].Value = "Grupo eliminado";
+				}
+				else
+				{
+					dgGridViewCommands["Command_", dgGridViewCommands.RowCount - 1].Value = "Group deleted";
+				}
+				dgGridViewCommands.FirstDisplayedScrollingRowIndex = dgGridViewCommands.Rows.Count - 1;
+				dgGridViewCommands.Rows[dgGridViewCommands.Rows.Count - 1].Selected = true;
+				dgGridViewGrupos.Rows.RemoveAt(dgGridViewGrupos.SelectedRows[0].Index);
+				Habilitar();
+			});
 		}
 
 		private void cmdAsignarUsuarios_Click(object sender, EventArgs e)
@@ -528,29 +547,35 @@ namespace SyraRen.NET
 				{
 					Invoke((MethodInvoker)delegate { if (dgGridViewCommands.RowCount > 200) dgGridViewCommands.Rows.Clear(); });
 				}
+				this.EnUI(() =>
+				{
+					if (GlobalClass.Idioma == "Spanish")
+					{
+						lblMensajeEspera.Text = "Por favor espere..." + (i * 100 / GlobalClass.ArrayGlobal1.Length).ToString() + "%";
+					}
+					else
+					{
+						lblMensajeEspera.Text = "Please wait..." + (i * 100 / GlobalClass.ArrayGlobal1.Length).ToString() + "%";
+					}
+				});
+				Thread.Sleep(3700);
+			}
+			this.EnUI(() =>
+			{
+				dgGridViewCommands.Rows.Add();
+				dgGridViewCommands["Time_", dgGridViewCommands.RowCount - 1].Value = DateTime.Now.ToLongTimeString();
 				if (GlobalClass.Idioma == "Spanish")
 				{
-					lblMensajeEspera.Text = "Por favor espere..." + (i * 100 / GlobalClass.ArrayGlobal1.Length).ToString() + "%";
+					dgGridViewCommands["Command_", dgGridViewCommands.RowCount - 1].Value = "Grupo editado";
 				}
 				else
 				{
-					lblMensajeEspera.Text = "Please wait..." + (i * 100 / GlobalClass.ArrayGlobal1.Length).ToString() + "%";
+					dgGridViewCommands["Command_", dgGridViewCommands.RowCount - 1].Value = "Group edited";
 				}
-				Thread.Sleep(3700);
-			}
-			dgGridViewCommands.Rows.Add();
-			dgGridViewCommands["Time_", dgGridViewCommands.RowCount - 1].Value = DateTime.Now.ToLongTimeString();
-			if (GlobalClass.Idioma == "Spanish")
-			{
-				dgGridViewCommands["Command_", dgGridViewCommands.RowCount - 1].Value = "Grupo editado";
-			}
-			else
-			{
-				dgGridViewCommands["Command_", dgGridViewCommands.RowCount - 1].Value = "Group edited";
-			}
-			dgGridViewCommands.FirstDisplayedScrollingRowIndex = dgGridViewCommands.Rows.Count - 1;
-			dgGridViewCommands.Rows[dgGridViewCommands.Rows.Count - 1].Selected = true;
-			Habilitar();
+				dgGridViewCommands.FirstDisplayedScrollingRowIndex = dgGridViewCommands.Rows.Count - 1;
+				dgGridViewCommands.Rows[dgGridViewCommands.Rows.Count - 1].Selected = true;
+				Habilitar();
+			});
 		}
 
 		protected override void OnFormClosing(FormClosingEventArgs e)

@@ -827,6 +827,8 @@ namespace SyraRen.Tests
             using (MenuDePrueba prueba = Abrir(Circulo(largo, "CLI", "25.75", "-100.20", "0.4")))
             {
                 DatosFlota datos = prueba.Servidor.Servidor.Datos;
+                // The grids whose rows changed off the window's thread (the worker runs beside the server's answers).
+                List<string> fueraDelHilo = new List<string>();
                 using (Responder(DialogResult.Yes))
                 using (AlAbrir<frmAgregarGrupoGeoCerca>(d =>
                 {
@@ -845,6 +847,11 @@ namespace SyraRen.Tests
                 {
                     DataGridView grupos = d.dgGridViewGrupos;
                     MenuDePrueba.Esperar(() => d.dgGridViewUsuarios.RowCount == 1);
+                    foreach (DataGridView lista in new[] { grupos, Control<DataGridView>(d, "dgGridViewCommands") })
+                    {
+                        lista.RowsAdded += (s, e) => { if (d.InvokeRequired) lock (fueraDelHilo) fueraDelHilo.Add(lista.Name); };
+                        lista.RowsRemoved += (s, e) => { if (d.InvokeRequired) lock (fueraDelHilo) fueraDelHilo.Add(lista.Name); };
+                    }
                     Assert.Equal("Clientes", d.dgGridViewGeoCercas["Grupo", Fila(d.dgGridViewGeoCercas, "GeoCerca", "Cliente Centro")].Value);
 
                     Control<Button>(d, "cmdAgregarGrupo").PerformClick();
@@ -876,6 +883,7 @@ namespace SyraRen.Tests
                     prueba.Click("mnuGruposGeoCercas_Click");
                 }
 
+                Assert.Empty(fueraDelHilo);
                 string[] comandos = prueba.Servidor.Servidor.ComandosRecibidos;
                 Assert.Contains("AGG" + "demo".PadLeft(10) + "demo2024".PadLeft(10) + largo.PadLeft(50) + "Rutas del Norte".PadLeft(50) + "".PadLeft(50), comandos);
                 Assert.Contains("UGG" + "Rutas del Norte".PadLeft(50) + "demo".PadLeft(10) + "demo2024".PadLeft(10), comandos);
