@@ -537,8 +537,9 @@ namespace SyraRen.NET
                         dblTempValor = Math.Round(double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["ActualGasHistorial3", VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index].Value.ToString()), 2);
                         VentanaDashboardHistorial.lblTemperatura3.Text = dblTempValor.ToString() + " C / " + ((1.8 * dblTempValor) + 32).ToString() + " F";
                         // The capacity is parsed back from the dashboard label text with "Lts."
-                        // removed. The percentage is kept to two decimals.
-                        VentanaDashboardHistorial.lblPorcentajeTanque1.Text = Math.Round((double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["ActualGasHistorial", VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index].Value.ToString()) * 100 / double.Parse(VentanaDashboardHistorial.lblCapacidadTanque1.Text.Replace("Lts.", ""))), 2).ToString() + "%";
+                        // removed. The percentage is kept to two decimals, and a capacity of 0
+                        // (no tank configured) gives 0%.
+                        VentanaDashboardHistorial.lblPorcentajeTanque1.Text = (double.Parse(VentanaDashboardHistorial.lblCapacidadTanque1.Text.Replace("Lts.", "")) == 0 ? 0 : Math.Round((double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["ActualGasHistorial", VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index].Value.ToString()) * 100 / double.Parse(VentanaDashboardHistorial.lblCapacidadTanque1.Text.Replace("Lts.", ""))), 2)).ToString() + "%";
                         // The bar height in pixels equals the rounded percentage, capped at 100.
                         // The bar is placed at y = 100 − height so it grows from the bottom of a
                         // 100-pixel area. For example, 45% gives height 45 at y 55.
@@ -569,7 +570,7 @@ namespace SyraRen.NET
                             VentanaDashboardHistorial.lblCombustible01.Text = "";
                         }
                         // Tank 2 uses the same capacity, bar and colour rules as tank 1.
-                        VentanaDashboardHistorial.lblPorcentajeTanque2.Text = Math.Round((double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["ActualGasHistorial2", VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index].Value.ToString()) * 100 / double.Parse(VentanaDashboardHistorial.lblCapacidadTanque2.Text.Replace("Lts.", ""))), 2).ToString() + "%";
+                        VentanaDashboardHistorial.lblPorcentajeTanque2.Text = (double.Parse(VentanaDashboardHistorial.lblCapacidadTanque2.Text.Replace("Lts.", "")) == 0 ? 0 : Math.Round((double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["ActualGasHistorial2", VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index].Value.ToString()) * 100 / double.Parse(VentanaDashboardHistorial.lblCapacidadTanque2.Text.Replace("Lts.", ""))), 2)).ToString() + "%";
                         VentanaDashboardHistorial.lblCombustible02.Height = int.Parse(Math.Round(double.Parse(VentanaDashboardHistorial.lblPorcentajeTanque2.Text.Replace("%", "")), 0).ToString());
                         if (VentanaDashboardHistorial.lblCombustible02.Height > 100)
                         {
@@ -594,7 +595,7 @@ namespace SyraRen.NET
                             VentanaDashboardHistorial.lblCombustible02.Text = "";
                         }
                         // Tank 3 uses the same capacity, bar and colour rules as tank 1.
-                        VentanaDashboardHistorial.lblPorcentajeTanque3.Text = Math.Round((double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["ActualGasHistorial3", VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index].Value.ToString()) * 100 / double.Parse(VentanaDashboardHistorial.lblCapacidadTanque3.Text.Replace("Lts.", ""))), 2).ToString() + "%";
+                        VentanaDashboardHistorial.lblPorcentajeTanque3.Text = (double.Parse(VentanaDashboardHistorial.lblCapacidadTanque3.Text.Replace("Lts.", "")) == 0 ? 0 : Math.Round((double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["ActualGasHistorial3", VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index].Value.ToString()) * 100 / double.Parse(VentanaDashboardHistorial.lblCapacidadTanque3.Text.Replace("Lts.", ""))), 2)).ToString() + "%";
                         VentanaDashboardHistorial.lblCombustible03.Height = int.Parse(Math.Round(double.Parse(VentanaDashboardHistorial.lblPorcentajeTanque3.Text.Replace("%", "")), 0).ToString());
                         if (VentanaDashboardHistorial.lblCombustible03.Height > 100)
                         {

@@ -558,8 +558,9 @@ namespace SyraRen.NET
 						// The tank percentage divides by the capacity parsed from
 						// lblCapacidadTanque1 after "Lts." is removed, so that label must already
 						// hold a plain number; the result is rounded to two decimals. For example,
-						// 45 litres in a 60-litre tank gives "75%".
-						VentanaDashboardHistorial.lblPorcentajeTanque1.Text = Math.Round(double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["ActualGasHistorial", VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index].Value.ToString()) * 100.0 / double.Parse(VentanaDashboardHistorial.lblCapacidadTanque1.Text.Replace("Lts.", "")), 2).ToString() + "%";
+						// 45 litres in a 60-litre tank gives "75%". A capacity of 0 (no tank
+						// configured) gives "0%", so the bar below still gets a whole number.
+						VentanaDashboardHistorial.lblPorcentajeTanque1.Text = (double.Parse(VentanaDashboardHistorial.lblCapacidadTanque1.Text.Replace("Lts.", "")) == 0 ? 0 : Math.Round(double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["ActualGasHistorial", VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index].Value.ToString()) * 100.0 / double.Parse(VentanaDashboardHistorial.lblCapacidadTanque1.Text.Replace("Lts.", "")), 2)).ToString() + "%";
 						// The bar's height in pixels is the percentage rounded to a whole number
 						// and capped at 100. Its top is placed at 100 − height, so the bar grows
 						// upward from the bottom of a 100-pixel area. For example, 75% gives
@@ -593,7 +594,7 @@ namespace SyraRen.NET
 						}
 						// Tank 2 uses the same percentage, height, position and colour rules, with
 						// ActualGasHistorial2 and lblCapacidadTanque2.
-						VentanaDashboardHistorial.lblPorcentajeTanque2.Text = Math.Round(double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["ActualGasHistorial2", VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index].Value.ToString()) * 100.0 / double.Parse(VentanaDashboardHistorial.lblCapacidadTanque2.Text.Replace("Lts.", "")), 2).ToString() + "%";
+						VentanaDashboardHistorial.lblPorcentajeTanque2.Text = (double.Parse(VentanaDashboardHistorial.lblCapacidadTanque2.Text.Replace("Lts.", "")) == 0 ? 0 : Math.Round(double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["ActualGasHistorial2", VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index].Value.ToString()) * 100.0 / double.Parse(VentanaDashboardHistorial.lblCapacidadTanque2.Text.Replace("Lts.", "")), 2)).ToString() + "%";
 						VentanaDashboardHistorial.lblCombustible02.Height = int.Parse(Math.Round(double.Parse(VentanaDashboardHistorial.lblPorcentajeTanque2.Text.Replace("%", "")), 0).ToString());
 						if (VentanaDashboardHistorial.lblCombustible02.Height > 100)
 						{
@@ -619,7 +620,7 @@ namespace SyraRen.NET
 						}
 						// Tank 3 uses the same rules, with ActualGasHistorial3 and
 						// lblCapacidadTanque3.
-						VentanaDashboardHistorial.lblPorcentajeTanque3.Text = Math.Round(double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["ActualGasHistorial3", VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index].Value.ToString()) * 100.0 / double.Parse(VentanaDashboardHistorial.lblCapacidadTanque3.Text.Replace("Lts.", "")), 2).ToString() + "%";
+						VentanaDashboardHistorial.lblPorcentajeTanque3.Text = (double.Parse(VentanaDashboardHistorial.lblCapacidadTanque3.Text.Replace("Lts.", "")) == 0 ? 0 : Math.Round(double.Parse(VentanaDetallesHistorial.dgGridViewDetallado["ActualGasHistorial3", VentanaDetallesHistorial.dgGridViewDetallado.SelectedRows[0].Index].Value.ToString()) * 100.0 / double.Parse(VentanaDashboardHistorial.lblCapacidadTanque3.Text.Replace("Lts.", "")), 2)).ToString() + "%";
 						VentanaDashboardHistorial.lblCombustible03.Height = int.Parse(Math.Round(double.Parse(VentanaDashboardHistorial.lblPorcentajeTanque3.Text.Replace("%", "")), 0).ToString());
 						if (VentanaDashboardHistorial.lblCombustible03.Height > 100)
 						{
