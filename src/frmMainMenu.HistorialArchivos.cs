@@ -188,6 +188,14 @@ namespace SyraRen.NET {
 							OdometroTerminoRDH = strHistorialArchivo[5].Trim();
 							//FIN--CALCULAR VARIABLES PARA RENGLONES DE RESUMEN DE HISTORIAL
 							VentanaDetallesHistorial.dgGridViewDetallado.Rows.Add();
+							// A file line ends with the fields read below. The columns a server
+							// record carries after them start empty, as ProcesarRDH leaves them
+							// for a record without them, and the driving time at 0 minutes, so
+							// selecting the row reads text there instead of nothing.
+							for(int c = 0; c <= ColumnasRDH.Length-1; c++) {
+								VentanaDetallesHistorial.dgGridViewDetallado[ColumnasRDH[c], VentanaDetallesHistorial.dgGridViewDetallado.RowCount-1].Value = "";
+							}
+							VentanaDetallesHistorial.dgGridViewDetallado["TiempoConduccion", VentanaDetallesHistorial.dgGridViewDetallado.RowCount-1].Value = "0";
 							//Fila TaxiHistorial
 							VentanaDetallesHistorial.dgGridViewDetallado["TaxiHistorial", VentanaDetallesHistorial.dgGridViewDetallado.RowCount-1].Value = strTaxiHistorial;
 							VentanaDetallesHistorial.dgGridViewDetallado["Vehicle", VentanaDetallesHistorial.dgGridViewDetallado.RowCount-1].Value = strHistorialArchivo[1];
