@@ -263,7 +263,7 @@ namespace SyraRen.NET
                 {
                     Campo_1 = dgGridViewVehicles["Vehicle_ID", this.dgGridViewVehicles.SelectedRows[0].Index].Value.ToString();
                 }
-                String[] Campo = dgGridViewVehicles["FVI", this.dgGridViewVehicles.SelectedRows[0].Index].Value.ToString().Split(Separador);
+                String[] Campo = (dgGridViewVehicles["FVI", this.dgGridViewVehicles.SelectedRows[0].Index].Value?.ToString() ?? "").Split(Separador);
                 // The first four FVI fields are appended only when the record has at least ten
                 // fields. A shorter record leaves the label as just the identifier.
                 if (Campo.Length > 9)

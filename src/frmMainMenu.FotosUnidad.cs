@@ -454,7 +454,7 @@ namespace SyraRen.NET
                 else
                     unidadExtra = dgGridViewVehicles["Vehicle_ID", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString();
 
-                string[] Campo = dgGridViewVehicles["FVI", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString().Split(Separador);
+                string[] Campo = (dgGridViewVehicles["FVI", dgGridViewVehicles.SelectedRows[0].Index].Value?.ToString() ?? "").Split(Separador);
                 if (Campo.Length > 9)
                 {
                     unidadExtra += " " + Campo[0];

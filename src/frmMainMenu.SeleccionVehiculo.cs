@@ -122,10 +122,9 @@ namespace SyraRen.NET
                             // Appending fifteen '|' characters pads the FVI text so that, if
                             // Separador splits on '|', indexes up to 9 exist even for a short or
                             // empty value; "A|B|C" becomes eighteen parts, parts 3 to 17 empty.
-                            // The padded text is written back to the cell, so each selection of
-                            // the row makes it longer.
-                            dgGridViewVehicles["FVI", dgGridViewVehicles.SelectedRows[0].Index].Value = dgGridViewVehicles["FVI", dgGridViewVehicles.SelectedRows[0].Index].Value?.ToString() + "|||||||||||||||";
-                            string[] strVehicle = dgGridViewVehicles["FVI", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString().Split(Separador);
+                            // Only the split copy is padded; the cell keeps its text, so an empty
+                            // FVI still leads to the web API lookup below.
+                            string[] strVehicle = (dgGridViewVehicles["FVI", dgGridViewVehicles.SelectedRows[0].Index].Value?.ToString() + "|||||||||||||||").Split(Separador);
 
                             // Each field of the shared VehiculoSeleccionado is overwritten in
                             // turn; a null cell in any of these columns makes ToString throw,
@@ -404,14 +403,12 @@ namespace SyraRen.NET
                         if (dgGridViewVehicles["Vehicle_ID", dgGridViewVehicles.SelectedRows[0].Index].Value != null)
                         {
                             // Appending fifteen pipes guarantees the split yields at least ten fields,
-                            // so strVehicle[9] below exists even when FVI is empty or short. This writes
-                            // the padded text back into the cell, so each new selection of the same
-                            // row grows it further.
-                            dgGridViewVehicles["FVI", dgGridViewVehicles.SelectedRows[0].Index].Value = dgGridViewVehicles["FVI", dgGridViewVehicles.SelectedRows[0].Index].Value?.ToString() + "|||||||||||||||";
+                            // so strVehicle[9] below exists even when FVI is empty or short. Only the
+                            // split copy is padded; the cell keeps its text.
                             // Separador is assumed to split on the same character as the padding;
                             // otherwise strVehicle may have fewer than ten entries and the indexing below
                             // throws.
-                            string[] strVehicle = dgGridViewVehicles["FVI", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString().Split(Separador);
+                            string[] strVehicle = (dgGridViewVehicles["FVI", dgGridViewVehicles.SelectedRows[0].Index].Value?.ToString() + "|||||||||||||||").Split(Separador);
                             // int.Parse throws on a non-numeric Vehicle_ID, which aborts the whole
                             // update through the outer catch.
                             GlobalClass.VehiculoSeleccionado.UnitID = int.Parse(dgGridViewVehicles["Vehicle_ID", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString());
@@ -523,9 +520,7 @@ namespace SyraRen.NET
                         });
                         MyThread.Start();
                         // An empty FVI means no cached details, so they are fetched from the web API;
-                        // otherwise the panel is filled from the FVI fields. The padding at the top
-                        // makes FVI non-empty for any row that has a Vehicle_ID, so the API branch is
-                        // reached only when that padding was skipped.
+                        // otherwise the panel is filled from the FVI fields.
                         if (dgGridViewVehicles["FVI", dgGridViewVehicles.SelectedRows[0].Index].Value == null || dgGridViewVehicles["FVI", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString() == "")
                         {
                             if (dgGridViewVehicles["Vehicle_ID", dgGridViewVehicles.SelectedRows[0].Index].Value != null)

@@ -170,6 +170,31 @@ namespace SyraRen.Tests
         }
 
         [Fact]
+        public void Seleccionar_de_nuevo_una_unidad_deja_su_FVI_y_una_sin_FVI_lo_pide_a_la_API()
+        {
+            Monitorear();
+            MenuDePrueba.Esperar(() => Unidades.Rows.Cast<DataGridViewRow>().All(r => r.Cells["IMEI"].Value != null));
+            int fila = Fila("102");
+            string fvi = Unidades["FVI", fila].Value.ToString();
+            // Under Mono selecting a row by code does not unselect the one before.
+            foreach (string unidad in new[] { "102", "101", "102" })
+            {
+                Unidades.ClearSelection();
+                Unidades.Rows[Fila(unidad)].Selected = true;
+            }
+            Bombear(300);
+            Assert.Equal(fvi, Unidades["FVI", fila].Value);
+
+            // A unit whose vehicle details have not arrived gets them from the API when selected.
+            int sinFVI = Fila("103");
+            Unidades["FVI", sinFVI].Value = null;
+            Unidades.ClearSelection();
+            Unidades.Rows[sinFVI].Selected = true;
+            MenuDePrueba.Esperar(() => prueba.Campo<Label>("lblTipoUnidad").Text == "Camioneta");
+            Assert.StartsWith("Camioneta|Nissan|NP300|", Unidades["FVI", sinFVI].Value.ToString());
+        }
+
+        [Fact]
         public void Los_datos_de_las_unidades_llegan_a_la_lista_sin_unidad_seleccionada()
         {
             Monitorear();
