@@ -195,9 +195,9 @@ namespace SyraRen.NET
                         dgGridViewVehicles["LastFuelConsumptionA", dgGridViewVehicles.SelectedRows[0].Index].Value = dgGridViewVehicles["FuelConsumption", dgGridViewVehicles.SelectedRows[0].Index].Value;
                         dgGridViewVehicles["MaxSpeedA", dgGridViewVehicles.SelectedRows[0].Index].Value = "0";
                         dgGridViewVehicles["MaxRPMA", dgGridViewVehicles.SelectedRows[0].Index].Value = "0";
-                    }
 
-                    MessageBox.Show("Comando enviado, favor de esperar 5 minutos para que los cambios tengan efecto.", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        MessageBox.Show("Comando enviado, favor de esperar 5 minutos para que los cambios tengan efecto.", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    }
                 }
             }
 
@@ -260,9 +260,9 @@ namespace SyraRen.NET
                         dgGridViewVehicles["LastFuelConsumptionB", dgGridViewVehicles.SelectedRows[0].Index].Value = dgGridViewVehicles["FuelConsumption", dgGridViewVehicles.SelectedRows[0].Index].Value;
                         dgGridViewVehicles["MaxSpeedB", dgGridViewVehicles.SelectedRows[0].Index].Value = "0";
                         dgGridViewVehicles["MaxRPMB", dgGridViewVehicles.SelectedRows[0].Index].Value = "0";
-                    }
 
-                    MessageBox.Show("Comando enviado, favor de esperar 5 minutos para que los cambios tengan efecto.", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        MessageBox.Show("Comando enviado, favor de esperar 5 minutos para que los cambios tengan efecto.", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    }
                 }
             }
 
@@ -317,9 +317,9 @@ namespace SyraRen.NET
                         strDatosArray = dgGridViewVehicles["Datos", dgGridViewVehicles.SelectedRows[0].Index].Value.ToString().Split(Separador);
                         dgGridViewVehicles["LastOdoManto", dgGridViewVehicles.SelectedRows[0].Index].Value = strDatosArray[6];
                         dgGridViewVehicles["LastHoroManto", dgGridViewVehicles.SelectedRows[0].Index].Value = dgGridViewVehicles["Horometro", dgGridViewVehicles.SelectedRows[0].Index].Value;
-                    }
 
-                    MessageBox.Show("Comando enviado, favor de esperar 5 minutos para que los cambios tengan efecto.", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        MessageBox.Show("Comando enviado, favor de esperar 5 minutos para que los cambios tengan efecto.", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    }
                 }
             }
 
@@ -352,9 +352,9 @@ namespace SyraRen.NET
                     catch
                     {
                     }
-                }
 
-                MessageBox.Show("Comando enviado, favor de esperar 5 minutos para que los cambios tengan efecto.", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    MessageBox.Show("Comando enviado, favor de esperar 5 minutos para que los cambios tengan efecto.", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                }
             }
         }
 
@@ -382,9 +382,9 @@ namespace SyraRen.NET
                     catch
                     {
                     }
-                }
 
-                MessageBox.Show("Comando enviado, favor de esperar 5 minutos para que los cambios tengan efecto.", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    MessageBox.Show("Comando enviado, favor de esperar 5 minutos para que los cambios tengan efecto.", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                }
             }
         }
 

@@ -50,10 +50,10 @@ namespace SyraRen.NET
                     dgGridViewVehicles["LastFuelConsumptionA", fila].Value = dgGridViewVehicles["FuelConsumption", fila].Value;
                     dgGridViewVehicles["MaxSpeedA", fila].Value = "0";
                     dgGridViewVehicles["MaxRPMA", fila].Value = "0";
-                }
 
-                Mensajes.Notificar("COMANDO_ENVIADO_ESPERAR_5_MIN", "NOTIF_COMANDO_ENVIADO",
-                    NivelNotificacion.Exito, Array.Empty<object>());
+                    Mensajes.Notificar("COMANDO_ENVIADO_ESPERAR_5_MIN", "NOTIF_COMANDO_ENVIADO",
+                        NivelNotificacion.Exito, Array.Empty<object>());
+                }
             }
 
             IniciarMonitoreoVivo();
@@ -100,10 +100,10 @@ namespace SyraRen.NET
                     dgGridViewVehicles["LastFuelConsumptionB", fila].Value = dgGridViewVehicles["FuelConsumption", fila].Value;
                     dgGridViewVehicles["MaxSpeedB", fila].Value = "0";
                     dgGridViewVehicles["MaxRPMB", fila].Value = "0";
-                }
 
-                Mensajes.Notificar("COMANDO_ENVIADO_ESPERAR_5_MIN", "NOTIF_COMANDO_ENVIADO",
-                    NivelNotificacion.Exito, Array.Empty<object>());
+                    Mensajes.Notificar("COMANDO_ENVIADO_ESPERAR_5_MIN", "NOTIF_COMANDO_ENVIADO",
+                        NivelNotificacion.Exito, Array.Empty<object>());
+                }
             }
 
             IniciarMonitoreoVivo();
@@ -142,10 +142,10 @@ namespace SyraRen.NET
                     strDatosArray = dgGridViewVehicles["Datos", fila].Value.ToString().Split(Separador);
                     dgGridViewVehicles["LastOdoManto", fila].Value = strDatosArray[6];
                     dgGridViewVehicles["LastHoroManto", fila].Value = dgGridViewVehicles["Horometro", fila].Value;
-                }
 
-                Mensajes.Notificar("COMANDO_ENVIADO_ESPERAR_5_MIN", "NOTIF_COMANDO_ENVIADO",
-                    NivelNotificacion.Exito, Array.Empty<object>());
+                    Mensajes.Notificar("COMANDO_ENVIADO_ESPERAR_5_MIN", "NOTIF_COMANDO_ENVIADO",
+                        NivelNotificacion.Exito, Array.Empty<object>());
+                }
             }
 
             IniciarMonitoreoVivo();
@@ -174,10 +174,10 @@ namespace SyraRen.NET
                 catch
                 {
                 }
-            }
 
-            Mensajes.Notificar("COMANDO_ENVIADO_ESPERAR_5_MIN", "NOTIF_COMANDO_ENVIADO",
-                NivelNotificacion.Exito, Array.Empty<object>());
+                Mensajes.Notificar("COMANDO_ENVIADO_ESPERAR_5_MIN", "NOTIF_COMANDO_ENVIADO",
+                    NivelNotificacion.Exito, Array.Empty<object>());
+            }
         }
 
         private void mnuEnOperacion_Click(object sender, EventArgs e)
@@ -203,10 +203,10 @@ namespace SyraRen.NET
                 catch
                 {
                 }
-            }
 
-            Mensajes.Notificar("COMANDO_ENVIADO_ESPERAR_5_MIN", "NOTIF_COMANDO_ENVIADO",
-                NivelNotificacion.Exito, Array.Empty<object>());
+                Mensajes.Notificar("COMANDO_ENVIADO_ESPERAR_5_MIN", "NOTIF_COMANDO_ENVIADO",
+                    NivelNotificacion.Exito, Array.Empty<object>());
+            }
         }
 
         private void chkMTO_CheckedChanged(object sender, EventArgs e)

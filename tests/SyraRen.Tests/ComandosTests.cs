@@ -651,6 +651,40 @@ namespace SyraRen.Tests
         }
 
         [Fact]
+        public void Sin_conexion_los_resets_del_tablero_y_la_operacion_no_avisan_que_se_enviaron()
+        {
+            using (MenuDePrueba prueba = Abrir())
+            {
+                prueba.Click("cmdLive_Click");
+                DataGridViewRow fila = prueba.Menu.dgGridViewVehicles.SelectedRows[0];
+                fila.Cells["PrimerIgnitionON"].Value = "00:00:00";
+                fila.Cells["UltimoIgnitionOFF"].Value = "00:00:00";
+                frmCANbusDashboard[] previos = Application.OpenForms.OfType<frmCANbusDashboard>().ToArray();
+                prueba.Click("cmdDashboardOperacion_Click");
+                frmCANbusDashboard tablero = Application.OpenForms.OfType<frmCANbusDashboard>().Except(previos).Single();
+                MenuDeLaUnidad(prueba, "101");
+                int antes = Cuantos(prueba);
+                prueba.Campo<AxWinsock>("objWinsock").Close();
+
+                foreach (Button boton in new[] { tablero.cmdResetTripA, tablero.cmdResetTripB, tablero.cmdResetManto })
+                {
+                    Confirmar();
+                    boton.PerformClick();
+                }
+                Confirmar();
+                prueba.Click("mnuFueraOperacion_Click");
+                Confirmar();
+                prueba.Click("mnuEnOperacion_Click");
+
+                Assert.Empty(Recibidos(prueba, antes));
+                // The notices go to the map's panel (Notificacion.Inicializar).
+                System.Reflection.FieldInfo texto = typeof(SyraRen.NET.Clases.ToastNotificacion).GetField("texto", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                Assert.DoesNotContain(prueba.Campo<SplitContainer>("splitContainer1").Panel2.Controls.OfType<SyraRen.NET.Clases.ToastNotificacion>(),
+                    t => (string)texto.GetValue(t) == SyraRen.NET.Recursos.TextosApp.Get("COMANDO_ENVIADO_ESPERAR_5_MIN"));
+            }
+        }
+
+        [Fact]
         public void Sin_clave_o_sin_confirmar_no_se_apaga_ni_se_enciende_el_vehiculo()
         {
             using (MenuDePrueba prueba = Abrir())
