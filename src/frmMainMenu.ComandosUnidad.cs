@@ -332,7 +332,10 @@ namespace SyraRen.NET
             if (Mensajes.Confirmar("CONFIRMAR_RESET_TRIP", comVehiculosComandos.Text))
             {
                 EnviarComandoUnidad("RTO", TextosApp.Format("CMD_RESETING_TRIP_A", comVehiculosComandos.Text), "", false);
-                Mensajes.Notificar("COMANDO_ENVIADO_ESPERAR_5_MIN", "NOTIF_COMANDO_ENVIADO", NivelNotificacion.Exito);
+                if (objWinsock.CtlState == 7)
+                {
+                    Mensajes.Notificar("COMANDO_ENVIADO_ESPERAR_5_MIN", "NOTIF_COMANDO_ENVIADO", NivelNotificacion.Exito);
+                }
             }
         }
 

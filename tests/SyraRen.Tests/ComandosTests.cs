@@ -675,6 +675,8 @@ namespace SyraRen.Tests
                 prueba.Click("mnuFueraOperacion_Click");
                 Confirmar();
                 prueba.Click("mnuEnOperacion_Click");
+                Confirmar();
+                prueba.Click("cmdResetTrip_Click");
 
                 Assert.Empty(Recibidos(prueba, antes));
                 // The notices go to the map's panel (Notificacion.Inicializar).
