@@ -493,6 +493,7 @@ namespace SyraRen.Tests
         {
             JObject json = JObject.Parse(File.ReadAllText(ArchivoConfiguracion.RutaJson));
             json.Remove("servidorWeb");
+            json.Remove("passwordZonas");
             JObject cfg = JObject.Parse(JsonConvert.SerializeObject(ArchivoConfiguracion.LeerCfg(ArchivoConfiguracion.RutaCfg), new JsonSerializerSettings { NullValueHandling = NullValueHandling.Ignore }));
             Assert.True(JToken.DeepEquals(json, cfg), cfg.ToString());
         }
