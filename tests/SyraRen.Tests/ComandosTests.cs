@@ -664,6 +664,9 @@ namespace SyraRen.Tests
                 frmCANbusDashboard tablero = Application.OpenForms.OfType<frmCANbusDashboard>().Except(previos).Single();
                 MenuDeLaUnidad(prueba, "101");
                 int antes = Cuantos(prueba);
+                // The notices go to the map's panel (Notificacion.Inicializar); only new ones count.
+                Control.ControlCollection avisos = prueba.Campo<SplitContainer>("splitContainer1").Panel2.Controls;
+                SyraRen.NET.Clases.ToastNotificacion[] previas = avisos.OfType<SyraRen.NET.Clases.ToastNotificacion>().ToArray();
                 prueba.Campo<AxWinsock>("objWinsock").Close();
 
                 foreach (Button boton in new[] { tablero.cmdResetTripA, tablero.cmdResetTripB, tablero.cmdResetManto })
@@ -679,9 +682,8 @@ namespace SyraRen.Tests
                 prueba.Click("cmdResetTrip_Click");
 
                 Assert.Empty(Recibidos(prueba, antes));
-                // The notices go to the map's panel (Notificacion.Inicializar).
                 System.Reflection.FieldInfo texto = typeof(SyraRen.NET.Clases.ToastNotificacion).GetField("texto", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
-                Assert.DoesNotContain(prueba.Campo<SplitContainer>("splitContainer1").Panel2.Controls.OfType<SyraRen.NET.Clases.ToastNotificacion>(),
+                Assert.DoesNotContain(avisos.OfType<SyraRen.NET.Clases.ToastNotificacion>().Except(previas),
                     t => (string)texto.GetValue(t) == SyraRen.NET.Recursos.TextosApp.Get("COMANDO_ENVIADO_ESPERAR_5_MIN"));
             }
         }
