@@ -538,6 +538,29 @@ namespace SyraRen.Tests
                 Assert.Equal("0", tablero.txtOdometroViajeA.Text);
                 Assert.Equal("0", tablero.txtOdometroManto.Text);
                 EsperarRespuesta(prueba, "101: Command RTM Sent");
+
+                // Without the connection nothing goes out, and no new notice says it was sent: the
+                // same buttons, the unit menu's operation items and the command panel's reset.
+                MenuDeLaUnidad(prueba, "101");
+                antes = Cuantos(prueba);
+                Control.ControlCollection avisos = prueba.Campo<SplitContainer>("splitContainer1").Panel2.Controls;
+                SyraRen.NET.Clases.ToastNotificacion[] previas = avisos.OfType<SyraRen.NET.Clases.ToastNotificacion>().ToArray();
+                prueba.Campo<AxWinsock>("objWinsock").Close();
+                foreach (Button boton in new[] { tablero.cmdResetTripA, tablero.cmdResetTripB, tablero.cmdResetManto })
+                {
+                    Confirmar();
+                    boton.PerformClick();
+                }
+                foreach (string manejador in new[] { "mnuFueraOperacion_Click", "mnuEnOperacion_Click", "cmdResetTrip_Click" })
+                {
+                    Confirmar();
+                    prueba.Click(manejador);
+                }
+
+                Assert.Empty(Recibidos(prueba, antes));
+                System.Reflection.FieldInfo texto = typeof(SyraRen.NET.Clases.ToastNotificacion).GetField("texto", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                Assert.DoesNotContain(avisos.OfType<SyraRen.NET.Clases.ToastNotificacion>().Except(previas),
+                    t => (string)texto.GetValue(t) == SyraRen.NET.Recursos.TextosApp.Get("COMANDO_ENVIADO_ESPERAR_5_MIN"));
             }
         }
 
@@ -647,44 +670,6 @@ namespace SyraRen.Tests
                 Assert.Contains("101: Activando salida 4...", Bitacora(prueba));
                 Assert.Contains("101: Activando salida 1...", Bitacora(prueba));
                 Assert.DoesNotContain("101: Desactivando salida 4...", Bitacora(prueba));
-            }
-        }
-
-        [Fact]
-        public void Sin_conexion_los_resets_del_tablero_y_la_operacion_no_avisan_que_se_enviaron()
-        {
-            using (MenuDePrueba prueba = Abrir())
-            {
-                prueba.Click("cmdLive_Click");
-                DataGridViewRow fila = prueba.Menu.dgGridViewVehicles.SelectedRows[0];
-                fila.Cells["PrimerIgnitionON"].Value = "00:00:00";
-                fila.Cells["UltimoIgnitionOFF"].Value = "00:00:00";
-                frmCANbusDashboard[] previos = Application.OpenForms.OfType<frmCANbusDashboard>().ToArray();
-                prueba.Click("cmdDashboardOperacion_Click");
-                frmCANbusDashboard tablero = Application.OpenForms.OfType<frmCANbusDashboard>().Except(previos).Single();
-                MenuDeLaUnidad(prueba, "101");
-                int antes = Cuantos(prueba);
-                // The notices go to the map's panel (Notificacion.Inicializar); only new ones count.
-                Control.ControlCollection avisos = prueba.Campo<SplitContainer>("splitContainer1").Panel2.Controls;
-                SyraRen.NET.Clases.ToastNotificacion[] previas = avisos.OfType<SyraRen.NET.Clases.ToastNotificacion>().ToArray();
-                prueba.Campo<AxWinsock>("objWinsock").Close();
-
-                foreach (Button boton in new[] { tablero.cmdResetTripA, tablero.cmdResetTripB, tablero.cmdResetManto })
-                {
-                    Confirmar();
-                    boton.PerformClick();
-                }
-                Confirmar();
-                prueba.Click("mnuFueraOperacion_Click");
-                Confirmar();
-                prueba.Click("mnuEnOperacion_Click");
-                Confirmar();
-                prueba.Click("cmdResetTrip_Click");
-
-                Assert.Empty(Recibidos(prueba, antes));
-                System.Reflection.FieldInfo texto = typeof(SyraRen.NET.Clases.ToastNotificacion).GetField("texto", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
-                Assert.DoesNotContain(avisos.OfType<SyraRen.NET.Clases.ToastNotificacion>().Except(previas),
-                    t => (string)texto.GetValue(t) == SyraRen.NET.Recursos.TextosApp.Get("COMANDO_ENVIADO_ESPERAR_5_MIN"));
             }
         }
 
