@@ -334,7 +334,11 @@ namespace SyraRen.NET
                         }
                     }
 
-                    if (ValorCANbusArray[14] == "")
+                    if (ValorCANbusArray.Length < 15)
+                    {
+                        System.Array.Resize(ref ValorCANbusArray, 15);
+                    }
+                    if (string.IsNullOrEmpty(ValorCANbusArray[14]))
                     {
                         ValorCANbusArray[14] = "0";
                     }

@@ -296,7 +296,11 @@ namespace SyraRen.NET
                             }
                         }
                     }
-                    if (ArrCANbus[14] == "")
+                    if (ArrCANbus.Length < 15)
+                    {
+                        System.Array.Resize(ref ArrCANbus, 15);
+                    }
+                    if (String.IsNullOrEmpty(ArrCANbus[14]))
                     {
                         ArrCANbus[14] = "0";
                     }

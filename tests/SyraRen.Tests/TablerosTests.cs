@@ -334,6 +334,32 @@ namespace SyraRen.Tests
                 Assert.Equal("152340.5", Celda(unidades, "UltimoOdometro", Fila(unidades, "101")));
                 MenuDePrueba.Esperar(() => prueba.Servidor.Servidor.ComandosRecibidos.Contains("RTO   101      demo  demo2024"));
                 tablero.Close();
+
+                // A class 49 unit whose device sends fewer than fifteen CAN values still gets its
+                // dashboard, with no error.
+                lock (prueba.Servidor.Servidor.Datos.Bloqueo)
+                {
+                    prueba.Servidor.Servidor.Datos.HistorialCANbus.Single(l => l.UnitID == 103).ValoresCANbus = "62|62|1800|88|28";
+                }
+                unidades.ClearSelection();
+                unidades.Rows[Fila(unidades, "103")].Selected = true;
+                MenuDePrueba.Esperar(() => Celda(unidades, "ValoresCANbus", Fila(unidades, "103")) != "");
+                bool error = false;
+                using (Timer aviso = new Timer { Interval = 50 })
+                {
+                    aviso.Tick += (s, e) =>
+                    {
+                        Form caja = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && EsMensaje(f));
+                        if (caja != null) { error = true; caja.DialogResult = DialogResult.OK; }
+                    };
+                    aviso.Start();
+                    prueba.Click("cmdDashboardOperacion_Click");
+                }
+                tablero = prueba.Campo<frmCANbusDashboard>("VentanaCANbusDashboard");
+                Assert.False(error);
+                Assert.True(tablero.Visible);
+                Assert.Equal("62", tablero.txtComputerFuelLevel.Text);
+                tablero.Close();
             }
         }
 
